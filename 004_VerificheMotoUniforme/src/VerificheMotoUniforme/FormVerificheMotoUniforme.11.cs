@@ -1,0 +1,64 @@
+using System.Windows.Forms;
+using App.Core;
+
+namespace VerificheMotoUniforme
+{
+	public partial class FormVerificheMotoUniforme : Form
+	{
+		/// <summary>
+		/// Runs before a tree node is selected. Every group name is checked on its own, so a node
+		/// text matching several translated names gets each matching setting, in this order.
+		/// </summary>
+		private void ValidateNodeSelection(object sender, TreeViewCancelEventArgs e)
+		{
+			// Group matching applies only to nodes of the "Tail" kind; any other node leaves the
+			// selection untouched.
+			if (!ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderJT.DefaultItemJT.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e)), "Tail"))
+			{
+				return;
+			}
+
+			if (NodeTextEquals(e, "Tappa"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qh<int>(188276390));
+			}
+			if (NodeTextEquals(e, "Giunzioni 1"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qj<int>(-894555980));
+			}
+			if (NodeTextEquals(e, "Tappa 1"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qf<int>(2088269201));
+			}
+			if (NodeTextEquals(e, "Tappa 2"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qf<int>(1707875701));
+			}
+			if (NodeTextEquals(e, "Collettori 1"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qg<int>(638843422));
+			}
+			if (NodeTextEquals(e, "Giunzioni 2"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(1783306007));
+			}
+			if (NodeTextEquals(e, "Tappa 3"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(-1123327933));
+			}
+			if (NodeTextEquals(e, "Collettori 2"))
+			{
+				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(585501942));
+			}
+		}
+
+		/// <summary>
+		/// The key is translated before comparing, so matching follows the current language of the
+		/// node texts.
+		/// </summary>
+		private bool NodeTextEquals(TreeViewCancelEventArgs e, string key)
+		{
+			return ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderJT.DefaultItemJT.Invoke(ItemHolderLL.DefaultItemLL.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e))), translator.TrMsg(key));
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace VerificheMotoUniforme
+{
+    public partial class FormVerificheMotoUniforme : Form
+    {
+    }
+}

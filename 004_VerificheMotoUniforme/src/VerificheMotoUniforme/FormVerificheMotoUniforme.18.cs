@@ -1,0 +1,248 @@
+using Quatania.CDTranslatorMgd;
+using Quatania.FunzioniMgd;
+using Quatania.GenericDatoMgd;
+using Quatania.iOperation.CF;
+using Quatania.iOperation.CI;
+using GenericGrafica.ZedGraph;
+using MTransl;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Utility;
+
+namespace VerificheMotoUniforme
+{
+	public partial class FormVerificheMotoUniforme : Form
+	{
+		/// <summary>
+		/// Builds and shows the result dialog for whichever tab is selected. Every branch follows
+		/// the same pattern: fill a calculator from the text boxes, run it, and open a modal
+		/// FormScalaPortate only when Results is non-null. Otherwise it shows the translated "Dati
+		/// non validi" message.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ValidateAndShowSections(object b, EventArgs x)
+		{
+			// Runs before any branch, so the number format is set from settings.Steps before
+			// values are parsed or results are built.
+			ServerDoc.TypePrezDec(numberFormat, settings.Steps);
+			switch (mainTabs.SelectedIndex)
+			{
+			case 0:
+			{
+				RectangularSection rectangularSection = new RectangularSection();
+				rectangularSection.Width = ReceiptBBox.Text.ToDouble();
+				rectangularSection.Slope = ReceiptHBox.Text.ToDouble();
+				rectangularSection.Roughness = ReceiptKsBox.Text.ToDouble();
+				rectangularSection.BedSlope = ReceiptPendBox.Text.ToDouble();
+				// The result is checked through Results after the call rather than through a
+				// return value. A null Results means the inputs were rejected, and the user then
+				// sees the message instead of a dialog.
+				rectangularSection.BuildProfilePoints(settings.Ratio, null);
+				if (rectangularSection.Results != null)
+				{
+					FormScalaPortate formScalaPortate = new FormScalaPortate();
+					formScalaPortate.Text = translator.TrMsg("Scala delle Portate SIA");
+					formScalaPortate.caricaLista(rectangularSection.Results);
+					formScalaPortate.CreateGraph(ReceiptNameBox.Text);
+					// The dialog is modal, so this handler does not continue until the user closes
+					// the result window.
+					formScalaPortate.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 1:
+			{
+				FlowProfile flowProfile = new FlowProfile();
+				flowProfile.Flow = TicketBBox.Text.ToDouble();
+				flowProfile.Depth = TicketHBox.Text.ToDouble();
+				flowProfile.SlopeTerm = TicketM1Box.Text.ToDouble();
+				flowProfile.ShapeTerm = TicketM2Box.Text.ToDouble();
+				flowProfile.BedSlope = TicketPendBox.Text.ToDouble();
+				flowProfile.Roughness = TicketKsBox.Text.ToDouble();
+				flowProfile.BuildProfilePoints(settings.Ratio, null);
+				if (flowProfile.Results != null)
+				{
+					FormScalaPortate formScalaPortate2 = new FormScalaPortate();
+					formScalaPortate2.Text = translator.TrMsg("Verifica di capacità confinata SIA");
+					formScalaPortate2.caricaLista(flowProfile.Results);
+					formScalaPortate2.CreateGraph(TicketNameBox.Text);
+					formScalaPortate2.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 2:
+			{
+				FlowReach flowReach = new FlowReach();
+				flowReach.Position = ContactDBox.Text.ToDouble();
+				flowReach.Roughness = ContactKsBox.Text.ToDouble();
+				flowReach.BedSlope = ContactPendBox.Text.ToDouble();
+				flowReach.Integrate(settings.Ratio, null);
+				if (flowReach.Results != null)
+				{
+					FormScalaPortate formScalaPortate3 = new FormScalaPortate();
+					formScalaPortate3.Text = translator.TrMsg("Raccordo a Paratia SIA");
+					formScalaPortate3.caricaLista(flowReach.Results);
+					formScalaPortate3.CreateGraph(ContactNameBox.Text);
+					formScalaPortate3.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 3:
+			{
+				// Cases 3 and 4 both use ChannelSection but pass different constructor values, so
+				// the two tabs differ in those fixed parameters as well as in their inputs.
+				ChannelSection orderSection = new ChannelSection(Module1.qh<double>(1494372084), Module1.qg<double>(-1716411574), Module1.qi<double>(762824094));
+				orderSection.Slope = zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce.Text.ToDouble();
+				orderSection.Roughness = age.Text.ToDouble();
+				orderSection.BedSlope = Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj.Text.ToDouble();
+				orderSection.Integrate(settings.Ratio, null);
+				if (orderSection.Results != null)
+				{
+					FormScalaPortate formScalaPortate4 = new FormScalaPortate();
+					formScalaPortate4.Text = translator.TrMsg("Verifica di comporta");
+					formScalaPortate4.caricaLista(orderSection.Results);
+					formScalaPortate4.CreateGraph(OrderNameBox.Text);
+					formScalaPortate4.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 4:
+			{
+				ChannelSection ownerSection = new ChannelSection(Module1.qg<double>(710072896), Module1.qf<double>(-1368902619), Module1.qf<double>(-417918869));
+				// In this case OwnerDBox is assigned to Slope, while in case 2 the D box is
+				// assigned to Position. Keep this mapping if either tab's fields change.
+				ownerSection.Slope = OwnerDBox.Text.ToDouble();
+				ownerSection.BedSlope = OwnerPendBox.Text.ToDouble();
+				ownerSection.Roughness = OwnerKsBox.Text.ToDouble();
+				ownerSection.Integrate(settings.Ratio, null);
+				if (ownerSection.Results != null)
+				{
+					FormScalaPortate formScalaPortate5 = new FormScalaPortate();
+					formScalaPortate5.Text = translator.TrMsg("Scala delle Portate PAT");
+					formScalaPortate5.caricaLista(ownerSection.Results);
+					formScalaPortate5.CreateGraph(OwnerNameBox.Text);
+					formScalaPortate5.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 5:
+			{
+				ChannelFlowSolver channelFlowSolver = new ChannelFlowSolver();
+				channelFlowSolver.Width = FineDBox.Text.ToDouble();
+				channelFlowSolver.BedSlope = FinePendBox.Text.ToDouble();
+				channelFlowSolver.Roughness = FineKsBox.Text.ToDouble();
+				channelFlowSolver.CollectCoordinates(settings.Ratio, null);
+				if (channelFlowSolver.Results != null)
+				{
+					FormScalaPortate formScalaPortate6 = new FormScalaPortate();
+					formScalaPortate6.Text = translator.TrMsg("Scala delle Altezze SIA");
+					formScalaPortate6.caricaLista(channelFlowSolver.Results);
+					formScalaPortate6.CreateGraph(FineNameBox.Text);
+					formScalaPortate6.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 6:
+			{
+				// Repeats the number-format call made at the top of the method, using the same
+				// arguments.
+				ServerDoc.TypePrezDec(numberFormat, settings.Steps);
+				PathRouter pathRouter = new PathRouter();
+				pathRouter.Roughness = GeneralKsBox.Text.ToDouble();
+				pathRouter.BedSlope = GeneralPendBox.Text.ToDouble();
+				// Reads the grid rows into points in row order, stopping before the end of
+				// Rows.Count by the amount subtracted in the condition. Each cell is read with
+				// Value.ToString(), so an empty cell in a row that is read (null Value) throws
+				// before the calculation starts.
+				for (int row = Module1.qi<int>(-1031757499); row < DataGrid.Rows.Count - Module1.qj<int>(280368362); row += Module1.qf<int>(-1065517595))
+				{
+					PathRouter.Point2D point = default(PathRouter.Point2D);
+					point.X = DataGrid[Module1.qh<int>(-1500551687), row].Value.ToString().ToDouble();
+					point.Y = DataGrid[Module1.qg<int>(-1813522258), row].Value.ToString().ToDouble();
+					pathRouter.Points.Add(point);
+				}
+				// This is the only calculator that receives settings as its second argument; every
+				// other branch passes null.
+				pathRouter.BuildCoordinates(settings.Ratio, settings);
+				if (pathRouter.Results != null)
+				{
+					FormScalaPortate formScalaPortate7 = new FormScalaPortate();
+					formScalaPortate7.Text = translator.TrMsg("Scala delle portate Canale Deivatore");
+					formScalaPortate7.caricaLista(pathRouter.Results);
+					formScalaPortate7.CreateGraph(GeneralNameBox.Text);
+					formScalaPortate7.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			case 7:
+			{
+				// This tab has the most inputs. All twelve fields must be assigned before
+				// BuildProfilePoints runs, because the calculation reads them at that point.
+				HydraulicSection hydraulicSection = new HydraulicSection();
+				hydraulicSection.Flow = GoalBBox.Text.ToDouble();
+				hydraulicSection.BaseLevel = GoalG1Box.Text.ToDouble();
+				hydraulicSection.Roughness = GoalKsBox.Text.ToDouble();
+				hydraulicSection.BedSlope = GoalPendBox.Text.ToDouble();
+				hydraulicSection.StartSlope = GoalMg1Box.Text.ToDouble();
+				hydraulicSection.EndSlope = GoalMg2Box.Text.ToDouble();
+				hydraulicSection.StartLevel = GoalG2Box.Text.ToDouble();
+				hydraulicSection.StartBound = rMo_E9n5Q4JHAo3410DFNDTSS2fgy5GbapOYNXmjaGiF.Text.ToDouble();
+				hydraulicSection.EndBound = GoalH2Box.Text.ToDouble();
+				hydraulicSection.SlopeTerm = GoalM1Box.Text.ToDouble();
+				hydraulicSection.ShapeTerm = GoalM2Box.Text.ToDouble();
+				hydraulicSection.Depth = GoalHBox.Text.ToDouble();
+				hydraulicSection.BuildProfilePoints(settings.Ratio, null);
+				if (hydraulicSection.Results != null)
+				{
+					FormScalaPortate formScalaPortate8 = new FormScalaPortate();
+					formScalaPortate8.Text = translator.TrMsg("Scala delle portate Gallerie");
+					formScalaPortate8.caricaLista(hydraulicSection.Results);
+					formScalaPortate8.CreateGraph(GoalNameBox.Text);
+					formScalaPortate8.ShowDialog();
+				}
+				else
+				{
+					MessageBox.Show(translator.TrMsg("Dati non validi"));
+				}
+				break;
+			}
+			}
+		}
+
+		/// <summary>
+		/// This handler is intentionally empty, so the events wired to it trigger no action.
+		/// </summary>
+		private void HandleNoOp(object b, EventArgs x)
+		{
+		}
+	}
+}

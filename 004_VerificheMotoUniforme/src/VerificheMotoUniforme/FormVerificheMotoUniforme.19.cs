@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using App.Core;
+using Idraulica;
+using Quatania.CADInterfaceMgd;
+
+namespace VerificheMotoUniforme
+{
+	public partial class FormVerificheMotoUniforme : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowSectionDrawing(object b, EventArgs x)
+		{
+			if (FormValidator.Instance(ItemHolderLD.DefaultItemLD(this.DataGrid)) <= Module1.qg<int>(-1813522258))
+			{
+				return;
+			}
+			// Every data-grid row except the last becomes one section vertex, with X taken from
+			// column one and Y from column two.
+			List<sp_coords> list2 = new List<sp_coords>();
+			List<sp_coords> list = null;
+			for (int num2 = Module1.qi<int>(-1031757499); num2 < ItemHolderKR.DefaultItemKRA(this.DataGrid) - Module1.qf<int>(-1065517595); num2 += Module1.qh<int>(188276390))
+			{
+				sp_coords sp_coords2 = default(sp_coords);
+				sp_coords2.X = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qj<int>(-469330733), num2))));
+				sp_coords2.Y = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qg<int>(-1813522258), num2))));
+				list2.Add(sp_coords2);
+			}
+			// The water-surface polygon is built only after both ends of the water line are set;
+			// until then list stays null and only the section outline is drawn.
+			if (this.currentPoint.X != Module1.qg<double>(-976760348) && this.anchorPoint.X != Module1.qj<double>(-2110470672))
+			{
+				list = new List<sp_coords>();
+				bool flag = Module1.qj<int>(-469330733) != 0;
+				bool flag2 = Module1.qj<int>(-469330733) != 0;
+				for (int num = Module1.qj<int>(-469330733); num < list2.Count; num += Module1.qf<int>(-1065517595))
+				{
+					// The first vertex below the water line starts the wetted part, and it is
+					// opened with the current water-line point.
+					if (list2[num].Y < this.currentPoint.Y)
+					{
+						list.Add(this.currentPoint);
+						flag = Module1.qg<int>(-1813522258) != 0;
+					}
+					if (flag)
+					{
+						// Vertices are copied in order until the profile rises above the water
+						// line again, and that closes the wetted region.
+						for (int index = num; index < list2.Count; index += Module1.qh<int>(188276390))
+						{
+							if (list2[index].Y > this.currentPoint.Y)
+							{
+								flag2 = Module1.qi<int>(677072376) != 0;
+								break;
+							}
+							list.Add(list2[index]);
+						}
+					}
+					if (flag2)
+					{
+						break;
+					}
+				}
+				// The closing order of the two water-line points depends on whether the profile
+				// was both entered and left, so the polygon's last edge runs along the surface
+				// without crossing itself.
+				if (flag & flag2)
+				{
+					list.Add(this.anchorPoint);
+					list.Add(this.currentPoint);
+				}
+				else
+				{
+					list.Add(this.currentPoint);
+					list.Add(this.anchorPoint);
+				}
+			}
+			// In CAD mode one call produces either the polylines or, with the option box checked,
+			// a water-line entity plus its layer settings. The flag is reset on both paths, so the
+			// next call shows the chart window again.
+			if (this.drawCad)
+			{
+				if (!ItemHolderNF.ýgøëÛ(this.OptionCheckBox))
+				{
+					CreatePolylineEntities(list2, list);
+					this.drawCad = Module1.qh<int>(-1500551687) != 0;
+					return;
+				}
+				ItemHolderNG ng = ItemHolderNG.DefaultItemNG;
+				IEntityUtilsMgd iEntityUtilsMgd = ItemHolderLV.DefaultItemLV();
+				IEntityIDMgd iEntityIDMgd = null;
+				CADDatoArrayMgd cADDatoArrayMgd2 = ItemHolderLW.DefaultItemLW();
+				ItemHolderMA.DefaultItemMA(cADDatoArrayMgd2, Module1.qi<int>(2072794155), this.Pt1_tirante);
+				ItemHolderMA.DefaultItemMA(cADDatoArrayMgd2, Module1.qj<int>(761905706), this.Pt2_tirante);
+				ItemHolderMC.DefaultItemMC(cADDatoArrayMgd2, Module1.qi<int>(539716725), Module1.qi<string>(724398543));
+				ng(iEntityUtilsMgd, ref iEntityIDMgd, Module1.qf<int>(-1152611464), cADDatoArrayMgd2, null);
+				ILayerIDMgd layerIDMgd = null;
+				CADDatoArrayMgd cADDatoArrayMgd = ItemHolderLW.DefaultItemLW();
+				FileScanner mg = FileScanner.Instance;
+				ITableUtilsMgd itableUtilsMgd = ItemHolderME.DefaultItemME();
+				ItemHolderMF.DefaultItemMF(cADDatoArrayMgd, Module1.qh<int>(-218845386), Module1.qg<int>(638843422));
+				mg(itableUtilsMgd, ref layerIDMgd, Module1.qi<string>(724398543), null);
+				if (layerIDMgd != null)
+				{
+					ItemHolderMH.DefaultItemMH(layerIDMgd, cADDatoArrayMgd);
+				}
+				ItemHolderBX.DefaultItemBX(this.translator.TrMsg(Module1.qi<string>(327108436)));
+				this.drawCad = Module1.qi<int>(-1031757499) != 0;
+				return;
+			}
+			FormDisegnoSezione formDisegnoSezione = new FormDisegnoSezione();
+			formDisegnoSezione.caricaLista(list2);
+			if (list != null)
+			{
+				formDisegnoSezione.caricaLista2(list);
+			}
+			formDisegnoSezione.CreateGraph(ItemHolderBZ.DefaultItemBZ(this.GeneralNameBox));
+			ItemHolderCG.DefaultItemCG(formDisegnoSezione);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void HandleKeyPress(object b, KeyPressEventArgs x)
+		{
+			if (ItemHolderNH.DefaultItemNH(x) == Module1.qi<int>(1545536820))
+			{
+				Control control = ItemHolderNJ.DefaultItemNJ(this, ItemHolderNI.DefaultItemNI(this), Module1.qg<int>(-1813522258) != 0);
+				MenuBuilder.Instance(control);
+				MenuBuilder.Instance(ItemHolderNJ.DefaultItemNJ(this, control, Module1.qj<int>(-469330733) != 0));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void SelectTabPage(object b, EventArgs x)
+		{
+			int tabIndex = ItemHolderKU.DefaultItemKU(this.mainTabs);
+			if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(tabIndex))
+			{
+				return;
+			}
+			// The CAD flag is cleared before dispatch, so a tab change never carries CAD output
+			// over from an earlier action.
+			this.DisegnoCAD = (Module1.qj<int>(280368362) != 0);
+			// Tab indices are matched one by one, so reordering the tabs in the designer changes
+			// which calculation runs.
+			switch (tabIndex)
+			{
+			case 0:
+				BuildGraphPoints(b, x);
+				break;
+			case 5:
+				DrawSectionProfile(b, x);
+				break;
+			case 7:
+				ComputeSectionPoints(b, x);
+				break;
+			case 2:
+				OnComputeClick(b, x);
+				break;
+			case 6:
+				ShowSectionDrawing(b, x);
+				break;
+			case 1:
+				OnDrawClick(b, x);
+				break;
+			case 3:
+				CalculateAlternateProfileClick(b, x);
+				break;
+			case 4:
+				CalculateProfileClick(b, x);
+				break;
+			}
+		}
+	}
+}

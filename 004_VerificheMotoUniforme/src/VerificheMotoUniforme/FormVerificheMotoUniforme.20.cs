@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using Idraulica;
+
+namespace VerificheMotoUniforme
+{
+    public partial class FormVerificheMotoUniforme : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,73 @@
+#region
+
+using ZedGraph;
+
+#endregion
+
+namespace Lamina
+{
+    /// <summary>
+    /// Keeps the routing parameters; Thetaw, W0 and Qc are members of LaminazioneOttimale, so
+    /// ComputeInitialWeights writes its results back into that base state.
+    /// </summary>
+    public class InvasoCalc : LaminazioneOttimale
+    {
+        private double timeStep;
+        private double level;
+        private double discharge;
+        private double thetaC;
+
+
+        private double thetaNext;
+
+        private double storageSlope;
+
+
+        public double TimeStep
+        {
+            get { return timeStep; }
+            set { timeStep = value; }
+        }
+
+        public double Level
+        {
+            get { return level; }
+            set { level = value; }
+        }
+
+        public double Discharge
+        {
+            get { return discharge; }
+            set { discharge = value; }
+        }
+
+        public double ThetaC
+        {
+            get { return thetaC; }
+            set { thetaC = value; }
+        }
+
+        public double ThetaNext
+        {
+            get { return thetaNext; }
+            set { thetaNext = value; }
+        }
+
+        public double StorageSlope
+        {
+            get { return storageSlope; }
+            set { storageSlope = value; }
+        }
+
+        internal void ComputeInitialWeights()
+        {
+            // Storage angle scales linearly with the step: ThetaNext 0.5 and TimeStep 600 give
+            // Thetaw 300.
+            Thetaw = ThetaNext * TimeStep;
+
+
+            // Uses the inherited Qc, not Discharge, so setting Discharge leaves W0 unchanged.
+            W0 = StorageSlope * TimeStep * Qc;
+        }
+    }
+}

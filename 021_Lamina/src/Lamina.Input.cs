@@ -1,0 +1,214 @@
+using System;
+using System.Globalization;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using App.Singletons;
+
+namespace Lamina
+{
+	public partial class MainForm : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FilterNumericKeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (WaterBody.LakeBody.Invoke(e) == Module1.op<int>(-1654131125))
+			{
+				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+			}
+			if (WaterBody.LakeBody.Invoke(e) == Module1.ot<int>(-1424211879))
+			{
+				// This key also writes into PressureBox before the sender's text is passed on, so
+				// PressureBox changes whichever field was typed in.
+				ControlTextSetter.abt.Invoke(PressureBox, Module1.op<string>(195013765));
+				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FilterDecimalKeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (WaterBody.LakeBody.Invoke(e) == Module1.os<int>(1982618183))
+			{
+				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+			}
+			if (WaterBody.LakeBody.Invoke(e) == Module1.os<int>(-2073361013))
+			{
+				// As in the numeric filter, this key also overwrites ScaleMaxBox regardless of
+				// which box raised the event.
+				ControlTextSetter.abt.Invoke(ScaleMaxBox, Module1.op<string>(195013765));
+				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void RefreshFormState(object sender, EventArgs e)
+		{
+			double scaleValue = Module1.ot<double>(1032387559);
+			double pressureValue = Module1.oq<double>(-1919174192);
+
+			// Branches are keyed on the selected tab page by reference, and each branch returns,
+			// so only one tab's layout is applied per call.
+			if (ReferenceEquals(df.afh.Invoke(mainTabs), InputTab))
+			{
+				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-995164405)));
+				ar.acb.Invoke(TempBox, Module1.ou<int>(906525532) != 0);
+				ar.acb.Invoke(LimitMaxBox, Module1.ot<int>(658159384) != 0);
+				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(658159384) != 0);
+				ar.acb.Invoke(PressureBox, Module1.ot<int>(658159384) != 0);
+				ch.aee.Invoke(ShowCurvesMenu, Module1.op<int>(-265236942) != 0);
+				ch.aee.Invoke(ShowInletDrawMenu, Module1.ou<int>(-1833624479) != 0);
+				ch.aee.Invoke(ShowOutletDrawMenu, Module1.ou<int>(-1833624479) != 0);
+				// When a result already exists it is redrawn; otherwise an empty graph replaces
+				// any stale one.
+				if (laminationCalc.IsCalculated)
+				{
+					RefreshTabContent();
+				}
+				else
+				{
+					CreateVoidGraph();
+				}
+				return;
+			}
+
+			if (ReferenceEquals(df.afh.Invoke(mainTabs), firstTabPage))
+			{
+				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
+				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ch.aee.Invoke(ShowOutletDrawMenu, Module1.os<int>(-856476994) != 0);
+				ar.acb.Invoke(TempBox, Module1.ot<int>(-1785701617) != 0);
+				ar.acb.Invoke(LimitMaxBox, Module1.op<int>(943872737) != 0);
+				ar.acb.Invoke(LimitMinBox, Module1.os<int>(1593184557) != 0);
+				ar.acb.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
+				// Both fields must parse with the form's culture before the stored result is
+				// shown; a parse failure clears the inputs instead of showing outputs from values
+				// no longer on screen.
+				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
+				{
+					ClearInputFields();
+					return;
+				}
+				// A valid parse alone is not enough: without a finished calculation the fields are
+				// cleared, so the tab never shows results that were not computed.
+				if (!invasoCalc.IsCalculated)
+				{
+					ClearInputFields();
+					return;
+				}
+				WriteOutputs();
+				RefreshTabContent();
+				return;
+			}
+
+			if (ReferenceEquals(df.afh.Invoke(mainTabs), secondTabPage))
+			{
+				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-888988029)));
+				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ch.aee.Invoke(ShowOutletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ar.acb.Invoke(TempBox, Module1.os<int>(1593184557) != 0);
+				ar.acb.Invoke(LimitMaxBox, Module1.ou<int>(-1833624479) != 0);
+				ar.acb.Invoke(LimitMinBox, Module1.oq<int>(431177704) != 0);
+				ar.acb.Invoke(PressureBox, Module1.oq<int>(431177704) != 0);
+				// The parse checks and the calculation flag share one condition, so any single
+				// failure clears all result fields and the graph.
+				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
+					|| !cinematicCalc.IsCalculated)
+				{
+					ClearResultFields();
+					return;
+				}
+				WriteSnapshot();
+				RefreshTabContent();
+				return;
+			}
+
+			if (ReferenceEquals(df.afh.Invoke(mainTabs), GraphTab))
+			{
+				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
+				ch.aee.Invoke(ShowInletDrawMenu, Module1.os<int>(-856476994) != 0);
+				ch.aee.Invoke(ShowOutletDrawMenu, Module1.op<int>(-265236942) != 0);
+				ar.acb.Invoke(TempBox, Module1.ou<int>(-1833624479) != 0);
+				ar.acb.Invoke(LimitMaxBox, Module1.oq<int>(431177704) != 0);
+				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(-1785701617) != 0);
+				ar.acb.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
+				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
+				{
+					ResetCalculators();
+					return;
+				}
+				// When no result exists the summary is loaded first; the second test then reads
+				// the flag again, because loading may have set it.
+				if (!solePioggeCalc.IsCalculated)
+				{
+					LoadSummary();
+					WriteSummaryHeader();
+					RefreshTabContent();
+				}
+				if (solePioggeCalc.IsCalculated)
+				{
+					WriteSummaryHeader();
+					RefreshTabContent();
+				}
+				else
+				{
+					// Reached when the flag is still unset after loading, which clears the detail
+					// boxes and the graph.
+					ResetCalculators();
+				}
+			}
+		}
+
+		private void ResetGraph()
+		{
+			CreateVoidGraph();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ClearInputFields()
+		{
+			ControlTextSetter.abt.Invoke(headerTextBox, Module1.os<string>(-419329303));
+			ControlTextSetter.abt.Invoke(inputBox7, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox8, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox5, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox10, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox9, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox6, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(inputBox15, Module1.oq<string>(1606353652));
+			ControlTextSetter.abt.Invoke(inputBox14, Module1.os<string>(-419329303));
+			// The graph is emptied together with the fields so no curve remains without its
+			// inputs.
+			CreateVoidGraph();
+			// Resetting the flag keeps a later tab switch from redrawing results after their
+			// fields were emptied.
+			invasoCalc.IsCalculated = Module1.ou<int>(906525532) != 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ClearResultFields()
+		{
+			ControlTextSetter.abt.Invoke(kinematicQcBox, Module1.ot<string>(1100221091));
+			ControlTextSetter.abt.Invoke(outputBox5, Module1.os<string>(-419329303));
+			ControlTextSetter.abt.Invoke(kinematicW0Box, Module1.oq<string>(1606353652));
+			ControlTextSetter.abt.Invoke(kinematicThetawBox, Module1.oq<string>(1606353652));
+			ControlTextSetter.abt.Invoke(kinematicWpBox, Module1.ou<string>(-907250459));
+			ControlTextSetter.abt.Invoke(kinematicWmaroneBox, Module1.ot<string>(1100221091));
+			CreateVoidGraph();
+			// The flag is reset alongside the cleared fields so the next visit to this tab does
+			// not report a stale result.
+			cinematicCalc.IsCalculated = Module1.os<int>(-856476994) != 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ResetCalculators()
+		{
+			ControlTextSetter.abt.Invoke(detailBox2, Module1.op<string>(195013765));
+			ControlTextSetter.abt.Invoke(detailBox1, Module1.op<string>(195013765));
+			CreateVoidGraph();
+			// The flag is reset here as well, so the graph tab retries loading the summary on its
+			// next visit.
+			solePioggeCalc.IsCalculated = Module1.op<int>(-265236942) != 0;
+		}
+	}
+}

@@ -1,0 +1,334 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+namespace Lamina
+{
+    public partial class MainForm : Form
+    {
+        #region Funzioni
+
+        /// <summary>
+        /// Runs the settings dialog; on confirmation it stores the settings, saves them and
+        /// refreshes the results of the active tab.
+        /// </summary>
+        private void ShowSettings(object sender, EventArgs e)
+        {
+            // mostro il form per le impostazioni
+            SettingsForm SF = new SettingsForm(this.settings, this.translator);
+
+            // Anything other than the dialog result compared here leaves the current settings, the
+            // XML file and the calculators untouched.
+            if ((int)SF.ShowDialog() != Module1.ot<int>(-1785701617))
+            {
+                return;
+            }
+
+            // The settings object comes back from the dialog and replaces the one held by the
+            // form, so it must be handed to every calculator again below.
+            this.settings = SF.Settings;
+            // ri-salvo le impostazioni aggiornate nel file XML
+            this.SaveSettings();
+
+            // ridistribuisco le eventuali impostazioni modificate
+            this.laminationCalc.Impostazioni = settings;
+            // Every calculator gets the same settings instance; one left out would keep computing
+            // with the old values.
+            this.invasoCalc.Impostazioni = settings;
+            this.cinematicCalc.Impostazioni = settings;
+            this.solePioggeCalc.Impostazioni = settings;
+
+            // ridisegno le formule dei grafici
+            if (this.invasoCalc.IsCalculated && this.mainTabs.SelectedTab == this.firstTabPage)
+            {
+                // Only the tab on screen is redrawn, and only if its calculator already has a
+                // result; the other tabs pick up the new settings at their next calculation.
+                this.WriteOutputs();
+            }
+            if (this.cinematicCalc.IsCalculated && this.mainTabs.SelectedTab == this.secondTabPage)
+            {
+                this.WriteSnapshot();
+            }
+            if (this.solePioggeCalc.IsCalculated && this.mainTabs.SelectedTab == this.GraphTab)
+            {
+                this.WriteSummaryHeader();
+            }
+        }
+        /// <summary>
+        /// Per salvare le impostazioni su file
+        /// </summary>
+        private void SaveSettings()
+        {
+            // salvo le impostazioni su file XML
+            try
+            {
+                // The serializer is built from the runtime type of the settings, so any fields a
+                // subclass adds are written to the file as well.
+                XmlSerializer XS = new XmlSerializer(this.settings.GetType());
+                TextWriter TW = new StreamWriter(Module1.os<string>(1361499788));
+                // The writer is closed only after a successful Serialize; on an exception it is
+                // not closed here.
+                XS.Serialize(TW, this.settings);
+                TW.Close();
+            }
+            catch (Exception Ex)
+            {
+                // A failed save only shows the message, and the new settings stay in memory for
+                // this session.
+                MessageBox.Show(Ex.Message);
+            }
+        }
+
+        private void HandleFormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Validates ScaleMinBox when it loses focus; a match with the reset text clears the input
+        /// fields instead of checking the number.
+        /// </summary>
+        private void ValidateFifthValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.ScaleMinBox.Text == Module1.ou<string>(-907250459))
+            {
+                this.ClearInputFields();
+                return;
+            }
+            double value;
+            double pressure;
+
+            if (!double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
+            {
+                // Setting Cancel keeps the focus on the box until its text parses as a number.
+                e.Cancel = (Module1.os<int>(1593184557) != 0);
+                return;
+            }
+            // The value is only read if PressureBox also holds a number, because LoadInputs needs
+            // both.
+            if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+            {
+                this.LoadInputs();
+            }
+        }
+
+        /// <summary>
+        /// Same as the minimum box but for ScaleMaxBox, which feeds the second tab through
+        /// LoadSnapshot.
+        /// </summary>
+        private void ValidateSixthValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.ScaleMaxBox.Text == Module1.ou<string>(-907250459))
+            {
+                this.ClearResultFields();
+                return;
+            }
+            double value;
+            double pressure;
+
+            if (!double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out value))
+            {
+                e.Cancel = (Module1.ot<int>(-1785701617) != 0);
+                return;
+            }
+            if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+            {
+                this.LoadSnapshot();
+            }
+        }
+
+        /// <summary>
+        /// PressureBox is shared by all three tabs, so the reset text clears inputs, results and
+        /// calculators together.
+        /// </summary>
+        private void ValidateThirdValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.PressureBox.Text == Module1.oq<string>(1606353652))
+            {
+                this.ClearInputFields();
+                this.ClearResultFields();
+                this.ResetCalculators();
+                return;
+            }
+            double value;
+            double scale;
+            double pressure;
+
+            if (!double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
+            {
+                e.Cancel = (Module1.os<int>(1593184557) != 0);
+                return;
+            }
+            // Only the active tab reloads; each branch first checks the boxes that tab reads.
+            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            {
+                // This parse uses the current thread culture rather than this.culture, so the two
+                // can disagree on the decimal separator.
+                if (double.TryParse(this.ScaleMinBox.Text, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                {
+                    this.LoadInputs();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            {
+                if (double.TryParse(this.ScaleMaxBox.Text, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out pressure))
+                {
+                    this.LoadSnapshot();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            {
+                // The graph tab needs only PressureBox to reload its summary.
+                if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+                {
+                    this.LoadSummary();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The reset text in FlowBox also clears the graph, unlike the other boxes.
+        /// </summary>
+        private void ValidateSecondValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.FlowBox.Text == Module1.os<string>(-419329303))
+            {
+                this.ResetGraph();
+                this.ClearInputFields();
+                this.ClearResultFields();
+                this.ResetCalculators();
+                return;
+            }
+            double value;
+            double scale;
+            double pressure;
+
+            // FlowBox is parsed with the current thread culture, not this.culture.
+            if (!double.TryParse(this.FlowBox.Text, out value))
+            {
+                e.Cancel = (Module1.ou<int>(-1833624479) != 0);
+                return;
+            }
+            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            {
+                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                {
+                    this.LoadInputs();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            {
+                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+                {
+                    this.LoadSnapshot();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            {
+                // The graph tab reloads without checking other boxes, since this field alone has
+                // just been validated.
+                this.LoadSummary();
+            }
+        }
+
+        /// <summary>
+        /// Same scheme as the other validators, for LimitMinBox.
+        /// </summary>
+        private void ValidateFourthValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.LimitMinBox.Text == Module1.ou<string>(-907250459))
+            {
+                this.ClearInputFields();
+                this.ClearResultFields();
+                this.ResetCalculators();
+                return;
+            }
+            double value;
+            double scale;
+            double pressure;
+
+            if (!double.TryParse(this.LimitMinBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
+            {
+                e.Cancel = (Module1.op<int>(943872737) != 0);
+                return;
+            }
+            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            {
+                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+                {
+                    this.LoadInputs();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            {
+                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+                {
+                    this.LoadSnapshot();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            {
+                this.LoadSummary();
+            }
+        }
+
+        /// <summary>
+        /// Same scheme as the other validators, for TempBox; a valid number reloads the active tab
+        /// only when the boxes that tab also reads are valid.
+        /// </summary>
+        private void ValidateFirstValue(object sender, CancelEventArgs e)
+        {
+            // controllo se il textbox e' uguale alla stringa passata
+            if (this.TempBox.Text == Module1.ou<string>(-907250459))
+            {
+                this.ClearInputFields();
+                this.ClearResultFields();
+                this.ResetCalculators();
+                return;
+            }
+            double value;
+            double scale;
+            double pressure;
+
+            if (!double.TryParse(this.TempBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
+            {
+                e.Cancel = (Module1.op<int>(943872737) != 0);
+                return;
+            }
+            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            {
+                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                {
+                    this.LoadInputs();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            {
+                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out scale)
+                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out pressure))
+                {
+                    this.LoadSnapshot();
+                }
+            }
+            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            {
+                this.LoadSummary();
+            }
+        }
+        #endregion
+    }
+}

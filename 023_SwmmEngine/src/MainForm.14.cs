@@ -1,0 +1,644 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace SwmmEngine
+{
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// Suspend/BeginInit before setup and Resume/EndInit after batch layout; keep paired.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.mainSplitter = new SplitContainer();
+            this.secondaryToolStrip = new ToolStrip();
+            this.toolsDropDown = new ToolStripDropDownButton();
+            this.tileMenuItem = new ToolStripMenuItem();
+            this.minimizeMenuItem = new ToolStripMenuItem();
+            this.separatorFour = new ToolStripSeparator();
+            this.cascadeMenuItem = new ToolStripMenuItem();
+            this.arrangeMenuItem = new ToolStripMenuItem();
+            this.helpDropDown2 = new ToolStripDropDownButton();
+            this.helpContentsMenuItem = new ToolStripMenuItem();
+            this.helpMenuItem = new ToolStripMenuItem();
+            this.separatorTwo = new ToolStripSeparator();
+            this.aboutMenuItem = new ToolStripMenuItem();
+            this.checkUpdatesMenuItem = new ToolStripMenuItem();
+            this.helpDropDown = new ToolStripDropDownButton();
+            this.statusLabel = new ToolStripLabel();
+            this.helpSeparator = new ToolStripSeparator();
+            this.toolsDropDown2 = new ToolStripDropDownButton();
+            this.layerDropDown = new ToolStripDropDownButton();
+            this.newMenuItem = new ToolStripMenuItem();
+            this.nodeHeadMenuItem = new ToolStripMenuItem();
+            this.nodeTotalFlowMenuItem = new ToolStripMenuItem();
+            this.nodeLateralFlowMenuItem = new ToolStripMenuItem();
+            this.closeMenuItem = new ToolStripMenuItem();
+            this.nodeOverflowMenuItem = new ToolStripMenuItem();
+            this.legendDropDown = new ToolStripDropDownButton();
+            this.linkFlowMenuItem = new ToolStripMenuItem();
+            this.cutMenuItem = new ToolStripMenuItem();
+            this.deleteMenuItem = new ToolStripMenuItem();
+            this.linkVolumeMenuItem = new ToolStripMenuItem();
+            this.duplicateMenuItem = new ToolStripMenuItem();
+            this.graphDropDown = new ToolStripDropDownButton();
+            this.selectAllMenuItem = new ToolStripMenuItem();
+            this.findMenuItem = new ToolStripMenuItem();
+            this.replaceMenuItem = new ToolStripMenuItem();
+            this.runMenuItem = new ToolStripMenuItem();
+            this.showSnowMenuItem = new ToolStripMenuItem();
+            this.showGWFlowMenuItem = new ToolStripMenuItem();
+            this.fitMenuItem = new ToolStripMenuItem();
+            this.toolbarSeparator = new ToolStripSeparator();
+            this.exportDropDown = new ToolStripDropDownButton();
+            this.exportMenuItem = new ToolStripMenuItem();
+            this.newScenarioMenu = new ToolStripMenuItem();
+            this.runSplitButton = new ToolStripSplitButton();
+            this.printButton = new ToolStripButton();
+            this.helpButton = new ToolStripButton();
+            this.mapButton = new ToolStripButton();
+            this.exportButton = new ToolStripButton();
+            this.dataButton = new ToolStripButton();
+            this.leftSplitter = new SplitContainer();
+            this.contentSplitter = new SplitContainer();
+            this.navigationTree = new TreeView();
+            this.treeImageList = new ImageList(this.components);
+            this.mainToolStrip2 = new ToolStrip();
+            this.favoritesButton = new ToolStripDropDownButton();
+            this.searchLabel = new ToolStripLabel();
+            this.SearchBox = new ToolStripTextBox();
+            this.propertyGrid = new PropertyGridEx.PropertyGridEx();
+            this.mainSplit = new SplitContainer();
+            this.mainToolStrip = new ToolStrip();
+            this.mapDropDown = new ToolStripDropDownButton();
+            this.labelsMenuItem = new ToolStripMenuItem();
+            this.settingsMenuItem = new ToolStripMenuItem();
+            this.mapSeparator = new ToolStripSeparator();
+            this.restoreMenuItem = new ToolStripMenuItem();
+            this.mapOptionsMenuItem = new ToolStripMenuItem();
+            this.helpMenuDropDown = new ToolStripDropDownButton();
+            this.bucketsMenuItem = new ToolStripMenuItem();
+            this.gagesMenuItem = new ToolStripMenuItem();
+            this.filterMenuItem = new ToolStripMenuItem();
+            this.groupMenuItem = new ToolStripMenuItem();
+            this.backdropLayerMenuItem = new ToolStripMenuItem();
+            this.gridButton = new ToolStripButton();
+            this.chartDropDown = new ToolStripDropDownButton();
+            this.pngExportMenuItem = new ToolStripMenuItem();
+            this.imageExportMenuItem = new ToolStripMenuItem();
+            this.compareDropDown = new ToolStripDropDownButton();
+            this.compareButton = new ToolStripButton();
+            this.fitButton = new ToolStripButton();
+            this.propertyLabel = new ToolStripLabel();
+            this.treeContextMenu = new ContextMenuStrip(this.components);
+            this.copyMenuItem = new ToolStripMenuItem();
+            this.favoritesMenuItem = new ToolStripMenuItem();
+            ((ISupportInitialize)(this.mainSplitter)).BeginInit();
+            this.mainSplitter.Panel1.SuspendLayout();
+            this.mainSplitter.Panel2.SuspendLayout();
+            this.mainSplitter.SuspendLayout();
+            this.secondaryToolStrip.SuspendLayout();
+            ((ISupportInitialize)(this.leftSplitter)).BeginInit();
+            this.leftSplitter.Panel1.SuspendLayout();
+            this.leftSplitter.Panel2.SuspendLayout();
+            this.leftSplitter.SuspendLayout();
+            ((ISupportInitialize)(this.contentSplitter)).BeginInit();
+            this.contentSplitter.Panel1.SuspendLayout();
+            this.contentSplitter.Panel2.SuspendLayout();
+            this.contentSplitter.SuspendLayout();
+            this.mainToolStrip2.SuspendLayout();
+            ((ISupportInitialize)(this.mainSplit)).BeginInit();
+            this.mainSplit.Panel1.SuspendLayout();
+            this.mainSplit.SuspendLayout();
+            this.mainToolStrip.SuspendLayout();
+            this.treeContextMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // mainSplitter
+            // 
+            this.mainSplitter.BorderStyle = BorderStyle.FixedSingle;
+            this.mainSplitter.Dock = DockStyle.Fill;
+            this.mainSplitter.FixedPanel = FixedPanel.Panel1;
+            this.mainSplitter.IsSplitterFixed = true;
+            this.mainSplitter.Location = new System.Drawing.Point(3, 3);
+            this.mainSplitter.Orientation = Orientation.Horizontal;
+            this.mainSplitter.Panel1.Controls.Add(this.secondaryToolStrip);
+            this.mainSplitter.Panel2.Controls.Add(this.leftSplitter);
+            this.mainSplitter.SplitterWidth = 1;
+            this.mainSplitter.TabIndex = 0;
+            // 
+            // secondaryToolStrip
+            // 
+            this.secondaryToolStrip.GripStyle = ToolStripGripStyle.Hidden;
+            this.secondaryToolStrip.Items.AddRange(new ToolStripItem[]
+            {
+                this.toolsDropDown,
+                this.helpDropDown2,
+                this.helpDropDown,
+                this.statusLabel,
+                this.helpSeparator,
+                this.toolsDropDown2,
+                this.layerDropDown,
+                this.legendDropDown,
+                this.graphDropDown,
+                this.toolbarSeparator,
+                this.exportDropDown,
+                this.runSplitButton,
+                this.printButton,
+                this.helpButton,
+                this.mapButton,
+                this.exportButton,
+                this.dataButton
+            });
+            this.secondaryToolStrip.Location = new System.Drawing.Point(0, 0);
+            this.secondaryToolStrip.TabIndex = 0;
+            // 
+            // toolsDropDown
+            // 
+            this.toolsDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.tileMenuItem,
+                this.minimizeMenuItem,
+                this.separatorFour,
+                this.cascadeMenuItem,
+                this.arrangeMenuItem
+            });
+            this.toolsDropDown.Image = DisplayStyles.Image13;
+            this.toolsDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // tileMenuItem
+            // 
+            this.tileMenuItem.Image = DisplayStyles.Image17;
+            // 
+            // minimizeMenuItem
+            // 
+            this.minimizeMenuItem.Image = DisplayStyles.Image02;
+            // 
+            // helpDropDown2
+            // 
+            this.helpDropDown2.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.helpContentsMenuItem,
+                this.helpMenuItem,
+                this.separatorTwo,
+                this.aboutMenuItem,
+                this.checkUpdatesMenuItem
+            });
+            this.helpDropDown2.Image = DisplayStyles.Image05;
+            this.helpDropDown2.ImageScaling = ToolStripItemImageScaling.None;
+            this.helpDropDown2.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // helpDropDown
+            // 
+            this.helpDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.helpDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // statusLabel
+            // 
+            this.statusLabel.AutoSize = false;
+            this.statusLabel.BackgroundImage = DisplayStyles.Image36;
+            this.statusLabel.BackgroundImageLayout = ImageLayout.None;
+            this.statusLabel.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            // 
+            // toolsDropDown2
+            // 
+            this.toolsDropDown2.Image = DisplayStyles.Image23;
+            this.toolsDropDown2.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolsDropDown2.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // layerDropDown
+            // 
+            this.layerDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.newMenuItem,
+                this.nodeHeadMenuItem,
+                this.nodeTotalFlowMenuItem,
+                this.nodeLateralFlowMenuItem,
+                this.closeMenuItem,
+                this.nodeOverflowMenuItem
+            });
+            this.layerDropDown.Image = DisplayStyles.Image15;
+            this.layerDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.layerDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // newMenuItem
+            // 
+            this.newMenuItem.Checked = true;
+            this.newMenuItem.CheckOnClick = true;
+            this.newMenuItem.CheckState = CheckState.Checked;
+            // 
+            // nodeHeadMenuItem
+            // 
+            this.nodeHeadMenuItem.Checked = true;
+            this.nodeHeadMenuItem.CheckOnClick = true;
+            this.nodeHeadMenuItem.CheckState = CheckState.Checked;
+            // 
+            // nodeTotalFlowMenuItem
+            // 
+            this.nodeTotalFlowMenuItem.Checked = true;
+            this.nodeTotalFlowMenuItem.CheckOnClick = true;
+            this.nodeTotalFlowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // nodeLateralFlowMenuItem
+            // 
+            this.nodeLateralFlowMenuItem.Checked = true;
+            this.nodeLateralFlowMenuItem.CheckOnClick = true;
+            this.nodeLateralFlowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // closeMenuItem
+            // 
+            this.closeMenuItem.Checked = true;
+            this.closeMenuItem.CheckOnClick = true;
+            this.closeMenuItem.CheckState = CheckState.Checked;
+            // 
+            // nodeOverflowMenuItem
+            // 
+            this.nodeOverflowMenuItem.Checked = true;
+            this.nodeOverflowMenuItem.CheckOnClick = true;
+            this.nodeOverflowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // legendDropDown
+            // 
+            this.legendDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.linkFlowMenuItem,
+                this.cutMenuItem,
+                this.deleteMenuItem,
+                this.linkVolumeMenuItem,
+                this.duplicateMenuItem
+            });
+            this.legendDropDown.Image = DisplayStyles.Image10;
+            this.legendDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.legendDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // linkFlowMenuItem
+            // 
+            this.linkFlowMenuItem.Checked = true;
+            this.linkFlowMenuItem.CheckOnClick = true;
+            this.linkFlowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // cutMenuItem
+            // 
+            this.cutMenuItem.Checked = true;
+            this.cutMenuItem.CheckOnClick = true;
+            this.cutMenuItem.CheckState = CheckState.Checked;
+            // 
+            // deleteMenuItem
+            // 
+            this.deleteMenuItem.Checked = true;
+            this.deleteMenuItem.CheckOnClick = true;
+            this.deleteMenuItem.CheckState = CheckState.Checked;
+            // 
+            // linkVolumeMenuItem
+            // 
+            this.linkVolumeMenuItem.Checked = true;
+            this.linkVolumeMenuItem.CheckOnClick = true;
+            this.linkVolumeMenuItem.CheckState = CheckState.Checked;
+            // 
+            // duplicateMenuItem
+            // 
+            this.duplicateMenuItem.Checked = true;
+            this.duplicateMenuItem.CheckOnClick = true;
+            this.duplicateMenuItem.CheckState = CheckState.Checked;
+            // 
+            // graphDropDown
+            // 
+            this.graphDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.selectAllMenuItem,
+                this.findMenuItem,
+                this.replaceMenuItem,
+                this.runMenuItem,
+                this.showSnowMenuItem,
+                this.showGWFlowMenuItem,
+                this.fitMenuItem
+            });
+            this.graphDropDown.Image = DisplayStyles.Image32;
+            this.graphDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.graphDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // selectAllMenuItem
+            // 
+            this.selectAllMenuItem.Checked = true;
+            this.selectAllMenuItem.CheckOnClick = true;
+            this.selectAllMenuItem.CheckState = CheckState.Checked;
+            // 
+            // findMenuItem
+            // 
+            this.findMenuItem.Checked = true;
+            this.findMenuItem.CheckOnClick = true;
+            this.findMenuItem.CheckState = CheckState.Checked;
+            // 
+            // replaceMenuItem
+            // 
+            this.replaceMenuItem.Checked = true;
+            this.replaceMenuItem.CheckOnClick = true;
+            this.replaceMenuItem.CheckState = CheckState.Checked;
+            // 
+            // runMenuItem
+            // 
+            this.runMenuItem.Checked = true;
+            this.runMenuItem.CheckOnClick = true;
+            this.runMenuItem.CheckState = CheckState.Checked;
+            // 
+            // showSnowMenuItem
+            // 
+            this.showSnowMenuItem.Checked = true;
+            this.showSnowMenuItem.CheckOnClick = true;
+            this.showSnowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // showGWFlowMenuItem
+            // 
+            this.showGWFlowMenuItem.Checked = true;
+            this.showGWFlowMenuItem.CheckOnClick = true;
+            this.showGWFlowMenuItem.CheckState = CheckState.Checked;
+            // 
+            // fitMenuItem
+            // 
+            this.fitMenuItem.Checked = true;
+            this.fitMenuItem.CheckOnClick = true;
+            this.fitMenuItem.CheckState = CheckState.Checked;
+            // 
+            // exportDropDown
+            // 
+            this.exportDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.exportMenuItem,
+                this.newScenarioMenu
+            });
+            this.exportDropDown.Image = DisplayStyles.Image30;
+            this.exportDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.exportDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // runSplitButton
+            // 
+            this.runSplitButton.BackgroundImage = DisplayStyles.Image36;
+            this.runSplitButton.BackgroundImageLayout = ImageLayout.None;
+            this.runSplitButton.Image = DisplayStyles.Image03;
+            this.runSplitButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.runSplitButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // printButton
+            // 
+            this.printButton.Alignment = ToolStripItemAlignment.Right;
+            this.printButton.AutoSize = false;
+            this.printButton.BackgroundImage = DisplayStyles.Image36;
+            this.printButton.BackgroundImageLayout = ImageLayout.None;
+            this.printButton.Image = DisplayStyles.Image04;
+            this.printButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.printButton.Overflow = ToolStripItemOverflow.Never;
+            this.printButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // helpButton
+            // 
+            this.helpButton.Alignment = ToolStripItemAlignment.Right;
+            this.helpButton.AutoSize = false;
+            this.helpButton.BackgroundImage = DisplayStyles.Image36;
+            this.helpButton.BackgroundImageLayout = ImageLayout.None;
+            this.helpButton.Image = DisplayStyles.Image31;
+            this.helpButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.helpButton.Overflow = ToolStripItemOverflow.Never;
+            this.helpButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // mapButton
+            // 
+            this.mapButton.Alignment = ToolStripItemAlignment.Right;
+            this.mapButton.AutoSize = false;
+            this.mapButton.BackgroundImage = DisplayStyles.Image36;
+            this.mapButton.BackgroundImageLayout = ImageLayout.None;
+            this.mapButton.Image = DisplayStyles.Image25;
+            this.mapButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.mapButton.Overflow = ToolStripItemOverflow.Never;
+            this.mapButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // exportButton
+            // 
+            this.exportButton.Alignment = ToolStripItemAlignment.Right;
+            this.exportButton.AutoSize = false;
+            this.exportButton.BackgroundImage = DisplayStyles.Image36;
+            this.exportButton.BackgroundImageLayout = ImageLayout.None;
+            this.exportButton.Image = DisplayStyles.Image27;
+            this.exportButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.exportButton.Overflow = ToolStripItemOverflow.Never;
+            this.exportButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // dataButton
+            // 
+            this.dataButton.Alignment = ToolStripItemAlignment.Right;
+            this.dataButton.AutoSize = false;
+            this.dataButton.BackgroundImage = DisplayStyles.Image36;
+            this.dataButton.BackgroundImageLayout = ImageLayout.None;
+            this.dataButton.Image = DisplayStyles.Image12;
+            this.dataButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.dataButton.Overflow = ToolStripItemOverflow.Never;
+            this.dataButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            // 
+            // leftSplitter
+            // 
+            this.leftSplitter.BorderStyle = BorderStyle.FixedSingle;
+            this.leftSplitter.Dock = DockStyle.Fill;
+            this.leftSplitter.FixedPanel = FixedPanel.Panel1;
+            this.leftSplitter.Location = new System.Drawing.Point(0, 0);
+            this.leftSplitter.Panel1.Controls.Add(this.contentSplitter);
+            this.leftSplitter.Panel2.Controls.Add(this.mainSplit);
+            this.leftSplitter.TabIndex = 0;
+            // 
+            // contentSplitter
+            // 
+            this.contentSplitter.BorderStyle = BorderStyle.FixedSingle;
+            this.contentSplitter.Dock = DockStyle.Fill;
+            this.contentSplitter.Location = new System.Drawing.Point(0, 0);
+            this.contentSplitter.Orientation = Orientation.Horizontal;
+            this.contentSplitter.Panel1.Controls.Add(this.navigationTree);
+            this.contentSplitter.Panel1.Controls.Add(this.mainToolStrip2);
+            this.contentSplitter.Panel2.Controls.Add(this.propertyGrid);
+            this.contentSplitter.TabIndex = 0;
+            // 
+            // navigationTree
+            // 
+            this.navigationTree.ImageList = this.treeImageList;
+            this.navigationTree.TabIndex = 0;
+            // 
+            // mainToolStrip2
+            // 
+            this.mainToolStrip2.Dock = DockStyle.Bottom;
+            this.mainToolStrip2.Items.AddRange(new ToolStripItem[]
+            {
+                this.favoritesButton,
+                this.searchLabel,
+                this.SearchBox
+            });
+            this.mainToolStrip2.TabIndex = 1;
+            // 
+            // favoritesButton
+            // 
+            this.favoritesButton.Alignment = ToolStripItemAlignment.Right;
+            this.favoritesButton.Image = DisplayStyles.Image06;
+            this.favoritesButton.ImageScaling = ToolStripItemImageScaling.None;
+            // 
+            // SearchBox
+            // 
+            this.SearchBox.BorderStyle = BorderStyle.FixedSingle;
+            // 
+            // propertyGrid
+            // 
+            this.propertyGrid.PropertySort = PropertySort.Categorized;
+            this.propertyGrid.TabIndex = 1;
+            // 
+            // mainSplit
+            // 
+            this.mainSplit.Dock = DockStyle.Fill;
+            this.mainSplit.FixedPanel = FixedPanel.Panel1;
+            this.mainSplit.IsSplitterFixed = true;
+            this.mainSplit.Location = new System.Drawing.Point(0, 0);
+            this.mainSplit.Orientation = Orientation.Horizontal;
+            this.mainSplit.Panel1.Controls.Add(this.mainToolStrip);
+            this.mainSplit.SplitterWidth = 1;
+            this.mainSplit.TabIndex = 0;
+            // 
+            // mainToolStrip
+            // 
+            this.mainToolStrip.Items.AddRange(new ToolStripItem[]
+            {
+                this.mapDropDown,
+                this.helpMenuDropDown,
+                this.gridButton,
+                this.chartDropDown,
+                this.compareDropDown,
+                this.compareButton,
+                this.fitButton,
+                this.propertyLabel
+            });
+            this.mainToolStrip.Location = new System.Drawing.Point(0, 0);
+            this.mainToolStrip.TabIndex = 0;
+            // 
+            // mapDropDown
+            // 
+            this.mapDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.labelsMenuItem,
+                this.settingsMenuItem,
+                this.mapSeparator,
+                this.restoreMenuItem,
+                this.mapOptionsMenuItem
+            });
+            this.mapDropDown.Image = DisplayStyles.Image35;
+            // 
+            // helpMenuDropDown
+            // 
+            this.helpMenuDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.bucketsMenuItem,
+                this.gagesMenuItem,
+                this.filterMenuItem,
+                this.groupMenuItem,
+                this.backdropLayerMenuItem
+            });
+            this.helpMenuDropDown.Image = DisplayStyles.Image09;
+            // 
+            // bucketsMenuItem
+            // 
+            this.bucketsMenuItem.Checked = true;
+            this.bucketsMenuItem.CheckOnClick = true;
+            this.bucketsMenuItem.CheckState = CheckState.Checked;
+            // 
+            // gagesMenuItem
+            // 
+            this.gagesMenuItem.Checked = true;
+            this.gagesMenuItem.CheckOnClick = true;
+            this.gagesMenuItem.CheckState = CheckState.Checked;
+            // 
+            // filterMenuItem
+            // 
+            this.filterMenuItem.Checked = true;
+            this.filterMenuItem.CheckOnClick = true;
+            this.filterMenuItem.CheckState = CheckState.Checked;
+            // 
+            // groupMenuItem
+            // 
+            this.groupMenuItem.Checked = true;
+            this.groupMenuItem.CheckOnClick = true;
+            this.groupMenuItem.CheckState = CheckState.Checked;
+            // 
+            // backdropLayerMenuItem
+            // 
+            this.backdropLayerMenuItem.Checked = true;
+            this.backdropLayerMenuItem.CheckOnClick = true;
+            this.backdropLayerMenuItem.CheckState = CheckState.Checked;
+            // 
+            // gridButton
+            // 
+            this.gridButton.Image = DisplayStyles.Image18;
+            // 
+            // chartDropDown
+            // 
+            this.chartDropDown.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            this.chartDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.pngExportMenuItem,
+                this.imageExportMenuItem
+            });
+            // 
+            // compareDropDown
+            // 
+            this.compareDropDown.Image = DisplayStyles.Image26;
+            this.compareDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            // 
+            // compareButton
+            // 
+            this.compareButton.Image = DisplayStyles.Image21;
+            this.compareButton.ImageScaling = ToolStripItemImageScaling.None;
+            // 
+            // fitButton
+            // 
+            this.fitButton.Image = DisplayStyles.Image34;
+            // 
+            // propertyLabel
+            // 
+            this.propertyLabel.Alignment = ToolStripItemAlignment.Right;
+            // 
+            // treeContextMenu
+            // 
+            this.treeContextMenu.Items.AddRange(new ToolStripItem[]
+            {
+                this.copyMenuItem,
+                this.favoritesMenuItem
+            });
+            this.treeContextMenu.ShowImageMargin = false;
+            // 
+            // MainForm
+            // 
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.mainSplitter);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.mainSplitter.Panel1.ResumeLayout(false);
+            this.mainSplitter.Panel1.PerformLayout();
+            this.mainSplitter.Panel2.ResumeLayout(false);
+            ((ISupportInitialize)(this.mainSplitter)).EndInit();
+            this.mainSplitter.ResumeLayout(false);
+            this.secondaryToolStrip.ResumeLayout(false);
+            this.secondaryToolStrip.PerformLayout();
+            this.leftSplitter.Panel1.ResumeLayout(false);
+            this.leftSplitter.Panel2.ResumeLayout(false);
+            ((ISupportInitialize)(this.leftSplitter)).EndInit();
+            this.leftSplitter.ResumeLayout(false);
+            this.contentSplitter.Panel1.ResumeLayout(false);
+            this.contentSplitter.Panel1.PerformLayout();
+            this.contentSplitter.Panel2.ResumeLayout(false);
+            ((ISupportInitialize)(this.contentSplitter)).EndInit();
+            this.contentSplitter.ResumeLayout(false);
+            this.mainToolStrip2.ResumeLayout(false);
+            this.mainToolStrip2.PerformLayout();
+            this.mainSplit.Panel1.ResumeLayout(false);
+            this.mainSplit.Panel1.PerformLayout();
+            ((ISupportInitialize)(this.mainSplit)).EndInit();
+            this.mainSplit.ResumeLayout(false);
+            this.mainToolStrip.ResumeLayout(false);
+            this.mainToolStrip.PerformLayout();
+            this.treeContextMenu.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

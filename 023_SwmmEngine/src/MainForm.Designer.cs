@@ -1,0 +1,134 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace SwmmEngine
+{
+    public partial class MainForm : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OpenProject(object sender, System.EventArgs e)
+        {
+            DialogResult result;  // Dialog result
+
+            OpenFileDialog d = new OpenFileDialog();
+            d.Multiselect = true;
+            d.Filter = "INP|*.inp|OUT|*.out|All|*.*";
+            d.Title = "Select Project to Open";
+            result = System.Windows.Forms.DialogResult.OK;
+            if (!cancelled)
+            {
+                result = d.ShowDialog();
+            }
+            if (result != System.Windows.Forms.DialogResult.OK) return;
+
+            // Close rpt and out files, with out file set to remain open.
+            swmmManager.ManageTemporaryFiles(FILE_ACTION.CLOSE_BUT_KEEP_OUT);
+            navigationTree.Nodes.Clear();
+            compareDropDown.DropDownItems.Clear();
+            swmmManager.Reset(true, true, false);
+            profilesView = null;
+            runSplitButton.DropDownItems.Clear();
+            helpDropDown.DropDownItems.Clear();
+
+            // Load general project information and the input file
+            swmmManager.LoadSWA();
+            LoadInputFile();
+            helpDropDown.DropDownItems.Add(swmmManager.GetProject(true), null, new EventHandler(RunSimulation)).ToolTipText = swmmManager.GetProject(false);
+            BuildProjectTree();
+            RebuildProfileMenus();
+
+            // Update tool bar buttons
+            dataButton.Visible = true;
+            exportButton.Visible = true;
+            mapButton.Visible = true;
+            helpButton.Visible = true;
+            printButton.Visible = true;
+            helpDropDown.Visible = true;
+            helpDropDown2.Visible = true;
+            exportDropDown.Visible = true;
+            statusLabel.Visible = true;
+            helpSeparator.Visible = true;
+            toolbarSeparator.Visible = true;
+            toolsDropDown2.Visible = layerDropDown.Visible = legendDropDown.Visible = graphDropDown.Visible = true;
+            this.Text = string.Format("SwmmEngine  [{0}]", swmmManager.InpFile);
+            mainToolStrip.Visible = true;
+            mainReport = null;
+            inpReport = null;
+
+            // Show map layers
+            ApplyViewState(CONTEXT.MAP);
+            bucketsMenuItem.Checked = swmmManager.MapLayGages == 1;
+            gagesMenuItem.Checked = swmmManager.MapLayNodes == 1;
+            filterMenuItem.Checked = swmmManager.MapLayLinks == 1;
+            groupMenuItem.Checked = swmmManager.MapLaySubcs == 1;
+            backdropLayerMenuItem.Checked = swmmManager.MapLayBks == 1;
+            UpdateScenarioMenus();
+            ShowMapPanel(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SaveMapState(object sender, System.EventArgs e)
+        {
+            // Save general project information
+            swmmManager.SaveSWA();
+            swmmManager.Reset(true, true, false);
+            fitButton.Checked = false;
+
+            // Save map extents
+            if (mapView != null)
+            {
+                swmmManager.MapBottomLeft = new Coord(mapView.GetPlotView().Model.Axes[0].ActualMinimum, mapView.GetPlotView().Model.Axes[1].ActualMinimum);
+                swmmManager.MapUpperRight = new Coord(mapView.GetPlotView().Model.Axes[0].ActualMaximum, mapView.GetPlotView().Model.Axes[1].ActualMaximum);
+            }
+
+            // Save favorite chart names
+            foreach (ToolStripItem item in favoritesButton.DropDownItems)
+            {
+                swmmManager.Favorites.Add(item.Text);
+            }
+
+            mainSplit.Panel2.Controls.Clear();
+
+            // Update view
+            EventFromPlot(null, null, null, PLOT_ACTION.STATUS_SHOWN, null);
+            profilesView = null;
+
+            OpenHelpPage(this, EventArgs.Empty);
+            this.Text = "SwmmEngine";
+        }
+
+        private void ApplyNodeResultOptions(object sender, System.EventArgs e)
+        {
+            SwmmNodeResult.showDepth = newMenuItem.Checked;
+            SwmmNodeResult.showHead = nodeHeadMenuItem.Checked;
+            SwmmNodeResult.showTotFlow = nodeTotalFlowMenuItem.Checked;
+            SwmmNodeResult.showLatFlow = nodeLateralFlowMenuItem.Checked;
+            SwmmNodeResult.showOverFlow = nodeOverflowMenuItem.Checked;
+            SwmmNodeResult.showVolume = closeMenuItem.Checked;
+            nodeChart?.UpdateView();
+        }
+
+        private void ApplyLinkResultOptions(object sender, System.EventArgs e)
+        {
+            SwmmLinkResult.showFlow = linkFlowMenuItem.Checked;
+            SwmmLinkResult.showDepth = cutMenuItem.Checked;
+            SwmmLinkResult.showVelocity = deleteMenuItem.Checked;
+            SwmmLinkResult.showVolume = linkVolumeMenuItem.Checked;
+            SwmmLinkResult.showCapacity = duplicateMenuItem.Checked;
+            if (linkChart != null) linkChart.UpdateView();
+        }
+
+        private void ApplySubcResultOptions(object sender, System.EventArgs e)
+        {
+            SwmmSubcResult.showRunoff = runMenuItem.Checked;
+            SwmmSubcResult.showRainfall = selectAllMenuItem.Checked;
+            SwmmSubcResult.showEvap = replaceMenuItem.Checked;
+            SwmmSubcResult.showSnow = showSnowMenuItem.Checked;
+            SwmmSubcResult.showInfil = findMenuItem.Checked;
+            SwmmSubcResult.showGWFlow = showGWFlowMenuItem.Checked;
+            SwmmSubcResult.showGWTable = fitMenuItem.Checked;
+            subcChart?.UpdateView();
+        }
+    }
+}

@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Services;
+
+namespace SwmmEngine
+{
+	public partial class MainForm : Form
+	{
+		private SwmmManager swmmManager;
+
+		private CONTEXT context;
+
+		private TreeNode rootNode;
+
+		private TreeNode networkNode;
+
+		private TreeNode ProjectNode;
+
+		private TreeNode SubcatchmentNode;
+
+		private TreeNode NodeGroup;
+
+		private TreeNode LinkGroup;
+
+		private TreeNode curvesNode2;
+
+		private TreeNode PumpGroup;
+
+		private TreeNode OutfallGroup;
+
+		private TreeNode StorageGroup;
+
+		private TreeNode SimulationGroup;
+
+		private TreeNode RainGainGroup;
+
+		private TreeNode timeSeriesNode;
+
+		private TreeNode nodeGroup;
+
+		private TreeNode curvesNode;
+
+		private TreeNode optionsNode;
+
+		private TreeNode reportNode;
+
+		private TreeNode mapNode;
+
+		private TreeNode profilesNode;
+
+		private TreeNode calibrationNode;
+
+		private TreeNode scenariosNode;
+
+		private TreeNode linkGroup;
+
+		private TreeNode graphsNode;
+
+		private TreeNode raingageGroup;
+
+		/// <summary>
+		/// Holds the tree nodes found by the last search; MatchIndex points at the current one
+		/// within this list.
+		/// </summary>
+		private List<TreeNode> MatchedNodes;
+
+		private string SearchText = Module1.aad<string>(812682158);
+
+		private int MatchIndex;
+
+		private UC_NodeChart nodeChart;
+
+		private UC_LinkChart linkChart;
+
+		private UC_SubcChart subcChart;
+
+		private UC_Profiles profilesView;
+
+		private UC_Map mapView;
+
+		private UC_Report mainReport;
+
+		private UC_Report inpReport;
+
+		private UC_TableGraph tableGraph;
+
+		/// <summary>
+		/// One profile-definition form is created with the main form and reused for every request,
+		/// so state left in it carries over between uses.
+		/// </summary>
+		private FormDefineProfile defineProfileForm = new FormDefineProfile();
+
+		private bool isInitialized;
+
+		private bool cancelled;
+
+		private bool isEmbedded;
+
+		private IContainer components;
+
+		private SplitContainer mainSplitter;
+
+		private SplitContainer leftSplitter;
+
+		private SplitContainer contentSplitter;
+
+		private TreeView navigationTree;
+
+		private ImageList treeImageList;
+
+		private ToolStrip mainToolStrip2;
+
+		private ToolStripLabel searchLabel;
+
+		private ToolStripTextBox SearchBox;
+
+		private ToolStrip secondaryToolStrip;
+
+		private ToolStripSplitButton runSplitButton;
+
+		private ToolStripDropDownButton exportDropDown;
+
+		private ToolStripMenuItem exportMenuItem;
+
+		private ToolStripMenuItem newScenarioMenu;
+
+		private ContextMenuStrip treeContextMenu;
+
+		private ToolStripMenuItem copyMenuItem;
+
+		private ToolStripDropDownButton favoritesButton;
+
+		private ToolStripMenuItem favoritesMenuItem;
+
+		private ToolStripDropDownButton toolsDropDown2;
+
+		private ToolStripDropDownButton helpDropDown;
+
+		private SplitContainer mainSplit;
+
+		private ToolStripButton compareButton;
+
+		private ToolStripDropDownButton compareDropDown;
+
+		private ToolStripDropDownButton layerDropDown;
+
+		private ToolStripDropDownButton legendDropDown;
+
+		private ToolStripDropDownButton graphDropDown;
+
+		private ToolStripMenuItem newMenuItem;
+
+		private ToolStripMenuItem nodeHeadMenuItem;
+
+		private ToolStripMenuItem nodeTotalFlowMenuItem;
+
+		private ToolStripMenuItem nodeLateralFlowMenuItem;
+
+		private ToolStripMenuItem closeMenuItem;
+
+		private ToolStripMenuItem nodeOverflowMenuItem;
+
+		private ToolStripMenuItem linkFlowMenuItem;
+
+		private ToolStripMenuItem cutMenuItem;
+
+		private ToolStripMenuItem deleteMenuItem;
+
+		private ToolStripMenuItem linkVolumeMenuItem;
+
+		private ToolStripMenuItem duplicateMenuItem;
+
+		private ToolStripMenuItem selectAllMenuItem;
+
+		private ToolStripMenuItem findMenuItem;
+
+		private ToolStripMenuItem replaceMenuItem;
+
+		private ToolStripMenuItem runMenuItem;
+
+		private ToolStripMenuItem showSnowMenuItem;
+
+		private ToolStripMenuItem showGWFlowMenuItem;
+
+		private ToolStripMenuItem fitMenuItem;
+
+		private ToolStripButton dataButton;
+
+		private ToolStripButton mapButton;
+
+		private ToolStripSeparator toolbarSeparator;
+
+		private ToolStripButton exportButton;
+
+		private ToolStrip mainToolStrip;
+
+		private ToolStripDropDownButton helpMenuDropDown;
+
+		private ToolStripMenuItem gagesMenuItem;
+
+		private ToolStripMenuItem filterMenuItem;
+
+		private ToolStripMenuItem groupMenuItem;
+
+		private ToolStripMenuItem backdropLayerMenuItem;
+
+		private ToolStripDropDownButton mapDropDown;
+
+		private ToolStripMenuItem labelsMenuItem;
+
+		private ToolStripButton gridButton;
+
+		private ToolStripMenuItem bucketsMenuItem;
+
+		private ToolStripButton fitButton;
+
+		private ToolStripButton printButton;
+
+		private ToolStripButton helpButton;
+
+		private ToolStripLabel statusLabel;
+
+		private ToolStripDropDownButton chartDropDown;
+
+		private ToolStripMenuItem pngExportMenuItem;
+
+		private ToolStripMenuItem imageExportMenuItem;
+
+		private PropertyGridEx.PropertyGridEx propertyGrid;
+
+		private ToolStripMenuItem settingsMenuItem;
+
+		private ToolStripLabel propertyLabel;
+
+		private ToolStripDropDownButton helpDropDown2;
+
+		private ToolStripMenuItem helpTopicsMenuItem;
+
+		private ToolStripMenuItem aboutMenuItem;
+
+		private ToolStripMenuItem helpMenuItem;
+
+		private ToolStripSeparator separatorTwo;
+
+		private ToolStripMenuItem checkUpdatesMenuItem;
+
+		private ToolStripSeparator helpSeparator;
+
+		private ToolStripDropDownButton toolsDropDown;
+
+		private ToolStripMenuItem tileMenuItem;
+
+		private ToolStripSeparator separatorFour;
+
+		private ToolStripMenuItem cascadeMenuItem;
+
+		private ToolStripMenuItem arrangeMenuItem;
+
+		private ToolStripMenuItem minimizeMenuItem;
+
+		private ToolStripMenuItem restoreMenuItem;
+
+		private ToolStripMenuItem windowListMenuItem;
+
+		private ToolStripSeparator windowSeparator;
+
+		/// <summary>
+		/// Controls are created by InitializeComponent, so it must run first; every subscription
+		/// below would hit a null field if it were moved after them.
+		/// </summary>
+		public MainForm(SwmmManager manager, bool embedded = false)
+		{
+			InitializeComponent();
+			swmmManager = manager;
+			isEmbedded = embedded;
+			// The calls from here to the property-grid setup only adjust appearance and layout,
+			// and they run before any handler is attached, so no handler fires while the form is
+			// still being configured.
+			LabelSizing.bqi.Invoke(this, Module1.aac<int>(1469826888));
+			LabelSizing.bqh.Invoke(this, Module1.aab<int>(763335858));
+			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(leftSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(leftSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(contentSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(contentSplitter), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplit), ClockReader.bqj.Invoke());
+			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplit), ClockReader.bqj.Invoke());
+			// This setting on mainSplit is applied again further down with a different value; the
+			// later call is the one that stands.
+			MapTau.Fifth.Invoke(mainSplit, Module1.aae<int>(20252753) != 0);
+			MapTau.First.Invoke(propertyGrid, Module1.aab<int>(-1437548473) != 0);
+			propertyGrid.Dock = (DockStyle)Module1.aac<int>(1142774945);
+			LabelTextSetters.cdq.Invoke(propertyGrid, ClockReader.bqj.Invoke());
+			mn.cdr.Invoke(propertyGrid, ClockReader.bqm.Invoke());
+			mn.cds.Invoke(propertyGrid, ClockReader.bqn.Invoke());
+			mn.cdt.Invoke(propertyGrid, ClockReader.bqj.Invoke());
+			// This reaches into the property grid's inner parts, so it only works after the grid
+			// has been created and docked above.
+			du.bnv.Invoke(QueuePi.Instance.Invoke(ey.bqz.Invoke(mo.cdw.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
+			FormEvents.cdy.Invoke(this, new EventHandler(OpenHelpPage));
+			FormClosing += HandleFormClosing;
+			ValuePi.Instance.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
+			StreamZeta.Instance.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
+			// Each handler below is attached once, here, and nowhere else in this file. Attaching
+			// one again elsewhere would make it run twice per click.
+			copyMenuItem.Click += UpdateFavoriteState;
+			favoritesMenuItem.Click += RefreshFavorites;
+			aboutMenuItem.Click += OnHelpItemClick;
+			helpTopicsMenuItem.Click += OnHelpItemClick;
+			helpMenuItem.Click += OnHelpItemClick;
+			checkUpdatesMenuItem.Click += OnHelpItemClick;
+			tileMenuItem.Click += OpenProject;
+			minimizeMenuItem.Click += SaveMapState;
+			cascadeMenuItem.Click += CleanupTempFiles;
+			arrangeMenuItem.Click += ShowAboutBox;
+			exportMenuItem.Click += AddScenario;
+			StreamEpsilon.Instance.Invoke(runSplitButton, new EventHandler(RefreshUi));
+			toolsDropDown2.Click += ShowPlotSettings;
+			dataButton.Paint += OnToolStripItemPaint;
+			exportButton.Paint += OnToolStripItemPaint;
+			mapButton.Paint += OnToolStripItemPaint;
+			helpButton.Paint += OnToolStripItemPaint;
+			printButton.Paint += OnToolStripItemPaint;
+			dataButton.Click += OnToolbarClick;
+			exportButton.Click += OnToolbarClick;
+			mapButton.Click += OnToolbarClick;
+			helpButton.Click += OnToolbarClick;
+			printButton.Click += OnToolbarClick;
+			statusLabel.Paint += OnToolStripItemPaint;
+			mv.cee.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
+			favoritesButton.DropDownItemClicked += SelectNodeFromMenu;
+			// Several menu items share one handler per result type (node, link, subcatchment), so
+			// each handler must tell the items apart by its sender rather than assume which item
+			// fired.
+			newMenuItem.Click += ApplyNodeResultOptions;
+			nodeHeadMenuItem.Click += ApplyNodeResultOptions;
+			nodeTotalFlowMenuItem.Click += ApplyNodeResultOptions;
+			nodeLateralFlowMenuItem.Click += ApplyNodeResultOptions;
+			closeMenuItem.Click += ApplyNodeResultOptions;
+			nodeOverflowMenuItem.Click += ApplyNodeResultOptions;
+			linkFlowMenuItem.Click += ApplyLinkResultOptions;
+			cutMenuItem.Click += ApplyLinkResultOptions;
+			deleteMenuItem.Click += ApplyLinkResultOptions;
+			linkVolumeMenuItem.Click += ApplyLinkResultOptions;
+			duplicateMenuItem.Click += ApplyLinkResultOptions;
+			selectAllMenuItem.Click += ApplySubcResultOptions;
+			findMenuItem.Click += ApplySubcResultOptions;
+			replaceMenuItem.Click += ApplySubcResultOptions;
+			runMenuItem.Click += ApplySubcResultOptions;
+			showSnowMenuItem.Click += ApplySubcResultOptions;
+			showGWFlowMenuItem.Click += ApplySubcResultOptions;
+			fitMenuItem.Click += ApplySubcResultOptions;
+			compareButton.Click += PlotWseProfileIfAny;
+			// All five layer items go to one visibility handler, which likewise has to read the
+			// sender to know which layer to toggle.
+			mx.ceg.Invoke(gagesMenuItem, new EventHandler(OnLayerVisibilityClick));
+			mx.ceg.Invoke(filterMenuItem, new EventHandler(OnLayerVisibilityClick));
+			mx.ceg.Invoke(groupMenuItem, new EventHandler(OnLayerVisibilityClick));
+			mx.ceg.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			mx.ceg.Invoke(bucketsMenuItem, new EventHandler(OnLayerVisibilityClick));
+			labelsMenuItem.Click += ChooseMapBackdrop;
+			settingsMenuItem.Click += ResetMapLayers;
+			gridButton.Click += PlotButton_Click;
+			fitButton.Click += FloodingButton_Click;
+			// Both export items share ExportPlotImage; the item passed as sender decides the
+			// export path, and ScreenShotGraph relies on that.
+			pngExportMenuItem.Click += ExportPlotImage;
+			imageExportMenuItem.Click += ExportPlotImage;
+			restoreMenuItem.Click += OpenDefineProfile;
+			// This repeats the earlier setting on mainSplit and overrides it. It sits directly
+			// before the drag handlers, so mainSplit is configured before drag enter and drop are
+			// attached.
+			MapTau.Fifth.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
+			TableKappa.First.Invoke(mainSplit, new DragEventHandler(OnFileDragEnter));
+			TableKappa.Second.Invoke(mainSplit, new DragEventHandler(HandleFileDrop));
+		}
+
+		/// <summary>
+		/// Exports the current plot by reusing the menu export path. It does nothing unless the
+		/// form is in the one context tested below, so calls made while another view is active are
+		/// silently ignored.
+		/// </summary>
+		public void ScreenShotGraph(bool save)
+		{
+			if ((int)context == Module1.aac<int>(1437590068))
+			{
+				// save picks which export item is passed as sender: true acts as if
+				// imageExportMenuItem were clicked, false as if pngExportMenuItem were. Any change
+				// to how ExportPlotImage reads its sender changes what this method does.
+				if (save)
+				{
+					ExportPlotImage(imageExportMenuItem, mz.cej.Invoke());
+				}
+				else
+				{
+					ExportPlotImage(pngExportMenuItem, mz.cej.Invoke());
+				}
+			}
+		}
+	}
+}
