@@ -4,7 +4,7 @@ namespace Quatania.GenericDatoMgd
 {
     /// <summary>A point of the drawing (x, y, z), XML-serialisable.</summary>
     [Serializable]
-    public class Point3DMgd
+    public partial class Point3DMgd
     {
         public double x;
         public double y;

@@ -5,7 +5,7 @@ using Quatania.CDTranslatorMgd;
 
 namespace Quatania.CADFactoryMgd
 {
-    public static class CADFactory
+    public static partial class CADFactory
     {
         private static readonly GeneralUtils generalUtils = new GeneralUtils();
 
@@ -15,7 +15,7 @@ namespace Quatania.CADFactoryMgd
         }
     }
 
-    internal class GeneralUtils : IGeneralUtilsMgd
+    internal partial class GeneralUtils : IGeneralUtilsMgd
     {
         public string GetCDPath()
         {
