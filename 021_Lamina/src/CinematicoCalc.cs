@@ -114,7 +114,7 @@ namespace Lamina
             IdrogrammaCritico.Clear();
             // This one PointPair is reused for every point added below.
             ZedGraph.PointPair pointPair = App.Singletons.UnitRecord.BaseUnit.Invoke();
-            App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(294107033), Module1.op<double>(294107033));
+            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(294107033), Module1.op<double>(294107033));
             double flow = Module1.op<double>(474950491) * Fi * Superficie * A * App.Singletons.Calibration.DefaultCalibration.Invoke(Temperature, N - Module1.op<double>(583244775));
             // The time unit picks the scale for X. Within each branch, the volume unit picks
             // whether Y is scaled. If the volume setting matches neither case, Y keeps whatever
@@ -126,7 +126,7 @@ namespace Lamina
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.os<int>(1593184557))
                     pointPair.Y = flow * Module1.os<double>(-759762013);
-                App.Singletons.ac.abg.Invoke(IdrogrammaCritico, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaCritico, pointPair);
             }
             else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
             {
@@ -135,7 +135,7 @@ namespace Lamina
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.op<int>(943872737))
                     pointPair.Y = flow * Module1.os<double>(-759762013);
-                App.Singletons.ac.abg.Invoke(IdrogrammaCritico, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaCritico, pointPair);
             }
             else if ((int)Impostazioni.UItempo == Module1.oq<int>(-784206921))
             {
@@ -144,7 +144,7 @@ namespace Lamina
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.oq<int>(431177704))
                     pointPair.Y = flow * Module1.oq<double>(1483902758);
-                App.Singletons.ac.abg.Invoke(IdrogrammaCritico, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaCritico, pointPair);
             }
 
             // The closing point and the returned duration are expressed in the same time unit as
@@ -152,20 +152,20 @@ namespace Lamina
             // lines.
             if ((int)Impostazioni.UItempo == 0)
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
                 return Module1.ot<double>(-1338631265) * Temperature * Module1.op<double>(-1618386015);
             }
             if ((int)Impostazioni.UItempo == Module1.ot<int>(-1785701617))
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Temperature * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Temperature * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
                 return Module1.oq<double>(-1135723560) * Temperature * Module1.oq<double>(1889639254);
             }
             if ((int)Impostazioni.UItempo == Module1.op<int>(167940194))
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature, Module1.ot<double>(1032387559));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature, Module1.ot<double>(1032387559));
                 return Module1.ot<double>(-1338631265) * Temperature;
             }
-            App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Temperature * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
+            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Temperature * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
             return Module1.ou<double>(389673169) * Temperature * Module1.ou<double>(-503054047);
         }
 
@@ -177,7 +177,7 @@ namespace Lamina
             // The curve starts at a time offset derived from Temperature. The final point sits at
             // start plus Thetaw.
             double start = Temperature * Module1.ot<double>(720984271);
-            App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaLaminato, Module1.op<double>(294107033), Module1.oq<double>(-1919174192));
+            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, Module1.op<double>(294107033), Module1.oq<double>(-1919174192));
             // This reads Thetaw, so SolveIterations has to run before this method. Otherwise the
             // previous or failure value of Thetaw is used.
             double flow = Module1.os<double>(1074797623) * Fi * Superficie * A * App.Singletons.Calibration.DefaultCalibration.Invoke(Thetaw / Module1.ou<double>(-503054047), N - Module1.ou<double>(-58820537));
@@ -190,9 +190,9 @@ namespace Lamina
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.ou<int>(-1833624479))
                     pointPair.Y = flow * Module1.op<double>(366656207);
-                App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
                 pointPair.X = Thetaw;
-                App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
             }
             else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
             {
@@ -203,7 +203,7 @@ namespace Lamina
                 else if ((int)Impostazioni.UIvolume == Module1.ou<int>(-1833624479))
                     pointPair.Y = flow * Module1.ou<double>(-1835754577);
                 pointPair.X = Thetaw / Module1.os<double>(-219882861);
-                App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
             }
             else if ((int)Impostazioni.UItempo == Module1.op<int>(167940194))
             {
@@ -212,32 +212,32 @@ namespace Lamina
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.op<int>(943872737))
                     pointPair.Y = flow * Module1.oq<double>(1483902758);
-                App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
                 pointPair.X = Thetaw / Module1.ou<double>(-503054047);
-                App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
             }
             // This adds the current point once more, whichever branch ran. When UItempo matches no
             // branch, it is the only point added besides the opening and closing ones.
-            App.Singletons.ac.abg.Invoke(IdrogrammaLaminato, pointPair);
+            App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
 
             // The returned duration is start plus Thetaw, divided according to the time unit. Any
             // unit not listed gets it unscaled.
             if ((int)Impostazioni.UItempo == 0)
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.ou<double>(-1387260871));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.ou<double>(-1387260871));
                 return start + Thetaw;
             }
             if ((int)Impostazioni.UItempo == Module1.os<int>(1593184557))
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.ou<double>(-943027361), Module1.op<double>(294107033));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.ou<double>(-943027361), Module1.op<double>(294107033));
                 return (start + Thetaw) / Module1.op<double>(-1799229473);
             }
             if ((int)Impostazioni.UItempo == Module1.oq<int>(-784206921))
             {
-                App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
+                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
                 return (start + Thetaw) / Module1.ot<double>(720984271);
             }
-            App.Singletons.ab.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.os<double>(-824238667));
+            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.os<double>(-824238667));
             return start + Thetaw;
         }
     }

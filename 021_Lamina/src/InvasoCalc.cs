@@ -69,5 +69,34 @@ namespace Lamina
             // Uses the inherited Qc, not Discharge, so setting Discharge leaves W0 unchanged.
             W0 = StorageSlope * TimeStep * Qc;
         }
+
+        /// <summary>Idrogramma critico fino al colmo (ThetaC, Qc), nelle unità del grafico; rende il tempo finale.</summary>
+        internal double BuildHydrographSeries()
+        {
+            IdrogrammaCritico.Clear();
+            IdrogrammaCritico.Add(0, 0);
+            IdrogrammaCritico.Add(Tempo(ThetaC), Portata(Qc));
+            return Tempo(ThetaC);
+        }
+
+        /// <summary>Idrogramma laminato fino a (Thetaw, Qu max), nelle unità del grafico; rende il tempo finale.</summary>
+        internal double BuildRoutedSeries()
+        {
+            Qw = Qumax;
+            IdrogrammaLaminato.Clear();
+            IdrogrammaLaminato.Add(0, 0);
+            IdrogrammaLaminato.Add(Tempo(Thetaw), Portata(Qw));
+            return Tempo(Thetaw);
+        }
+
+        private double Tempo(double secondi)
+        {
+            return Impostazioni.UItempo == UI_TEMPO.ORA ? secondi / 3600 : Impostazioni.UItempo == UI_TEMPO.MINUTO ? secondi / 60 : secondi;
+        }
+
+        private double Portata(double q)
+        {
+            return Impostazioni.UIvolume == UI_VOLUME.SECONDA ? q * 3.6 : q;
+        }
     }
 }

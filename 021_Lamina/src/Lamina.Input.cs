@@ -19,7 +19,7 @@ namespace Lamina
 			{
 				// This key also writes into PressureBox before the sender's text is passed on, so
 				// PressureBox changes whichever field was typed in.
-				ControlTextSetter.abt.Invoke(PressureBox, Module1.op<string>(195013765));
+				ControlTextSetter.SetText.Invoke(PressureBox, Module1.op<string>(195013765));
 				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
 			}
 		}
@@ -35,7 +35,7 @@ namespace Lamina
 			{
 				// As in the numeric filter, this key also overwrites ScaleMaxBox regardless of
 				// which box raised the event.
-				ControlTextSetter.abt.Invoke(ScaleMaxBox, Module1.op<string>(195013765));
+				ControlTextSetter.SetText.Invoke(ScaleMaxBox, Module1.op<string>(195013765));
 				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
 			}
 		}
@@ -50,7 +50,7 @@ namespace Lamina
 			// so only one tab's layout is applied per call.
 			if (ReferenceEquals(df.afh.Invoke(mainTabs), InputTab))
 			{
-				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-995164405)));
+				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-995164405)));
 				ar.acb.Invoke(TempBox, Module1.ou<int>(906525532) != 0);
 				ar.acb.Invoke(LimitMaxBox, Module1.ot<int>(658159384) != 0);
 				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(658159384) != 0);
@@ -73,7 +73,7 @@ namespace Lamina
 
 			if (ReferenceEquals(df.afh.Invoke(mainTabs), firstTabPage))
 			{
-				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
+				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
 				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
 				ch.aee.Invoke(ShowOutletDrawMenu, Module1.os<int>(-856476994) != 0);
 				ar.acb.Invoke(TempBox, Module1.ot<int>(-1785701617) != 0);
@@ -83,8 +83,8 @@ namespace Lamina
 				// Both fields must parse with the form's culture before the stored result is
 				// shown; a parse failure clears the inputs instead of showing outputs from values
 				// no longer on screen.
-				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
+				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
 				{
 					ClearInputFields();
 					return;
@@ -96,14 +96,14 @@ namespace Lamina
 					ClearInputFields();
 					return;
 				}
-				WriteOutputs();
+				UpdateReservoirDisplay();
 				RefreshTabContent();
 				return;
 			}
 
 			if (ReferenceEquals(df.afh.Invoke(mainTabs), secondTabPage))
 			{
-				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-888988029)));
+				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-888988029)));
 				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
 				ch.aee.Invoke(ShowOutletDrawMenu, Module1.oq<int>(1943859111) != 0);
 				ar.acb.Invoke(TempBox, Module1.os<int>(1593184557) != 0);
@@ -112,28 +112,28 @@ namespace Lamina
 				ar.acb.Invoke(PressureBox, Module1.oq<int>(431177704) != 0);
 				// The parse checks and the calculation flag share one condition, so any single
 				// failure clears all result fields and the graph.
-				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
+				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
 					|| !cinematicCalc.IsCalculated)
 				{
 					ClearResultFields();
 					return;
 				}
-				WriteSnapshot();
+				UpdateKinematicDisplay();
 				RefreshTabContent();
 				return;
 			}
 
 			if (ReferenceEquals(df.afh.Invoke(mainTabs), GraphTab))
 			{
-				ControlTextSetter.abt.Invoke(StatusGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
+				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
 				ch.aee.Invoke(ShowInletDrawMenu, Module1.os<int>(-856476994) != 0);
 				ch.aee.Invoke(ShowOutletDrawMenu, Module1.op<int>(-265236942) != 0);
 				ar.acb.Invoke(TempBox, Module1.ou<int>(-1833624479) != 0);
 				ar.acb.Invoke(LimitMaxBox, Module1.oq<int>(431177704) != 0);
 				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(-1785701617) != 0);
 				ar.acb.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
-				if (!dk.afn.Invoke(ControlKeyReader.afc.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
+				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
 				{
 					ResetCalculators();
 					return;
@@ -143,12 +143,12 @@ namespace Lamina
 				if (!solePioggeCalc.IsCalculated)
 				{
 					LoadSummary();
-					WriteSummaryHeader();
+					UpdateSunRainDisplay();
 					RefreshTabContent();
 				}
 				if (solePioggeCalc.IsCalculated)
 				{
-					WriteSummaryHeader();
+					UpdateSunRainDisplay();
 					RefreshTabContent();
 				}
 				else
@@ -168,15 +168,15 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClearInputFields()
 		{
-			ControlTextSetter.abt.Invoke(headerTextBox, Module1.os<string>(-419329303));
-			ControlTextSetter.abt.Invoke(inputBox7, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox8, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox5, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox10, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox9, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox6, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(inputBox15, Module1.oq<string>(1606353652));
-			ControlTextSetter.abt.Invoke(inputBox14, Module1.os<string>(-419329303));
+			ControlTextSetter.SetText.Invoke(headerTextBox, Module1.os<string>(-419329303));
+			ControlTextSetter.SetText.Invoke(inputBox7, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox8, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox5, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox10, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox9, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox6, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(inputBox15, Module1.oq<string>(1606353652));
+			ControlTextSetter.SetText.Invoke(inputBox14, Module1.os<string>(-419329303));
 			// The graph is emptied together with the fields so no curve remains without its
 			// inputs.
 			CreateVoidGraph();
@@ -188,12 +188,12 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ClearResultFields()
 		{
-			ControlTextSetter.abt.Invoke(kinematicQcBox, Module1.ot<string>(1100221091));
-			ControlTextSetter.abt.Invoke(outputBox5, Module1.os<string>(-419329303));
-			ControlTextSetter.abt.Invoke(kinematicW0Box, Module1.oq<string>(1606353652));
-			ControlTextSetter.abt.Invoke(kinematicThetawBox, Module1.oq<string>(1606353652));
-			ControlTextSetter.abt.Invoke(kinematicWpBox, Module1.ou<string>(-907250459));
-			ControlTextSetter.abt.Invoke(kinematicWmaroneBox, Module1.ot<string>(1100221091));
+			ControlTextSetter.SetText.Invoke(kinematicQcBox, Module1.ot<string>(1100221091));
+			ControlTextSetter.SetText.Invoke(outputBox5, Module1.os<string>(-419329303));
+			ControlTextSetter.SetText.Invoke(kinematicW0Box, Module1.oq<string>(1606353652));
+			ControlTextSetter.SetText.Invoke(kinematicThetawBox, Module1.oq<string>(1606353652));
+			ControlTextSetter.SetText.Invoke(kinematicWpBox, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(kinematicWmaroneBox, Module1.ot<string>(1100221091));
 			CreateVoidGraph();
 			// The flag is reset alongside the cleared fields so the next visit to this tab does
 			// not report a stale result.
@@ -203,8 +203,8 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ResetCalculators()
 		{
-			ControlTextSetter.abt.Invoke(detailBox2, Module1.op<string>(195013765));
-			ControlTextSetter.abt.Invoke(detailBox1, Module1.op<string>(195013765));
+			ControlTextSetter.SetText.Invoke(detailBox2, Module1.op<string>(195013765));
+			ControlTextSetter.SetText.Invoke(detailBox1, Module1.op<string>(195013765));
 			CreateVoidGraph();
 			// The flag is reset here as well, so the graph tab retries loading the summary on its
 			// next visit.

@@ -230,9 +230,9 @@ namespace Lamina
             Volumi.Clear();
 
             // 1) condizioni iniziali per portata in uscita, altezza e volume
-            ab.PointPairListSetter.Invoke(IdrogrammaOUT, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
-            ab.PointPairListSetter.Invoke(Altezze, Module1.ot<double>(1032387559), Module1.op<double>(294107033));
-            ab.PointPairListSetter.Invoke(Volumi, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
+            CurveBuilder.PointPairListSetter.Invoke(IdrogrammaOUT, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
+            CurveBuilder.PointPairListSetter.Invoke(Altezze, Module1.ot<double>(1032387559), Module1.op<double>(294107033));
+            CurveBuilder.PointPairListSetter.Invoke(Volumi, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
 
             // 2) Processo di laminazione propriamente detto
             // -----------------------------------------------
@@ -257,9 +257,9 @@ namespace Lamina
                     return Module1.oq<int>(1943859111);
                 }
 
-                ab.PointPairListSetter.Invoke(Altezze, IdrogrammaIN[k].X, altezza);
-                ab.PointPairListSetter.Invoke(IdrogrammaOUT, IdrogrammaIN[k].X, portataOut);
-                ab.PointPairListSetter.Invoke(Volumi, IdrogrammaIN[k].X, volume);
+                CurveBuilder.PointPairListSetter.Invoke(Altezze, IdrogrammaIN[k].X, altezza);
+                CurveBuilder.PointPairListSetter.Invoke(IdrogrammaOUT, IdrogrammaIN[k].X, portataOut);
+                CurveBuilder.PointPairListSetter.Invoke(Volumi, IdrogrammaIN[k].X, volume);
                 altezzaPrec = altezza;
             }
 

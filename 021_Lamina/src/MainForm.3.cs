@@ -46,15 +46,15 @@ namespace Lamina
             {
                 // Only the tab on screen is redrawn, and only if its calculator already has a
                 // result; the other tabs pick up the new settings at their next calculation.
-                this.WriteOutputs();
+                this.UpdateReservoirDisplay();
             }
             if (this.cinematicCalc.IsCalculated && this.mainTabs.SelectedTab == this.secondTabPage)
             {
-                this.WriteSnapshot();
+                this.UpdateKinematicDisplay();
             }
             if (this.solePioggeCalc.IsCalculated && this.mainTabs.SelectedTab == this.GraphTab)
             {
-                this.WriteSummaryHeader();
+                this.UpdateSunRainDisplay();
             }
         }
         /// <summary>

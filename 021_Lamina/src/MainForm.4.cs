@@ -22,78 +22,78 @@ namespace Lamina
 			{
 				// A box is overwritten only when this check on its current key text passes.
 				// Otherwise whatever it already holds is kept.
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
 				{
 					// Every value is formatted with the pattern from BuildDecimalText and the
 					// form's culture, so the decimal separator follows that culture rather than
 					// the thread default.
-					ControlTextSetter.abt.Invoke(this.inputBox5, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox5, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox15, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox15, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.reservoirStatusLabel, Module1.ou<string>(-1727358822));
-				ControlTextSetter.abt.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(-535079820));
+				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ou<string>(-1727358822));
+				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(-535079820));
 			}
 			else if ((int)this.settings.UIvolume == Module1.ot<int>(-1785701617))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
 				{
 					// For the non-base volume unit, values are multiplied by a looked-up factor.
 					// W0 and Qc use separate lookups, so they may be scaled differently.
-					ControlTextSetter.abt.Invoke(this.inputBox15, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox15, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox5, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox5, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(57674886));
-				ControlTextSetter.abt.Invoke(this.reservoirStatusLabel, Module1.ot<string>(650429592));
+				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(57674886));
+				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ot<string>(650429592));
 			}
 
 			// The time unit is handled separately from volume. Code 0 writes ThetaC and Thetaw
 			// unscaled, and the same looked-up text goes on both the title and tempo labels.
 			if ((int)this.settings.UItempo == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox8, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox8, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox14, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox14, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1243184298));
-				ControlTextSetter.abt.Invoke(this.reservoirTempoLabel, Module1.ot<string>(1243184298));
+				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1243184298));
+				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.ot<string>(1243184298));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(-1833624479))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
 				{
 					// For the non-base time units, times are divided rather than multiplied. Each
 					// unit code, and each of ThetaC and Thetaw, has its own divisor lookup.
-					ControlTextSetter.abt.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.reservoirTempoLabel, Module1.op<string>(-617722842));
-				ControlTextSetter.abt.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1835939004));
+				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.op<string>(-617722842));
+				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1835939004));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.inputBox14), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.abt.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.reservoirTempoLabel, Module1.oq<string>(1331604641));
-				ControlTextSetter.abt.Invoke(this.reservoirTitleLabel, Module1.oq<string>(1331604641));
+				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.oq<string>(1331604641));
+				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.oq<string>(1331604641));
 			}
 		}
 
@@ -108,31 +108,31 @@ namespace Lamina
 			{
 				// With the base volume unit only the label is set, and detailBox2 keeps its
 				// current text.
-				ControlTextSetter.abt.Invoke(this.detailLabel6, Module1.ou<string>(1234907944));
+				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.ou<string>(1234907944));
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				ControlTextSetter.abt.Invoke(this.detailBox2, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.abt.Invoke(this.detailLabel6, Module1.oq<string>(-1099164609));
+				ControlTextSetter.SetText.Invoke(this.detailBox2, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.oq<string>(-1099164609));
 			}
 
 			if ((int)this.settings.UItempo == 0)
 			{
 				// With the base time unit only the tempo label is set, and detailBox1 keeps its
 				// current text.
-				ControlTextSetter.abt.Invoke(this.bzzlnhS4PpPUqazHotET9XiWbhhnHi5t5MA1x7I42Aba, Module1.ou<string>(790674434));
+				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(790674434));
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(1593184557))
 			{
-				ControlTextSetter.abt.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.abt.Invoke(this.bzzlnhS4PpPUqazHotET9XiWbhhnHi5t5MA1x7I42Aba, Module1.ou<string>(-542026096));
+				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-542026096));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
 				// This divisor lookup is not the one used for the same time code in the reservoir
 				// and kinematic paths.
-				ControlTextSetter.abt.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.abt.Invoke(this.bzzlnhS4PpPUqazHotET9XiWbhhnHi5t5MA1x7I42Aba, Module1.ou<string>(-97792586));
+				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-97792586));
 			}
 		}
 
@@ -145,78 +145,78 @@ namespace Lamina
 		{
 			if ((int)this.settings.UIvolume == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicW0Box, this.cinematicCalc.W0.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, this.cinematicCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicWmaroneBox, this.cinematicCalc.Wmarone.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, this.cinematicCalc.Wmarone.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicWpBox, this.cinematicCalc.Power.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Power.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicQcBox, this.cinematicCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, this.cinematicCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.kinematicVolumeLabel, Module1.op<string>(-401134274));
-				ControlTextSetter.abt.Invoke(this.kinematicFlowLabel, Module1.os<string>(845686556));
-				ControlTextSetter.abt.Invoke(this.kinematicTempoLabel, Module1.ou<string>(1234907944));
-				ControlTextSetter.abt.Invoke(this.kinematicUnitLabel, Module1.oq<string>(-910307541));
+				ControlTextSetter.SetText.Invoke(this.kinematicVolumeLabel, Module1.op<string>(-401134274));
+				ControlTextSetter.SetText.Invoke(this.kinematicFlowLabel, Module1.os<string>(845686556));
+				ControlTextSetter.SetText.Invoke(this.kinematicTempoLabel, Module1.ou<string>(1234907944));
+				ControlTextSetter.SetText.Invoke(this.kinematicUnitLabel, Module1.oq<string>(-910307541));
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
 				{
 					// Each of W0, Wmarone, Power and Qc is scaled by its own lookup; W0 and
 					// Wmarone use lookups that no other field here uses.
-					ControlTextSetter.abt.Invoke(this.kinematicW0Box, (this.cinematicCalc.W0 * Module1.oq<double>(1483902758)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, (this.cinematicCalc.W0 * Module1.oq<double>(1483902758)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicWmaroneBox, (this.cinematicCalc.Wmarone * Module1.op<double>(366656207)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, (this.cinematicCalc.Wmarone * Module1.op<double>(366656207)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicWpBox, (this.cinematicCalc.Power * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Power * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicQcBox, (this.cinematicCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, (this.cinematicCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.kinematicVolumeLabel, Module1.ot<string>(57674886));
-				ControlTextSetter.abt.Invoke(this.kinematicFlowLabel, Module1.ot<string>(650429592));
-				ControlTextSetter.abt.Invoke(this.kinematicTempoLabel, Module1.ou<string>(1679141454));
-				ControlTextSetter.abt.Invoke(this.kinematicUnitLabel, Module1.op<string>(1800496516));
+				ControlTextSetter.SetText.Invoke(this.kinematicVolumeLabel, Module1.ot<string>(57674886));
+				ControlTextSetter.SetText.Invoke(this.kinematicFlowLabel, Module1.ot<string>(650429592));
+				ControlTextSetter.SetText.Invoke(this.kinematicTempoLabel, Module1.ou<string>(1679141454));
+				ControlTextSetter.SetText.Invoke(this.kinematicUnitLabel, Module1.op<string>(1800496516));
 			}
 
 			// Only Thetaw depends on the time unit here. For time codes other than the three
 			// handled, the box and title keep their previous content.
 			if ((int)this.settings.UItempo == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicThetawBox, this.cinematicCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, this.cinematicCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.kinematicTitleLabel, Module1.os<string>(1471534580));
+				ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, Module1.os<string>(1471534580));
 			}
 			else if ((int)this.settings.UItempo == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.os<double>(-219882861)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.os<double>(-219882861)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.kinematicTitleLabel, Module1.ou<string>(-542026096));
+				ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, Module1.ou<string>(-542026096));
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(-2108173042))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.afc.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
+				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.abt.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				ControlTextSetter.abt.Invoke(this.kinematicTitleLabel, Module1.ou<string>(-97792586));
+				ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, Module1.ou<string>(-97792586));
 			}
 		}
 	}

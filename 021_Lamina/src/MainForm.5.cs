@@ -42,15 +42,15 @@ namespace Lamina
                     graphPane.Title.Text = translator.TrMsg("θ (CLICK ON GRAPH FOR OUTFLOW GRAPH...)");
                 }
 
-                if (settings.UItempo == TimeUnit.Seconds)
+                if (settings.UItempo == UI_TEMPO.SECONDO)
                 {
                     graphPane.XAxis.Title.Text = translator.TrMsg("θ [s]");
                 }
-                else if (settings.UItempo == TimeUnit.Hours)
+                else if (settings.UItempo == UI_TEMPO.ORA)
                 {
                     graphPane.XAxis.Title.Text = translator.TrMsg("θ [h]");
                 }
-                else if (settings.UItempo == TimeUnit.Minutes)
+                else if (settings.UItempo == UI_TEMPO.MINUTO)
                 {
                     graphPane.XAxis.Title.Text = translator.TrMsg("θ [min]");
                 }
@@ -59,22 +59,22 @@ namespace Lamina
                 // above, falls through to "q".
                 if (mainTabs.SelectedTab == GraphTab)
                 {
-                    if (settings.UIvolume == VolumeUnit.CubicMetres)
+                    if (settings.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         graphPane.YAxis.Title.Text = translator.TrMsg("qu [m³/s]");
                     }
-                    else if (settings.UIvolume == VolumeUnit.Millimetres)
+                    else if (settings.UIvolume == UI_VOLUME.SECONDA)
                     {
                         graphPane.YAxis.Title.Text = translator.TrMsg("qu [mm/h]");
                     }
                 }
                 else
                 {
-                    if (settings.UIvolume == VolumeUnit.CubicMetres)
+                    if (settings.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         graphPane.YAxis.Title.Text = translator.TrMsg("q [m³/s]");
                     }
-                    else if (settings.UIvolume == VolumeUnit.Millimetres)
+                    else if (settings.UIvolume == UI_VOLUME.SECONDA)
                     {
                         graphPane.YAxis.Title.Text = translator.TrMsg("q [mm/h]");
                     }
@@ -125,11 +125,11 @@ namespace Lamina
                 {
                     PointPairList list = new PointPairList();
 
-                    if (settings.UIvolume == VolumeUnit.CubicMetres)
+                    if (settings.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         qum = invasoCalc.Qumax;
                     }
-                    else if (settings.UIvolume == VolumeUnit.Millimetres)
+                    else if (settings.UIvolume == UI_VOLUME.SECONDA)
                     {
                         // Converts m³/s to mm/h by multiplying by 3.6, the same factor used for Qw
                         // and Qc below. For example, 2.5 gives 9.0. Only the two listed volume
@@ -226,24 +226,24 @@ namespace Lamina
                         // Thetaw is divided by 3600 for hours or 60 for minutes, so it is taken to
                         // be in seconds. It must match the x-axis unit chosen in CreateVoidGraph,
                         // or the arrow tip misses the curve.
-                        if (settings.UItempo == TimeUnit.Seconds)
+                        if (settings.UItempo == UI_TEMPO.SECONDO)
                         {
                             tetaw = invasoCalc.Thetaw;
                         }
-                        else if (settings.UItempo == TimeUnit.Hours)
+                        else if (settings.UItempo == UI_TEMPO.ORA)
                         {
                             tetaw = invasoCalc.Thetaw / 3600;
                         }
-                        else if (settings.UItempo == TimeUnit.Minutes)
+                        else if (settings.UItempo == UI_TEMPO.MINUTO)
                         {
                             tetaw = invasoCalc.Thetaw / 60;
                         }
 
-                        if (settings.UIvolume == VolumeUnit.CubicMetres)
+                        if (settings.UIvolume == UI_VOLUME.METERCUBO)
                         {
                             qw = invasoCalc.Qw;
                         }
-                        else if (settings.UIvolume == VolumeUnit.Millimetres)
+                        else if (settings.UIvolume == UI_VOLUME.SECONDA)
                         {
                             qw = invasoCalc.Qw * 3.6;
                         }
@@ -274,24 +274,24 @@ namespace Lamina
 
                     if (settings.IsQIN_draw)
                     {
-                        if (settings.UItempo == TimeUnit.Seconds)
+                        if (settings.UItempo == UI_TEMPO.SECONDO)
                         {
                             tetac = invasoCalc.ThetaC;
                         }
-                        else if (settings.UItempo == TimeUnit.Hours)
+                        else if (settings.UItempo == UI_TEMPO.ORA)
                         {
                             tetac = invasoCalc.ThetaC / 3600;
                         }
-                        else if (settings.UItempo == TimeUnit.Minutes)
+                        else if (settings.UItempo == UI_TEMPO.MINUTO)
                         {
                             tetac = invasoCalc.ThetaC / 60;
                         }
 
-                        if (settings.UIvolume == VolumeUnit.CubicMetres)
+                        if (settings.UIvolume == UI_VOLUME.METERCUBO)
                         {
                             qc = invasoCalc.Qc;
                         }
-                        else if (settings.UIvolume == VolumeUnit.Millimetres)
+                        else if (settings.UIvolume == UI_VOLUME.SECONDA)
                         {
                             qc = invasoCalc.Qc * 3.6;
                         }

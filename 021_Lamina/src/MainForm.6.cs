@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 using ZedGraph;
-using Utility;
 using System.Xml.Serialization;
 
 namespace Lamina
@@ -145,7 +144,7 @@ namespace Lamina
             ShowLimitsMenu.Checked = false;
             // The displays are refreshed in this order after the unit changes, and the active tab
             // is redrawn last.
-            TVbednNVRUTaSeorInhk5M6_H_RWpbXkYRg248rQUK0T();
+            UpdateReservoirDisplay();
             UpdateKinematicDisplay();
             UpdateSunRainDisplay();
             RefreshTabContent();
@@ -160,7 +159,7 @@ namespace Lamina
             }
             settings.UIvolume = UI_VOLUME.SECONDA;
             ViewGraphMenu.Checked = false;
-            TVbednNVRUTaSeorInhk5M6_H_RWpbXkYRg248rQUK0T();
+            UpdateReservoirDisplay();
             UpdateKinematicDisplay();
             UpdateSunRainDisplay();
             RefreshTabContent();
@@ -178,7 +177,7 @@ namespace Lamina
             ShowMarkersMenu.Checked = false;
             settings.UItempo = UI_TEMPO.SECONDO;
             ShowLegendMenu.Checked = false;
-            TVbednNVRUTaSeorInhk5M6_H_RWpbXkYRg248rQUK0T();
+            UpdateReservoirDisplay();
             UpdateKinematicDisplay();
             UpdateSunRainDisplay();
             RefreshTabContent();
@@ -196,7 +195,7 @@ namespace Lamina
             ShowGridMenu.Checked = false;
             ShowMarkersMenu.Checked = false;
             settings.UItempo = UI_TEMPO.MINUTO;
-            TVbednNVRUTaSeorInhk5M6_H_RWpbXkYRg248rQUK0T();
+            UpdateReservoirDisplay();
             UpdateKinematicDisplay();
             UpdateSunRainDisplay();
             RefreshTabContent();
@@ -214,7 +213,7 @@ namespace Lamina
             ShowLegendMenu.Checked = false;
             ShowGridMenu.Checked = false;
             settings.UItempo = UI_TEMPO.ORA;
-            TVbednNVRUTaSeorInhk5M6_H_RWpbXkYRg248rQUK0T();
+            UpdateReservoirDisplay();
             UpdateKinematicDisplay();
             UpdateSunRainDisplay();
             RefreshTabContent();

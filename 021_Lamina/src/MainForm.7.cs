@@ -129,7 +129,7 @@ namespace Lamina
 					Module1.os<string>(174280394)
 				};
 				TypeCombo.Items.AddRange(items);
-				YuPAgyRBXIoneVex2QgIOio.Text = Module1.os<string>(1404484224);
+				imageLabel1.Text = Module1.os<string>(1404484224);
 				laminationCalc.TipoScarico = Module1.op<int>(-265236942);
 			}
 			else if (OutletCombo.SelectedIndex == Module1.oq<int>(431177704))
@@ -144,7 +144,7 @@ namespace Lamina
 					Module1.os<string>(-91798629)
 				};
 				TypeCombo.Items.AddRange(items2);
-				YuPAgyRBXIoneVex2QgIOio.Text = Module1.oq<string>(880772603);
+				imageLabel1.Text = Module1.oq<string>(880772603);
 				laminationCalc.TipoScarico = Module1.ot<int>(-1785701617);
 			}
 		}
@@ -167,11 +167,11 @@ namespace Lamina
 			// the selected outlet type.
 			if (OutletCombo.SelectedIndex == 0)
 			{
-				laminationCalc.Basin.Mu = value;
+				laminationCalc.Basin.DischargeCoefficient = value;
 			}
 			else if (OutletCombo.SelectedIndex == Module1.ot<int>(-1785701617))
 			{
-				laminationCalc.Stram.Mu = value;
+				laminationCalc.Stram.DischargeCoefficient = value;
 			}
 			if (!double.TryParse(FlowBox.Text, (NumberStyles)Module1.oq<int>(1265198467), culture, out value))
 			{
@@ -193,11 +193,11 @@ namespace Lamina
 			}
 			if (OutletCombo.SelectedIndex == 0)
 			{
-				laminationCalc.Basin.A = value;
+				laminationCalc.Basin.CrossSectionArea = value;
 			}
 			else if (OutletCombo.SelectedIndex == Module1.op<int>(943872737))
 			{
-				laminationCalc.Stram.L = value;
+				laminationCalc.Stram.Length = value;
 			}
 			int stepValue;
 			if (!int.TryParse(UnitCombo.Text, (NumberStyles)Module1.os<int>(1260055178), culture, out stepValue))
@@ -265,7 +265,7 @@ namespace Lamina
 				MessageBox.Show(translator.TrMsg(Module1.os<string>(1495600500)));
 				return;
 			}
-			Hyg1VTEJ6ImdUMFezjDDfrOHDJDlCsTdyDkUTJ6zVeni();
+			RedrawCharts();
 		}
 
 		private void OnResetClicked(object sender, EventArgs e)

@@ -1,8 +1,8 @@
 using Quatania.CDTranslatorMgd;
-using Rtf;
 using System.Globalization;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using Quatania.CDTranslatorMgd;
 using ESCommon.Rtf;
 
@@ -301,5 +304,80 @@ public class ReportRtf
         titleFormatting = new RtfParagraphFormatting();
         headingFormatting = new RtfParagraphFormatting();
         bodyFormatting = new RtfParagraphFormatting();
+    }
+
+    public void WriteLaminazioneReport()
+    {
+        Write(nameof(Laminazione), ("Superficie", laminazione.Superficie), ("TimeStep", laminazione.TimeStep), ("QINmax", laminazione.QINmax.Y),
+            ("QOUTmax", laminazione.QOUTmax.Y), ("Hmax", laminazione.Hmax.Y), ("Wmax", laminazione.Wmax.Y));
+    }
+
+    public void WriteInvasoReport()
+    {
+        Write("Invaso", ("A", invaso.A), ("N", invaso.N), ("Fi", invaso.Fi), ("Superficie", invaso.Superficie), ("Qumax", invaso.Qumax),
+            ("TimeStep", invaso.TimeStep), ("Qc", invaso.Qc), ("ThetaC", invaso.ThetaC), ("Thetaw", invaso.Thetaw), ("W0", invaso.W0));
+    }
+
+    public void WriteCinematicoReport()
+    {
+        Write("Cinematico", ("A", cinematico.A), ("N", cinematico.N), ("Fi", cinematico.Fi), ("Superficie", cinematico.Superficie), ("Qumax", cinematico.Qumax),
+            ("Tc", cinematico.Temperature), ("Qc", cinematico.Qc), ("M", cinematico.M), ("Wp", cinematico.Power), ("Wmarone", cinematico.Wmarone),
+            ("Thetaw", cinematico.Thetaw), ("W0", cinematico.W0));
+    }
+
+    public void WriteSolePioggeReport()
+    {
+        Write("SolePiogge", ("A", solePiogge.A), ("N", solePiogge.N), ("Fi", solePiogge.Fi), ("Superficie", solePiogge.Superficie),
+            ("Qumax", solePiogge.Qumax), ("Thetaw", solePiogge.Thetaw), ("W0", solePiogge.W0));
+    }
+
+    /// <summary>
+    /// Writes the title, one line per value and the chart into an RTF file in the temporary
+    /// folder, then opens it with the program the system associates with RTF.
+    /// </summary>
+    private void Write(string title, params (string Name, double Value)[] values)
+    {
+        document = new RtfDocument();
+        document.FontTable.Add(new RtfFont(titleFont.Name));
+        document.FontTable.Add(new RtfFont(bodyFont.Name));
+        document.ColorTable.Add(new RtfColor(titleColor));
+        document.ColorTable.Add(new RtfColor(bodyColor));
+        // page sizes and margins are in millimetres
+        document.PageWidth = (int)(pageWidth * 1440 / 25.4f);
+        document.PageHeight = (int)(pageHeight * 1440 / 25.4f);
+        document.MarginLeft = (int)(marginLeft * 1440 / 25.4f);
+        document.MarginRight = (int)(marginRight * 1440 / 25.4f);
+        document.MarginTop = (int)(marginTop * 1440 / 25.4f);
+        document.MarginBottom = (int)(marginBottom * 1440 / 25.4f);
+        document.Landscape = isLandscape;
+        titleFormatting.FontSize = titleFont.Size;
+        titleFormatting.Align = RtfTextAlign.Center;
+        titleFormatting.Bold = titleFont.Bold;
+        titleFormatting.TextColorIndex = 1;
+        bodyFormatting.FontSize = bodyFont.Size;
+        bodyFormatting.FontIndex = 1;
+        bodyFormatting.TextColorIndex = 2;
+        RtfFormattedParagraph paragraph = new RtfFormattedParagraph(titleFormatting);
+        paragraph.AppendText(translator.TrMsg(title));
+        document.Contents.Add(paragraph);
+        foreach (var value in values)
+        {
+            paragraph = new RtfFormattedParagraph(bodyFormatting);
+            paragraph.AppendText(translator.TrMsg(value.Name) + " = " + value.Value.ToString("F" + decimals));
+            document.Contents.Add(paragraph);
+        }
+        if (img != null)
+            document.Contents.Add(new RtfImage(img));
+        string file = Path.Combine(Path.GetTempPath(), title + ".rtf");
+        using (StreamWriter writer = new StreamWriter(file))
+            new RtfWriter().Write(writer, document);
+        try
+        {
+            Process.Start(file);
+        }
+        catch (Exception)
+        {
+            // no program opens RTF files here: the report stays in the file
+        }
     }
 }

@@ -1,6 +1,4 @@
 using App.Singletons;
-using CDTranslator;
-using CDTranslator.UI;
 using ZedGraph;
 
 namespace Lamina

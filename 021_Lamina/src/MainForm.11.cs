@@ -1,0 +1,158 @@
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using ZedGraph;
+
+namespace Lamina
+{
+    public partial class MainForm
+    {
+        /// <summary>
+        /// Vista 0: avvio del programma; vista k (1..4): nuovo progetto sulla scheda k-1. Con un
+        /// progetto aperto (data) riempie i dati come SaveProjectFile li ha scritti.
+        /// </summary>
+        private void ApplyView(int view, ProjectData data)
+        {
+            graphPane = graphControl.GraphPane;
+            PopulateGrid(dataGrid.Columns.Count == 0 ? 0 : -1);
+            if (view > 0 && view <= mainTabs.TabCount)
+                mainTabs.SelectedIndex = view - 1;
+            ClearGraphLists();
+            ClearInputFields();
+            ClearResultFields();
+            ResetCalculators();
+            if (data == null)
+                return;
+            NoteBox.Text = data.LA.ToString();
+            FlowBox.Text = data.S.ToString();
+            TypeCombo.Text = data.Mu.ToString();
+            LimitMaxBox.Text = data.CPP_n.ToString();
+            LimitMinBox.Text = data.Fi.ToString();
+            UnitCombo.Text = data.DT.ToString();
+            TempBox.Text = data.CPP_a.ToString();
+            ScaleMinBox.Text = data.K.ToString();
+            PressureBox.Text = data.Qu.ToString();
+            ScaleMaxBox.Text = data.Tc.ToString();
+            foreach (PointPair p in data.Qin)
+                dataGrid.Rows.Add(p.X.ToString(), p.Y.ToString());
+            AutoNumberRowsForGridView(dataGrid);
+        }
+
+        /// <summary>Legge i dati comuni ai tre metodi: a, n, φ, S e Qu max.</summary>
+        private bool ReadMethodInputs(LaminazioneOttimale calc)
+        {
+            double a, n, fi, s, qu;
+            if (!double.TryParse(TempBox.Text, NumberStyles.Any, culture, out a) || !double.TryParse(LimitMaxBox.Text, NumberStyles.Any, culture, out n)
+                || !double.TryParse(LimitMinBox.Text, NumberStyles.Any, culture, out fi) || !double.TryParse(FlowBox.Text, NumberStyles.Any, culture, out s)
+                || !double.TryParse(PressureBox.Text, NumberStyles.Any, culture, out qu))
+                return false;
+            calc.A = a;
+            calc.N = n;
+            calc.Fi = fi;
+            calc.Superficie = s;
+            calc.Qumax = qu;
+            calc.Impostazioni = settings;
+            return true;
+        }
+
+        private string Format(double value)
+        {
+            return value.ToString(BuildDecimalText(), culture);
+        }
+
+        /// <summary>Metodo dell'invaso (firstTabPage); K è la costante d'invaso.</summary>
+        private void LoadInputs()
+        {
+            double k;
+            if (!ReadMethodInputs(invasoCalc) || !double.TryParse(ScaleMinBox.Text, NumberStyles.Any, culture, out k))
+                return;
+            invasoCalc.TimeStep = k;
+            invasoCalc.ComputeInitialWeights();
+            invasoCalc.IsCalculated = true;
+            inputBox8.Text = Format(invasoCalc.ThetaC);
+            inputBox14.Text = Format(invasoCalc.Thetaw);
+            inputBox5.Text = Format(invasoCalc.Qc);
+            inputBox15.Text = Format(invasoCalc.W0);
+            UpdateReservoirDisplay();
+            RefreshTabContent();
+        }
+
+        /// <summary>Metodo cinematico (secondTabPage); tc è il tempo di corrivazione.</summary>
+        private void LoadSnapshot()
+        {
+            double tc;
+            if (!ReadMethodInputs(cinematicCalc) || !double.TryParse(ScaleMaxBox.Text, NumberStyles.Any, culture, out tc))
+                return;
+            cinematicCalc.Temperature = tc;
+            cinematicCalc.ComputeHeatFlow();
+            if (cinematicCalc.SolveIterations() == 0)
+            {
+                ClearResultFields();
+                return;
+            }
+            cinematicCalc.IsCalculated = true;
+            kinematicQcBox.Text = Format(cinematicCalc.Qc);
+            kinematicW0Box.Text = Format(cinematicCalc.W0);
+            kinematicWmaroneBox.Text = Format(cinematicCalc.Wmarone);
+            kinematicWpBox.Text = Format(cinematicCalc.Power);
+            kinematicThetawBox.Text = Format(cinematicCalc.Thetaw);
+            outputBox5.Text = Format(cinematicCalc.M);
+            UpdateKinematicDisplay();
+            RefreshTabContent();
+        }
+
+        /// <summary>Metodo delle sole piogge (GraphTab).</summary>
+        private void LoadSummary()
+        {
+            if (!ReadMethodInputs(solePioggeCalc))
+                return;
+            solePioggeCalc.ComputeTheta();
+            solePioggeCalc.IsCalculated = true;
+            detailBox1.Text = Format(solePioggeCalc.Thetaw);
+            detailBox2.Text = Format(solePioggeCalc.W0);
+            UpdateSunRainDisplay();
+            RefreshTabContent();
+        }
+
+        /// <summary>Grafico del metodo cinematico: idrogramma critico e laminato.</summary>
+        private void UpdateGraph()
+        {
+            CreateVoidGraph();
+            if (cinematicCalc.IsCalculated)
+            {
+                cinematicCalc.BuildCriticalCurve();
+                cinematicCalc.BuildLaminatedCurve();
+                if (settings.IsQIN_draw)
+                    graphPane.AddCurve(translator.TrMsg("Idrogramma critico"), cinematicCalc.IdrogrammaCritico, Color.Green, SymbolType.Square).Line.Width = 2;
+                if (settings.IsQOUT_draw)
+                    graphPane.AddCurve(translator.TrMsg("Idrogramma laminato"), cinematicCalc.IdrogrammaLaminato, Color.Red, SymbolType.Circle).Line.Width = 2;
+            }
+            graphPane.XAxis.Scale.Min = 0;
+            graphControl.AxisChange();
+            graphControl.Invalidate();
+        }
+
+        /// <summary>Grafico della laminazione: portate in ingresso e in uscita, oppure altezze o volumi.</summary>
+        private void RedrawCharts()
+        {
+            CreateVoidGraph();
+            if (laminationCalc.IsCalculated)
+            {
+                if (settings.IsH_draw)
+                    graphPane.AddCurve(translator.TrMsg("Idrogramma delle altezze dell'invaso"), laminationCalc.Altezze, Color.Blue, SymbolType.None).Line.Width = 2;
+                else if (settings.IsW_draw)
+                    graphPane.AddCurve(translator.TrMsg("Idrogramma dei volumi invasati"), laminationCalc.Volumi, Color.Blue, SymbolType.None).Line.Width = 2;
+                else
+                {
+                    if (settings.IsQIN_draw)
+                        graphPane.AddCurve(translator.TrMsg("Idrogramma di piena in ingresso"), laminationCalc.IdrogrammaIN, Color.Green, SymbolType.None).Line.Width = 2;
+                    if (settings.IsQOUT_draw)
+                        graphPane.AddCurve(translator.TrMsg("Idrogramma di piena in uscita"), laminationCalc.IdrogrammaOUT, Color.Red, SymbolType.None).Line.Width = 2;
+                }
+            }
+            graphPane.XAxis.Scale.Min = 0;
+            graphControl.AxisChange();
+            graphControl.Invalidate();
+        }
+    }
+}
