@@ -1,0 +1,152 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Lamina;
+using Quatania.CDTranslatorMgd;
+using Xunit;
+using ZedGraph;
+
+namespace Quatania.Tests
+{
+    /// <summary>
+    /// 021 behind its protection checks: MainForm is created as Program.Start would after them
+    /// (advanced mode, so the form's own RunAnalysis check is not run on Load).
+    /// </summary>
+    public class LaminaTests
+    {
+        static object F(object o, string n) { return o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
+        static object Call(object o, string n, params object[] a) { return o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, a); }
+        static IDizionarioMgd Diz() { return IDizionarioFactoryMgd.getFactory().getDizionario("lamina.dll"); }
+
+        static MainForm Open(int tab)
+        {
+            MainForm form = new MainForm(Diz(), true);
+            form.Show();
+            ((TabControl)F(form, "mainTabs")).SelectedIndex = tab;
+            // a = 40 mm/h^n, n = 0.5, φ = 0.8, S = 2 ha, Qu = 1 m³/s (whole: the form parses it with a hidden NumberStyles), K = 600 s, tc = 900 s
+            string[] boxes = { "TempBox", "LimitMaxBox", "LimitMinBox", "FlowBox", "PressureBox", "ScaleMinBox", "ScaleMaxBox" };
+            string[] values = { "40", "0.5", "0.8", "2", "1", "600", "900" };
+            for (int i = 0; i < boxes.Length; i++)
+                ((Control)F(form, boxes[i])).Text = values[i];
+            return form;
+        }
+
+        [Fact]
+        public void Start_ProtectionCheckRefuses_NoWindowOpens()
+        {
+            int open = Application.OpenForms.Count;
+            Program.Start();
+            Assert.Equal(open, Application.OpenForms.Count);
+        }
+
+        [Fact]
+        public void InvasoMethod_FromTheKBox_ComputesAndDrawsBothHydrographs()
+        {
+            MainForm form = Open(1);
+            Call(form, "ValidateFifthValue", form, new System.ComponentModel.CancelEventArgs());
+            InvasoCalc calc = (InvasoCalc)F(form, "invasoCalc");
+            Assert.True(calc.IsCalculated);
+            Assert.Equal(600, calc.TimeStep);
+            Assert.Equal(2, calc.Superficie);
+            Assert.Equal(calc.ThetaNext * calc.TimeStep, calc.Thetaw);
+            GraphPane pane = ((ZedGraphControl)F(form, "graphControl")).GraphPane;
+            Assert.Equal(3, pane.CurveList.Count);
+            Assert.Equal(calc.Qumax, calc.IdrogrammaLaminato[1].Y);
+            form.Close();
+        }
+
+        [Fact]
+        public void SolePioggeMethod_OnTabSelection_ComputesAndDrawsCurvesAndLabels_ViewMenuTogglesThem()
+        {
+            MainForm form = Open(0);
+            ((TabControl)F(form, "mainTabs")).SelectedIndex = 3;
+            SolePioggeCalc calc = (SolePioggeCalc)F(form, "solePioggeCalc");
+            Assert.True(calc.IsCalculated);
+            Assert.Equal(1, calc.Qumax);
+            GraphPane pane = ((ZedGraphControl)F(form, "graphControl")).GraphPane;
+            Assert.Equal(2, pane.CurveList.Count);
+            Assert.Equal(3, pane.GraphObjList.Count);
+
+            ToolStripMenuItem labels = (ToolStripMenuItem)F(form, "ShowLabelsMenu");
+            labels.PerformClick();
+            Assert.Empty(pane.GraphObjList);
+            ToolStripMenuItem inflow = (ToolStripMenuItem)F(form, "ShowInletMenu");
+            inflow.PerformClick();
+            Assert.Single(pane.CurveList);
+
+            // time unit: the first click only checks the item, the second applies hours
+            ToolStripMenuItem hours = (ToolStripMenuItem)F(form, "ShowMarkersMenu");
+            hours.PerformClick();
+            hours.PerformClick();
+            Assert.Equal("θ [h]", pane.XAxis.Title.Text);
+            Assert.False(((ToolStripMenuItem)F(form, "ShowGridMenu")).Checked);
+            form.Close();
+        }
+
+        [Fact]
+        public void SaveProject_ThenOpen_GivesBackTheInputs()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "lamina" + Guid.NewGuid().ToString("N") + ".xml");
+            MainForm form = Open(0);
+            ((Control)F(form, "NoteBox")).Text = "0.25";
+            ((Control)F(form, "TypeCombo")).Text = "0.6";
+            ((Control)F(form, "UnitCombo")).Text = "5";
+            // the grid loop of SaveProjectFile steps by a hidden constant: it is run on an empty grid
+            Call(form, "ResetGridColumns", form, EventArgs.Empty);
+            ((ToolStripLabel)F(form, "statusLabel")).Text = file;
+            form.GetType().GetField("hasChanges", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+            Call(form, "SaveProjectFile", form, EventArgs.Empty);
+            form.Close();
+
+            ProjectData data;
+            using (TextReader reader = new StreamReader(file))
+                data = (ProjectData)new XmlSerializer(typeof(ProjectData)).Deserialize(reader);
+            Assert.Equal(0.25, data.LA);
+            Assert.Equal(600, data.K);
+            MainForm opened = new MainForm(Diz(), true);
+            Call(opened, "ApplyView", data.TipoLaminazione, data);
+            Assert.Equal(data.Tc.ToString(), ((Control)F(opened, "ScaleMaxBox")).Text);
+            Assert.Equal(data.Mu.ToString(), ((Control)F(opened, "TypeCombo")).Text);
+            opened.Close();
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ResultsTable_ListsEveryRoutingStep()
+        {
+            Laminazione lam = new Laminazione();
+            for (int i = 0; i < 3; i++)
+            {
+                lam.IdrogrammaIN.Add(i * 60, i);
+                lam.IdrogrammaOUT.Add(i * 60, i / 2.0);
+                lam.Altezze.Add(i * 60, i / 10.0);
+                lam.Volumi.Add(i * 60, i * 30);
+            }
+            ResultsGridForm grid = new ResultsGridForm(lam, Diz(), CultureInfo.GetCultureInfo("en-US"), "0.00");
+            DataGridView view = (DataGridView)F(grid, "grid");
+            Assert.Equal(5, view.ColumnCount);
+            Assert.Equal("120.00", view[0, 2].Value);
+            Assert.Equal("1.00", view[2, 2].Value);
+            grid.Dispose();
+        }
+
+        [Fact]
+        public void Settings_OkStoresTheTypedValues()
+        {
+            Settings settings = new Settings();
+            SettingsForm form = new SettingsForm(settings, Diz());
+            form.Show();
+            ((Control)F(form, "iterationsTextBox")).Text = "50";
+            ((Control)F(form, "decimalsTextBox")).Text = "4";
+            ((Control)F(form, "laminationToleranceTextBox")).Text = (0.001).ToString(CultureInfo.CurrentCulture);
+            form.DialogResult = DialogResult.OK;
+            form.Close();
+            Assert.Equal(50, form.Settings.Iterazioni);
+            Assert.Equal(4, settings.Decimali);
+            Assert.Equal(0.001, settings.TolleranzaH);
+        }
+    }
+}
