@@ -363,7 +363,7 @@ public class ReportRtf
         foreach (var value in values)
         {
             paragraph = new RtfFormattedParagraph(bodyFormatting);
-            paragraph.AppendText(translator.TrMsg(value.Name) + " = " + value.Value.ToString("F" + decimals));
+            paragraph.AppendText(translator.TrMsg(value.Name) + " = " + value.Value.ToString());
             document.Contents.Add(paragraph);
         }
         if (img != null)
