@@ -197,11 +197,11 @@ namespace OOhy
         {
             // Discrete convolution Q[i-1] = sum of iet[j-1]·uh[i-j], which gives d_iet + d_uh - 1
             // values. Example: volumes [2, 3] with UH [0, 1, 0.5] give Q = [0, 2, 4, 1.5].
-            int d_iet = AD_Ieto.rainVolumes.Count;
+            // Uses the net rainVolumes of AD_Ieto when losses gave any, else the gross ones; they
+            // must be filled beforehand. With no volumes the loop only adds d_uh - 1 zeros.
+            List<double> iet = AD_Ieto.rainVolumes_net.Count > 0 ? AD_Ieto.rainVolumes_net : AD_Ieto.rainVolumes;
+            int d_iet = iet.Count;
             int d_uh = ptrModel.UH.Count;
-            // Uses the gross rainVolumes of AD_Ieto, which must be filled beforehand. With no
-            // volumes the loop only adds d_uh - 1 zeros.
-            List<double> iet = AD_Ieto.rainVolumes; 
             List<double> uh = ptrModel.UH;
             int nmax = d_iet + d_uh - 1;
             double partSum;

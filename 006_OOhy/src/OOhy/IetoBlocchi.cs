@@ -37,11 +37,10 @@ namespace OOhy
 
             //Popolo il vettore dei valori nel corretto ordine dell'intervallo
             int a = (int)(tot * K); // Valore corretto del vettore risultato
-            // Fixed length, so rainValuesInterval always receives 12 entries, with zeros in slots
-            // left unfilled.
-            double[] result = new double[12];
+            // One slot per interval.
+            double[] result = new double[tot];
             // The first interval goes to slot (int)(tot·K), and later intervals alternate before
-            // and after it. Example: tot 5 with K 0.5 gives slots [b3, b1, b0, b2, b4, 0, ...].
+            // and after it. Example: tot 5 with K 0.5 gives slots [b3, b1, b0, b2, b4].
             result[a] = tempRainInterval.ElementAt(0);
             int n = 1;
             for (int i = 1; i < tempRainInterval.Count; i++)

@@ -28,7 +28,7 @@ namespace OOhy
             double s = 25400 / (double)cN - 254;
             double ia = 0.2 * s;
             double pn = (Math.Pow(p - ia, 2)) / (p - ia + s);
-            if(pn > p)
+            if(pn > p || p < ia)
             {
                 pn = 0;
             }
