@@ -66,10 +66,13 @@ namespace Quatania.Tests
         }
 
         [Theory]
-        [InlineData(0, "nNash", "3", "kNash", "1200")]
-        [InlineData(1, "tcClark", "1800", "kClark", "1800")]
-        [InlineData(4, "scsFp", "484", "scsLag", "0.5")]
-        public void Model_PhiLosses_VolumeIsNetRainOverArea(int model, string c1, string v1, string c2, string v2)
+        // Peaks by hand: 3750 m3 net per step; Nash 3750/900 max(g(t) - g(t - 1 h)) with
+        // g = 1 - e^-x (1 + x + x^2/2), x = t/1200; Clark likewise with its closed-form g; SCS
+        // 3750 * 484e-4/(232 * 0.625) * (0.31 + 0.93 + 0.93 + 0.56).
+        [InlineData(0, "nNash", "3", "kNash", "1200", 2.8434)]
+        [InlineData(1, "tcClark", "1800", "kClark", "1800", 3.1977)]
+        [InlineData(4, "scsFp", "484", "scsLag", "0.5", 3.4172)]
+        public void Model_PhiLosses_VolumeIsNetRainOverArea(int model, string c1, string v1, string c2, string v2, double qmax)
         {
             using (RensaFenForm f = Studio(model, (c1, v1), (c2, v2), ("loss_cd", "0.5")))
             {
@@ -77,7 +80,7 @@ namespace Quatania.Tests
                 Assert.Null(f.Calcola());
                 // Net rain 15 mm over 1 km2.
                 Assert.InRange(f.affDef.Volume, 15000 * (model == 4 ? 0.98 : 0.999), 15000 * (model == 4 ? 1.02 : 1.0));
-                Assert.True(f.affDef.Qmax > 0);
+                Assert.Equal(qmax, f.affDef.Qmax, 4);
             }
         }
 
@@ -189,7 +192,7 @@ namespace Quatania.Tests
         }
 
         [Fact]
-        public void Horton_FromTypedTable_ThenNashByRosso()
+        public void Horton_FromPastedTable_ThenNashByRosso()
         {
             using (RensaFenForm f = Studio(0))
             {
@@ -197,10 +200,10 @@ namespace Quatania.Tests
                 h.OrdineMax = 3;
                 h.InizializzaForm(1);
                 DataGridView g = Campo<DataGridView>(h, "dataGridViewHorton");
-                string[,] t = { { "9", "1", "1" }, { "3", "2", "4" }, { "1", "4", "16" } };
-                for (int r = 0; r < 3; r++)
-                    for (int c = 0; c < 3; c++)
-                        g[c + 1, r].Value = t[r, c];
+                h.Show();
+                g.CurrentCell = g[1, 0];
+                Clipboard.SetText("9\t1\t1\n3\t2\t4\n1\t4\t16");
+                Click(h, "toolStripMenuItemIncolla_Click");
                 Click(h, "b_CalcHortonParam_Click");
                 Assert.Equal(new[] { 3.0, 2.0, 4.0 }, new[] { h.RB_m, h.RL_m, h.RA_m }.Select(v => Math.Round(v, 9)));
                 // A row left empty stops the calculation and keeps the old results.
@@ -208,6 +211,7 @@ namespace Quatania.Tests
                 h.RB_m = 0;
                 Click(h, "b_CalcHortonParam_Click");
                 Assert.Equal(0, h.RB_m);
+                h.Close();
                 h.RB_m = 3;
                 ParametriNash pn = f.parametriNash;
                 pn.setHorton();
