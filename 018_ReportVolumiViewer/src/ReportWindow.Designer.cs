@@ -34,6 +34,7 @@ namespace ReportVolumiViewer
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.fileStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
             this.salvaComputoInCSVToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.apriToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editStripDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
             this.copiaSelezioneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copiaTuttoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,6 +70,7 @@ namespace ReportVolumiViewer
             // 
             this.fileStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.fileStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.apriToolStripMenuItem,
             this.salvaComputoInCSVToolStripMenuItem});
             this.fileStripDropDownButton1.Image = ((System.Drawing.Image)(resources.GetObject("fileStripDropDownButton1.Image")));
             this.fileStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -82,6 +84,13 @@ namespace ReportVolumiViewer
             this.salvaComputoInCSVToolStripMenuItem.Size = new System.Drawing.Size(190, 22);
             this.salvaComputoInCSVToolStripMenuItem.Text = "Salva computo in CSV";
             this.salvaComputoInCSVToolStripMenuItem.Click += new System.EventHandler(this.salvaComputoInCSVToolStripMenuItem_Click);
+            // 
+            // apriToolStripMenuItem
+            // 
+            this.apriToolStripMenuItem.Name = "apriToolStripMenuItem";
+            this.apriToolStripMenuItem.Size = new System.Drawing.Size(190, 22);
+            this.apriToolStripMenuItem.Text = "Apri";
+            this.apriToolStripMenuItem.Click += new System.EventHandler(this.apriToolStripMenuItem_Click);
             // 
             // editStripDropDownButton
             // 
@@ -211,6 +220,7 @@ namespace ReportVolumiViewer
         protected ToolStripButton toolStripButton4;
         protected ToolStripDropDownButton fileStripDropDownButton1;
         protected ToolStripMenuItem salvaComputoInCSVToolStripMenuItem;
+        protected ToolStripMenuItem apriToolStripMenuItem;
         protected ToolStripDropDownButton editStripDropDownButton;
         protected ToolStripMenuItem copiaSelezioneToolStripMenuItem;
         protected ToolStripMenuItem copiaTuttoToolStripMenuItem;

@@ -63,6 +63,7 @@ namespace ReportVolumiViewer
                 editStripDropDownButton.Text = dizionario.TrMsg("Modifica");
                 intestazioniToolStripMenuItem.Text = dizionario.TrMsg("Intestazioni");
                 salvaComputoInCSVToolStripMenuItem.Text = dizionario.TrMsg("Salva computo in CSV");
+                apriToolStripMenuItem.Text = dizionario.TrMsg("Apri");
                 selezionaTuttoToolStripMenuItem.Text = dizionario.TrMsg("Seleziona tutto");
                 toolStrip1.Text = dizionario.TrMsg("toolStrip1");
                 toolStripButton4.Text = dizionario.TrMsg("Evidenzia inizio sezioni");
@@ -440,6 +441,11 @@ namespace ReportVolumiViewer
                 Console.WriteLine(ex.Message);
                 MessageBox.Show(ex.Message, "Errore durante il salvataggio del report", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void apriToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            fillFromFile();
         }
 
         private void ReportWindow_Load(object sender, EventArgs e)
