@@ -156,7 +156,10 @@ namespace ReportVolumiViewer
             view.AllowEdit = true;
             view.AllowNew = true;
             dataGridView1.AutoGenerateColumns = true;
+            // Mono's grid fails when it autosizes while binding adds the columns: autosize after.
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dataGridView1.DataSource = view;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader;
         }
 
         /// <summary>
@@ -245,7 +248,9 @@ namespace ReportVolumiViewer
             view.AllowEdit = true;
             view.AllowNew = true;
             dataGridView1.AutoGenerateColumns = true;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dataGridView1.DataSource = view;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader;
             dataGridView1.AllowUserToResizeColumns = true;
             dataGridView1.AllowUserToResizeRows = true;
             sectionsFlag = true;
