@@ -434,7 +434,7 @@ namespace ReportVolumiViewer
                 foreach (var el in rows)
                 {
                     var row = el as string;
-                    if (el!=null)
+                    if (row != null)
                     {
                         writer.WriteLine(row);
                     }
