@@ -63,6 +63,7 @@ namespace ReportVolumiViewer
                 editStripDropDownButton.Text = dizionario.TrMsg("Modifica");
                 intestazioniToolStripMenuItem.Text = dizionario.TrMsg("Intestazioni");
                 salvaComputoInCSVToolStripMenuItem.Text = dizionario.TrMsg("Salva computo in CSV");
+                apriToolStripMenuItem.Text = dizionario.TrMsg("Apri");
                 selezionaTuttoToolStripMenuItem.Text = dizionario.TrMsg("Seleziona tutto");
                 toolStrip1.Text = dizionario.TrMsg("toolStrip1");
                 toolStripButton4.Text = dizionario.TrMsg("Evidenzia inizio sezioni");
@@ -155,7 +156,10 @@ namespace ReportVolumiViewer
             view.AllowEdit = true;
             view.AllowNew = true;
             dataGridView1.AutoGenerateColumns = true;
+            // Mono's grid fails when it autosizes while binding adds the columns: autosize after.
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dataGridView1.DataSource = view;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader;
         }
 
         /// <summary>
@@ -244,7 +248,9 @@ namespace ReportVolumiViewer
             view.AllowEdit = true;
             view.AllowNew = true;
             dataGridView1.AutoGenerateColumns = true;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dataGridView1.DataSource = view;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader;
             dataGridView1.AllowUserToResizeColumns = true;
             dataGridView1.AllowUserToResizeRows = true;
             sectionsFlag = true;
@@ -428,7 +434,7 @@ namespace ReportVolumiViewer
                 foreach (var el in rows)
                 {
                     var row = el as string;
-                    if (el!=null)
+                    if (row != null)
                     {
                         writer.WriteLine(row);
                     }
@@ -440,6 +446,11 @@ namespace ReportVolumiViewer
                 Console.WriteLine(ex.Message);
                 MessageBox.Show(ex.Message, "Errore durante il salvataggio del report", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void apriToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            fillFromFile();
         }
 
         private void ReportWindow_Load(object sender, EventArgs e)
