@@ -1,23 +1,18 @@
 // Stand-in for the CAD program: opens a drawing, loads the product's add-ins and runs the
 // commands typed on standard input, one a line.
-using System;
-
 namespace CadHost
 {
     public static class Program
     {
         public static int Main(string[] args)
         {
+            Host.Open(args.Length > 0 ? args[0] : "drawing.xml");
+            Host.Interactive = true;
+            Host.LoadPlugins();
             string line;
-            while ((line = Console.ReadLine()) != null)
-            {
-                line = line.Trim();
-                if (line.Length == 0)
-                    continue;
-                if (line.Equals("QUIT", StringComparison.OrdinalIgnoreCase))
+            while ((line = System.Console.ReadLine()) != null)
+                if (!Host.Run(line))
                     break;
-                Console.WriteLine("Unknown command \"" + line + "\".");
-            }
             return 0;
         }
     }
