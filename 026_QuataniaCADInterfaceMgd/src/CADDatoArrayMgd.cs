@@ -53,7 +53,11 @@ namespace Quatania.CADInterfaceMgd
         private readonly List<CADDato> dati = new List<CADDato>();
 
         public CADDatoArrayMgd() { }
+        /// <summary>An array with one item asking for the value of a group code.</summary>
+        public CADDatoArrayMgd(int tipo) { Add(tipo); }
+        public CADDatoArrayMgd(System.Enum tipo) { Add(System.Convert.ToInt32(tipo)); }
         public CADDatoArrayMgd(int tipo, Point3DMgd punto) { Add(tipo, punto); }
+        public CADDatoArrayMgd(int tipo, IEntityIDMgd id) { Add(tipo, id); }
 
         public CADDato this[int i] => dati[i];
         public int GetCount() => dati.Count;

@@ -1,7 +1,7 @@
 namespace Quatania.CADInterfaceMgd
 {
     /// <summary>Return codes of the CAD calls.</summary>
-    public enum CADMgdReturnValue { RetError = -1, RetSuccess = 0 }
+    public static class CADMgdReturnValue { public const int RetError = 0, RetSuccess = 1; }
 
     /// <summary>Entity kinds as GetGraphicalType answers them: 10020 line, 10021 arc, 10022 2D polyline,
     /// 10023 3D polyline, 10024 3DFACE, 10025 block reference, 10026 text, 10027 point, 10028 hatch,

@@ -19,7 +19,8 @@ namespace Quatania.CADInterfaceMgd
         int PutSym(string name, CADDatoArrayMgd dati);
         /// <summary>Reads a system variable; &gt; 0 when it exists.</summary>
         int GetVar(string name, CADDatoArrayMgd dati);
-        CADMgdReturnValue GetCurDb(out IDatabaseMgd db);
+        /// <summary>CADMgdReturnValue.RetSuccess when a drawing is open.</summary>
+        int GetCurDb(out IDatabaseMgd db);
         string GetCurDocFullFileName();
         int LockCurDoc(bool lockDoc);
         int UpdateDisplay();

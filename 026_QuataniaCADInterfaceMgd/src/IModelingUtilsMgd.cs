@@ -13,5 +13,9 @@ namespace Quatania.CADInterfaceMgd
         int CreateSolid3dFromSectionAndPath(out IEntityIDMgd id, CADDatoArrayMgd sezione, IPolylineIDMgd percorso, CADDatoArrayMgd dati, string layer);
         int ManageInterference(IEntityIDMgd id1, IEntityIDMgd id2, int operazione);
         int SurfaceToMesh(IEntityIDMgd superficie, ref IEntityIDMgd mesh, double passo);
+        /// <summary>The entity's CAD material (group code 347); 1 when it has one.</summary>
+        int GetMaterialData(IEntityIDMgd id, CADDatoArrayMgd dati);
+        /// <summary>Surface area and enclosed volume of a solid or mesh.</summary>
+        int GetQuantities(IEntityIDMgd id, ref double area, ref double volume);
     }
 }

@@ -58,7 +58,7 @@ namespace Quatania.CADFactoryMgd
             return 1;
         }
 
-        public CADMgdReturnValue GetCurDb(out IDatabaseMgd db) { db = new Database(); return CADMgdReturnValue.RetSuccess; }
+        public int GetCurDb(out IDatabaseMgd db) { db = new Database(); return CADMgdReturnValue.RetSuccess; }
         public string GetCurDocFullFileName() => Dwg.FileName;
         public int LockCurDoc(bool lockDoc) => 1;
         public int UpdateDisplay() => 1;

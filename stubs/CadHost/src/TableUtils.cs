@@ -107,5 +107,31 @@ namespace Quatania.CADFactoryMgd
 
         public int SurfaceToMesh(IEntityIDMgd superficie, ref IEntityIDMgd mesh, double passo) =>
             superficie is EntityID s ? Record(out mesh, "MESH", s.Ent.Points, s.Ent.Layer) : 0;
+
+        public int GetMaterialData(IEntityIDMgd id, CADDatoArrayMgd dati)
+        {
+            if (!(id is EntityID e) || !e.Ent.Props.TryGetValue(347, out object m)) return 0;
+            dati.Add(347, m as string);
+            return 1;
+        }
+
+        /// <summary>The record's points taken four by four as faces (two triangles each): the sum of
+        /// their areas, and the volume they enclose.</summary>
+        public int GetQuantities(IEntityIDMgd id, ref double area, ref double volume)
+        {
+            if (!(id is EntityID e)) return 0;
+            List<Point3DMgd> p = e.Ent.Points;
+            area = volume = 0;
+            for (int i = 0; i + 3 < p.Count; i += 4)
+                foreach (var t in new[] { new[] { p[i], p[i + 1], p[i + 2] }, new[] { p[i], p[i + 2], p[i + 3] } })
+                {
+                    double ux = t[1].x - t[0].x, uy = t[1].y - t[0].y, uz = t[1].z - t[0].z, vx = t[2].x - t[0].x, vy = t[2].y - t[0].y, vz = t[2].z - t[0].z;
+                    double cx = uy * vz - uz * vy, cy = uz * vx - ux * vz, cz = ux * vy - uy * vx;
+                    area += System.Math.Sqrt(cx * cx + cy * cy + cz * cz) / 2;
+                    volume += (t[0].x * (t[1].y * t[2].z - t[1].z * t[2].y) - t[0].y * (t[1].x * t[2].z - t[1].z * t[2].x) + t[0].z * (t[1].x * t[2].y - t[1].y * t[2].x)) / 6;
+                }
+            volume = System.Math.Abs(volume);
+            return 1;
+        }
     }
 }
