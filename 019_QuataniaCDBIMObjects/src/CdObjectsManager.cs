@@ -259,13 +259,13 @@ namespace Quatania.CDBIM_Objects
                         {
                             // IFC4 gets only project and site; IFC 4.3 also gets the space and
                             // aggregation entries.
-                            tmOb.Add((int)Type.PROJECT, new BimProject(lang)); // The project object
+                            tmOb.Add((int)ContextType.PROJECT, new BimProject(lang)); // The project object
                             tmOb.Add((int)SpaceType.SITE, new BimObj(lang == "ITA" ? "Sito" : "Site", "", "IfcSite", false, false)); // The site object
                             versionObjects.Add(IFC4, tmOb);
                         }
                         else
                         {
-                            tmOb.Add((int)Type.PROJECT, new BimProject(lang));
+                            tmOb.Add((int)ContextType.PROJECT, new BimProject(lang));
                             AddSpacesAndAggregationsObjectData(ref tmOb);
                             versionObjects.Add(IFC4X3, tmOb);
                         }
@@ -547,6 +547,21 @@ namespace Quatania.CDBIM_Objects
                 // returns null.
                 Bitmap b = new Bitmap((Image)rm.GetObject(idn, System.Globalization.CultureInfo.CurrentCulture));
                 return b;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Get an icon by its picture name (e.g. "12.png" reads resource "_12")
+        /// </summary>
+        public static Image GetImageResource(string fileName)
+        {
+            try
+            {
+                return new Bitmap((Image)Properties.Icons.ResourceManager.GetObject("_" + Path.GetFileNameWithoutExtension(fileName), System.Globalization.CultureInfo.CurrentCulture));
             }
             catch
             {

@@ -46,6 +46,20 @@ namespace BIM_REGAPPS_MGD
         public static string CD_BIM_IFC = "CD-BIM-IFC";
         public static string CD_BIM_PQSET_SPACES = "CD-BIM-PQSET-SPACES";
         public static string CD_BIM_AGGREGATIONS = "CD-BIM-AGGREGATIONS";
+
+        /// <summary>
+        /// Codes (1070) of the IFC general data written as XData on the settings marker.
+        /// </summary>
+        public enum IfcSetting
+        {
+            IfcVersion = 1, ProjectName, ProjectDescription, ProjectPhase, ProjectObjectType, ProjectObjectPhase,
+            ProjectSiteName, ProjectSiteDescription, ProjectSiteLongName, SiteLatitude, SiteLongitude, SiteElevation
+        };
+
+        /// <summary>
+        /// Kind codes of the aggregation markers, equal to the AggregationType values.
+        /// </summary>
+        public enum XDataTypeEnum { ASSEMBLY = 1100, PAVEMENT };
     }
 }
 namespace BIM_OBJ
@@ -61,7 +75,7 @@ namespace BIM_OBJ
         /// Values run from 1000 upward in declaration order, so SITE is 1008; inserting a member
         /// shifts every later value.
         /// </summary>
-        ROAD = 1000, ROADPART, RAILWAY, RAILWAYPART, BRIDGE, BRIDGEPART, MARINEFACILIY, MARINEPART, SITE,
+        ROAD = 1000, ROADPART, RAILWAY, RAILWAYPART, BRIDGE, BRIDGEPART, MARINEFACILITY, MARINEPART, SITE,
     };
 
     public enum AggregationType
