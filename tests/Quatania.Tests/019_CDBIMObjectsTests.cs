@@ -11,7 +11,10 @@ namespace Quatania.Tests
     [Collection("CDPath")]
     public class CDBIMObjectsTests
     {
-        /// <summary>A support folder holding a copy of support/CDBIM (as "cdbim", the spelling 019 reads).</summary>
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int symlink(string target, string link);
+
+        /// <summary>A support folder holding a copy of support/CDBIM, also named "cdbim" as 019 spells it (like support/cdbim).</summary>
         internal static string CopyScenario()
         {
             string src = AppDomain.CurrentDomain.BaseDirectory;
@@ -21,10 +24,11 @@ namespace Quatania.Tests
             string cd = Path.Combine(Path.GetTempPath(), "qbim" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
             {
-                string t = Path.Combine(cd, "cdbim", f.Substring(src.Length + 1));
+                string t = Path.Combine(cd, "CDBIM", f.Substring(src.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(t));
                 File.Copy(f, t);
             }
+            symlink("CDBIM", Path.Combine(cd, "cdbim"));
             return cd;
         }
 
@@ -54,7 +58,7 @@ namespace Quatania.Tests
             string cd = CopyScenario();
             using (new CDPathSetting(cd))
             {
-                string file = Path.Combine(cd, "cdbim", "cdifcobj43.set");
+                string file = Path.Combine(cd, "CDBIM", "cdifcobj43.set");
                 string original = File.ReadAllText(file);
                 CdObjectsManager.Init(true);
                 Assert.Equal(1, CdObjectsManager.WriteObjectFile(CdObjectsManager.IFC4X3));
