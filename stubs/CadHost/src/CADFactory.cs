@@ -147,7 +147,7 @@ namespace Quatania.CADFactoryMgd
         }
 
         /// <summary>(group code, value) filter: values of one code are alternatives, codes all apply;
-        /// 0 type, 8 layer, 2 block name, 1001 application of the extended data, others the entity's value.</summary>
+        /// 0 (or 5020) type, 8 layer, 2 block name, 1001 application of the extended data, others the entity's value.</summary>
         internal static bool Matches(Entity e, CADDatoArrayMgd filtro)
         {
             if (filtro == null) return true;
@@ -158,7 +158,8 @@ namespace Quatania.CADFactoryMgd
                     string v = d.GetStringa();
                     switch (d.Tipo)
                     {
-                        case 0: return Wild(e.Type, v) || (v.Equals("POLYLINE", StringComparison.OrdinalIgnoreCase) && e.Type == "LWPOLYLINE");
+                        case 0:
+                        case 5020: return Wild(e.Type, v) || (v.Equals("POLYLINE", StringComparison.OrdinalIgnoreCase) && e.Type == "LWPOLYLINE");
                         case 8: return Wild(e.Layer, v);
                         case 2: return e.Block != null && Wild(e.Block, v);
                         case 1001: return e.XData.Keys.Any(a => Wild(a, v));
