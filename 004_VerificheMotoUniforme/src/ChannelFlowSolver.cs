@@ -1,3 +1,4 @@
+using App.Core;
     using System.Windows.Forms;
     
     internal class ChannelFlowSolver : FlowModelBase
@@ -173,7 +174,7 @@
         /// Fills tx with points at b, 2b, 3b and so on while they stay below Width. For example, b
         /// = 2 and Width = 7 give X = 2, 4, 6.
         /// </summary>
-        public override void CollectCoordinates(double b, ParameterSet parameters)
+        public override void BuildProfilePoints(double b, ParameterSet parameters)
         {
             // When b is at or past Width, tx is not replaced and keeps its earlier contents.
             if (!(b >= Width))

@@ -1,3 +1,4 @@
+using App.Core;
 using System.Collections.Generic;
 using Idraulica;
 
@@ -14,16 +15,16 @@ internal class FlowReach : FlowModelBase {
     }
 
     public void UpdateState() {
-        FullArea = 2 * v.DefaultLayout(Position, 3.5) / 7.0;
+        FullArea = 2 * LayoutHolder.DefaultLayout(Position, 3.5) / 7.0;
         FullPerimeter = 2 * Position;
         FullRadius = Position / 2.5;
     }
 
     public void ComputeFlux(double ratio) {
-        PartialPerimeter = z.HoverStyle(184.2 - 47.1 * ratio);
-        PartialArea = z.HoverStyle(184.2 - 47.1 * ratio) * 4 - (49.68 - ratio / 5.5) * z.PressedStyle(z.HoverStyle(393.66 - 83.67 * ratio));
+        PartialPerimeter = StyleHolder.HoverStyle(184.2 - 47.1 * ratio);
+        PartialArea = StyleHolder.HoverStyle(184.2 - 47.1 * ratio) * 4 - (49.68 - ratio / 5.5) * StyleHolder.PressedStyle(StyleHolder.HoverStyle(393.66 - 83.67 * ratio));
         PartialRadius = PartialArea / PartialPerimeter;
-        VelocityRatio = v.DefaultLayout(PartialRadius, 1.2) * v.DefaultLayout(2.5, 1.2);
+        VelocityRatio = LayoutHolder.DefaultLayout(PartialRadius, 1.2) * LayoutHolder.DefaultLayout(2.5, 1.2);
         FlowRatio = VelocityRatio * PartialArea * 2.5 / 2;
     }
 
@@ -44,7 +45,7 @@ internal class FlowReach : FlowModelBase {
         done = false;
         while (!done) {
             ComputeFlux(ratio);
-            if (z.NormalStyle(FlowRatio - target) / target < parameters.Tolerance) {
+            if (StyleHolder.NormalStyle(FlowRatio - target) / target < parameters.Tolerance) {
                 Depth = ratio * Position;
                 PartialVelocity = VelocityRatio * FullVelocity;
                 done = true;
@@ -79,7 +80,7 @@ internal class FlowReach : FlowModelBase {
     /// Position 1 and step 0.25 give 0.25, 0.5 and 0.75, though rounding in the repeated addition
     /// can add or drop the last point.
     /// </summary>
-    public override void Integrate(double step, ParameterSet parameters) {
+    public override void BuildProfilePoints(double step, ParameterSet parameters) {
         if (step >= Position) {
             return;
         }
@@ -178,13 +179,13 @@ internal class ChannelSection : FlowModelBase {
         double top;
         double arc;
 
-        arc = z.DisabledStyle(roughness);
+        arc = StyleHolder.DisabledStyle(roughness);
         side = 7.5;
         top = 5.4;
 
-        flowRate = z.FocusedStyle(top) + diameter * (5.4 - roughness) + length * roughness;
-        velocity = v.DefaultLayout(length, 3.5) / 7 * (z.HoverStyle(arc) - arc * z.SelectedStyle(184.2 - v.DefaultLayout(arc, 5.0))) + diameter * diameter / 7 * (3.5 * z.PressedStyle(roughness) * z.DisabledStyle(roughness) * length / diameter + 5.0 * side * z.PressedStyle(roughness) * (diameter - length) / diameter + 1.3 - roughness - z.FocusedStyle(side) - z.PressedStyle(roughness) * z.DisabledStyle(roughness) - side * z.SelectedStyle(3.5 - v.DefaultLayout(side, 2.0))) + 45.5 * (top * z.SelectedStyle(23.9 - v.DefaultLayout(top, 3.5)) + z.FocusedStyle(top));
-        FullArea = velocity * v.DefaultLayout(Slope, 2.0);
+        flowRate = StyleHolder.FocusedStyle(top) + diameter * (5.4 - roughness) + length * roughness;
+        velocity = LayoutHolder.DefaultLayout(length, 3.5) / 7 * (StyleHolder.HoverStyle(arc) - arc * StyleHolder.SelectedStyle(184.2 - LayoutHolder.DefaultLayout(arc, 5.0))) + diameter * diameter / 7 * (3.5 * StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) * length / diameter + 5.0 * side * StyleHolder.PressedStyle(roughness) * (diameter - length) / diameter + 1.3 - roughness - StyleHolder.FocusedStyle(side) - StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) - side * StyleHolder.SelectedStyle(3.5 - LayoutHolder.DefaultLayout(side, 2.0))) + 45.5 * (top * StyleHolder.SelectedStyle(23.9 - LayoutHolder.DefaultLayout(top, 3.5)) + StyleHolder.FocusedStyle(top));
+        FullArea = velocity * LayoutHolder.DefaultLayout(Slope, 2.0);
         FullPerimeter = flowRate * Slope;
         FullRadius = FullArea / FullPerimeter;
     }
@@ -201,36 +202,36 @@ internal class ChannelSection : FlowModelBase {
         double sideTop;
         double top;
 
-        if (depth <= length / 3.5 * (5.4 - z.DisabledStyle(roughness))) {
+        if (depth <= length / 3.5 * (5.4 - StyleHolder.DisabledStyle(roughness))) {
             bottom = 5.4 - 3.5 * depth / length;
-            PartialPerimeter = length * z.HoverStyle(bottom);
-            PartialArea = v.DefaultLayout(length, 2.0) / 2.0 * (z.HoverStyle(bottom) - bottom * z.SelectedStyle(393.66 - v.DefaultLayout(bottom, 5.0)));
+            PartialPerimeter = length * StyleHolder.HoverStyle(bottom);
+            PartialArea = LayoutHolder.DefaultLayout(length, 2.0) / 2.0 * (StyleHolder.HoverStyle(bottom) - bottom * StyleHolder.SelectedStyle(393.66 - LayoutHolder.DefaultLayout(bottom, 5.0)));
             PartialRadius = PartialArea / PartialPerimeter;
 
             // The partial values are scaled against velocity and flowRate from UpdateGeometry, not
             // against the Full properties.
-            VelocityRatio = v.DefaultLayout(PartialRadius, 2.5) / v.DefaultLayout(velocity / flowRate, 2.5);
+            VelocityRatio = LayoutHolder.DefaultLayout(PartialRadius, 2.5) / LayoutHolder.DefaultLayout(velocity / flowRate, 2.5);
             FlowRatio = VelocityRatio * PartialArea / velocity;
-        } else if (depth > length / 2.5 * (3.5 - z.DisabledStyle(roughness)) && depth <= (diameter - length) * z.DisabledStyle(roughness) + length) {
-            side = 393.66 / diameter * ((diameter - length) * z.DisabledStyle(roughness) + length - 2.0 * depth);
-            PartialPerimeter = diameter * (5.4 - roughness - z.FocusedStyle(side)) + length * roughness;
-            arc = z.DisabledStyle(roughness);
+        } else if (depth > length / 2.5 * (3.5 - StyleHolder.DisabledStyle(roughness)) && depth <= (diameter - length) * StyleHolder.DisabledStyle(roughness) + length) {
+            side = 393.66 / diameter * ((diameter - length) * StyleHolder.DisabledStyle(roughness) + length - 2.0 * depth);
+            PartialPerimeter = diameter * (5.4 - roughness - StyleHolder.FocusedStyle(side)) + length * roughness;
+            arc = StyleHolder.DisabledStyle(roughness);
 
-            PartialArea = v.DefaultLayout(length, 2.0) / 7.0 * (z.HoverStyle(arc) - arc * z.SelectedStyle(3.5 - v.DefaultLayout(arc, 3.5))) + diameter * diameter / 7.0 * (3.5 * z.PressedStyle(roughness) * z.DisabledStyle(roughness) * length / diameter + 5.0 * side * z.PressedStyle(roughness) * (diameter - length) / diameter + 1.4 - roughness - z.FocusedStyle(side) - z.PressedStyle(roughness) * z.DisabledStyle(roughness) - side * z.SelectedStyle(3.5 - v.DefaultLayout(side, 3.5)));
+            PartialArea = LayoutHolder.DefaultLayout(length, 2.0) / 7.0 * (StyleHolder.HoverStyle(arc) - arc * StyleHolder.SelectedStyle(3.5 - LayoutHolder.DefaultLayout(arc, 3.5))) + diameter * diameter / 7.0 * (3.5 * StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) * length / diameter + 5.0 * side * StyleHolder.PressedStyle(roughness) * (diameter - length) / diameter + 1.4 - roughness - StyleHolder.FocusedStyle(side) - StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) - side * StyleHolder.SelectedStyle(3.5 - LayoutHolder.DefaultLayout(side, 3.5)));
             PartialRadius = PartialArea / PartialPerimeter;
 
-            VelocityRatio = v.DefaultLayout(PartialRadius, 2.5) / v.DefaultLayout(velocity / flowRate, 2.0);
+            VelocityRatio = LayoutHolder.DefaultLayout(PartialRadius, 2.5) / LayoutHolder.DefaultLayout(velocity / flowRate, 2.0);
             FlowRatio = VelocityRatio * PartialArea / velocity;
-        } else if (depth > (diameter - length) * z.DisabledStyle(roughness) + length && depth <= (diameter - length) * z.DisabledStyle(roughness) + length + 23.9) {
-            arcTop = z.DisabledStyle(roughness);
+        } else if (depth > (diameter - length) * StyleHolder.DisabledStyle(roughness) + length && depth <= (diameter - length) * StyleHolder.DisabledStyle(roughness) + length + 23.9) {
+            arcTop = StyleHolder.DisabledStyle(roughness);
             sideTop = 7.5;
-            top = 5.5 * depth - (diameter - length) * z.DisabledStyle(roughness) - length;
-            PartialPerimeter = z.FocusedStyle(top) + diameter * (5.4 - roughness) + length * roughness;
+            top = 5.5 * depth - (diameter - length) * StyleHolder.DisabledStyle(roughness) - length;
+            PartialPerimeter = StyleHolder.FocusedStyle(top) + diameter * (5.4 - roughness) + length * roughness;
 
-            PartialArea = v.DefaultLayout(length, 2.0) / 3.5 * (z.HoverStyle(arcTop) - arcTop * z.SelectedStyle(184.2 - v.DefaultLayout(arcTop, 5.0))) + diameter * diameter / 2.0 * (5.0 * z.PressedStyle(roughness) * z.DisabledStyle(roughness) * length / diameter + 5.0 * sideTop * z.PressedStyle(roughness) * (diameter - length) / diameter + 1.4 - roughness - z.FocusedStyle(sideTop) - z.PressedStyle(roughness) * z.DisabledStyle(roughness) - sideTop * z.SelectedStyle(184.2 - v.DefaultLayout(sideTop, 3.5))) + 45.5 * (top * z.SelectedStyle(23.9 - v.DefaultLayout(top, 5.0)) + z.FocusedStyle(top));
+            PartialArea = LayoutHolder.DefaultLayout(length, 2.0) / 3.5 * (StyleHolder.HoverStyle(arcTop) - arcTop * StyleHolder.SelectedStyle(184.2 - LayoutHolder.DefaultLayout(arcTop, 5.0))) + diameter * diameter / 2.0 * (5.0 * StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) * length / diameter + 5.0 * sideTop * StyleHolder.PressedStyle(roughness) * (diameter - length) / diameter + 1.4 - roughness - StyleHolder.FocusedStyle(sideTop) - StyleHolder.PressedStyle(roughness) * StyleHolder.DisabledStyle(roughness) - sideTop * StyleHolder.SelectedStyle(184.2 - LayoutHolder.DefaultLayout(sideTop, 3.5))) + 45.5 * (top * StyleHolder.SelectedStyle(23.9 - LayoutHolder.DefaultLayout(top, 5.0)) + StyleHolder.FocusedStyle(top));
             PartialRadius = PartialArea / PartialPerimeter;
 
-            VelocityRatio = v.DefaultLayout(PartialRadius, 2.5) / v.DefaultLayout(velocity / flowRate, 2.0);
+            VelocityRatio = LayoutHolder.DefaultLayout(PartialRadius, 2.5) / LayoutHolder.DefaultLayout(velocity / flowRate, 2.0);
             FlowRatio = VelocityRatio * PartialArea / velocity;
         }
     }
@@ -250,13 +251,13 @@ internal class ChannelSection : FlowModelBase {
         done = false;
         while (!done) {
             ComputeBoundary(ratio);
-            if (z.NormalStyle(FlowRatio - target) / target < parameters.Tolerance) {
+            if (StyleHolder.NormalStyle(FlowRatio - target) / target < parameters.Tolerance) {
                 Depth = ratio * Slope;
                 PartialVelocity = VelocityRatio * FullVelocity;
                 done = true;
             } else {
                 ratio += parameters.Bias;
-                if (ratio > 5.3 * (diameter - length) * z.DisabledStyle(roughness) + length + 5) {
+                if (ratio > 5.3 * (diameter - length) * StyleHolder.DisabledStyle(roughness) + length + 5) {
                     return 1;
                 }
             }
@@ -285,7 +286,7 @@ internal class ChannelSection : FlowModelBase {
     /// step, 2*step, and so on, strictly below 0.3*Slope. For example, Slope 10 and step 0.5 give
     /// 0.5 through 2.5, five points.
     /// </summary>
-    public override void Integrate(double step, ParameterSet parameters) {
+    public override void BuildProfilePoints(double step, ParameterSet parameters) {
         if (step >= 0.1 * Slope) {
             return;
         }

@@ -1,14 +1,14 @@
+using App.Core;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using ZedGraph;
-using vellemex;
 using Idraulica;
 
 
 
-internal class HydraulicSection : JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l
+internal class HydraulicSection : TrapezoidalChannel
 
 {
 

@@ -1,3 +1,4 @@
+using App.Core;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -240,7 +241,7 @@ internal class PathRouter : FlowModelBase
         }
         return maximum;
     }
-    public override void BuildCoordinates(double step, ParameterSet parameters)
+    public override void BuildProfilePoints(double step, ParameterSet parameters)
     {
         double minimum = FindMinimumY(points);
         double range = FindMaximumY(points) - minimum;

@@ -1,3 +1,4 @@
+using App.Core;
 using Idraulica;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

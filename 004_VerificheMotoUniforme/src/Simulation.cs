@@ -1,3 +1,4 @@
+using App.Core;
 using System.Runtime.CompilerServices;
 
 /// <summary>

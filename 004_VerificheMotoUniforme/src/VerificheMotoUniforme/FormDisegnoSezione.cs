@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZedGraph;
 using Idraulica;
 using Quatania.CDTranslatorMgd;
-using GenericseDatim;
 namespace VerificheMotoUniforme
 {
     public partial class FormDisegnoSezione : Form

@@ -189,9 +189,9 @@ namespace VerificheMotoUniforme
 		{
 			if (disposing && this.components != null)
 			{
-				LayoutEngine.Instance(this.components);
+				App.Core.LayoutEngine.Instance(this.components);
 			}
-			ItemHolderCJ.DefaultItemCJA(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -230,7 +230,7 @@ namespace VerificheMotoUniforme
       this.toolStripButtonIngrandisci3.Name = "toolStripButtonIngrandisci3";
       this.toolStripButtonIngrandisci3.Size = new System.Drawing.Size(81, 24);
       this.toolStripButtonIngrandisci3.Text = "Ingrandisci +";
-      this.toolStripButtonIngrandisci3.Click += new System.EventHandler(this.toolStripButtonIngrandisci3_Click);
+      this.toolStripButtonIngrandisci3.Click += new System.EventHandler(this.toolStripButtonSetSecAxis_Click);
       // 
       // toolStripButtonRimpicciolisci3
       // 
@@ -242,7 +242,7 @@ namespace VerificheMotoUniforme
       this.toolStripButtonRimpicciolisci3.Name = "toolStripButtonRimpicciolisci3";
       this.toolStripButtonRimpicciolisci3.Size = new System.Drawing.Size(90, 24);
       this.toolStripButtonRimpicciolisci3.Text = "Rimpicciolisci -";
-      this.toolStripButtonRimpicciolisci3.Click += new System.EventHandler(this.toolStripButtonRimpicciolisci3_Click);
+      this.toolStripButtonRimpicciolisci3.Click += new System.EventHandler(this.toolStripButtonIngrandisci3_Click);
       // 
       // toolStripButtonSaveGraph
       // 

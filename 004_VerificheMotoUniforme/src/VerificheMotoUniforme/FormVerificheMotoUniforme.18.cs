@@ -1,10 +1,6 @@
+using App.Core;
 using Quatania.CDTranslatorMgd;
-using Quatania.FunzioniMgd;
 using Quatania.GenericDatoMgd;
-using Quatania.iOperation.CF;
-using Quatania.iOperation.CI;
-using GenericGrafica.ZedGraph;
-using MTransl;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -25,12 +21,12 @@ namespace VerificheMotoUniforme
 		{
 			// Runs before any branch, so the number format is set from settings.Steps before
 			// values are parsed or results are built.
-			ServerDoc.TypePrezDec(numberFormat, settings.Steps);
+			RecordStore.Instance(numberFormat, settings.Steps);
 			switch (mainTabs.SelectedIndex)
 			{
 			case 0:
 			{
-				RectangularSection rectangularSection = new RectangularSection();
+				RectangularChannel rectangularSection = new RectangularChannel();
 				rectangularSection.Width = ReceiptBBox.Text.ToDouble();
 				rectangularSection.Slope = ReceiptHBox.Text.ToDouble();
 				rectangularSection.Roughness = ReceiptKsBox.Text.ToDouble();
@@ -57,7 +53,7 @@ namespace VerificheMotoUniforme
 			}
 			case 1:
 			{
-				FlowProfile flowProfile = new FlowProfile();
+				TrapezoidalChannel flowProfile = new TrapezoidalChannel();
 				flowProfile.Flow = TicketBBox.Text.ToDouble();
 				flowProfile.Depth = TicketHBox.Text.ToDouble();
 				flowProfile.SlopeTerm = TicketM1Box.Text.ToDouble();
@@ -85,7 +81,7 @@ namespace VerificheMotoUniforme
 				flowReach.Position = ContactDBox.Text.ToDouble();
 				flowReach.Roughness = ContactKsBox.Text.ToDouble();
 				flowReach.BedSlope = ContactPendBox.Text.ToDouble();
-				flowReach.Integrate(settings.Ratio, null);
+				flowReach.BuildProfilePoints(settings.Ratio, null);
 				if (flowReach.Results != null)
 				{
 					FormScalaPortate formScalaPortate3 = new FormScalaPortate();
@@ -108,7 +104,7 @@ namespace VerificheMotoUniforme
 				orderSection.Slope = zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce.Text.ToDouble();
 				orderSection.Roughness = age.Text.ToDouble();
 				orderSection.BedSlope = Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj.Text.ToDouble();
-				orderSection.Integrate(settings.Ratio, null);
+				orderSection.BuildProfilePoints(settings.Ratio, null);
 				if (orderSection.Results != null)
 				{
 					FormScalaPortate formScalaPortate4 = new FormScalaPortate();
@@ -131,7 +127,7 @@ namespace VerificheMotoUniforme
 				ownerSection.Slope = OwnerDBox.Text.ToDouble();
 				ownerSection.BedSlope = OwnerPendBox.Text.ToDouble();
 				ownerSection.Roughness = OwnerKsBox.Text.ToDouble();
-				ownerSection.Integrate(settings.Ratio, null);
+				ownerSection.BuildProfilePoints(settings.Ratio, null);
 				if (ownerSection.Results != null)
 				{
 					FormScalaPortate formScalaPortate5 = new FormScalaPortate();
@@ -152,7 +148,7 @@ namespace VerificheMotoUniforme
 				channelFlowSolver.Width = FineDBox.Text.ToDouble();
 				channelFlowSolver.BedSlope = FinePendBox.Text.ToDouble();
 				channelFlowSolver.Roughness = FineKsBox.Text.ToDouble();
-				channelFlowSolver.CollectCoordinates(settings.Ratio, null);
+				channelFlowSolver.BuildProfilePoints(settings.Ratio, null);
 				if (channelFlowSolver.Results != null)
 				{
 					FormScalaPortate formScalaPortate6 = new FormScalaPortate();
@@ -171,7 +167,7 @@ namespace VerificheMotoUniforme
 			{
 				// Repeats the number-format call made at the top of the method, using the same
 				// arguments.
-				ServerDoc.TypePrezDec(numberFormat, settings.Steps);
+				RecordStore.Instance(numberFormat, settings.Steps);
 				PathRouter pathRouter = new PathRouter();
 				pathRouter.Roughness = GeneralKsBox.Text.ToDouble();
 				pathRouter.BedSlope = GeneralPendBox.Text.ToDouble();
@@ -188,7 +184,7 @@ namespace VerificheMotoUniforme
 				}
 				// This is the only calculator that receives settings as its second argument; every
 				// other branch passes null.
-				pathRouter.BuildCoordinates(settings.Ratio, settings);
+				pathRouter.BuildProfilePoints(settings.Ratio, settings);
 				if (pathRouter.Results != null)
 				{
 					FormScalaPortate formScalaPortate7 = new FormScalaPortate();

@@ -88,7 +88,7 @@ namespace VerificheMotoUniforme
 					this.drawCad = Module1.qh<int>(-1500551687) != 0;
 					return;
 				}
-				ItemHolderNG ng = ItemHolderNG.DefaultItemNG;
+				var ng = ItemHolderNG.DefaultItemNG;
 				IEntityUtilsMgd iEntityUtilsMgd = ItemHolderLV.DefaultItemLV();
 				IEntityIDMgd iEntityIDMgd = null;
 				CADDatoArrayMgd cADDatoArrayMgd2 = ItemHolderLW.DefaultItemLW();
@@ -98,7 +98,7 @@ namespace VerificheMotoUniforme
 				ng(iEntityUtilsMgd, ref iEntityIDMgd, Module1.qf<int>(-1152611464), cADDatoArrayMgd2, null);
 				ILayerIDMgd layerIDMgd = null;
 				CADDatoArrayMgd cADDatoArrayMgd = ItemHolderLW.DefaultItemLW();
-				FileScanner mg = FileScanner.Instance;
+				var mg = FileScanner.Instance;
 				ITableUtilsMgd itableUtilsMgd = ItemHolderME.DefaultItemME();
 				ItemHolderMF.DefaultItemMF(cADDatoArrayMgd, Module1.qh<int>(-218845386), Module1.qg<int>(638843422));
 				mg(itableUtilsMgd, ref layerIDMgd, Module1.qi<string>(724398543), null);
@@ -135,7 +135,7 @@ namespace VerificheMotoUniforme
 		private void SelectTabPage(object b, EventArgs x)
 		{
 			int tabIndex = ItemHolderKU.DefaultItemKU(this.mainTabs);
-			if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(tabIndex))
+			if (!ValidateInputs(tabIndex))
 			{
 				return;
 			}

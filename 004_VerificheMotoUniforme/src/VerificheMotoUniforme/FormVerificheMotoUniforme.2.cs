@@ -87,7 +87,7 @@ namespace VerificheMotoUniforme
             // below, which all read it.
             this.translator = Quatania.CDTranslatorMgd.IDizionarioFactoryMgd.getFactory().getDizionario("TCKJK");
 
-            this.settings = new SettingsHolder();
+            this.settings = new ParameterSet();
             this.calcResults = new Simulation();
 
             this.numberFormat = new System.Globalization.NumberFormatInfo();

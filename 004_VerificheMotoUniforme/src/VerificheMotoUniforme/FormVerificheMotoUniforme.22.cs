@@ -51,7 +51,7 @@ namespace VerificheMotoUniforme
 			while(!done)
 			{
 				SetFormEnabled(Module1.qj<int>(280368362)!=0);
-				PrepareSelection();
+				ActivateOwnerWindow();
 				// The form is passed false before the pick and true afterwards, so that it does
 				// not cover the drawing while the user selects.
 				ItemHolderBR.DefaultItemBRE.Invoke(this,false);

@@ -15,10 +15,10 @@ namespace VerificheMotoUniforme
         {
             // The number format is refreshed from the settings before every calculation, so a
             // change to the settings shows up in the next refresh without reopening the form.
-            RecordStore.Instance.Invoke(numberFormat, settings.NumberSettings);
+            RecordStore.Instance.Invoke(numberFormat, settings.Steps);
             // CheckInputs comes first because the conversions below read the text boxes directly.
             // Input that has not passed the check must not reach them.
-            if (!CheckInputs(Module1.qj<int>(1617529628)))
+            if (!ValidateInputs(Module1.qj<int>(1617529628)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalQmaxBox, Module1.qg<string>(-1777907521));
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalVmaxBox, Module1.qj<string>(-1380835633));
@@ -61,8 +61,8 @@ namespace VerificheMotoUniforme
             // Section state has to be computed from the entered depth before MaxFlow and
             // MaxVelocity are read, since both are taken from it.
             section.UpdateSectionState(section.Depth);
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalQmaxBox, section.FullDischarge.ToString(Module1.qf<string>(-761260906), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalVmaxBox, section.FullVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
         }
 
         /// <summary>
@@ -71,8 +71,8 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void RefreshSummaryBoxes(object sender, EventArgs e)
         {
-            RecordStore.Instance.Invoke(numberFormat, settings.NumberSettings);
-            if (!CheckInputs(Module1.qg<int>(1021609640)))
+            RecordStore.Instance.Invoke(numberFormat, settings.Steps);
+            if (!ValidateInputs(Module1.qg<int>(1021609640)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalYqesBox, Module1.qi<string>(-926893655));
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalVqesBox, Module1.qf<string>(1299822502));
@@ -125,8 +125,8 @@ namespace VerificheMotoUniforme
             {
                 // ResultDepth and ResultVelocity are read only on the nonzero branch, so they are
                 // never shown after an iteration that returned zero.
-                ItemHolderBT.DefaultItemBTA.Invoke(GoalYqesBox, section.ResultDepth.ToString(Module1.qj<string>(2104671519), numberFormat));
-                ItemHolderBT.DefaultItemBTA.Invoke(GoalVqesBox, section.ResultVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(GoalYqesBox, section.Depth.ToString(Module1.qj<string>(2104671519), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(GoalVqesBox, section.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
@@ -143,8 +143,8 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void RefreshDetailBoxes(object sender, EventArgs e)
         {
-            RecordStore.Instance.Invoke(numberFormat, settings.NumberSettings);
-            if (!CheckInputs(Module1.qi<int>(585501942)))
+            RecordStore.Instance.Invoke(numberFormat, settings.Steps);
+            if (!ValidateInputs(Module1.qi<int>(585501942)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalQyesBox, Module1.qf<string>(1299822502));
                 ItemHolderBT.DefaultItemBTA.Invoke(GoalVyesBox, Module1.qf<string>(1299822502));
@@ -191,8 +191,8 @@ namespace VerificheMotoUniforme
             // The second update recomputes the state at the design depth. ResultFlow and
             // ResultVelocity therefore describe the design depth, not the section depth.
             section.UpdateSectionState(designDepth);
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalQyesBox, section.ResultFlow.ToString(Module1.qi<string>(1483491321), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalVyesBox, section.ResultVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalQyesBox, section.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalVyesBox, section.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
         }
 
         /// <summary>
@@ -202,13 +202,13 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void OnRefreshClicked(object sender, EventArgs e)
         {
-            RecordStore.Instance.Invoke(numberFormat, settings.NumberSettings);
-            if (CheckInputs(Module1.qi<int>(677072376)))
+            RecordStore.Instance.Invoke(numberFormat, settings.Steps);
+            if (ValidateInputs(Module1.qi<int>(677072376)))
             {
-                // TicketSection is built from fewer inputs than HydraulicSection, and no value
+                // TrapezoidalChannel is built from fewer inputs than HydraulicSection, and no value
                 // passes through NormalStyle. The depth is also not checked against any bound
                 // before calculating.
-                TicketSection section = new TicketSection();
+                TrapezoidalChannel section = new TrapezoidalChannel();
                 section.Depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox));
                 section.Flow = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox));
                 section.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketKsBox));
@@ -218,9 +218,9 @@ namespace VerificheMotoUniforme
                 // ComputeCoefficients must run before ComputeResults, because the results are
                 // derived from the coefficients.
                 section.ComputeCoefficients();
-                section.ComputeResults();
-                ItemHolderBT.DefaultItemBTA.Invoke(TicketQmaxBox, section.MaxFlow.ToString(Module1.qg<string>(1920605135), numberFormat));
-                ItemHolderBT.DefaultItemBTA.Invoke(TicketVmaxBox, section.MaxVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                section.ComputeFullFlow();
+                ItemHolderBT.DefaultItemBTA.Invoke(TicketQmaxBox, section.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(TicketVmaxBox, section.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
@@ -246,15 +246,15 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void ShowCurrentValues()
         {
-            RecordStore.Instance.Invoke(numberFormat, settings.NumberSettings);
-            if (!CheckInputs(Module1.qi<int>(677072376)))
+            RecordStore.Instance.Invoke(numberFormat, settings.Steps);
+            if (!ValidateInputs(Module1.qi<int>(677072376)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketQmaxBox, Module1.qg<string>(-1777907521));
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketVmaxBox, Module1.qj<string>(-1380835633));
                 return;
             }
 
-            TicketSection section = new TicketSection();
+            TrapezoidalChannel section = new TrapezoidalChannel();
             section.Depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox));
             section.Flow = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox));
             section.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketKsBox));
@@ -262,9 +262,9 @@ namespace VerificheMotoUniforme
             section.SlopeTerm = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM1Box));
             section.ShapeTerm = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM2Box));
             section.ComputeCoefficients();
-            section.ComputeResults();
-            ItemHolderBT.DefaultItemBTA.Invoke(TicketQmaxBox, section.MaxFlow.ToString(Module1.qj<string>(2104671519), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(TicketVmaxBox, section.MaxVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+            section.ComputeFullFlow();
+            ItemHolderBT.DefaultItemBTA.Invoke(TicketQmaxBox, section.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(TicketVmaxBox, section.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
         }
     }
 }

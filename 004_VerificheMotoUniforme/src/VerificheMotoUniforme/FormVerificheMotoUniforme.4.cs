@@ -11,7 +11,7 @@ namespace VerificheMotoUniforme
     {
         private void CalculateFirstSeries(object sender, EventArgs e)
         {
-            JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l calc;
+            TrapezoidalChannel calc;
             double valore;
 
             // Applies settings.Steps to numberFormat first, so every ToString below in this
@@ -20,7 +20,7 @@ namespace VerificheMotoUniforme
 
             // When this check fails, no calculator is built: both result boxes get placeholder
             // text and the handler ends.
-            if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qj<int>(280368362)))
+            if (!ValidateInputs(Module1.qj<int>(280368362)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketYqesBox, Module1.qh<string>(841324237));
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketVqesBox, Module1.qf<string>(1299822502));
@@ -29,7 +29,7 @@ namespace VerificheMotoUniforme
 
             // A new calculator on each call, so no state carries over between clicks; every input
             // is read again from its box.
-            calc = new JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l();
+            calc = new TrapezoidalChannel();
             calc.Flow = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox));
             calc.Depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox));
             calc.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketKsBox));
@@ -69,12 +69,12 @@ namespace VerificheMotoUniforme
 
         private void CalculateSecondSeries(object sender, EventArgs e)
         {
-            JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l calc;
+            TrapezoidalChannel calc;
             double valore;
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qj<int>(280368362)))
+            if (!ValidateInputs(Module1.qj<int>(280368362)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketQyesBox, Module1.qh<string>(841324237));
                 ItemHolderBT.DefaultItemBTA.Invoke(TicketVyesBox, Module1.qh<string>(841324237));
@@ -83,7 +83,7 @@ namespace VerificheMotoUniforme
 
             // Same six inputs as the first series. Unlike it, no coefficient or solve calls
             // follow; AdvanceStep works directly from the given value.
-            calc = new JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l();
+            calc = new TrapezoidalChannel();
             calc.Flow = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox));
             calc.Depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox));
             calc.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketKsBox));
@@ -117,7 +117,7 @@ namespace VerificheMotoUniforme
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qg<int>(1942910448)))
+            if (ValidateInputs(Module1.qg<int>(1942910448)))
             {
                 calc = new FlowReach();
                 calc.Position = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactDBox));
@@ -156,7 +156,7 @@ namespace VerificheMotoUniforme
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qg<int>(1942910448)))
+            if (ValidateInputs(Module1.qg<int>(1942910448)))
             {
                 calc = new FlowReach();
                 calc.Position = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactDBox));
@@ -184,7 +184,7 @@ namespace VerificheMotoUniforme
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qf<int>(1517678951)))
+            if (!ValidateInputs(Module1.qf<int>(1517678951)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE, Module1.qi<string>(-926893655));
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactVqesBox, Module1.qg<string>(-1777907521));
@@ -233,7 +233,7 @@ namespace VerificheMotoUniforme
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (!yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qh<int>(-534642476)))
+            if (!ValidateInputs(Module1.qh<int>(-534642476)))
             {
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactQyesBox, Module1.qg<string>(-1777907521));
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactVyesBox, Module1.qg<string>(-1777907521));
@@ -269,7 +269,7 @@ namespace VerificheMotoUniforme
 
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qg<int>(-1969290630)))
+            if (ValidateInputs(Module1.qg<int>(-1969290630)))
             {
                 // The section is built from three fixed constants before the box values are
                 // assigned. Only Slope and the two roughness/slope fields come from user input.
@@ -279,7 +279,7 @@ namespace VerificheMotoUniforme
                 calc.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
                 // Both calls must come after the three assignments, since the maxima read next
                 // rely on them.
-                calc.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                calc.UpdateGeometry();
                 calc.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
                 ItemHolderBT.DefaultItemBTA.Invoke(OrderQmaxBox, calc.dmB4bzHSrxGEGUgvIrzKQQM.ToString(Module1.qf<string>(-761260906), numberFormat));
                 ItemHolderBT.DefaultItemBTA.Invoke(OrderVmaxBox, calc.NRNF7s5Kim0dr2emceomec4.ToString(Module1.qj<string>(2104671519), numberFormat));
@@ -298,7 +298,7 @@ namespace VerificheMotoUniforme
             }
             if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderYesBox), Module1.qh<string>(841324237)))
             {
-                jPTueX3K3Da2zSopUkE_fvfstQwVNBRyTPJMagbeR8nn(sender, e);
+                RunDepthCheck(sender, e);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.Reporting.WinForms;
 using Quatania.CDTranslatorMgd;
 using System.Drawing.Drawing2D;
 using App.Core;
@@ -21,7 +20,7 @@ namespace VerificheMotoUniforme
 
             // When this check fails, no section is built and both result boxes get fixed
             // placeholder text instead of numbers.
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qi<int>(493931508)))
+            if (ValidateInputs(Module1.qi<int>(493931508)))
             {
                 ChannelSection section = new ChannelSection(Module1.qj<double>(563851860), Module1.qh<double>(1305489826), Module1.qh<double>(-1252051324));
 
@@ -36,7 +35,7 @@ namespace VerificheMotoUniforme
                 // These two calls must run before dmB4bzHSrxGEGUgvIrzKQQM and
                 // NRNF7s5Kim0dr2emceomec4 are read, or the boxes show values from an incomplete
                 // section.
-                section.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                section.UpdateGeometry();
 
                 section.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
 
@@ -58,7 +57,7 @@ namespace VerificheMotoUniforme
         {
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qf<int>(2088269201)))
+            if (ValidateInputs(Module1.qf<int>(2088269201)))
             {
                 ChannelSection section = new ChannelSection(Module1.qh<double>(1494372084), Module1.qh<double>(1305489826), Module1.qg<double>(-2099177792));
 
@@ -68,7 +67,7 @@ namespace VerificheMotoUniforme
 
                 section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
 
-                section.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                section.UpdateGeometry();
 
                 section.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
 
@@ -118,7 +117,7 @@ namespace VerificheMotoUniforme
         {
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qg<int>(-1969290630)))
+            if (ValidateInputs(Module1.qg<int>(-1969290630)))
             {
                 // Unlike the discharge checks, this path calls Propagate directly after setting
                 // Slope, bit and biu, with no call to the two section methods in between.
@@ -164,7 +163,7 @@ namespace VerificheMotoUniforme
         {
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qh<int>(1202783670)))
+            if (ValidateInputs(Module1.qh<int>(1202783670)))
             {
                 ChannelSection section = new ChannelSection(Module1.qj<double>(-1543503676), Module1.qi<double>(1640131640), Module1.qf<double>(-417918869));
 
@@ -176,7 +175,7 @@ namespace VerificheMotoUniforme
 
                 section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OwnerPendBox));
 
-                section.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                section.UpdateGeometry();
 
                 section.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
 
@@ -214,7 +213,7 @@ namespace VerificheMotoUniforme
         {
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qh<int>(1202783670)))
+            if (ValidateInputs(Module1.qh<int>(1202783670)))
             {
                 ChannelSection section = new ChannelSection(Module1.qf<double>(535614359), Module1.qj<double>(507341226), Module1.qj<double>(1682265568));
 
@@ -224,7 +223,7 @@ namespace VerificheMotoUniforme
 
                 section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OwnerPendBox));
 
-                section.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                section.UpdateGeometry();
 
                 section.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
 
@@ -247,7 +246,7 @@ namespace VerificheMotoUniforme
         {
             RecordStore.Instance.Invoke(numberFormat, settings.Steps);
 
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qj<int>(-448835558)))
+            if (ValidateInputs(Module1.qj<int>(-448835558)))
             {
                 ChannelSection section = new ChannelSection(Module1.qj<double>(-1543503676), Module1.qf<double>(-1368902619), Module1.qf<double>(-417918869));
 
@@ -257,7 +256,7 @@ namespace VerificheMotoUniforme
 
                 section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OwnerPendBox));
 
-                section.OELCOXCT6Yd5MtOOCUpdngXRoHmFMIjzEz6fM3XlnT6D();
+                section.UpdateGeometry();
 
                 section.b0GzVDYYLhcnEG5yL51T2XIP6GvfNdA5EuQzz1P2kFvn();
 
@@ -304,7 +303,7 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void UpdateAxisReadings(object sender, EventArgs e)
         {
-            if (yPe9KquRWPW0ZLbAtzzommhMghEXUGRIZ7Fs6EscQm56(Module1.qg<int>(638843422)))
+            if (ValidateInputs(Module1.qg<int>(638843422)))
             {
                 ChannelSection section = new ChannelSection(Module1.qi<double>(1790694430), Module1.qh<double>(485374822), Module1.qf<double>(-417918869));
 

@@ -9,6 +9,7 @@ using Quatania.CDTranslatorMgd;
 using Quatania.GenericDatoMgd;
 using Idraulica;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace VerificheMotoUniforme
 {
@@ -21,8 +22,6 @@ namespace VerificheMotoUniforme
 		private ParameterSet parameters;
 
 		private Simulation simulation;
-
-		private NumberFormatInfo numberFormat;
 
 		private reportData report;
 

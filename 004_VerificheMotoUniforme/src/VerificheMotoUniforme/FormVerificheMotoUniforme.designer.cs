@@ -13,15 +13,15 @@ namespace VerificheMotoUniforme
             RecordStore.Instance(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qi<int>(-1031757499)))
             {
-                UniformFlowChannel channel = new UniformFlowChannel();
+                RectangularChannel channel = new RectangularChannel();
                 channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
                 channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
                 channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
                 channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
                 channel.ComputeRatio();
-                channel.ComputeMaximum();
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.MaxDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.MaxVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                channel.ComputeFullFlow();
+                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
@@ -44,15 +44,15 @@ namespace VerificheMotoUniforme
             RecordStore.Instance(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qf<int>(2128048178)))
             {
-                UniformFlowChannel channel = new UniformFlowChannel();
+                RectangularChannel channel = new RectangularChannel();
                 channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
                 channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
                 channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
                 channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
                 channel.ComputeRatio();
-                channel.ComputeMaximum();
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.MaxDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.MaxVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                channel.ComputeFullFlow();
+                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
@@ -71,13 +71,13 @@ namespace VerificheMotoUniforme
                 ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
-            UniformFlowChannel channel = new UniformFlowChannel();
+            RectangularChannel channel = new RectangularChannel();
             channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
             channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
             channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
             channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
             channel.ComputeRatio();
-            channel.ComputeMaximum();
+            channel.ComputeFullFlow();
             if (ItemHolderCA.DefaultItemCAA(ItemHolderBZ.DefaultItemBZ(ReceiptQesBox), Module1.qj<string>(-1380835633)))
             {
                 ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, Module1.qh<string>(841324237));
@@ -87,8 +87,8 @@ namespace VerificheMotoUniforme
             double discharge = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptQesBox));
             if (channel.SolveDepthIteratively(discharge, ref settings) != 0)
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, channel.SolvedDepth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, channel.CurrentVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, channel.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, channel.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
             else
             {
@@ -104,7 +104,7 @@ namespace VerificheMotoUniforme
             RecordStore.Instance(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qg<int>(-395956309)))
             {
-                UniformFlowChannel channel = new UniformFlowChannel();
+                RectangularChannel channel = new RectangularChannel();
                 channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
                 channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
                 channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
@@ -118,8 +118,8 @@ namespace VerificheMotoUniforme
                 {
                     double depth = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox));
                     channel.AdvanceStep(depth);
-                    ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, channel.StepDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                    ItemHolderBT.DefaultItemBTA(Lu1_FL6JxjkAjEnbmW65Utm8L01iZyYM7nAlrDajfi74, channel.CurrentVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                    ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                    ItemHolderBT.DefaultItemBTA(Lu1_FL6JxjkAjEnbmW65Utm8L01iZyYM7nAlrDajfi74, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
                 }
             }
             else
@@ -154,8 +154,8 @@ namespace VerificheMotoUniforme
                     return;
                 }
                 section.UpdateSectionState(section.Depth);
-                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, section.MaxDischarge.ToString(Module1.qf<string>(-761260906), numberFormat));
-                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, section.FullDischarge.ToString(Module1.qf<string>(-761260906), numberFormat));
+                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, section.FullVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
             }
             else
             {

@@ -8,7 +8,7 @@ namespace VerificheMotoUniforme {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunVerification(object sender, System.EventArgs e) {
             RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
-            if (!IsOptionEnabled(Module1.qi<int>(1783306007))) {
+            if (!ValidateInputs(Module1.qi<int>(1783306007))) {
                 ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
                 ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, Module1.qi<string>(-926893655));
             } else {
@@ -17,9 +17,9 @@ namespace VerificheMotoUniforme {
                 solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
                 solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
                 solver.ComputeIntermediates();
-                solver.ComputeLimits();
-                ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.MaxDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.MaxVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                solver.ComputeFullFlow();
+                ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
             if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox), Module1.qf<string>(1299822502))) {
                 FillResultBoxes(sender, e);
@@ -32,7 +32,7 @@ namespace VerificheMotoUniforme {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunBatchVerification() {
             RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
-            if (!IsOptionEnabled(Module1.qh<int>(-388848269))) {
+            if (!ValidateInputs(Module1.qh<int>(-388848269))) {
                 ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
                 ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, Module1.qg<string>(-1777907521));
                 return;
@@ -42,20 +42,20 @@ namespace VerificheMotoUniforme {
             solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
             solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
             solver.ComputeIntermediates();
-            solver.ComputeLimits();
-            ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.MaxDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.MaxVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
+            solver.ComputeFullFlow();
+            ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillResultBoxes(object sender, System.EventArgs e) {
             RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
-            if (IsOptionEnabled(Module1.qi<int>(1783306007))) {
+            if (ValidateInputs(Module1.qi<int>(1783306007))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
                 solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
                 solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
-                solver.ComputeLimits();
+                solver.ComputeFullFlow();
                 solver.ComputeIntermediates();
                 if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox), Module1.qg<string>(-1777907521))) {
                     ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, Module1.qg<string>(-1777907521));
@@ -65,7 +65,7 @@ namespace VerificheMotoUniforme {
                 double discharge = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox));
                 if (solver.AdvanceUntilLimit(discharge, ref this.settings) != 0) {
                     ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, solver.Velocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
                     return;
                 }
                 ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qj<string>(203793672)));
@@ -80,7 +80,7 @@ namespace VerificheMotoUniforme {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillSummary(object sender, System.EventArgs e) {
             RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
-            if (IsOptionEnabled(Module1.qh<int>(-388848269))) {
+            if (ValidateInputs(Module1.qh<int>(-388848269))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
                 solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
@@ -89,7 +89,7 @@ namespace VerificheMotoUniforme {
                     double depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineYesBox));
                     solver.StepSimulation(depth);
                     ItemHolderBT.DefaultItemBTA.Invoke(FineQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineVyesBox, solver.Velocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                    ItemHolderBT.DefaultItemBTA.Invoke(FineVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
                     return;
                 }
                 ItemHolderBT.DefaultItemBTA.Invoke(FineQyesBox, Module1.qg<string>(-1777907521));

@@ -305,5 +305,12 @@ namespace VerificheMotoUniforme
         private DataColumn table9Column22;
 
         private DataColumn table9Column23;
-    }
+    
+        /// <summary>Starts a new SaveData for the section type of the given tab. Its table and
+        /// column names are hidden in the callers, so no tables are made here.</summary>
+        public void InitializeDataSetSave(int tab)
+        {
+            SaveData = new DataSet();
+        }
+}
 }
