@@ -494,4 +494,11 @@ internal class HydraulicSection : TrapezoidalChannel
     {
     }
 
+    // UpdateSectionState keeps the totals at the full depth apart from those at a level below it.
+    public double MaxFlow { get { return tv; } }
+    public double MaxVelocity { get { return la976EFpczZVmyvhDJe2L_4; } }
+    public double ResultDepth { get { return SUWUAwKh3_ddQGqrAVowkNQ; } }
+    public double ResultFlow { get { return P7EwDrTOY_CcQCyHfMWK5f0; } }
+    public double ResultVelocity { get { return tw; } }
+
 }

@@ -1,20 +1,47 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Idraulica;
+using VerificheMotoUniforme;
 using Xunit;
+using ZedGraph;
 
 namespace Quatania.Tests
 {
     public class VerificheMotoUniformeTests
     {
-        static readonly Assembly Asm = typeof(VerificheMotoUniforme.FormVerificheMotoUniforme).Assembly;
+        static readonly Assembly Asm = typeof(FormVerificheMotoUniforme).Assembly;
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        // Runs an action that opens a modal window of type F, reads it once shown, then closes it.
+        static R WhileModal<F, R>(Action open, Func<F, R> read) where F : Form
+        {
+            R result = default(R);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                F f = Application.OpenForms.OfType<F>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                timer.Stop();
+                result = read(f);
+                f.Close();
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            return result;
+        }
 
         [Fact]
         public void StartStaysBehindTheEnablementCheck()
         {
             Assert.False((bool)Asm.GetType("CDConfigMgd").GetMethod("isApplicazioneAbilitata").Invoke(null, null));
-            VerificheMotoUniforme.Program.Start();
-            Assert.Empty(Application.OpenForms.Cast());
+            Program.Start();
+            Assert.Empty(Application.OpenForms.OfType<FormVerificheMotoUniforme>());
         }
 
         [Fact]
@@ -35,16 +62,87 @@ namespace Quatania.Tests
         [Fact]
         public void MainFormBuildsItsTabsAndTree()
         {
-            using (var f = new VerificheMotoUniforme.FormVerificheMotoUniforme())
+            using (var f = new FormVerificheMotoUniforme())
+                Assert.Equal(8, Field<TabControl>(f, "mainTabs").TabPages.Count);
+        }
+
+        [Fact]
+        public void RatingCurveFitsAPowerLaw()
+        {
+            // Q = 3 h^1.5 at h = 0.25, 0.5, 1, 2: the log-log fit gives a = 3, b = 1.5 exactly.
+            var pts = new[] { 0.25, 0.5, 1.0, 2.0 }.Select(h => new sp_coords { X = h, Y = 3 * Math.Pow(h, 1.5) }).ToList();
+            using (var f = new FormScalaPortate())
             {
-                var tabs = (TabControl)typeof(VerificheMotoUniforme.FormVerificheMotoUniforme).GetField("mainTabs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                Assert.Equal(8, tabs.TabPages.Count);
+                f.caricaLista(pts);
+                f.CreateGraph("S1");
+                GraphPane pane = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane;
+                Assert.Equal(SymbolType.Plus, ((LineItem)pane.CurveList[0]).Symbol.Type);
+                IPointList fit = pane.CurveList[1].Points;
+                Assert.Equal(5, fit.Count);
+                Assert.Equal(0.0, fit[0].Y);
+                Assert.Equal(3 * Math.Pow(2.0, 1.5), fit[4].Y, 9);
+                Assert.Equal(1.5, Field<double>(f, "espB"), 9);
+                Assert.Equal(3.0, Field<double>(f, "coeffA"), 9);
             }
         }
-    }
 
-    static class FormsExt
-    {
-        public static System.Collections.Generic.IEnumerable<Form> Cast(this FormCollection c) { foreach (Form f in c) yield return f; }
+        [Fact]
+        public void RatingCurveAxisLimitsComeFromTheScaleDialog()
+        {
+            using (var f = new FormScalaPortate())
+            {
+                f.caricaLista(new List<sp_coords> { new sp_coords { X = 1, Y = 2 }, new sp_coords { X = 2, Y = 5 } });
+                f.CreateGraph("S1");
+                f.Show();
+                var item = Field<ToolStripMenuItem>(f, "toolStripMenuItemImpostaScala");
+                WhileModal<FormSetAssiScalaPortate, bool>(item.PerformClick, d =>
+                {
+                    Field<TextBox>(d, "my_x_minori").Text = "0.5";
+                    Field<TextBox>(d, "my_x_maggiori").Text = "4";
+                    Field<TextBox>(d, "my_y_minori").Text = "1";
+                    Field<TextBox>(d, "my_y_maggiori").Text = "12";
+                    Field<Button>(d, "button2").PerformClick();
+                    return true;
+                });
+                Scale x = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane.XAxis.Scale, y = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane.YAxis.Scale;
+                Assert.Equal(new[] { 0.5, 4, 1, 12 }, new[] { x.Min, x.Max, y.Min, y.Max });
+            }
+        }
+
+        [Fact]
+        public void SectionDrawingOfRectangleAndCompoundChannel()
+        {
+            using (var f = new FormVerificheMotoUniforme())
+            {
+                f.Show();
+                var tabs = Field<TabControl>(f, "mainTabs");
+                ToolStripButton draw = Field<ToolStripButton>(f, "verifyButton");
+                Func<PointPairList[]> drawn = () => WhileModal<FormDisegnoSezione, PointPairList[]>(draw.PerformClick, d => new[] { d.DrawsezList, d.DrawsezList2 });
+                Func<PointPairList, string> text = l => string.Join(" ", l.Select(p => p.X + "," + p.Y));
+
+                // Rectangle B = 2, H = 1, water at 0.4: outline and the closed water area.
+                tabs.SelectedIndex = 0;
+                Field<TextBox>(f, "ReceiptBBox").Text = "2";
+                Field<TextBox>(f, "ReceiptHBox").Text = "1";
+                Field<TextBox>(f, "ReceiptYqesBox").Text = "0.4";
+                PointPairList[] r = drawn();
+                Assert.Equal("-1,1 -1,0 1,0 1,1", text(r[0]));
+                Assert.Equal("-1,0.4 -1,0 1,0 1,0.4 -1,0.4", text(r[1]));
+
+                // Compound channel: B = 2, H = 3, banks m = 1 up to H1 = H2 = 1, berms G = 1.5,
+                // upper banks mg = 2; no water level, so only the outline.
+                tabs.SelectedIndex = 7;
+                foreach (var kv in new Dictionary<string, string> { { "GoalBBox", "2" }, { "GoalHBox", "3" }, { "GoalM1Box", "1" }, { "GoalM2Box", "1" }, { "GoalG1Box", "1.5" }, { "GoalG2Box", "1.5" }, { "GoalH1Box", "1" }, { "GoalH2Box", "1" }, { "GoalMg1Box", "2" }, { "GoalMg2Box", "2" } })
+                    Field<TextBox>(f, kv.Key).Text = kv.Value;
+                r = drawn();
+                Assert.Equal("-7.5,3 -3.5,1 -2,1 -1,0 1,0 2,1 3.5,1 7.5,3", text(r[0]));
+                Assert.Empty(r[1]);
+
+                // An empty box draws nothing.
+                Field<TextBox>(f, "GoalG2Box").Text = "";
+                Assert.Null(drawn());
+                f.Close();
+            }
+        }
     }
 }

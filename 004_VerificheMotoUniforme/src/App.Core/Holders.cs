@@ -69,10 +69,10 @@ namespace App.Core
     internal static class ItemHolderBW { public static readonly Func<Exception, string> DescribeError = e => e.Message, Wrap = e => e.Message, arp = e => e.Message; }
     internal static class ItemHolderBX { public static readonly Func<string, DialogResult> DefaultItemBX = MessageBox.Show, ReportError = MessageBox.Show, Handle = MessageBox.Show, arr = MessageBox.Show; }
     internal static class ItemHolderBZ { public static readonly Func<Control, string> DefaultItemBZ = c => c.Text; }
-    internal static class ItemHolderCA { public static readonly Func<string, string, bool> DefaultItemCAA = (a, b) => a == b, DefaultItemCAB = string.Equals; }
+    internal static class ItemHolderCA { public static readonly Func<string, string, bool> DefaultItemCAA = (a, b) => a == b, DefaultItemCAB = (a, b) => a != b; }
     internal static class ItemHolderCD { public static readonly Func<string, double> DefaultItemCD = double.Parse; }
     internal static class ItemHolderCE { public static readonly Action<ToolTip, Control, string> DefaultItemCE = (t, c, s) => t.SetToolTip(c, s); }
-    internal static class ItemHolderCG { public static readonly Action<Form> DefaultItemCG = f => f.Show(); }
+    internal static class ItemHolderCG { public static readonly Action<Form> DefaultItemCG = f => f.ShowDialog(); }
     internal static class ItemHolderCK { public static readonly Func<IContainer> DefaultItemCK = () => new Container(); }
     internal static class ItemHolderCN { public static readonly Func<Label> DefaultItemCN = () => new Label(); }
     internal static class ItemHolderCS

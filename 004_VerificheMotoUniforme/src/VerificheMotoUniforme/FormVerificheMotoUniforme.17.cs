@@ -48,13 +48,13 @@ namespace VerificheMotoUniforme
                 alfa.Add(punto);
             }
 
-            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE), Module1.qj<string>(-1380835633)))
+            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox), Module1.qj<string>(-1380835633)))
             {
                 geometry_grafico = new List<sp_coords>();
                 currentPoint = default(sp_coords);
                 anchorPoint = default(sp_coords);
-                currentPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE));
-                anchorPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE));
+                currentPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox));
+                anchorPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox));
 
                 // entrato is set once the wetted outline has been opened at the water level, and
                 // uscito once it has been closed. Each is set at most once, so at most one entry

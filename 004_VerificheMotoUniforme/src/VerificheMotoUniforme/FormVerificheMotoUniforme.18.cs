@@ -101,9 +101,9 @@ namespace VerificheMotoUniforme
 				// Cases 3 and 4 both use ChannelSection but pass different constructor values, so
 				// the two tabs differ in those fixed parameters as well as in their inputs.
 				ChannelSection orderSection = new ChannelSection(Module1.qh<double>(1494372084), Module1.qg<double>(-1716411574), Module1.qi<double>(762824094));
-				orderSection.Slope = zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce.Text.ToDouble();
-				orderSection.Roughness = age.Text.ToDouble();
-				orderSection.BedSlope = Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj.Text.ToDouble();
+				orderSection.Slope = OrderDBox.Text.ToDouble();
+				orderSection.Roughness = OrderKsBox.Text.ToDouble();
+				orderSection.BedSlope = OrderPendBox.Text.ToDouble();
 				orderSection.BuildProfilePoints(settings.Ratio, null);
 				if (orderSection.Results != null)
 				{
@@ -211,7 +211,7 @@ namespace VerificheMotoUniforme
 				hydraulicSection.StartSlope = GoalMg1Box.Text.ToDouble();
 				hydraulicSection.EndSlope = GoalMg2Box.Text.ToDouble();
 				hydraulicSection.StartLevel = GoalG2Box.Text.ToDouble();
-				hydraulicSection.StartBound = rMo_E9n5Q4JHAo3410DFNDTSS2fgy5GbapOYNXmjaGiF.Text.ToDouble();
+				hydraulicSection.StartBound = GoalH1Box.Text.ToDouble();
 				hydraulicSection.EndBound = GoalH2Box.Text.ToDouble();
 				hydraulicSection.SlopeTerm = GoalM1Box.Text.ToDouble();
 				hydraulicSection.ShapeTerm = GoalM2Box.Text.ToDouble();

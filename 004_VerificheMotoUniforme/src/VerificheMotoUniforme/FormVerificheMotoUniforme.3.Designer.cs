@@ -24,7 +24,7 @@ namespace VerificheMotoUniforme
 				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box), "")
 				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg1Box), "")
 				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg2Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(rMo_E9n5Q4JHAo3410DFNDTSS2fgy5GbapOYNXmjaGiF), "")
+				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box), "")
 				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box), ""))
 			{
 				return;
@@ -33,7 +33,7 @@ namespace VerificheMotoUniforme
 			double leftBerm = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
 			double rightHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box)));
 			double totalHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox)));
-			double leftHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(rMo_E9n5Q4JHAo3410DFNDTSS2fgy5GbapOYNXmjaGiF)));
+			double leftHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box)));
 			double leftSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM1Box)));
 			double rightSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM2Box)));
 			double rightBerm = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
@@ -107,7 +107,7 @@ namespace VerificheMotoUniforme
 			}
 			double width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptBBox));
 			double height = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptHBox));
-			if (!(width > 10.0 && height > 0.0))
+			if (!(width > 0.0 && height > 0.0))
 			{
 				ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg("circolare secondo CNR n.26/96"));
 				return;

@@ -61,8 +61,8 @@ namespace VerificheMotoUniforme
             // Section state has to be computed from the entered depth before MaxFlow and
             // MaxVelocity are read, since both are taken from it.
             section.UpdateSectionState(section.Depth);
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalQmaxBox, section.FullDischarge.ToString(Module1.qf<string>(-761260906), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalVmaxBox, section.FullVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
         }
 
         /// <summary>
@@ -125,8 +125,8 @@ namespace VerificheMotoUniforme
             {
                 // ResultDepth and ResultVelocity are read only on the nonzero branch, so they are
                 // never shown after an iteration that returned zero.
-                ItemHolderBT.DefaultItemBTA.Invoke(GoalYqesBox, section.Depth.ToString(Module1.qj<string>(2104671519), numberFormat));
-                ItemHolderBT.DefaultItemBTA.Invoke(GoalVqesBox, section.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(GoalYqesBox, section.ResultDepth.ToString(Module1.qj<string>(2104671519), numberFormat));
+                ItemHolderBT.DefaultItemBTA.Invoke(GoalVqesBox, section.ResultVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
@@ -191,8 +191,8 @@ namespace VerificheMotoUniforme
             // The second update recomputes the state at the design depth. ResultFlow and
             // ResultVelocity therefore describe the design depth, not the section depth.
             section.UpdateSectionState(designDepth);
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalQyesBox, section.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(GoalVyesBox, section.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalQyesBox, section.ResultFlow.ToString(Module1.qi<string>(1483491321), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(GoalVyesBox, section.ResultVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
         }
 
         /// <summary>

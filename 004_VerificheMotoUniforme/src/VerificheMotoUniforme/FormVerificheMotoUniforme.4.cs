@@ -186,7 +186,7 @@ namespace VerificheMotoUniforme
 
             if (!ValidateInputs(Module1.qf<int>(1517678951)))
             {
-                ItemHolderBT.DefaultItemBTA.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE, Module1.qi<string>(-926893655));
+                ItemHolderBT.DefaultItemBTA.Invoke(ContactYqesBox, Module1.qi<string>(-926893655));
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactVqesBox, Module1.qg<string>(-1777907521));
                 return;
             }
@@ -202,7 +202,7 @@ namespace VerificheMotoUniforme
 
             if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactQesBox), Module1.qi<string>(-926893655)))
             {
-                ItemHolderBT.DefaultItemBTA.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE, Module1.qh<string>(841324237));
+                ItemHolderBT.DefaultItemBTA.Invoke(ContactYqesBox, Module1.qh<string>(841324237));
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactVqesBox, Module1.qf<string>(1299822502));
                 return;
             }
@@ -213,12 +213,12 @@ namespace VerificheMotoUniforme
             if (calc.Step(valore, ref settings) == 0)
             {
                 ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qf<string>(2128919843)));
-                ItemHolderBT.DefaultItemBTA.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE, Module1.qi<string>(-926893655));
+                ItemHolderBT.DefaultItemBTA.Invoke(ContactYqesBox, Module1.qi<string>(-926893655));
                 ItemHolderBT.DefaultItemBTA.Invoke(ContactVqesBox, Module1.qh<string>(841324237));
                 return;
             }
 
-            ItemHolderBT.DefaultItemBTA.Invoke(DReOspaNk8WYpk8mCaTx3ImDhc8svaJ1Vq2Lqf3eUYCE, calc.SUWUAwKh3_ddQGqrAVowkNQ.ToString(Module1.qg<string>(1920605135), numberFormat));
+            ItemHolderBT.DefaultItemBTA.Invoke(ContactYqesBox, calc.SUWUAwKh3_ddQGqrAVowkNQ.ToString(Module1.qg<string>(1920605135), numberFormat));
             ItemHolderBT.DefaultItemBTA.Invoke(ContactVqesBox, calc.Y_iObN3iAHOGRPNiueGkhgY.ToString(Module1.qg<string>(1920605135), numberFormat));
         }
 
@@ -274,9 +274,9 @@ namespace VerificheMotoUniforme
                 // The section is built from three fixed constants before the box values are
                 // assigned. Only Slope and the two roughness/slope fields come from user input.
                 calc = new ChannelSection(Module1.qi<double>(-1771709394), Module1.qg<double>(-1716411574), Module1.qg<double>(-2099177792));
-                calc.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce));
-                calc.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(age));
-                calc.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
+                calc.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderDBox));
+                calc.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderKsBox));
+                calc.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderPendBox));
                 // Both calls must come after the three assignments, since the maxima read next
                 // rely on them.
                 calc.UpdateGeometry();

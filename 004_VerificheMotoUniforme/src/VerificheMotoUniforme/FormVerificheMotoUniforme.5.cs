@@ -26,11 +26,11 @@ namespace VerificheMotoUniforme
 
                 // Slope, bit and biu must all be set before the two calls below, because those
                 // calls work from them.
-                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce));
+                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderDBox));
 
-                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(age));
+                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderKsBox));
 
-                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
+                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderPendBox));
 
                 // These two calls must run before dmB4bzHSrxGEGUgvIrzKQQM and
                 // NRNF7s5Kim0dr2emceomec4 are read, or the boxes show values from an incomplete
@@ -61,11 +61,11 @@ namespace VerificheMotoUniforme
             {
                 ChannelSection section = new ChannelSection(Module1.qh<double>(1494372084), Module1.qh<double>(1305489826), Module1.qg<double>(-2099177792));
 
-                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce));
+                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderDBox));
 
-                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(age));
+                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderKsBox));
 
-                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
+                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderPendBox));
 
                 section.UpdateGeometry();
 
@@ -123,11 +123,11 @@ namespace VerificheMotoUniforme
                 // Slope, bit and biu, with no call to the two section methods in between.
                 ChannelSection section = new ChannelSection(Module1.qi<double>(-1771709394), Module1.qf<double>(-988509119), Module1.qf<double>(-1559099369));
 
-                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(zRRh1UFdaCuxWv25a77PcJ2wPcPePcomQ1Lkk3T5voce));
+                section.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderDBox));
 
-                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(age));
+                section.bit = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderKsBox));
 
-                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(Phzsdrl_A1U_RE6a_e0NgveM8Nag8tyrDXzOLcQqfhsj));
+                section.biu = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderPendBox));
 
                 if (!ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(OrderYesBox), Module1.qj<string>(-1380835633)))
                 {

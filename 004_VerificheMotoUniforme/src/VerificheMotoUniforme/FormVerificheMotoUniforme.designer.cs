@@ -112,20 +112,20 @@ namespace VerificheMotoUniforme
                 if (ItemHolderCA.DefaultItemCAA(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox), Module1.qj<string>(-1380835633)))
                 {
                     ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, Module1.qh<string>(841324237));
-                    ItemHolderBT.DefaultItemBTA(Lu1_FL6JxjkAjEnbmW65Utm8L01iZyYM7nAlrDajfi74, Module1.qg<string>(-1777907521));
+                    ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, Module1.qg<string>(-1777907521));
                 }
                 else
                 {
                     double depth = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox));
                     channel.AdvanceStep(depth);
                     ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                    ItemHolderBT.DefaultItemBTA(Lu1_FL6JxjkAjEnbmW65Utm8L01iZyYM7nAlrDajfi74, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                    ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
                 }
             }
             else
             {
                 ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, Module1.qf<string>(1299822502));
-                ItemHolderBT.DefaultItemBTA(Lu1_FL6JxjkAjEnbmW65Utm8L01iZyYM7nAlrDajfi74, Module1.qg<string>(-1777907521));
+                ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, Module1.qg<string>(-1777907521));
             }
         }
 
@@ -145,7 +145,7 @@ namespace VerificheMotoUniforme
                 section.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalKsBox));
                 section.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalPendBox));
                 section.StartLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG1Box)));
-                section.StartBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(rMo_E9n5Q4JHAo3410DFNDTSS2fgy5GbapOYNXmjaGiF)));
+                section.StartBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH1Box)));
                 section.EndBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH2Box)));
                 section.Depth = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalHBox)));
                 if (section.Depth > section.StartBound || section.Depth > section.EndBound)
@@ -154,8 +154,8 @@ namespace VerificheMotoUniforme
                     return;
                 }
                 section.UpdateSectionState(section.Depth);
-                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, section.FullDischarge.ToString(Module1.qf<string>(-761260906), numberFormat));
-                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, section.FullVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
+                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
             }
             else
             {

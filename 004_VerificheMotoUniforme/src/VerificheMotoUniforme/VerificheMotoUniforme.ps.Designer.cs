@@ -153,8 +153,8 @@ namespace VerificheMotoUniforme {
                 MenuBuilder.Instance.Invoke(ContactKsBox);
                 MenuBuilder.Instance.Invoke(mainTabs);
             } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-1340276402)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(age, message);
-                MenuBuilder.Instance.Invoke(age);
+                ItemHolderBT.DefaultItemBTA.Invoke(OrderKsBox, message);
+                MenuBuilder.Instance.Invoke(OrderKsBox);
                 MenuBuilder.Instance.Invoke(mainTabs);
             } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-448835558)) {
                 ItemHolderBT.DefaultItemBTA.Invoke(OwnerKsBox, message);
