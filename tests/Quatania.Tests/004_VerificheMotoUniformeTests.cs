@@ -117,7 +117,12 @@ namespace Quatania.Tests
                 f.Show();
                 var tabs = Field<TabControl>(f, "mainTabs");
                 ToolStripButton draw = Field<ToolStripButton>(f, "verifyButton");
-                Func<PointPairList[]> drawn = () => WhileModal<FormDisegnoSezione, PointPairList[]>(draw.PerformClick, d => new[] { d.DrawsezList, d.DrawsezList2 });
+                Scale shown = null;
+                Func<PointPairList[]> drawn = () => WhileModal<FormDisegnoSezione, PointPairList[]>(draw.PerformClick, d =>
+                {
+                    shown = Field<ZedGraphControl>(d, "zedgraphlivello").GraphPane.XAxis.Scale;
+                    return new[] { d.DrawsezList, d.DrawsezList2 };
+                });
                 Func<PointPairList, string> text = l => string.Join(" ", l.Select(p => p.X + "," + p.Y));
 
                 // Rectangle B = 2, H = 1, water at 0.4: outline and the closed water area.
@@ -128,6 +133,7 @@ namespace Quatania.Tests
                 PointPairList[] r = drawn();
                 Assert.Equal("-1,1 -1,0 1,0 1,1", text(r[0]));
                 Assert.Equal("-1,0.4 -1,0 1,0 1,0.4 -1,0.4", text(r[1]));
+                Assert.True(shown.Min <= -1 && shown.Max >= 1);
 
                 // Compound channel: B = 2, H = 3, banks m = 1 up to H1 = H2 = 1, berms G = 1.5,
                 // upper banks mg = 2; no water level, so only the outline.

@@ -68,13 +68,14 @@ namespace VerificheMotoUniforme
                 eventocurva.Line.Fill = new ZedGraph.Fill(Color.White, Color.DeepSkyBlue, 90F);
             }
 
-            // The X range is copied from the Y axis as it stands now, before AxisChange rescales,
-            // so both axes share one range only if Y already holds its final values; running this
-            // after AxisChange would change the result.
-            double xmax = myPane.YAxis.Scale.Max;
-            double xmin = myPane.YAxis.Scale.Min;
+            // Both axes share one range, scaled first so that it holds the whole section.
+            zedgraphlivello.AxisChange();
+            double xmax = System.Math.Max(myPane.YAxis.Scale.Max, myPane.XAxis.Scale.Max);
+            double xmin = System.Math.Min(myPane.YAxis.Scale.Min, myPane.XAxis.Scale.Min);
             zedgraphlivello.GraphPane.XAxis.Scale.Max = xmax;
             zedgraphlivello.GraphPane.XAxis.Scale.Min = xmin;
+            myPane.YAxis.Scale.Max = xmax;
+            myPane.YAxis.Scale.Min = xmin;
 
             // With CrossAuto off, the X axis stops auto-positioning where it crosses the Y axis.
             myPane.XAxis.CrossAuto = false;
