@@ -27,8 +27,8 @@ namespace Quatania.Tests
                 F f = Application.OpenForms.OfType<F>().FirstOrDefault();
                 if (f == null || !f.Visible) return;
                 timer.Stop();
-                result = read(f);
-                f.Close();
+                try { result = read(f); }
+                finally { f.Close(); }
             };
             timer.Start();
             open();
@@ -147,6 +147,20 @@ namespace Quatania.Tests
                 // An empty box draws nothing.
                 Field<TextBox>(f, "GoalG2Box").Text = "";
                 Assert.Null(drawn());
+                f.Close();
+            }
+        }
+        [Fact]
+        public void ReportCarriesTheRectangleData()
+        {
+            using (var f = new FormVerificheMotoUniforme())
+            {
+                f.Show();
+                Field<TextBox>(f, "ReceiptNameBox").Text = "C1";
+                Field<TextBox>(f, "ReceiptBBox").Text = "2";
+                Field<TextBox>(f, "ReceiptVyesBox").Text = "1.4";
+                var data = WhileModal<FormReporting, datiRett>(Field<ToolStripMenuItem>(f, "toolItem3").PerformClick, r => r.StraightData);
+                Assert.Equal(new[] { "C1", "2", "1.4" }, new[] { data.Nome, data.Breadth, data.Vyes });
                 f.Close();
             }
         }
