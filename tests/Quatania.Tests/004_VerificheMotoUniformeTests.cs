@@ -116,9 +116,10 @@ namespace Quatania.Tests
             {
                 f.Show();
                 var tabs = Field<TabControl>(f, "mainTabs");
-                ToolStripButton draw = Field<ToolStripButton>(f, "verifyButton");
+                // The tool button's handler (its enabled state per tab comes from hidden flags).
+                Action draw = () => f.GetType().GetMethod("SelectTabPage", Any).Invoke(f, new object[] { null, EventArgs.Empty });
                 Scale shown = null;
-                Func<PointPairList[]> drawn = () => WhileModal<FormDisegnoSezione, PointPairList[]>(draw.PerformClick, d =>
+                Func<PointPairList[]> drawn = () => WhileModal<FormDisegnoSezione, PointPairList[]>(draw, d =>
                 {
                     shown = Field<ZedGraphControl>(d, "zedgraphlivello").GraphPane.XAxis.Scale;
                     return new[] { d.DrawsezList, d.DrawsezList2 };

@@ -148,7 +148,7 @@ namespace VerificheMotoUniforme
                 section.StartBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH1Box)));
                 section.EndBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH2Box)));
                 section.Depth = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalHBox)));
-                if (section.Depth > section.StartBound || section.Depth > section.EndBound)
+                if (section.Depth <= section.StartBound || section.Depth <= section.EndBound)
                 {
                     ItemHolderBX.DefaultItemBX(translator.TrMsg(Module1.qj<string>(-690897587)));
                     return;
