@@ -31,8 +31,8 @@ namespace VerificheMotoUniforme
             // Most geometry values go through NormalStyle after conversion. Roughness and slope
             // below skip that step, so keep this asymmetry if the reading is refactored.
             section.Flow = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox)));
-            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
-            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
             section.Depth = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox)));
             section.StartBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box)));
             section.EndBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box)));
@@ -81,8 +81,8 @@ namespace VerificheMotoUniforme
 
             HydraulicSection section = new HydraulicSection();
             section.Flow = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox)));
-            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
-            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
             section.Depth = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox)));
             section.StartBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box)));
             section.EndBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box)));
@@ -153,8 +153,8 @@ namespace VerificheMotoUniforme
 
             HydraulicSection section = new HydraulicSection();
             section.Flow = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox)));
-            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
-            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.BaseLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
+            section.StartLevel = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
             section.Depth = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox)));
             section.StartBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box)));
             section.EndBound = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box)));

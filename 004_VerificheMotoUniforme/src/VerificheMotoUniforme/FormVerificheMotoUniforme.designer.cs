@@ -137,14 +137,14 @@ namespace VerificheMotoUniforme
             {
                 HydraulicSection section = new HydraulicSection();
                 section.Flow = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalBBox)));
-                section.BaseLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG2Box)));
+                section.BaseLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG1Box)));
                 section.SlopeTerm = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalM1Box)));
                 section.ShapeTerm = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalM2Box)));
                 section.StartSlope = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalMg1Box)));
                 section.EndSlope = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalMg2Box)));
                 section.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalKsBox));
                 section.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalPendBox));
-                section.StartLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG1Box)));
+                section.StartLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG2Box)));
                 section.StartBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH1Box)));
                 section.EndBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH2Box)));
                 section.Depth = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalHBox)));
