@@ -11,8 +11,7 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private void ValidateNodeSelection(object sender, TreeViewCancelEventArgs e)
 		{
-			// Group matching applies only to nodes of the "Tail" kind; any other node leaves the
-			// selection untouched.
+			// A node of the "Tail" kind leaves the selection untouched.
 			if (!ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderJT.DefaultItemJT.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e)), "Tail"))
 			{
 				return;
