@@ -1,14 +1,14 @@
+using App.Core;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using ZedGraph;
-using vellemex;
 using Idraulica;
 
 
 
-internal class HydraulicSection : JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l
+internal class HydraulicSection : TrapezoidalChannel
 
 {
 
@@ -493,5 +493,12 @@ internal class HydraulicSection : JiDnkeFAmt2MzMadSx9oVfk5sHTt0abLVIPGScXoVM6l
     public HydraulicSection()
     {
     }
+
+    // UpdateSectionState keeps the totals at the full depth apart from those at a level below it.
+    public double MaxFlow { get { return tv; } }
+    public double MaxVelocity { get { return la976EFpczZVmyvhDJe2L_4; } }
+    public double ResultDepth { get { return SUWUAwKh3_ddQGqrAVowkNQ; } }
+    public double ResultFlow { get { return P7EwDrTOY_CcQCyHfMWK5f0; } }
+    public double ResultVelocity { get { return tw; } }
 
 }
