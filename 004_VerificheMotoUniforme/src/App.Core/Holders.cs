@@ -147,7 +147,7 @@ namespace App.Core
     internal static class ItemHolderMH { public static readonly Func<ILayerIDMgd, CADDatoArrayMgd, int> DefaultItemMH = (l, a) => l.SetDato(a); }
     internal static class ItemHolderNE { public static readonly Func<Control, int> DefaultItemNE = c => c.Height; }
     internal static class ItemHolderNF { public static readonly Func<CheckBox, bool> ýgøëÛ = c => c.Checked; }
-    internal static class ItemHolderNG { public static readonly DrawEntityCall DefaultItemNG = (IEntityUtilsMgd u, ref IEntityIDMgd id, int t, CADDatoArrayMgd d, object x) => u.DrawPolyline(out id, t, d, x); }
+    internal static class ItemHolderNG { public static readonly DrawEntityCall DefaultItemNG = (IEntityUtilsMgd u, ref IEntityIDMgd id, int t, CADDatoArrayMgd d, object x) => u.DrawEntity(out id, t, d, x as ITableRecordIDMgd); }
     internal static class ItemHolderNH { public static readonly Func<KeyPressEventArgs, int> DefaultItemNH = e => e.KeyChar; }
     internal static class ItemHolderNI { public static readonly Func<ContainerControl, Control> DefaultItemNI = c => c.ActiveControl; }
     internal static class ItemHolderNJ { public static readonly Func<Control, Control, bool, Control> DefaultItemNJ = (p, c, f) => p.GetNextControl(c, f); }
@@ -157,6 +157,6 @@ namespace App.Core
     internal static class ItemHolderNO { public static readonly Action<CADDatoArrayMgd, int> DefaultItemNO = (a, c) => a.Add(c); }
     internal static class ItemHolderNP { public static readonly Func<IEntityIDMgd, CADDatoArrayMgd, int> DefaultItemNP = (e, a) => e.GetDato(a); }
     internal static class ItemHolderNQ { public static readonly Func<CADDatoArrayMgd, int, CADDatoArrayMgd> DefaultItemNQ = (a, c) => a.GetArray(c); }
-    internal static class ItemHolderNS { public static readonly Func<CADDatoArrayMgd, int, CADDatoMgd> DefaultItemNS = (a, i) => a[i]; }
-    internal static class ItemHolderT { public static readonly Func<CADDatoMgd, Point3DMgd> DefaultItemT = d => d.GetPunto(); }
+    internal static class ItemHolderNS { public static readonly Func<CADDatoArrayMgd, int, CADDato> DefaultItemNS = (a, i) => a[i]; }
+    internal static class ItemHolderT { public static readonly Func<CADDato, Point3DMgd> DefaultItemT = d => d.GetPunto(); }
 }

@@ -53,8 +53,7 @@ namespace VerificheMotoUniforme
 				CADDatoArrayMgd vertices = ItemHolderLW.DefaultItemLW();
 				foreach (sp_coords point in points)
 					ItemHolderMA.DefaultItemMA(vertices, 10, new Quatania.GenericDatoMgd.Point3DMgd { x = point.X, y = point.Y });
-				IEntityIDMgd id = null;
-				ItemHolderNG.DefaultItemNG(entityUtils, ref id, 0, vertices, null);
+				entityUtils.DrawPolyline(out IPolylineIDMgd id, (int)Cad_Objects.CAD_NT_POLYLINE_LWQ, vertices);
 			}
 		}
 
