@@ -219,9 +219,9 @@ namespace Quatania.GenericForms
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
                     // The slider value set below is the TIPO_DATO text from getDescrizioneDato,
                     // not a numeric field of dato.
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (CDSlider)
-                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.TIPO_DATO);	//Valore (non obbligatorio)
+                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.STRINGA_VALORE);	//Valore (non obbligatorio)
 
                 }
                 //Tipo check box
@@ -237,7 +237,7 @@ namespace Quatania.GenericForms
 
                     //Carica i valori etichetta
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (CheckBox)
                     _grid[1, num_row].Value = dato.booleano;
 
@@ -259,7 +259,7 @@ namespace Quatania.GenericForms
 
                     //Carica i valori etichetta
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (ImageButton)
                     _grid[1, num_row].Value = this.getBitmapSemaforo((TIPO_RISULTATO_SEMAFORO)dato.intero);
 
@@ -285,12 +285,12 @@ namespace Quatania.GenericForms
 
                     DatoMgd dInt = new DatoMgd();
                     combo.getDato(0, dInt);
-                    if (dInt.intero == (int)ICD.COMBO_EDIT.READ_ONLY)
+                    if (dInt.intero == (int)IComboEnum_dropDownStyle.DROPDOWN)
                         cell.DropDownStyle = ComboBoxStyle.DropDown;
 
                     //Carica i valori etichetta
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (ComboBox)
                     if (c.tipo != (int)ParDictionary.TIPO.CD_DISEGNO)
                     {
@@ -298,13 +298,13 @@ namespace Quatania.GenericForms
                             cell.Items.Add(cItem.stringa);
 
                         //Se l'elemento corrente e' fuori lista, aggiunge anche quello alla lista
-                        string currentStr = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.TIPO_DATO);
+                        string currentStr = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.STRINGA_VALORE);
                         // The stored value is added when the list lacks it, so the cell can still
                         // show it.
                         if (!cell.Items.Contains(currentStr))
                             cell.Items.Add(currentStr);
 
-                        _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.TIPO_DATO);
+                        _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.STRINGA_VALORE);
                     }
                 }
 
@@ -330,9 +330,9 @@ namespace Quatania.GenericForms
 
                     //Carica i valori etichetta
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (TextButtonInput)
-                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.TIPO_DATO);	//Valore
+                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.STRINGA_VALORE);	//Valore
                 }
                 //Colore
                 else if (hasBit(res, DatoMgd.RES.COLOR))
@@ -350,7 +350,7 @@ namespace Quatania.GenericForms
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
                     // Unlike most rows, the colour value below comes from dato.stringa rather than
                     // the TIPO_DATO text.
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     //Carica i valori nella cella2 (TextButtonInput)
                     _grid[1, num_row].Value = dato.stringa;	//Valore
                 }
@@ -368,11 +368,11 @@ namespace Quatania.GenericForms
 
                     //Carica i valori etichetta
                     _grid[0, num_row].Value = c.stringa;    //Descrizione
-                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.DESCRIZIONE);
+                    _grid[0, num_row].ToolTipText = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.ESTESA);
                     _grid[0, num_row].ReadOnly = true;
 
                     //Carica i valori nella cella2 (TextBoxCell)
-                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)ICD.OGGETTO_CDDIZ.TIPO_DATO);	//Valore
+                    _grid[1, num_row].Value = _datiDict.getDescrizioneDato(c.intero, (Int32)Desc.STRINGA_VALORE);	//Valore
 
                 }
 
@@ -468,11 +468,11 @@ namespace Quatania.GenericForms
                     IRange ir = (IRange)dCodice.cdObj;
 
                     DatoMgd dMin = new DatoMgd();
-                    ir.getDato((int)ICD.RANGE.MIN, dMin);
+                    ir.getDato((int)IRangeDato.MIN, dMin);
                     DatoMgd dMax = new DatoMgd();
-                    ir.getDato((int)ICD.RANGE.MAX, dMax);
+                    ir.getDato((int)IRangeDato.MAX, dMax);
                     DatoMgd dStep = new DatoMgd();
-                    ir.getDato((int)ICD.RANGE.STEP, dStep);
+                    ir.getDato((int)IRangeDato.DIVISIONI, dStep);
 
                     dsct.Min = dMin.reale;
                     // The limits are read again from the IRange each time an edit starts: MIN and
@@ -499,16 +499,16 @@ namespace Quatania.GenericForms
                     DataGridViewCDSliderCell dsct = (cCell as DataGridViewCDSliderCell);
                     IRange ir = (IRange)dCodice.cdObj;
 
-                    DatoMgd dMin = new DatoMgd((int)ICD.RANGE.MIN);
+                    DatoMgd dMin = new DatoMgd((int)IRangeDato.MIN);
 
                     // The slider limits are written back to the IRange, each as its own DatoMgd
                     // keyed by the RANGE value.
                     dMin.reale = dsct.Min;
                     ir.setDato(dMin);
-                    DatoMgd dMax = new DatoMgd((int)ICD.RANGE.MAX);
+                    DatoMgd dMax = new DatoMgd((int)IRangeDato.MAX);
                     dMax.reale = dsct.Max;
                     ir.setDato(dMax);
-                    DatoMgd dStep = new DatoMgd((int)ICD.RANGE.STEP);
+                    DatoMgd dStep = new DatoMgd((int)IRangeDato.DIVISIONI);
                     dStep.intero = dsct.NStep;
                     ir.setDato(dStep);
                 }

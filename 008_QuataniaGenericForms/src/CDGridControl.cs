@@ -22,6 +22,8 @@ namespace Quatania.GenericForms
 	[ToolboxBitmapAttribute(typeof(CDGridControl))]
 	public class CDGridControl : UserControl
 	{
+		/// <summary>Commands (setDatiTable) of the survey's tables that the grid hands on to getCodiciRecord.</summary>
+		public enum tipiDati_CDRilievo { Punto_CDRilievo_GridControlTipoDato }
 		// nome colonne
 		public ArrayList ColonneVisual { get { return colonneVisual; } }
 
@@ -187,7 +189,7 @@ namespace Quatania.GenericForms
 			impostazioneColonneToolStripMenuItem.Text = _diz.TrMsg(impostazioneColonneToolStripMenuItem.Text);
 		}
 		///////////////////////////////////////////////////////////////////////
-		public bool setDatiTable(IDatiTable table, int command)
+		public bool setDatiTable(IDatiTable table, int command = 0)
 		{
             // Resets the grid for table: rows, columns, currentRecord and the visible-column list
             // are cleared, then everything is rebuilt. A null table leaves the grid empty. Always
@@ -317,10 +319,10 @@ namespace Quatania.GenericForms
 				// The order in colonneVisual comes from getCodici. When that returns 0, the full
 				// list from getAllCodici is used instead and allCodici marks it, which turns on
 				// the display-index sync in dataGridView1_ColumnDisplayIndexChanged.
-				int r = parametri.getCodici(colonneVisual, ref p);
+				int r = parametri.getCodici(colonneVisual, out p);
 				if (r == 0)
 				{
-					r = parametri.getAllCodici(colonneVisual, ref p);
+					r = parametri.getAllCodici(colonneVisual, out p);
 					if (colonneVisual.Count != 0)
 					{
 						allCodici = true;
@@ -425,6 +427,8 @@ namespace Quatania.GenericForms
 										colonna = new DataGridViewCDImageButtonColumn();
 										((DataGridViewCDImageButtonColumn)colonna).ButtonOverCell = false;
 									}
+									else
+										colonna = new DataGridViewImageColumn();
 								}
 								else
 								{
@@ -482,13 +486,13 @@ namespace Quatania.GenericForms
 									// se ha bottone e booleano è una checkbox
 									if (dato.booleano)
 									{
-										DataGridViewCDTextButtonColumn col = new DataGridViewCDTextButtonColumn();
+										DataGridViewCDTextButtonColumn colTB = new DataGridViewCDTextButtonColumn();
 										DatoMgd param1 = new DatoMgd();
 										t.getDato(1, param1);
 										// Parameter 1's booleano makes the text part of the
 										// text-with-button editor read-only.
-										col.TextBoxEditingReadOnly = param1.booleano;
-										colonna = col;
+										colTB.TextBoxEditingReadOnly = param1.booleano;
+										colonna = colTB;
 										colonna.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 									}
 									else
@@ -746,7 +750,7 @@ namespace Quatania.GenericForms
 			return false;
 		}
 		///////////////////////////////////////////////////////////////////////
-		public bool aggiornaRighe(bool update, int currentRow)
+		public bool aggiornaRighe(bool update = false, int currentRow = -1)
 		{
 			// Rebuilds every grid row from dataTable and keeps the selected cell and the scroll
 			// position. The CellValidating handler is detached while the old rows are cleared, so

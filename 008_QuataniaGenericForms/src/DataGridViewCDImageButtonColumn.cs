@@ -18,5 +18,7 @@ namespace Quatania.GenericForms
             CellTemplate = new DataGridViewCDImageButtonCell();
         }
         #endregion
+        /// <summary>Whether the button covers the picture (true) or stands beside it.</summary>
+        public bool ButtonOverCell { get; set; }
     }
 }
