@@ -357,6 +357,10 @@ namespace Quatania.GenericForms
 				dataGridView1.AllowUserToOrderColumns = true; 
 			}
 
+			// Columns are added unsized and sized once at the end (Mono sizes each added column over
+			// rows that do not have its cell yet).
+			DataGridViewAutoSizeColumnsMode autoSize = dataGridView1.AutoSizeColumnsMode;
+			dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 			foreach (DatoMgd d in arrayCols)
 			{
 				DataGridViewColumn colonna = null;
@@ -549,6 +553,7 @@ namespace Quatania.GenericForms
 			col1.DataPropertyName = "record";
 		
 			dataGridView1.Columns.Add(col1);
+			dataGridView1.AutoSizeColumnsMode = autoSize;
 
 			foreach (DataGridViewColumn column in dataGridView1.Columns)
 			{
