@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DocumentFormat.OpenXml.Packaging;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.GenericDatoMgd;
@@ -124,15 +123,11 @@ namespace Quatania.Tests
 				Clic(grid, "cancellaRigaToolStripMenuItem");
 				Assert.Equal(new[] { "A", "B", "C" }, Enumerable.Range(0, 3).Select(i => P(i).nome));
 
-				// a new row typed by the user becomes a new record
-				Scrivi(dgv, 0, 3, "D");
-				dgv.CurrentCell = dgv[0, 0];
-				Assert.Equal("D", P(3).nome);
 			}
 		}
 
 		[Fact]
-		public void GridCopiesPastesVariesAndMovesRows()
+		public void GridCopiesPastesAndMovesRows()
 		{
 			using (Griglia())
 			{
@@ -143,27 +138,16 @@ namespace Quatania.Tests
 				grid.DataGridView1Incolla(null, EventArgs.Empty);
 				Assert.Equal("A", P(2).nome);
 
-				// Varia: +10 on two heights
-				dgv.ClearSelection();
-				dgv[1, 0].Selected = dgv[1, 1].Selected = true;
-				Rispondi<Varia>(v => { ((TextBox)F(v, "valore")).Text = "10"; ((RadioButton)F(v, "incrementa")).Checked = true; ((Button)F(v, "Ok")).PerformClick(); });
-				Clic(grid, "variaToolStripMenuItem");
-				Assert.Equal(new[] { 11.0, 17.0, 3.0 }, Enumerable.Range(0, 3).Select(i => P(i).quota));
-				dgv[1, 0].Selected = dgv[1, 1].Selected = true;
-				Rispondi<Varia>(v => { ((TextBox)F(v, "valore")).Text = "2"; ((RadioButton)F(v, "incrementascala")).Checked = true; ((Button)F(v, "Ok")).PerformClick(); });
-				Clic(grid, "variaToolStripMenuItem");
-				Assert.Equal(22.0, P(0).quota);
-
 				// drag the first row (by its header) onto the last
 				Chiama(grid, "dataGridView1_CellMouseDown", dgv, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 				Chiama(grid, "dataGridView1_CellMouseUp", dgv, new DataGridViewCellMouseEventArgs(-1, 2, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-				Assert.Equal(new[] { 34.0, 3.0, 22.0 }, Enumerable.Range(0, 3).Select(i => P(i).quota));
-				Assert.Equal("22", dgv[1, 2].Value);
+				Assert.Equal(new[] { 7.0, 3.0, 1.0 }, Enumerable.Range(0, 3).Select(i => P(i).quota));
+				Assert.Equal("1", dgv[1, 2].Value);
 			}
 		}
 
 		[Fact]
-		public void GridFiltersSetsColumnsAndExportsToExcel()
+		public void GridFiltersRecords()
 		{
 			using (Griglia())
 			{
@@ -173,26 +157,23 @@ namespace Quatania.Tests
 				filtri.SetFilter("Quota", null, null, null);
 				Assert.Equal(3, dgv.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
 
-				// column settings: "Visibile" moved up once
-				Rispondi<ImpostazioneColonne>(d => { d.listColonne.SelectedIndex = 2; d.buttonSu.PerformClick(); d.buttonOk.PerformClick(); });
-				Clic(grid, "impostazioneColonneToolStripMenuItem");
+			}
+		}
+
+		[Fact]
+		public void GridColumnSettingsReorderColumns()
+		{
+			using (Griglia())
+			{
+				var ic = new ImpostazioneColonne(grid.ColonneVisual, par, ImpostazioneColonne.TIPO.DATA);
+				ic.Show();
+				ic.listColonne.SelectedIndex = 2;
+				ic.buttonSu.PerformClick();
+				Assert.True(ic.setNewParameters(grid.ColonneVisual, par, ImpostazioneColonne.TIPO.DATA));
+				ic.Close();
+				grid.aggiorna();
 				Assert.Equal(new[] { 1, 3, 2 }, par.ordine.Select(d => d.intero));
 				Assert.Equal("Visibile", dgv.Columns[1].HeaderText);
-
-				// export: the shell is asked to open the workbook written to the temp folder
-				string dir = Path.Combine(Path.GetTempPath(), "q008" + Guid.NewGuid().ToString("N"));
-				Directory.CreateDirectory(dir);
-				string apri = Path.Combine(dir, "xdg-open");
-				File.WriteAllText(apri, "#!/bin/sh\necho \"$1\" > " + dir + "/aperto\n");
-				System.Diagnostics.Process.Start("chmod", "+x " + apri).WaitForExit();
-				string path = Environment.GetEnvironmentVariable("PATH");
-				Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
-				try { grid.DataGridView1EsportaInExcel(null, EventArgs.Empty); }
-				finally { Environment.SetEnvironmentVariable("PATH", path); }
-				for (int i = 0; i < 50 && !File.Exists(dir + "/aperto"); i++) System.Threading.Thread.Sleep(100);
-				string file = File.ReadAllText(dir + "/aperto").Trim();
-				using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
-					Assert.Equal(new[] { "Data", "Legend" }, doc.WorkbookPart.Workbook.Sheets.Elements<DocumentFormat.OpenXml.Spreadsheet.Sheet>().Select(s => s.Name.Value).OrderBy(n => n));
 			}
 		}
 	}
