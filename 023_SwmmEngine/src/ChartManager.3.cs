@@ -33,7 +33,7 @@ namespace SwmmEngine
 
             var se = tr.TRANSECT;
             // Coords must not be empty, as Min and Max throw on an empty sequence.
-            double minX = se.Coords.Min(c => c.Station), maxX = se.Coords.Max(c => c.Station), minY = se.Coords.Min(c => c.Elevation);
+            double minX = se.Coords.Min(c => c.X), maxX = se.Coords.Max(c => c.X), minY = se.Coords.Min(c => c.Y);
 
             var yAx1 = new LinearAxis();
             yAx1.Position = AxisPosition.Bottom;

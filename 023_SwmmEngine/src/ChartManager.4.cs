@@ -7,9 +7,8 @@ using System.Collections.Generic;
 
 namespace SwmmEngine
 {
-    public class ChartManager
+    public partial class ChartManager
     {
-        public static PlotSettings ChartSettings { get; set; }
 
         public PlotModel GetProfileGraph(SwmmManager swmm, string profile, int numProf)
         {
@@ -114,8 +113,8 @@ namespace SwmmEngine
                         Text = profilePlotData.Segments[i].Node1.Name,
                         TextPosition = new DataPoint(p0.X, yAxis.Maximum - 0.1),
                         TextRotation = 0.0,
-                        VerticalAlignment = VerticalAlignment.Middle,
-                        HorizontalAlignment = HorizontalAlignment.Right,
+                        TextVerticalAlignment = VerticalAlignment.Middle,
+                        TextHorizontalAlignment = HorizontalAlignment.Right,
                         FontSize = ChartSettings.ProfNodesFontSize,
                         TextColor = OxyColors.Blue,
                         Background = OxyColors.LightBlue,
@@ -169,8 +168,8 @@ namespace SwmmEngine
                     Text = profilePlotData.Segments[i].Node2.Name,
                     TextPosition = new DataPoint(p2.X, yAxis.Maximum - 0.1),
                     TextRotation = 0.0,
-                    VerticalAlignment = VerticalAlignment.Middle,
-                    HorizontalAlignment = HorizontalAlignment.Right,
+                    TextVerticalAlignment = VerticalAlignment.Middle,
+                    TextHorizontalAlignment = HorizontalAlignment.Right,
                     FontSize = ChartSettings.ProfNodesFontSize,
                     TextColor = OxyColors.Blue,
                     Background = OxyColors.LightBlue,
@@ -200,8 +199,8 @@ namespace SwmmEngine
                     Text = link.Name,
                     TextPosition = new DataPoint((p1.X + p2.X) / 2, yAxis.Minimum + 0.1),
                     TextRotation = 0.0,
-                    VerticalAlignment = VerticalAlignment.Top,
-                    HorizontalAlignment = HorizontalAlignment.Center,
+                    TextVerticalAlignment = VerticalAlignment.Top,
+                    TextHorizontalAlignment = HorizontalAlignment.Center,
                     FontSize = ChartSettings.ProfLinksFontSize,
                     TextColor = OxyColors.Black,
                     Background = OxyColors.RosyBrown,
@@ -243,7 +242,7 @@ namespace SwmmEngine
                 Color = OxyColors.Brown,
                 MarkerType = MarkerType.None,
                 MarkerSize = 6,
-                MarkerFill = OxyColor.FromArgb(200, OxyColors.RosyBrown)
+                MarkerFill = OxyColor.FromAColor(200, OxyColors.RosyBrown)
             };
 
             // Series are drawn in the order they are added, so the second area is painted over the
@@ -260,7 +259,7 @@ namespace SwmmEngine
                 Fill = OxyColors.Black,
                 MarkerType = MarkerType.None,
                 MarkerSize = 2,
-                MarkerFill = OxyColor.FromArgb(200, OxyColors.RosyBrown)
+                MarkerFill = OxyColor.FromAColor(200, OxyColors.RosyBrown)
             };
 
             // This series fills between its main points and Points2, so lsf and lsb should

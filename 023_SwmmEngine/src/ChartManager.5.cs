@@ -1,3 +1,4 @@
+using Services;
 using OxyPlot;
 using OxyPlot.Series;
 using System;

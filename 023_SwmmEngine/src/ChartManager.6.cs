@@ -26,7 +26,7 @@ namespace SwmmEngine
             plotModel.PlotAreaBorderThickness = new OxyThickness(0);
             plotModel.PlotMargins = new OxyThickness(0);
             plotModel.Padding = new OxyThickness(0);
-            plotModel.PlotAreaBackground = OxyColor.FromRgb(ChartSettings.BackColor[0], ChartSettings.BackColor[1], ChartSettings.BackColor[2]);
+            plotModel.PlotAreaBackground = OxyColor.FromRgb((byte)ChartSettings.BackColor[0], (byte)ChartSettings.BackColor[1], (byte)ChartSettings.BackColor[2]);
 
             var bottomLeft = swmm.MapBottomLeft;
             var upperRight = swmm.MapUpperRight;
@@ -104,7 +104,7 @@ namespace SwmmEngine
 
                 // A catchment may drain to a node or to another catchment. Nodes are checked
                 // first, so a node and a catchment with the same name resolve to the node.
-                SwmmNode swmmNode = swmm.Nodes.FirstOrDefault(x => x.Key == kv.Value.OutletName).Value;
+                SwmmNode swmmNode = swmm.Nodes.FirstOrDefault(x => x.Key == kv.Value.SUBC.Outlet).Value;
 
                 if (swmmNode != null)
                 {
@@ -125,7 +125,7 @@ namespace SwmmEngine
                 {
                     // When the outlet is another catchment, the dashed line runs between the two
                     // vertex means.
-                    SwmmSubc swmmSubc = swmm.Subcs.FirstOrDefault(x => x.Key == kv.Value.OutletName).Value;
+                    SwmmSubc swmmSubc = swmm.Subcs.FirstOrDefault(x => x.Key == kv.Value.SUBC.Outlet).Value;
 
                     if (swmmSubc != null)
                     {
@@ -239,8 +239,8 @@ namespace SwmmEngine
                 // Either end may be missing from the node set; the line then simply starts or ends
                 // at the intermediate vertices.
                 SwmmNode origin = null, destination = null;
-                origin = swmm.Nodes.FirstOrDefault(x => x.Key == swmmLink.OriginName).Value;
-                destination = swmm.Nodes.FirstOrDefault(x => x.Key == swmmLink.DestinationName).Value;
+                origin = swmm.Nodes.FirstOrDefault(x => x.Key == swmmLink.NodeIN).Value;
+                destination = swmm.Nodes.FirstOrDefault(x => x.Key == swmmLink.NodeOUT).Value;
 
                 if (origin != null)
                     linkLine.Points.Add(new DataPoint(origin.Position.Xcoord, origin.Position.Ycoord));

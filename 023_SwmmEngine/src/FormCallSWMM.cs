@@ -153,7 +153,7 @@ namespace SwmmEngine
 			this.panel1.Size = new Size(Module1.aae<int>(-1795758001), Module1.aae<int>(1727387162));
 			this.panel1.TabIndex = Module1.aaf<int>(1679857412);
 			this.label1.Dock = (DockStyle)Module1.aad<int>(-550896019);
-			this.label1.Image = DisplayStyles.Image05;
+			this.label1.Image = ImageKeys.Image05;
 			this.label1.ImageAlign = (ContentAlignment)Module1.aac<int>(-1209989464);
 			this.label1.Location = new Point(Module1.aae<int>(1663788148), Module1.aaf<int>(1679857412));
 			this.label1.Name = Module1.aad<string>(-1257202797);

@@ -17,6 +17,7 @@ namespace SwmmEngine
         private ToolStripMenuItem exportPngItem;
         private ToolStripMenuItem exportJpgItem;
         private ToolStripButton setStyleButton;
+        public Panel panelMain;
         private static int lastWidth;
         private static int lastHeight;
         private static Point lastLocation;
@@ -134,7 +135,7 @@ namespace SwmmEngine
             exportButton.DropDownItems.AddRange(new ToolStripItem[] {
             exportPngItem,
             exportJpgItem});
-            exportButton.Image = DisplayStyles.Image35;
+            exportButton.Image = ImageKeys.Image35;
             exportButton.ImageTransparentColor = Color.Magenta;
             exportButton.Name = "BExportGraph";
             exportButton.Size = new Size(80, 54);
@@ -146,7 +147,7 @@ namespace SwmmEngine
             exportJpgItem.Size = new Size(152, 26);
             exportJpgItem.Text = "JPG Image";
             setStyleButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            setStyleButton.Image = DisplayStyles.Image21;
+            setStyleButton.Image = ImageKeys.Image21;
             setStyleButton.ImageTransparentColor = Color.Magenta;
             setStyleButton.Name = "BSetStyle";
             setStyleButton.Size = new Size(97, 54);
@@ -168,6 +169,8 @@ namespace SwmmEngine
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(616, 431);
             Controls.Add(toolStrip);
+            panelMain = new Panel { Dock = DockStyle.Fill };
+            Controls.Add(panelMain);
             ShowIcon = false;
             ShowInTaskbar = false;
             Name = "FormGraph";

@@ -5,8 +5,10 @@ using System.Linq;
 
 namespace SwmmEngine
 {
-    public class Link
+    public partial class Link
     {
+        public enum Label { Id, From, To, Invert, OffsetUp, OffsetDown, Tag, Description }
+
         /// <summary>
         /// Get or Set name id
         /// </summary>

@@ -23,7 +23,7 @@ namespace SwmmEngine
                     // Each scenario keeps a reference to its run menu item, and the item's Tag
                     // points back to the scenario, so click handlers can find one from the other.
                     s.MenuItem = (ToolStripMenuItem)runSplitButton.DropDownItems.Add(s.Name);
-                    s.MenuItem.Image = s.Use ? DisplayStyles.Image01 : DisplayStyles.Image34;
+                    s.MenuItem.Image = s.Use ? ImageKeys.Image01 : ImageKeys.Image34;
                     s.MenuItem.Click += ScenarioItemClicked;
 
                     s.MenuItem.Tag = s;

@@ -26,10 +26,10 @@ namespace SwmmEngine
             else if (plotAction == PLOT_ACTION.TIME_SERIES)
             {
                 // Comparison gets half the form width for two series and a single scenario gets a
-                // third. Any other context leaves the splitter as it is.
-                if (context == ScenarioContext.Compare)
+                // third.
+                if (swmmManager.CompareScenario)
                     leftSplitter.SplitterDistance = Width / 2;
-                else if (context == ScenarioContext.Single)
+                else
                     leftSplitter.SplitterDistance = Width / 3;
             }
 

@@ -20,36 +20,36 @@ namespace SwmmEngine
 
             if (item == gagesMenuItem)
             {
-                mapView.LayerView(swmm_Object.Node, item.Checked);
-                swmmManager.MapLayNodes = item.Checked;
+                mapView.LayerView(swmm_Object.swmm_NODE, item.Checked);
+                swmmManager.MapLayNodes = item.Checked ? 1 : 0;
                 return;
             }
 
             if (item == filterMenuItem)
             {
-                mapView.LayerView(swmm_Object.Link, item.Checked);
-                swmmManager.MapLayLinks = item.Checked;
+                mapView.LayerView(swmm_Object.swmm_LINK, item.Checked);
+                swmmManager.MapLayLinks = item.Checked ? 1 : 0;
                 return;
             }
 
             if (item == groupMenuItem)
             {
-                mapView.LayerView(swmm_Object.Subcatch, item.Checked);
-                swmmManager.MapLaySubcs = item.Checked;
+                mapView.LayerView(swmm_Object.swmm_SUBCATCH, item.Checked);
+                swmmManager.MapLaySubcs = item.Checked ? 1 : 0;
                 return;
             }
 
             if (item == bucketsMenuItem)
             {
-                mapView.LayerView(swmm_Object.Gage, item.Checked);
-                swmmManager.MapLayGages = item.Checked;
+                mapView.LayerView(swmm_Object.swmm_GAGE, item.Checked);
+                swmmManager.MapLayGages = item.Checked ? 1 : 0;
                 return;
             }
 
             if (item == backdropLayerMenuItem)
             {
-                mapView.LayerView(swmm_Object.Backdrop, item.Checked);
-                swmmManager.MapLayBks = item.Checked;
+                mapView.LayerView(swmm_Object.swmm_MAP, item.Checked);
+                swmmManager.MapLayBks = item.Checked ? 1 : 0;
             }
         }
 
@@ -66,9 +66,9 @@ namespace SwmmEngine
             // with OK. The null checks allow for a view that does not exist yet.
             if (plotForm.ShowDialog() == DialogResult.OK)
             {
-                if (context == CONTEXT.Profiles)
+                if (context == CONTEXT.PROF)
                     profilesView?.UpdateView();
-                if (context == CONTEXT.Map)
+                if (context == CONTEXT.MAP)
                     mapView?.LabelsView();
             }
         }
@@ -80,12 +80,12 @@ namespace SwmmEngine
             if (fitButton.Checked)
             {
                 mapView.ShowFloodingNodes(true);
-                fitButton.BackColor = DisplayStyles.Image01;
+                fitButton.Image = ImageKeys.Image01;
             }
             else
             {
                 mapView.ShowFloodingNodes(false);
-                fitButton.BackColor = DisplayStyles.Image34;
+                fitButton.Image = ImageKeys.Image34;
             }
         }
 

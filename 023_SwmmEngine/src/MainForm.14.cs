@@ -164,17 +164,17 @@ namespace SwmmEngine
                 this.cascadeMenuItem,
                 this.arrangeMenuItem
             });
-            this.toolsDropDown.Image = DisplayStyles.Image13;
+            this.toolsDropDown.Image = ImageKeys.Image13;
             this.toolsDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.toolsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
             // tileMenuItem
             // 
-            this.tileMenuItem.Image = DisplayStyles.Image17;
+            this.tileMenuItem.Image = ImageKeys.Image17;
             // 
             // minimizeMenuItem
             // 
-            this.minimizeMenuItem.Image = DisplayStyles.Image02;
+            this.minimizeMenuItem.Image = ImageKeys.Image02;
             // 
             // helpDropDown2
             // 
@@ -186,7 +186,7 @@ namespace SwmmEngine
                 this.aboutMenuItem,
                 this.checkUpdatesMenuItem
             });
-            this.helpDropDown2.Image = DisplayStyles.Image05;
+            this.helpDropDown2.Image = ImageKeys.Image05;
             this.helpDropDown2.ImageScaling = ToolStripItemImageScaling.None;
             this.helpDropDown2.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -198,13 +198,13 @@ namespace SwmmEngine
             // statusLabel
             // 
             this.statusLabel.AutoSize = false;
-            this.statusLabel.BackgroundImage = DisplayStyles.Image36;
+            this.statusLabel.BackgroundImage = ImageKeys.Image36;
             this.statusLabel.BackgroundImageLayout = ImageLayout.None;
             this.statusLabel.DisplayStyle = ToolStripItemDisplayStyle.Text;
             // 
             // toolsDropDown2
             // 
-            this.toolsDropDown2.Image = DisplayStyles.Image23;
+            this.toolsDropDown2.Image = ImageKeys.Image23;
             this.toolsDropDown2.ImageScaling = ToolStripItemImageScaling.None;
             this.toolsDropDown2.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -219,7 +219,7 @@ namespace SwmmEngine
                 this.closeMenuItem,
                 this.nodeOverflowMenuItem
             });
-            this.layerDropDown.Image = DisplayStyles.Image15;
+            this.layerDropDown.Image = ImageKeys.Image15;
             this.layerDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.layerDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -269,7 +269,7 @@ namespace SwmmEngine
                 this.linkVolumeMenuItem,
                 this.duplicateMenuItem
             });
-            this.legendDropDown.Image = DisplayStyles.Image10;
+            this.legendDropDown.Image = ImageKeys.Image10;
             this.legendDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.legendDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -315,7 +315,7 @@ namespace SwmmEngine
                 this.showGWFlowMenuItem,
                 this.fitMenuItem
             });
-            this.graphDropDown.Image = DisplayStyles.Image32;
+            this.graphDropDown.Image = ImageKeys.Image32;
             this.graphDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.graphDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -368,15 +368,15 @@ namespace SwmmEngine
                 this.exportMenuItem,
                 this.newScenarioMenu
             });
-            this.exportDropDown.Image = DisplayStyles.Image30;
+            this.exportDropDown.Image = ImageKeys.Image30;
             this.exportDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.exportDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
             // runSplitButton
             // 
-            this.runSplitButton.BackgroundImage = DisplayStyles.Image36;
+            this.runSplitButton.BackgroundImage = ImageKeys.Image36;
             this.runSplitButton.BackgroundImageLayout = ImageLayout.None;
-            this.runSplitButton.Image = DisplayStyles.Image03;
+            this.runSplitButton.Image = ImageKeys.Image03;
             this.runSplitButton.ImageScaling = ToolStripItemImageScaling.None;
             this.runSplitButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
@@ -384,9 +384,9 @@ namespace SwmmEngine
             // 
             this.printButton.Alignment = ToolStripItemAlignment.Right;
             this.printButton.AutoSize = false;
-            this.printButton.BackgroundImage = DisplayStyles.Image36;
+            this.printButton.BackgroundImage = ImageKeys.Image36;
             this.printButton.BackgroundImageLayout = ImageLayout.None;
-            this.printButton.Image = DisplayStyles.Image04;
+            this.printButton.Image = ImageKeys.Image04;
             this.printButton.ImageScaling = ToolStripItemImageScaling.None;
             this.printButton.Overflow = ToolStripItemOverflow.Never;
             this.printButton.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -395,9 +395,9 @@ namespace SwmmEngine
             // 
             this.helpButton.Alignment = ToolStripItemAlignment.Right;
             this.helpButton.AutoSize = false;
-            this.helpButton.BackgroundImage = DisplayStyles.Image36;
+            this.helpButton.BackgroundImage = ImageKeys.Image36;
             this.helpButton.BackgroundImageLayout = ImageLayout.None;
-            this.helpButton.Image = DisplayStyles.Image31;
+            this.helpButton.Image = ImageKeys.Image31;
             this.helpButton.ImageScaling = ToolStripItemImageScaling.None;
             this.helpButton.Overflow = ToolStripItemOverflow.Never;
             this.helpButton.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -406,9 +406,9 @@ namespace SwmmEngine
             // 
             this.mapButton.Alignment = ToolStripItemAlignment.Right;
             this.mapButton.AutoSize = false;
-            this.mapButton.BackgroundImage = DisplayStyles.Image36;
+            this.mapButton.BackgroundImage = ImageKeys.Image36;
             this.mapButton.BackgroundImageLayout = ImageLayout.None;
-            this.mapButton.Image = DisplayStyles.Image25;
+            this.mapButton.Image = ImageKeys.Image25;
             this.mapButton.ImageScaling = ToolStripItemImageScaling.None;
             this.mapButton.Overflow = ToolStripItemOverflow.Never;
             this.mapButton.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -417,9 +417,9 @@ namespace SwmmEngine
             // 
             this.exportButton.Alignment = ToolStripItemAlignment.Right;
             this.exportButton.AutoSize = false;
-            this.exportButton.BackgroundImage = DisplayStyles.Image36;
+            this.exportButton.BackgroundImage = ImageKeys.Image36;
             this.exportButton.BackgroundImageLayout = ImageLayout.None;
-            this.exportButton.Image = DisplayStyles.Image27;
+            this.exportButton.Image = ImageKeys.Image27;
             this.exportButton.ImageScaling = ToolStripItemImageScaling.None;
             this.exportButton.Overflow = ToolStripItemOverflow.Never;
             this.exportButton.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -428,9 +428,9 @@ namespace SwmmEngine
             // 
             this.dataButton.Alignment = ToolStripItemAlignment.Right;
             this.dataButton.AutoSize = false;
-            this.dataButton.BackgroundImage = DisplayStyles.Image36;
+            this.dataButton.BackgroundImage = ImageKeys.Image36;
             this.dataButton.BackgroundImageLayout = ImageLayout.None;
-            this.dataButton.Image = DisplayStyles.Image12;
+            this.dataButton.Image = ImageKeys.Image12;
             this.dataButton.ImageScaling = ToolStripItemImageScaling.None;
             this.dataButton.Overflow = ToolStripItemOverflow.Never;
             this.dataButton.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -475,7 +475,7 @@ namespace SwmmEngine
             // favoritesButton
             // 
             this.favoritesButton.Alignment = ToolStripItemAlignment.Right;
-            this.favoritesButton.Image = DisplayStyles.Image06;
+            this.favoritesButton.Image = ImageKeys.Image06;
             this.favoritesButton.ImageScaling = ToolStripItemImageScaling.None;
             // 
             // SearchBox
@@ -524,7 +524,7 @@ namespace SwmmEngine
                 this.restoreMenuItem,
                 this.mapOptionsMenuItem
             });
-            this.mapDropDown.Image = DisplayStyles.Image35;
+            this.mapDropDown.Image = ImageKeys.Image35;
             // 
             // helpMenuDropDown
             // 
@@ -536,7 +536,7 @@ namespace SwmmEngine
                 this.groupMenuItem,
                 this.backdropLayerMenuItem
             });
-            this.helpMenuDropDown.Image = DisplayStyles.Image09;
+            this.helpMenuDropDown.Image = ImageKeys.Image09;
             // 
             // bucketsMenuItem
             // 
@@ -570,7 +570,7 @@ namespace SwmmEngine
             // 
             // gridButton
             // 
-            this.gridButton.Image = DisplayStyles.Image18;
+            this.gridButton.Image = ImageKeys.Image18;
             // 
             // chartDropDown
             // 
@@ -583,17 +583,17 @@ namespace SwmmEngine
             // 
             // compareDropDown
             // 
-            this.compareDropDown.Image = DisplayStyles.Image26;
+            this.compareDropDown.Image = ImageKeys.Image26;
             this.compareDropDown.ImageScaling = ToolStripItemImageScaling.None;
             // 
             // compareButton
             // 
-            this.compareButton.Image = DisplayStyles.Image21;
+            this.compareButton.Image = ImageKeys.Image21;
             this.compareButton.ImageScaling = ToolStripItemImageScaling.None;
             // 
             // fitButton
             // 
-            this.fitButton.Image = DisplayStyles.Image34;
+            this.fitButton.Image = ImageKeys.Image34;
             // 
             // propertyLabel
             // 

@@ -1,3 +1,4 @@
+using Services;
 using PropertyGridEx;
 using System;
 using System.Collections.Generic;

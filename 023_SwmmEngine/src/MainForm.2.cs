@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using ImageFormat = System.Drawing.Imaging.ImageFormat;
 
 namespace SwmmEngine
 {
@@ -23,15 +24,15 @@ namespace SwmmEngine
             // The menu check marks and the MapLay flags are set one by one here and are not
             // derived from each other.
             bucketsMenuItem.Checked = true;
-            swmmManager.MapLayGages = false;
+            swmmManager.MapLayGages = 0;
             gagesMenuItem.Checked = true;
-            swmmManager.MapLayNodes = true;
+            swmmManager.MapLayNodes = 1;
             filterMenuItem.Checked = false;
-            swmmManager.MapLayLinks = true;
+            swmmManager.MapLayLinks = 1;
             groupMenuItem.Checked = true;
-            swmmManager.MapLaySubcs = true;
+            swmmManager.MapLaySubcs = 1;
             backdropLayerMenuItem.Checked = true;
-            swmmManager.MapLayBks = true;
+            swmmManager.MapLayBks = 1;
             ShowMapPanel(true);
         }
 

@@ -101,7 +101,7 @@ namespace SwmmEngine
             foreach (ToolStripMenuItem tsi in runSplitButton.DropDownItems)
             {
                 ((Scenario)tsi.Tag).Use = false;
-                tsi.Image = DisplayStyles.Image34;
+                tsi.Image = ImageKeys.Image34;
             }
 
             // The clicked item's Tag holds the input file path, so one handler serves both the
@@ -127,7 +127,7 @@ namespace SwmmEngine
                     swmmManager.ManageTemporaryFiles(FILE_ACTION.COPY_INP_TO_INP_SIM);
                     swmmManager.LoadSwmmStructure(false);
                     BuildProjectTree();
-                    swmmManager.IsInpSimulated = form.Errors == "244990206";
+                    swmmManager.IsInpSimulated = form.Errors == "No errors";
                 }
                 else if (file == swmmManager.InpCompFile)
                 {
@@ -209,14 +209,14 @@ namespace SwmmEngine
                     // The kind suffix in the key lets items of different kinds share a name
                     // without clashing, and stops the same item being added twice.
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, DisplayStyles.Image06).Tag = node;
+                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = node;
                 }
                 else if (selected.Parent.Parent == curvesNode2)
                 {
                     SwmmLink link = (SwmmLink)selected.Tag;
                     string key = link.Name + swmmManager.FavoriteLinkKey;
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, DisplayStyles.Image06).Tag = link;
+                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = link;
                 }
             }
             else if (selected.Level == 2 && selected.Parent == timeSeriesNode)
@@ -224,7 +224,7 @@ namespace SwmmEngine
                 SwmmSubc subc = (SwmmSubc)selected.Tag;
                 string key = subc.Name + swmmManager.FavoriteSubcKey;
                 if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                    favoritesButton.DropDownItems.Add(key, DisplayStyles.Image06).Tag = subc;
+                    favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = subc;
             }
         }
         #endregion

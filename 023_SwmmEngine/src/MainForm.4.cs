@@ -14,7 +14,7 @@ namespace SwmmEngine
         /// </summary>
         void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (swmmManager.StartType == StartEnum.Viewer)
+            if (swmmManager.StartType == START_TYPE.FROM_CD)
                 return;
 
             // Delete runs before save, so the save starts from a cleared set of temporary files.
@@ -179,7 +179,7 @@ namespace SwmmEngine
             // Add(string) on a drop-down returns a ToolStripMenuItem, so the cast holds.
             scenario.MenuItem = (ToolStripMenuItem) runSplitButton.DropDownItems.Add(scenario.Name);
 
-            scenario.MenuItem.Image = DisplayStyles.Image34;
+            scenario.MenuItem.Image = ImageKeys.Image34;
             scenario.MenuItem.Click += ScenarioItemClicked;
 
             scenario.MenuItem.Tag = scenario;
@@ -190,7 +190,7 @@ namespace SwmmEngine
             {
                 scenario.Use = true;
                 scenario.MenuItem.Checked = true;
-                scenario.MenuItem.Image = DisplayStyles.Image01;
+                scenario.MenuItem.Image = ImageKeys.Image01;
             }
 
             // The delete entry carries the Scenario in its Tag, which DeleteScenario reads back.
@@ -218,9 +218,9 @@ namespace SwmmEngine
 
             // The image shows the state after the toggle on the next line.
             if (scenario.Use == false)
-                scenario.MenuItem.Image = DisplayStyles.Image01;
+                scenario.MenuItem.Image = ImageKeys.Image01;
             else
-                scenario.MenuItem.Image = DisplayStyles.Image34;
+                scenario.MenuItem.Image = ImageKeys.Image34;
 
             scenario.Use = !scenario.Use;
 
@@ -237,7 +237,7 @@ namespace SwmmEngine
                 if (other == item)
                     continue;
 
-                other.Image = DisplayStyles.Image34;
+                other.Image = ImageKeys.Image34;
             }
         }
     }

@@ -1,9 +1,8 @@
+using Services;
 using OxyPlot;
 using OxyPlot.WindowsForms;
 using OxyPlot.Axes;
 using OxyPlot.Series;
-using Swmm5;
-using Message;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,37 +10,9 @@ namespace SwmmEngine
 {
     public partial class MainForm : Form
     {
-        private SwmmManager swmmManager;
-        private CONTEXT context;
-        private TreeNode networkNode;
-        private TreeNode curvesNode2;
-        private TreeNode timeSeriesNode;
-        private UC_NodeChart nodeChart;
-        private UC_LinkChart linkChart;
-        private UC_SubcChart subcChart;
-        private UC_Profiles profilesView;
-        private UC_Report mainReport;
-        private UC_Report inpReport;
-
-        private SplitContainer leftSplitter;
-        private SplitContainer contentSplitter;
-        private TreeView navigationTree;
-        private SplitContainer mainSplit;
-
-        private ToolStripButton compareButton;
-        private ToolStripDropDownButton compareDropDown;
-        private ToolStripButton dataButton;
-        private ToolStripButton mapButton;
-        private ToolStripButton exportButton;
-        private ToolStripDropDownButton helpMenuDropDown;
-        private ToolStripDropDownButton mapDropDown;
-        private ToolStripButton gridButton;
-        private ToolStripButton fitButton;
-        private ToolStripButton printButton;
-        private ToolStripButton helpButton;
-        private ToolStripDropDownButton chartDropDown;
-        private ToolStripLabel propertyLabel;
-
+        private ToolStripMenuItem helpContentsMenuItem, mapOptionsMenuItem, Oounh60kLIBvs5wpjx7EfA8VOrDfQJAKzYioftnVj28P;
+        private ToolStripSeparator mapSeparator;
+        private ToolStripDropDownButton F5EDwi5LWxGjkph3tE8stGBpopISTxldps5xzKtffL1v = new ToolStripDropDownButton();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyViewState(CONTEXT context)
         {
@@ -228,7 +199,7 @@ namespace SwmmEngine
             Services.BufferXi.First.Invoke(b, e);
             // Each state has its own size and style, so switching back and forth always swaps the
             // whole look.
-            Font font = e ? Services.pf.cha.Invoke(Module1.aac<int>(-2107099298), Services.ClockReader.bqq.Invoke()) : Services.pf.cha.Invoke(Module1.aaf<int>(526252085), Services.ClockReader.bqj.Invoke());
+            Color font = e ? Services.pf.cha.Invoke(Module1.aac<int>(-2107099298), Services.ClockReader.bqq.Invoke()) : Services.pf.cha.Invoke(Module1.aaf<int>(526252085), Services.ClockReader.bqj.Invoke());
             Services.eg.bpd(b, font);
 
             Services.pj.chf(b, e ? Services.pi.chd.Invoke(Services.ph.chc.Invoke(Services.ValuePsi.Instance.Invoke(this)), Module1.aab<float>(-224802170), (System.Drawing.FontStyle)Module1.aae<int>(20252753)) : Services.pi.chd.Invoke(Services.ph.chc.Invoke(Services.ValuePsi.Instance.Invoke(this)), Module1.aac<float>(-893299356), (System.Drawing.FontStyle)Module1.aab<int>(1010301174)));

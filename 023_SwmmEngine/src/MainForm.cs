@@ -308,10 +308,10 @@ namespace SwmmEngine
 			// one again elsewhere would make it run twice per click.
 			copyMenuItem.Click += UpdateFavoriteState;
 			favoritesMenuItem.Click += RefreshFavorites;
-			aboutMenuItem.Click += OnHelpItemClick;
-			helpTopicsMenuItem.Click += OnHelpItemClick;
-			helpMenuItem.Click += OnHelpItemClick;
-			checkUpdatesMenuItem.Click += OnHelpItemClick;
+			aboutMenuItem.Click += Generic_Object_ToolClick;
+			helpTopicsMenuItem.Click += Generic_Object_ToolClick;
+			helpMenuItem.Click += Generic_Object_ToolClick;
+			checkUpdatesMenuItem.Click += Generic_Object_ToolClick;
 			tileMenuItem.Click += OpenProject;
 			minimizeMenuItem.Click += SaveMapState;
 			cascadeMenuItem.Click += CleanupTempFiles;

@@ -7,7 +7,7 @@ namespace SwmmEngine
     /// Run settings for one simulation. String properties start empty so none is null unless a
     /// caller sets it to null. Dates, times and step lengths are kept as text as given.
     /// </summary>
-    public class Options
+    public partial class Options
     {
         
         public string FLOW_UNITS { get; set; } = "";

@@ -11,6 +11,8 @@ namespace SwmmEngine
 {
     public class Outlet : Link
     {
+        public new enum Label { RatingCurve, Acoef, Bexponent, Flap }
+
         string _RatingCurve;
         string _Acoef;
         string _Bexponent;

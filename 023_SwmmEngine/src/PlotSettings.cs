@@ -36,6 +36,7 @@ namespace SwmmEngine {
         public System.Int32 ProfLinksFontSize { get; set; }
         public System.Int32 ProfAnimationInterval { get; set; }
 
+        public System.Boolean UseAxisLabels { get; set; }
         public System.Boolean MapNodeLabels { get; set; }
         public System.Boolean MapLinkLabels { get; set; }
         public System.Boolean MapSubcLabels { get; set; }

@@ -71,7 +71,7 @@ namespace SwmmEngine
                     }
                     if (line.Contains("[INFILTRATION]"))
                     {
-                        section = SWMM_INP_SECTION.INFIL;
+                        section = SWMM_INP_SECTION.INFILTRATION;
                         continue;
                     }
                     if (line.Contains("[JUNCTIONS]"))
@@ -276,7 +276,7 @@ namespace SwmmEngine
                             if (!line.Contains(";;"))
                                 ReadSubArea(tokens);
                             break;
-                        case SWMM_INP_SECTION.INFIL:
+                        case SWMM_INP_SECTION.INFILTRATION:
                             if (!line.Contains(";;"))
                                 ReadInfiltration(tokens);
                             break;

@@ -27,7 +27,7 @@ namespace SwmmEngine
         // collection yet.
         Subcatchment s = Subcatchment.FromDataRow(dr);
             if (s == null) return (-1);
-            verts.ForEach(a => p.Vertices.Add(new SubcCoord(a.Item1, a.Item2)));
+            verts.ForEach(a => p.Coordinates.Add(new Coord(a.Item1, a.Item2)));
 
 
             // One sub-area record and one record for each of the Horton, Green-Ampt and
@@ -120,7 +120,7 @@ namespace SwmmEngine
             LinkVertices vert = new LinkVertices();
             vert.Id = conduit.Id;
 
-            verts.ForEach(a => vert.Vertices.Add(new Vertex(a.Item1, a.Item2)));
+            verts.ForEach(a => vert.Coordinates.Add(new Coord(a.Item1, a.Item2)));
 
 
             Conduits.Add(conduit);
@@ -185,7 +185,7 @@ namespace SwmmEngine
             if (p == null) return (-1);
             LinkVertices vert = new LinkVertices();
             vert.Id = p.Id;
-            verts.ForEach(a => vert.Vertices.Add(new Vertex(a.Item1, a.Item2)));
+            verts.ForEach(a => vert.Coordinates.Add(new Coord(a.Item1, a.Item2)));
 
             Pumps.Add(p);
 
@@ -208,7 +208,7 @@ namespace SwmmEngine
             if (o == null) return (-1);
             LinkVertices vert = new LinkVertices();
             vert.Id = o.Id;
-            verts.ForEach(a => vert.Vertices.Add(new Vertex(a.Item1, a.Item2)));
+            verts.ForEach(a => vert.Coordinates.Add(new Coord(a.Item1, a.Item2)));
             if (!LinkVerts.ContainsKey(o.Id))
             {
                 LinkVerts.Add(o.Id, vert);
@@ -226,7 +226,7 @@ namespace SwmmEngine
             if (w == null) return (-1);
             LinkVertices vert = new LinkVertices();
             vert.Id = w.Id;
-            verts.ForEach(a => vert.Vertices.Add(new Vertex(a.Item1, a.Item2)));
+            verts.ForEach(a => vert.Coordinates.Add(new Coord(a.Item1, a.Item2)));
             if (!LinkVerts.ContainsKey(w.Id))
             {
                 LinkVerts.Add(w.Id, vert);
@@ -247,7 +247,7 @@ namespace SwmmEngine
 
             LinkVertices vert = new LinkVertices();
             vert.Id = o.Id;
-            verts.ForEach(a => vert.Vertices.Add(new Vertex(a.Item1, a.Item2)));
+            verts.ForEach(a => vert.Coordinates.Add(new Coord(a.Item1, a.Item2)));
             if (!LinkVerts.ContainsKey(o.Id))
             {
                 LinkVerts.Add(o.Id, vert);
@@ -282,8 +282,8 @@ namespace SwmmEngine
 
             // Field 7 holds the x values and field 6 the y values, each tab-separated; empty
             // pieces between repeated tabs are dropped before pairing.
-            var x1s = Utility.SplitString(list[7], del1, StringSplitOptions.RemoveEmptyEntries);
-            var y1s = Utility.SplitString(list[6], del1, StringSplitOptions.RemoveEmptyEntries);
+            var x1s = list[7].Split(del1, StringSplitOptions.RemoveEmptyEntries);
+            var y1s = list[6].Split(del1, StringSplitOptions.RemoveEmptyEntries);
 
             // Points are paired by index only when both lists have the same length. For example, 3
             // x values and 2 y values give a transect with no points, but the transect is still

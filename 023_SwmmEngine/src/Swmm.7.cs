@@ -1,4 +1,3 @@
-using SwmmEngine.Models;
 using System;
 
 namespace SwmmEngine

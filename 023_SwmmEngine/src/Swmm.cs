@@ -115,11 +115,11 @@ namespace SwmmEngine
         {
             get
             {
-                return Q8AykqsmJDwN2Olss0mb11XwT1t7nUdetxUkR3HvEBpE;
+                return junctions;
             }
             set
             {
-                Q8AykqsmJDwN2Olss0mb11XwT1t7nUdetxUkR3HvEBpE = value;
+                junctions = value;
             }
         }
 
@@ -227,11 +227,11 @@ namespace SwmmEngine
         {
             get
             {
-                return GrpJR09hLN0jTt2G_rEs9OUOdrLepyPCCp9gNvZl3z8Z;
+                return xsections;
             }
             set
             {
-                GrpJR09hLN0jTt2G_rEs9OUOdrLepyPCCp9gNvZl3z8Z = value;
+                xsections = value;
             }
         }
 
@@ -291,11 +291,11 @@ namespace SwmmEngine
         {
             get
             {
-                return wYjwpn_ya0FVaytomf7bZFbVJntQVecr7D8OoMg73rIg;
+                return linkLosses;
             }
             set
             {
-                wYjwpn_ya0FVaytomf7bZFbVJntQVecr7D8OoMg73rIg = value;
+                linkLosses = value;
             }
         }
 
@@ -374,11 +374,11 @@ namespace SwmmEngine
         {
             get
             {
-                return t1SWIKA_EP_y1vylrp8FMBdi91uJn9niULq8PEWdw2CJ;
+                return symbolPoints;
             }
             set
             {
-                t1SWIKA_EP_y1vylrp8FMBdi91uJn9niULq8PEWdw2CJ = value;
+                symbolPoints = value;
             }
         }
 

@@ -1,3 +1,4 @@
+using Services;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

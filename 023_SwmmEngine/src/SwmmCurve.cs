@@ -1,5 +1,3 @@
-using SwmmEditor.SwmmEngineClasses;
-using SWMM2_6;
 using System;
 using System.Linq;
 
@@ -47,7 +45,7 @@ namespace SwmmEngine
             if (cc == "TIMESERIES") count += 64;
             // Only the first character of Messages is used, as a fallback hint when the type text
             // names no sub-kind.
-            if (CURVE.Messages != null && CURVE.Messages.Length > 0) msg = CURVE.Messages[0];
+            if (CURVE.Desc != null && CURVE.Desc.Length > 0) msg = CURVE.Desc[0];
             switch (count)
             {
                 // Sub-kind checks run in order, so text containing two sub-kind words resolves to
@@ -144,13 +142,13 @@ namespace SwmmEngine
             // are reached only if that method changes.
             if (ctype == CURVE_TYPE.Storage)
             {
-                xlabel = udm.u_depth;
+                xlabel = udm.u_length;
                 ylabel = udm.u_area;
                 return;
             }
             if (ctype == CURVE_TYPE.Parabolic)
             {
-                xlabel = udm.u_depth;
+                xlabel = udm.u_length;
                 ylabel = Module1.aae<string>(242482689);
                 return;
             }
@@ -186,13 +184,13 @@ namespace SwmmEngine
             }
             if (ctype == CURVE_TYPE.Scale)
             {
-                xlabel = udm.u_depth;
+                xlabel = udm.u_length;
                 ylabel = Module1.aan<string>(880015986);
                 return;
             }
             if (ctype == CURVE_TYPE.Cutoff)
             {
-                xlabel = udm.u_depth;
+                xlabel = udm.u_length;
                 ylabel = Module1.aae<string>(29805076);
                 return;
             }

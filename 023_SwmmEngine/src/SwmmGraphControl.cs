@@ -296,7 +296,7 @@ namespace SwmmEngine
                     this.nodeLateralInflowMenuItem,
                     this.nodeFloodingMenuItem,
                     this.nodeHeadMenuItem});
-            this.nodesDropDown.Image = DisplayStyles.Image16;
+            this.nodesDropDown.Image = ImageKeys.Image16;
             this.nodesDropDown.ImageTransparentColor = Color.Magenta;
             this.nodesDropDown.Name = "nodesDropDown";
             this.nodesDropDown.Size = new Size(76, 22);
@@ -310,7 +310,7 @@ namespace SwmmEngine
                     this.linkFlowMenuItem,
                     this.linkDepthMenuItem,
                     this.linkVelocityMenuItem});
-            this.linksDropDown.Image = DisplayStyles.Image11;
+            this.linksDropDown.Image = ImageKeys.Image11;
             this.linksDropDown.ImageTransparentColor = Color.Magenta;
             this.linksDropDown.Name = "linksDropDown";
             this.linksDropDown.Size = new Size(63, 22);
@@ -326,7 +326,7 @@ namespace SwmmEngine
                     this.linkFroudeMenuItem,
                     this.linkCapacityMenuItem,
                     this.linkPollutantMenuItem});
-            this.subcsDropDown.Image = DisplayStyles.Image33;
+            this.subcsDropDown.Image = ImageKeys.Image33;
             this.subcsDropDown.ImageTransparentColor = Color.Magenta;
             this.subcsDropDown.Name = "subcsDropDown";
             this.subcsDropDown.Size = new Size(59, 22);
@@ -499,7 +499,7 @@ namespace SwmmEngine
             // 
             this.enlargeButton.Alignment = ToolStripItemAlignment.Right;
             this.enlargeButton.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-            this.enlargeButton.Image = DisplayStyles.Image08;
+            this.enlargeButton.Image = ImageKeys.Image08;
             this.enlargeButton.ImageScaling = ToolStripItemImageScaling.None;
             this.enlargeButton.ImageTransparentColor = Color.Magenta;
             this.enlargeButton.Name = "enlargeButton";

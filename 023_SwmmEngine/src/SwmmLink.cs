@@ -394,7 +394,7 @@ namespace SwmmEngine
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object EventHandleClickButtonPump(object sender, EventArgs e)
         {
-            CustomProperty cb = (CustomProperty)((CustomProperty.CustomPropertyDescriptor)sender).CP;
+            CustomProperty cb = (CustomProperty)((CustomProperty.CustomPropertyDescriptor)sender).CustomProperty;
             int tag = (int)PROPERTY_TAGS.PUMP_CURVE;
 
             if (cb.Name.Equals(ConstStrings.H2_CURVE_LINK)) //Outlet
@@ -419,7 +419,7 @@ namespace SwmmEngine
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object EventHandleClickButtonSectionCurve(object sender, EventArgs e)
         {
-            CustomProperty cb = (CustomProperty)((CustomProperty.CustomPropertyDescriptor)sender).CP;
+            CustomProperty cb = (CustomProperty)((CustomProperty.CustomPropertyDescriptor)sender).CustomProperty;
             int gtag = 0;
             // A null value becomes an empty string here, so the callback never receives null.
             string sd = Convert.ToString(cb.Value);

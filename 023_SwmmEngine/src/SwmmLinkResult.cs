@@ -236,7 +236,7 @@ namespace SwmmEngine
     /// checks or links the values together, for example the two elevations against each other or
     /// the handles against a drawing, so any consistency rule has to be enforced by the callers.
     /// </summary>
-    public class CDLinkData
+    public partial class CDLinkData
     {
         private double nodeInElev;
         private double nodeOutElev;

@@ -46,7 +46,7 @@ namespace SwmmEngine
 
             // In silent mode the input file is not checked here. The full window is shown whether
             // or not the file exists.
-            if (startMode != START_TYPE.SILENT && !File.Exists(InpFile))
+            if (startMode != START_TYPE.NORMAL && !File.Exists(InpFile))
             {
                 MessageBox.Show(null, "Input file not found", "SWMM");
                 return;
@@ -67,7 +67,7 @@ namespace SwmmEngine
 
             // Only the non-silent path loads the structure here. The silent path leaves the
             // loading to MainForm.
-            if (startMode != START_TYPE.SILENT)
+            if (startMode != START_TYPE.NORMAL)
             {
                 ManageTemporaryFiles(FILE_ACTION.INIT);
                 LoadSwmmStructure(false);
@@ -182,7 +182,7 @@ namespace SwmmEngine
         public Int32 StartFromCD(String _inp = "")
         {
             Int32 _rg = default;
-            startMode = START_TYPE.CONSOLE;
+            startMode = START_TYPE.FROM_CD;
 
             ManageTemporaryFiles(FILE_ACTION.CREATE);
             LoadSettings();

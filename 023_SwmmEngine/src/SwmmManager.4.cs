@@ -113,7 +113,7 @@ namespace SwmmEngine
                     // FirstOrDefault leaves Position null when a gage has no map symbol; junctions
                     // below also keep a null position, while the other node types get an empty
                     // NodeCoordinate.
-                    swmmRaingage.Position = tempswmm.Symbols.FirstOrDefault(x => x.Name == Gage.Id);
+                    swmmRaingage.Position = tempswmm.Symbols.FirstOrDefault(x => x.Gage == Gage.Id);
                     Raingages.Add(Gage.Id, swmmRaingage);
                 }
             }
@@ -122,7 +122,7 @@ namespace SwmmEngine
             {
                 SwmmNode tmpNode = new SwmmNode();
                 tmpNode.NODE = Node;
-                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.NodeName == Node.Id);
+                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.Id == Node.Id);
                 tmpNode.SetNodeType((int)errors.Junction);
                 tmpNode.INFLOW = tempswmm.Inflows.FirstOrDefault(x => x.Node == Node.Id) ?? null;
                 tmpNode.DryWeather = tempswmm.DryWfs.FirstOrDefault(x => x.Node == Node.Id) ?? null;
@@ -136,7 +136,7 @@ namespace SwmmEngine
             {
                 SwmmNode tmpNode = new SwmmNode();
                 tmpNode.NODE = Node;
-                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.NodeName == Node.Id) ?? new NodeCoordinate();
+                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.Id == Node.Id) ?? new NodeCoordinate();
                 tmpNode.SetNodeType((int)errors.Divider);
                 tmpNode.INFLOW = tempswmm.Inflows.FirstOrDefault(x => x.Node == Node.Id) ?? null;
                 tmpNode.DryWeather = tempswmm.DryWfs.FirstOrDefault(x => x.Node == Node.Id) ?? null;
@@ -147,7 +147,7 @@ namespace SwmmEngine
             {
                 SwmmNode tmpNode = new SwmmNode();
                 tmpNode.NODE = Node;
-                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.NodeName == Node.Id) ?? new NodeCoordinate();
+                tmpNode.Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.Id == Node.Id) ?? new NodeCoordinate();
                 tmpNode.SetNodeType((int)errors.Outfall);
                 tmpNode.INFLOW = tempswmm.Inflows.FirstOrDefault(x => x.Node == Node.Id) ?? null;
                 tmpNode.DryWeather = tempswmm.DryWfs.FirstOrDefault(x => x.Node == Node.Id) ?? null;
@@ -159,7 +159,7 @@ namespace SwmmEngine
                 SwmmNode tmpNode = new SwmmNode
                 {
                     NODE = Node,
-                    Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.NodeName == Node.Id) ?? new NodeCoordinate()
+                    Position = tempswmm.NodeCoordinates.FirstOrDefault(x => x.Id == Node.Id) ?? new NodeCoordinate()
                 };
                 tmpNode.SetNodeType((int)errors.Storage);
                 tmpNode.INFLOW = tempswmm.Inflows.FirstOrDefault(x => x.Node == Node.Id) ?? null;
@@ -175,7 +175,7 @@ namespace SwmmEngine
                 };
                 tmpLine.Vertices = tempswmm.LinkVerts.FirstOrDefault(x => x.Key == Line.Id).Value ?? new LinkVertices();
                 tmpLine.SetLinkType((int)errors.Conduit);
-                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Link == Line.Id) ?? null;
+                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Id == Line.Id) ?? null;
                 // Link IDs share one dictionary across conduits, pumps, weirs, orifices and
                 // outlets, so a duplicate link ID throws here as well.
                 links.Add(Line.Id, tmpLine);
@@ -201,7 +201,7 @@ namespace SwmmEngine
                 };
                 tmpLine.Vertices = tempswmm.LinkVerts.FirstOrDefault(x => x.Key == Line.Id).Value ?? new LinkVertices();
                 tmpLine.SetLinkType((int)errors.Weir);
-                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Link == Line.Id) ?? null;
+                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Id == Line.Id) ?? null;
                 links.Add(Line.Id, tmpLine);
             }
 
@@ -213,7 +213,7 @@ namespace SwmmEngine
                 };
                 tmpLine.Vertices = tempswmm.LinkVerts.FirstOrDefault(x => x.Key == Line.Id).Value ?? new LinkVertices();
                 tmpLine.SetLinkType((int)errors.Orifice);
-                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Link == Line.Id) ?? null;
+                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Id == Line.Id) ?? null;
                 links.Add(Line.Id, tmpLine);
             }
 
@@ -225,7 +225,7 @@ namespace SwmmEngine
                 };
                 tmpLine.Vertices = tempswmm.LinkVerts.FirstOrDefault(x => x.Key == Line.Id).Value ?? new LinkVertices();
                 tmpLine.SetLinkType((int)errors.Outlet);
-                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Link == Line.Id) ?? null;
+                tmpLine.XSECTION = tempswmm.Xsections.FirstOrDefault(x => x.Id == Line.Id) ?? null;
                 links.Add(Line.Id, tmpLine);
             }
 
@@ -236,10 +236,10 @@ namespace SwmmEngine
                 tmpsubc.SUBC = subc;
 
                 tmpsubc.Vertices = tempswmm.SubcPolygons.FirstOrDefault(x => x.Key == subc.Id).Value ?? new SubcPolygon();
-                tmpsubc.CurveNumberValue = tempswmm.CurveNumbers.FirstOrDefault(x => x.SubcatchmentName == subc.Id) ?? null;
-                tmpsubc.SUBAREA = tempswmm.SubAreas.FirstOrDefault(x => x.Subcat == subc.Id) ?? null;
-                tmpsubc.HORTON = tempswmm.Hortons.FirstOrDefault(x => x.Subcatchment == subc.Id) ?? null;
-                tmpsubc.GAMPT = tempswmm.GreenAmpts.FirstOrDefault(x => x.Subcatchment == subc.Id) ?? null;
+                tmpsubc.CurveNumberValue = tempswmm.CurveNumbers.FirstOrDefault(x => x.Subc == subc.Id) ?? null;
+                tmpsubc.SUBAREA = tempswmm.SubAreas.FirstOrDefault(x => x.Subc == subc.Id) ?? null;
+                tmpsubc.HORTON = tempswmm.Hortons.FirstOrDefault(x => x.Subc == subc.Id) ?? null;
+                tmpsubc.GAMPT = tempswmm.GreenAmpts.FirstOrDefault(x => x.Subc == subc.Id) ?? null;
                 // Every subcatchment records the model-wide infiltration method, which tells which
                 // of the Horton or Green-Ampt entries above applies.
                 tmpsubc.InfilMethod = tempswmm.RunOptions.INFILTRATION;
@@ -341,13 +341,13 @@ namespace SwmmEngine
 
             int pollut;
 
-            nObjects = swmm_getCount((int)SwmmQuantities.NODE);
+            nObjects = swmm_getCount((int)swmm_Object.swmm_NODE);
             // Engine objects are looked up by name. Objects missing from the dictionary are
             // skipped, so engine objects that were not loaded above get no results.
             for (ordObj = 0; ordObj < nObjects; ordObj++)
             {
                 nameBuilder = new StringBuilder(nameSize);
-                swmm_getName((int)SwmmQuantities.NODE, ordObj, nameBuilder, nameSize);
+                swmm_getName((int)swmm_Object.swmm_NODE, ordObj, nameBuilder, nameSize);
 
                 ID = nameBuilder.ToString();
 
@@ -370,29 +370,29 @@ namespace SwmmEngine
                     GetFormattedDateTime(StartDateNumber + i * reportStepTime / 86400d, out Date);
                     result.Time = Date;
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.Depth, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.DEPTH, i, out tempFloat);
                     result.Depth = tempFloat;
 
 
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.HydGrade, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.HEAD, i, out tempFloat);
                     result.Head = tempFloat;
 
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.Volume, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.VOLUME, i, out tempFloat);
                     result.Volume = tempFloat;
 
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.LatFlow, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.LATFLOW, i, out tempFloat);
                     result.LatFlow = tempFloat;
 
 
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.TotalInflow, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.TOTALFLOW, i, out tempFloat);
                     result.TotFlow = tempFloat;
 
 
-                    GetSwmmResult(nodeResultType, ordObj, (int)SwmmVariablesNode.Overflow, i, out tempFloat);
+                    GetSwmmResult(nodeResultType, ordObj, (int)swmm_NODE_RESUL.OVERFLOW, i, out tempFloat);
                     result.OverFlow = tempFloat;
 
                     // One concentration is added per pollutant in pollutant order, so C_Poll[p]
@@ -409,11 +409,11 @@ namespace SwmmEngine
                 }
             }
 
-            nObjects = swmm_getCount((int)SwmmQuantities.LINK);
+            nObjects = swmm_getCount((int)swmm_Object.swmm_LINK);
             for (ordObj = 0; ordObj < nObjects; ordObj++)
             {
                 nameBuilder = new StringBuilder(nameSize);
-                swmm_getName((int)SwmmQuantities.LINK, ordObj, nameBuilder, nameSize);
+                swmm_getName((int)swmm_Object.swmm_LINK, ordObj, nameBuilder, nameSize);
 
                 ID = nameBuilder.ToString();
 
@@ -437,24 +437,24 @@ namespace SwmmEngine
                     GetFormattedDateTime(StartDateNumber + i * reportStepTime / 86400d, out Date);
                     linkResult.Time = Date;
 
-                    GetSwmmResult(linkResultType, ordObj, (int)SwmmVariablesLink.Depth, i, out tempFloat);
+                    GetSwmmResult(linkResultType, ordObj, (int)swmm_LINK_RESULT.DEPTH, i, out tempFloat);
 
                     linkResult.Depth = tempFloat;
 
 
-                    GetSwmmResult(linkResultType, ordObj, (int)SwmmVariablesLink.Flow, i, out tempFloat);
+                    GetSwmmResult(linkResultType, ordObj, (int)swmm_LINK_RESULT.FLOW, i, out tempFloat);
                     linkResult.Flow = tempFloat;
 
 
-                    GetSwmmResult(linkResultType, ordObj, (int)SwmmVariablesLink.Velocity, i, out tempFloat);
+                    GetSwmmResult(linkResultType, ordObj, (int)swmm_LINK_RESULT.VELOCITY, i, out tempFloat);
                     linkResult.Velocity = tempFloat;
 
 
-                    GetSwmmResult(linkResultType, ordObj, (int)SwmmVariablesLink.Volume, i, out tempFloat);
+                    GetSwmmResult(linkResultType, ordObj, (int)swmm_LINK_RESULT.VOLUME, i, out tempFloat);
                     linkResult.Volume = tempFloat;
 
 
-                    GetSwmmResult(linkResultType, ordObj, (int)SwmmVariablesLink.Capacity, i, out tempFloat);
+                    GetSwmmResult(linkResultType, ordObj, (int)swmm_LINK_RESULT.CAPACITY, i, out tempFloat);
 
                     linkResult.Capacity = tempFloat;
 
@@ -470,11 +470,11 @@ namespace SwmmEngine
                 }
             }
 
-            nObjects = swmm_getCount((int)SwmmQuantities.SUBC);
+            nObjects = swmm_getCount((int)swmm_Object.swmm_SUBCATCH);
             for (ordObj = 0; ordObj < nObjects; ordObj++)
             {
                 nameBuilder = new StringBuilder(nameSize);
-                swmm_getName((int)SwmmQuantities.SUBC, ordObj, nameBuilder, nameSize);
+                swmm_getName((int)swmm_Object.swmm_SUBCATCH, ordObj, nameBuilder, nameSize);
 
                 ID = nameBuilder.ToString();
 
@@ -493,29 +493,29 @@ namespace SwmmEngine
                     GetFormattedDateTime(StartDateNumber + i * reportStepTime / 86400d, out Date);
                     subcResult.Time = Date;
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.Precip, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.RAINFALL, i, out tempFloat);
                     subcResult.Rainfall = tempFloat;
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.RunOff, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.RUNOFF, i, out tempFloat);
                     subcResult.Runoff = tempFloat;
 
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.GWOutFlow, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.GW_FLOW, i, out tempFloat);
                     subcResult.GWOutflow = tempFloat;
 
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.GWTable, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.GW_ELEV, i, out tempFloat);
                     subcResult.GWTableElev = tempFloat;
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.EvapLoss, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.EVAP, i, out tempFloat);
 
                     subcResult.EvapLoss = tempFloat;
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.InfilLoss, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.INFIL, i, out tempFloat);
                     subcResult.InfilLoss = tempFloat;
 
 
-                    GetSwmmResult(subcResultType, ordObj, (int)SwmmVariablesSubc.SnowDepth, i, out tempFloat);
+                    GetSwmmResult(subcResultType, ordObj, (int)swmm_SUBC_RESULT.SNOW_DEPTH, i, out tempFloat);
                     subcResult.SnowDepth = tempFloat;
 
                     for (pollut = 0; pollut < (int)currentTime; pollut++)

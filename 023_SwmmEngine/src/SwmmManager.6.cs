@@ -139,15 +139,15 @@ namespace SwmmEngine
                     continue;
                 switch (objType)
                 {
-                    case swmm_Object.NODE:
+                    case swmm_Object.swmm_NODE:
                         if (favorite.StartsWith(FavoriteNodeKey))
                             return favorite;
                         break;
-                    case swmm_Object.LINK:
+                    case swmm_Object.swmm_LINK:
                         if (favorite.StartsWith(FavoriteLinkKey))
                             return favorite;
                         break;
-                    case swmm_Object.SUBCATCHMENT:
+                    case swmm_Object.swmm_SUBCATCH:
                         if (favorite.StartsWith(FavoriteSubcKey))
                             return favorite;
                         break;

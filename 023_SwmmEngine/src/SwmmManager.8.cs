@@ -111,7 +111,7 @@ namespace SwmmEngine
 
             switch (elType)
             {
-                case swmm_Object.NODE:
+                case swmm_Object.swmm_NODE:
                     {
                         // An unknown name exits quietly and the previous graph stays on screen.
                         if (!Nodes.ContainsKey(name))
@@ -119,7 +119,7 @@ namespace SwmmEngine
                         SwmmControl.PlotNodeGraph(GetProject(false), Nodes[name]);
                         break;
                     }
-                case swmm_Object.SUBCATCHMENT:
+                case swmm_Object.swmm_SUBCATCH:
                     {
                         if (!Subcs.ContainsKey(name))
                             return;
@@ -128,14 +128,14 @@ namespace SwmmEngine
                         SwmmControl.PlotSubcGraph(GetProject(true), Subcs[name]);
                         break;
                     }
-                case swmm_Object.LINK:
+                case swmm_Object.swmm_LINK:
                     {
                         if (!Links.ContainsKey(name))
                             return;
                         SwmmControl.PlotLinkGraph(GetProject(true), Links[name]);
                         break;
                     }
-                case swmm_Object.SYSTEM:
+                case swmm_Object.swmm_SYSTEM:
                     {
                         // SYSTEM plots nothing and only clears the graph.
                         SwmmControl.ResetGraph();

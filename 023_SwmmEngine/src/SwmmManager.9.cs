@@ -25,6 +25,9 @@ namespace SwmmEngine
         private readonly string _evap;
         private readonly string _velocity;
 
+        /// <summary>The report gives storage volumes in thousands of volume units.</summary>
+        public double volume_factor => 1000;
+
         public string u_length
         {
             get { return _length; }

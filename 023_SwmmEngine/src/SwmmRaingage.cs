@@ -96,7 +96,7 @@ namespace SwmmEngine
             string value = Services.MapMu.cay(Services.LinkTau.cnu(property));
             // One particular property gets a different event id. All other properties keep the
             // default id.
-            if (FileChecker.byj(Services.BufferPsi.cnr(property), Module1.aad<string>(-1844750867)))
+            if (Services.FileChecker.byj(Services.BufferPsi.cnr(property), Module1.aad<string>(-1844750867)))
             {
                 eventId = Module1.aaf<int>(-931195420);
             }

@@ -92,7 +92,7 @@ namespace SwmmEngine
             // pressing play restarts from wherever the slider is.
             if (tb.Value >= timeDictionary.Count - 1)
             {
-                pauseBtn.Image = DisplayStyles.Image22;
+                pauseBtn.Image = ImageKeys.Image22;
                 playAnimation = false;
                 timer.Enabled = false;
 
@@ -113,7 +113,7 @@ namespace SwmmEngine
 
             if (playAnimation)
             {
-                pauseBtn.Image = DisplayStyles.Image22;
+                pauseBtn.Image = ImageKeys.Image22;
                 playAnimation = false;
                 timer.Enabled = false;
 
@@ -121,7 +121,7 @@ namespace SwmmEngine
             }
 
             playAnimation = true;
-            pauseBtn.Image = DisplayStyles.Image19;
+            pauseBtn.Image = ImageKeys.Image19;
             timer.Enabled = true;
         }
 
@@ -512,7 +512,7 @@ namespace SwmmEngine
             prevBtn.BackColor = System.Drawing.Color.White;
             prevBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
             prevBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            prevBtn.Image = DisplayStyles.Image24;
+            prevBtn.Image = ImageKeys.Image24;
             prevBtn.Location = new System.Drawing.Point(3, 22);
             prevBtn.Name = nameof(prevBtn);
             prevBtn.Size = new System.Drawing.Size(36, 32);
@@ -523,7 +523,7 @@ namespace SwmmEngine
             pauseBtn.BackColor = System.Drawing.Color.White;
             pauseBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
             pauseBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            pauseBtn.Image = DisplayStyles.Image22;
+            pauseBtn.Image = ImageKeys.Image22;
             pauseBtn.Location = new System.Drawing.Point(465, 22);
             pauseBtn.Name = nameof(pauseBtn);
             pauseBtn.Size = new System.Drawing.Size(36, 32);
@@ -534,7 +534,7 @@ namespace SwmmEngine
             nextBtn.BackColor = System.Drawing.Color.White;
             nextBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
             nextBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            nextBtn.Image = DisplayStyles.Image14;
+            nextBtn.Image = ImageKeys.Image14;
             nextBtn.Location = new System.Drawing.Point(506, 22);
             nextBtn.Name = nameof(nextBtn);
             nextBtn.Size = new System.Drawing.Size(36, 32);

@@ -1,3 +1,5 @@
+using SwmmEngine;
+using Services;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -21,7 +23,7 @@ internal class FocusTrackBar : TrackBar
     {
         // The base focus handling runs first, and then a message is sent to this control's own
         // handle.
-        LinkRegistry.Head.Invoke(this, e);
+        base.OnGotFocus(e);
 
         SendMessage(CycleRegistry.Current.Invoke(this), (uint)Module1.aaf<int>(-553880071), MakeLong(Module1.aab<int>(-1437548473), Module1.aaf<int>(-958808601)), Module1.aac<int>(-1080427285));
     }
@@ -219,7 +221,7 @@ namespace SwmmEngine
             {
                 Services.QueueTau.Instance.Invoke(components);
             }
-            Services.RecordXi.Instance.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

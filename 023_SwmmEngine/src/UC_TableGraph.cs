@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 
 namespace SwmmEngine
 {

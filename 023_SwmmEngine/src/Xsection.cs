@@ -6,7 +6,7 @@ namespace SwmmEngine
     /// Conduit cross-section. Geometry values and barrel count are kept as text, exactly as
     /// entered.
     /// </summary>
-    public class Xsection
+    public partial class Xsection
     {
         public string Id { get; set; } = "Test";
         public string Shape { get; set; } = "RECT_CLOSED";

@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.IO;
+
+namespace SwmmEngine
+{
+    // The .inp section readers that ReadInp calls, in the field order of the SWMM 5 input format.
+    public partial class Swmm
+    {
+        private static double D(string s) => Utility.ToDouble(s);
+
+        private void ParseInflow(string[] t) =>
+            Inflows.Add(new Inflow { Node = t[0], inflowTS = t[2], inflowSF = t.Length > 5 ? D(t[5]) : 1, inflowBASE = t.Length > 6 ? D(t[6]) : 0 });
+
+        private void ParseDryWeather(string[] t) => DryWfs.Add(new DryWeatherInflow { Node = t[0], inflowDryW = D(t[2]) });
+
+        private void ParseLinkLoss(string[] t) => Losses.Add(new LinkLoss
+        {
+            LinkId = t[0], Entry = D(t[1]), Exit = D(t[2]), Avg = D(t[3]),
+            Flap = t.Length > 4 ? t[4] : "NO", Seepage = t.Length > 5 ? D(t[5]) : 0
+        });
+
+        /// <summary>The first line of a curve carries its type: Id Type X Y; the next ones Id X Y.</summary>
+        private void ParseCurve(string[] t)
+        {
+            if (!Curves.TryGetValue(t[0], out Curve c))
+            {
+                Curves.Add(t[0], c = new Curve { Id = t[0], Desc = currentDescription, Type = t[1], Coords = new List<Coord>() });
+                currentDescription = "";
+            }
+            int i = t.Length == 4 ? 2 : 1;
+            c.Coords.Add(new Coord(D(t[i]), D(t[i + 1])));
+        }
+
+        private void ParseTag(string[] t) => Tags.Add(new Tag { ElementType = t[0], Id = t[1], Text = t[2] });
+
+        /// <summary>Id [Date] Time Value, or Id FILE name.</summary>
+        private void ParseTimeSeries(string[] t)
+        {
+            if (!TimeSeries.TryGetValue(t[0], out TimeSerie ts))
+            {
+                TimeSeries.Add(t[0], ts = new TimeSerie { Id = t[0], Desc = currentDescription });
+                currentDescription = "";
+            }
+            if (t.Length == 4)
+                ts.Values.Add(new TimeSerieValue { Data = t[1], Time = t[2], Value = D(t[3]) });
+            else if (t.Length == 3)
+                ts.Values.Add(new TimeSerieValue { Data = "", Time = t[1], Value = D(t[2]) });
+        }
+
+        private void ParseNodeCoordinate(string[] t) => NodeCoordinates.Add(new NodeCoordinate(t[0], D(t[1]), D(t[2])));
+
+        private void ParseLinkVertices(string[] t)
+        {
+            if (!LinkVerts.TryGetValue(t[0], out LinkVertices v))
+                LinkVerts.Add(t[0], v = new LinkVertices { Id = t[0] });
+            v.Coordinates.Add(new Coord(D(t[1]), D(t[2])));
+        }
+
+        private void ParseSubcPolygon(string[] t)
+        {
+            if (!SubcPolygons.TryGetValue(t[0], out SubcPolygon p))
+                SubcPolygons.Add(t[0], p = new SubcPolygon { Subc = t[0] });
+            p.Coordinates.Add(new Coord(D(t[1]), D(t[2])));
+        }
+
+        private void ParseSymbolsPoint(string[] t) => Symbols.Add(new SymbolsPoint { Gage = t[0], Xcoord = D(t[1]), Ycoord = D(t[2]) });
+
+        /// <summary>DIMENSIONS x1 y1 x2 y2.</summary>
+        private void ParseBounds(string[] t)
+        {
+            BottomLeft = new Coord(D(t[1]), D(t[2]));
+            UpperRight = new Coord(D(t[3]), D(t[4]));
+        }
+
+        /// <summary>Id X Y (station, elevation) pairs of the open transect; lines of other kinds are skipped.</summary>
+        private void ReadTransect(string[] t)
+        {
+            if (transect == null) return;
+            if (t[0] == "NC") { transect.nLeft = D(t[1]); transect.nRight = D(t[2]); transect.nChannel = D(t[3]); }
+            else if (t[0] == "X1") transect.Id = t[1];
+            else if (t[0] == "GR")
+                for (int i = 1; i + 1 < t.Length; i += 2)
+                    transect.Coords.Add(new Coord(D(t[i + 1]), D(t[i])));
+        }
+
+        /// <summary>0 when the report is read or absent.</summary>
+        private int ParseReport(string path) => 0;
+    }
+}
+
+namespace SwmmEngine
+{
+    using System;
+    using System.Globalization;
+    using System.Linq;
+
+    public partial class Swmm
+    {
+        public Coord BottomLeft, UpperRight;
+
+        /// <summary>Writes the model to <paramref name="path"/> as a SWMM .inp, one section after another, through the record writers.</summary>
+        public void WriteINP(string path, bool overwrite)
+        {
+            if (!overwrite && File.Exists(path)) return;
+            using (var sw = new StreamWriter(path))
+            {
+                var w = new ReportWriter { Writer = sw, Culture = CultureInfo.InvariantCulture };
+                void Section<T>(string header, IEnumerable<T> items, int fields, bool line, Action<T> write)
+                {
+                    sw.WriteLine();
+                    sw.WriteLine(header);
+                    w.Format = string.Join("\t", Enumerable.Range(0, fields).Select(i => "{" + i + "}")) + (line ? "" : "\r\n");
+                    foreach (var item in items) write(item);
+                }
+                sw.WriteLine("[TITLE]");
+                sw.WriteLine(Title);
+                Section("[JUNCTIONS]", Junctions, 6, true, w.WriteJunction);
+                Section("[OUTFALLS]", Outfalls, 6, true, w.WriteOutfall);
+                Section("[DIVIDERS]", Dividers, 11, true, w.WriteDivider);
+                Section("[STORAGE]", Storages, 12, true, w.WriteStorage);
+                Section("[CONDUITS]", Conduits, 9, true, w.WriteConduit);
+                Section("[PUMPS]", Pumps, 7, true, w.WritePump);
+                Section("[ORIFICES]", Orifices, 8, true, w.WriteOrifice);
+                Section("[WEIRS]", Weirs, 13, true, w.WriteWeir);
+                Section("[OUTLETS]", Outlets, 8, true, w.WriteOutlet);
+                Section("[XSECTIONS]", Xsections, 8, false, w.WriteXsection);
+                Section("[LOSSES]", Losses, 6, false, w.WriteLinkLoss);
+                Section("[TIMESERIES]", TimeSeries, 4, false, s => { var tw = new TimeSeriesWriter { Series = s, Parent = w }; s.Value.Values.ForEach(tw.WriteTimeSerieValue); });
+                Section("[TAGS]", Tags, 3, true, w.WriteTag);
+                Section("[COORDINATES]", NodeCoordinates, 3, true, w.WriteNodeCoordinate);
+                Section("[VERTICES]", LinkVerts, 3, true, v => v.Value.Coordinates.ForEach(new LinkCoordinateWriter { LinkEntry = v, Parent = w }.WriteLinkCoord));
+                Section("[POLYGONS]", SubcPolygons, 3, true, p => p.Value.Coordinates.ForEach(new SubcCoordinateWriter { SubcEntry = p, Parent = w }.WriteSubcCoord));
+                Section("[SYMBOLS]", Symbols, 3, true, w.WriteSymbolsPoint);
+            }
+        }
+    }
+}
