@@ -4,7 +4,7 @@ namespace SwmmEngine
 {
     public partial class Swmm
     {
-        private string title;
+        private string title = "";
 
         private double xmin;
 

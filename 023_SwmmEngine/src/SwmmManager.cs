@@ -200,7 +200,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by raingage name; a Dictionary rejects duplicate keys on Add.
         /// </summary>
-        private Dictionary<string, SwmmRaingage> raingageMap;
+        private Dictionary<string, SwmmRaingage> raingageMap = new Dictionary<string, SwmmRaingage>();
         /// <summary>
         /// Nodes dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -215,7 +215,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by node name; names must be unique within the dictionary.
         /// </summary>
-        private Dictionary<string, SwmmNode> nodeMap;
+        private Dictionary<string, SwmmNode> nodeMap = new Dictionary<string, SwmmNode>();
         /// <summary>
         /// Links dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -230,7 +230,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by link name; names must be unique within the dictionary.
         /// </summary>
-        private Dictionary<string, SwmmLink> linkMap;
+        private Dictionary<string, SwmmLink> linkMap = new Dictionary<string, SwmmLink>();
         /// <summary>
         /// Subcatchments dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -245,7 +245,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by subcatchment name; names must be unique within the dictionary.
         /// </summary>
-        private Dictionary<string, SwmmSubc> subcMap;
+        private Dictionary<string, SwmmSubc> subcMap = new Dictionary<string, SwmmSubc>();
         /// <summary>
         /// Timeseries dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -260,7 +260,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by timeseries name.
         /// </summary>
-        private Dictionary<string, SwmmTimeSerie> timeSeriesMap;
+        private Dictionary<string, SwmmTimeSerie> timeSeriesMap = new Dictionary<string, SwmmTimeSerie>();
         /// <summary>
         /// Curves dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -275,7 +275,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by curve name.
         /// </summary>
-        private Dictionary<string, SwmmCurve> curveMap;
+        private Dictionary<string, SwmmCurve> curveMap = new Dictionary<string, SwmmCurve>();
         /// <summary>
         /// Transects dictionary read from INP file in the on screen INP file.
         /// </summary>
@@ -290,7 +290,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Keyed by transect name.
         /// </summary>
-        private Dictionary<string, SwmmTransect> transectMap;
+        private Dictionary<string, SwmmTransect> transectMap = new Dictionary<string, SwmmTransect>();
         #endregion
         #region[Inp file Comp Members]
         /// <summary>
@@ -309,7 +309,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Comparison nodes are kept apart from Nodes, so the same name can exist in both.
         /// </summary>
-        private Dictionary<string, SwmmNode> compNodeMap;
+        private Dictionary<string, SwmmNode> compNodeMap = new Dictionary<string, SwmmNode>();
 
         /// <summary>
         /// Links in INP comp to be added on screen.
@@ -325,7 +325,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Comparison links are kept apart from Links, so the same name can exist in both.
         /// </summary>
-        private Dictionary<string, SwmmLink> compLinkMap;
+        private Dictionary<string, SwmmLink> compLinkMap = new Dictionary<string, SwmmLink>();
 
         /// <summary>
         /// Subcatchements in INP comp to be added on screen.
@@ -341,7 +341,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Comparison subcatchments are kept apart from Subcs, so the same name can exist in both.
         /// </summary>
-        private Dictionary<string, SwmmSubc> compSubcMap;
+        private Dictionary<string, SwmmSubc> compSubcMap = new Dictionary<string, SwmmSubc>();
         #endregion
         #region[Profiles Members]
         /// <summary>
@@ -359,7 +359,7 @@ namespace SwmmEngine{
         /// Each value is the ordered list of element names making up the profile; the key names the
         /// profile.
         /// </summary>
-        private Dictionary<string, List<string>> profileMap;
+        private Dictionary<string, List<string>> profileMap = new Dictionary<string, List<string>>();
 
         /// <summary>
         /// Average datas for the main simulation profile.
@@ -437,7 +437,7 @@ namespace SwmmEngine{
         /// Names of profiles already exported. A List allows duplicates, so callers must check
         /// before adding.
         /// </summary>
-        private List<string> addedProfileList;
+        private List<string> addedProfileList = new List<string>();
 
         /// <summary>
         /// Favorite nodes name
@@ -453,7 +453,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Favourite names. A List allows duplicates and keeps insertion order.
         /// </summary>
-        private List<string> favoriteList;  
+        private List<string> favoriteList = new List<string>();
         #endregion
         /// <summary>
         /// Absolute path of swmm executable  from swmm installation.
@@ -829,7 +829,7 @@ namespace SwmmEngine{
         /// <summary>
         /// UDM strings by id.
         /// </summary>
-        private Dictionary<int, UdmStrings> udmStringsById;
+        private Dictionary<int, UdmStrings> udmStringsById = new Dictionary<int, UdmStrings>();
 
         #endregion
         #region[List scenarios]
@@ -847,7 +847,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Null until assigned; the setter replaces the whole list.
         /// </summary>
-        private List<Scenario> scenarioList;
+        private List<Scenario> scenarioList = new List<Scenario>();
         #endregion
         #region[Map layer backdrop]
         /// <summary>
