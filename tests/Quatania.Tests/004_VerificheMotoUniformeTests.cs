@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Host = CadHost.Host;
 using System.Windows.Forms;
 using Idraulica;
 using VerificheMotoUniforme;
@@ -151,6 +152,34 @@ namespace Quatania.Tests
                 f.Close();
             }
         }
+        [Fact]
+        public void SectionDrawnIntoTheCadDrawing()
+        {
+            // A caller sets DisegnoCAD; the tool button would reset it from a hidden flag, so the
+            // tab's drawing handler is called as the button dispatches to it.
+            Host.Open(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml"));
+            using (var f = new FormVerificheMotoUniforme())
+            {
+                f.Show();
+                Action<string, string> draw = (handler, boxes) =>
+                {
+                    foreach (string kv in boxes.Split(' '))
+                        Field<TextBox>(f, kv.Split('=')[0]).Text = kv.Split('=')[1];
+                    f.DisegnoCAD = true;
+                    f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Assert.False(f.DisegnoCAD);
+                };
+                draw("BuildGraphPoints", "ReceiptBBox=2 ReceiptHBox=1 ReceiptYqesBox=0.4");
+                draw("ComputeSectionPoints", "GoalBBox=2 GoalHBox=3 GoalM1Box=1 GoalM2Box=1 GoalG1Box=1.5 GoalG2Box=1.5 GoalH1Box=1 GoalH2Box=1 GoalMg1Box=2 GoalMg2Box=2 GoalYqesBox=2");
+                Assert.Equal(new[]
+                {
+                    "-1,1 -1,0 1,0 1,1", "-1,0.4 -1,0 1,0 1,0.4 -1,0.4",
+                    "-7.5,3 -3.5,1 -2,1 -1,0 1,0 2,1 3.5,1 7.5,3", "-7.5,2 7.5,2",
+                }, Host.Drawing.Entities.Where(e => e.Type == "LWPOLYLINE").Select(e => string.Join(" ", e.Points.Select(p => p.x + "," + p.y))));
+                f.Close();
+            }
+        }
+
         [Fact]
         public void ReportCarriesTheRectangleData()
         {

@@ -139,8 +139,7 @@ namespace VerificheMotoUniforme
 			{
 				return;
 			}
-			// The CAD flag is cleared before dispatch, so a tab change never carries CAD output
-			// over from an earlier action.
+			// The CAD flag is set from a hidden value before dispatch.
 			this.DisegnoCAD = (Module1.qj<int>(280368362) != 0);
 			// Tab indices are matched one by one, so reordering the tabs in the designer changes
 			// which calculation runs.
