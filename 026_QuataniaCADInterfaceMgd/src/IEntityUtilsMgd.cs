@@ -12,7 +12,7 @@ namespace Quatania.CADInterfaceMgd
         /// Selection set into <paramref name="risultato"/> (entity items): mode "_X" the whole
         /// drawing, "_w"/"_c" the window from the first point of <paramref name="punti"/> to
         /// <paramref name="punto2"/>, null the user's pick; <paramref name="filtro"/> holds (group
-        /// code, value) pairs. Returns the number of entities.
+        /// code, value) pairs. Returns 1 when anything was selected, else 0.
         /// </summary>
         int SSGetEntity(CADDatoArrayMgd risultato, string modo, CADDatoArrayMgd punti, Point3DMgd punto2, CADDatoArrayMgd filtro);
         int SSGetEntity(CADDatoArrayMgd risultato, string modo, CADDatoArrayMgd punti, Point3DMgd punto2, CADDatoArrayMgd filtro, int flags);

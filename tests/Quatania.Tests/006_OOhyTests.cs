@@ -225,6 +225,48 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void Cdhorton_SelectStrahler_FillsTheTableFromTheDrawing()
+        {
+            // Seven segments with XData CD-C_STRAHLER (order, length km, area km2); 27 has none.
+            CadHost.Host.Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/006/strahler.xml"));
+            CadHost.Host.Answer("20 21 22 23 24 25 26 27");
+            // xunit loads a shadow copy of RensaFen.dll: its user32 stand-in must lie beside it too.
+            string so = Path.Combine(Path.GetDirectoryName(typeof(ParametriHorton).Assembly.Location), "libuser32.so");
+            if (!File.Exists(so))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), so);
+            object[] table = null;
+            string[] nash = null;
+            using (Timer t = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    if (top is ParametriHorton h && table == null)
+                    {
+                        // Outside the tick, so that the next ticks close any message it shows.
+                        table = new object[0];
+                        h.BeginInvoke((Action)(() =>
+                        {
+                            Campo<Button>(h, "b_selectStrhaler").PerformClick();
+                            table = Campo<DataGridView>(h, "dataGridViewHorton").Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)).ToArray();
+                            Campo<Button>(h, "b_CalcHortonParam").PerformClick();
+                            Campo<Button>(h, "b_accetta").PerformClick();
+                        }));
+                        return;
+                    }
+                    if (top is ParametriNash pn)
+                        nash = new[] { pn.tb_RB.Text, pn.tb_RL.Text, pn.tb_RA.Text, pn.tb_ordine.Text, pn.tb_L.Text };
+                    top?.Close();
+                };
+                t.Start();
+                RensaFenForm.Start(1);
+            }
+            Assert.Equal(new[] { "1", "4", "0.50", "0.25", "2", "2", "1.00", "1.00", "3", "1", "4.50", "9.00" }, table);
+            // Means of RB {4^(1/2), 2}, RL {1/0.5, (4.5/0.5)^(1/2)}, RA {1/0.25, (9/0.25)^(1/2)}; L of order 3 in m.
+            Assert.Equal(new[] { "2.00", "2.50", "5.00", "3", "4500.00" }, nash);
+        }
+
+        [Fact]
         public void GraphAll_ThreePanes_FromTheStudy()
         {
             using (RensaFenForm f = Studio(2, ("kResv", "3600"), ("loss_cd", "0.5")))

@@ -16,7 +16,8 @@ namespace RensaFen
 
         public RensaFenForm Form_chiamante;
         public ParametriHorton Horton = new ParametriHorton();
-        /// <summary>With true, the Horton dialog opens as soon as this form is shown (cdhorton).</summary>
+        /// <summary>With true, the Horton dialog opens as soon as this form is shown (cdhorton), once:
+        /// Mono raises Shown again when the Strahler pick shows the form anew.</summary>
         public bool ApriHorton;
 
         public double NNash, KNash;
@@ -46,7 +47,7 @@ namespace RensaFen
                 c.Text = _diz.TrMsg(c.Text);
             Text = _diz.TrMsg(Text);
             Horton.Form_chiamante = this;
-            Shown += (s, e) => { if (ApriHorton) b_horton_Click(this, EventArgs.Empty); };
+            Shown += (s, e) => { if (ApriHorton) { ApriHorton = false; b_horton_Click(this, EventArgs.Empty); } };
         }
 
         private TextBox Campo(string testo, int riga)

@@ -23,8 +23,11 @@ namespace RensaFen
         public static void Start(int activationType)
         {
             RensaFenForm form = new RensaFenForm();
+            // Once: Mono raises Shown again when the Strahler pick shows the form anew.
+            EventHandler apri = null;
+            apri = (s, e) => { form.Shown -= apri; form.ApriNash(true); };
             if (activationType == 1)
-                form.Shown += (s, e) => form.ApriNash(true);
+                form.Shown += apri;
             form.ShowDialog();
         }
 

@@ -143,7 +143,7 @@ namespace Quatania.CADFactoryMgd
                 risultato.Add(-1, EntityID.Of(e));
                 n++;
             }
-            return n;
+            return n > 0 ? CADMgdReturnValue.RetSuccess : CADMgdReturnValue.RetError;
         }
 
         /// <summary>(group code, value) filter: values of one code are alternatives, codes all apply;
