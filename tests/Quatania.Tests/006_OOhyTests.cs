@@ -230,10 +230,6 @@ namespace Quatania.Tests
             // Seven segments with XData CD-C_STRAHLER (order, length km, area km2); 27 has none.
             CadHost.Host.Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/006/strahler.xml"));
             CadHost.Host.Answer("20 21 22 23 24 25 26 27");
-            // xunit loads a shadow copy of RensaFen.dll: its user32 stand-in must lie beside it too.
-            string so = Path.Combine(Path.GetDirectoryName(typeof(ParametriHorton).Assembly.Location), "libuser32.so");
-            if (!File.Exists(so))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libuser32.so"), so);
             object[] table = null;
             string[] nash = null;
             using (Timer t = new Timer { Interval = 300 })
