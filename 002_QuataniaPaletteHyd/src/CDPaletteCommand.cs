@@ -1,7 +1,6 @@
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
 
@@ -27,7 +26,7 @@ namespace Quatania.PaletteHyd
         public static Color BgButtonColor = Color.FromArgb(195, 238, 252);
         public static Color FgColor = Color.White;
 
-        private static nint _cadHwnd = nint.Zero;
+        private static nint _cadHwnd = IntPtr.Zero;
 
         #region Palette
 
@@ -236,7 +235,7 @@ namespace Quatania.PaletteHyd
             {
                 if (idMgd is not null)
                 {
-                    _plt_Sewer.ManageSelect(evento: evento, idmgd: idMgd);
+                    _plt_Sewer.ManageSelect(evento, idMgd);
                 }
 
                 return;
@@ -246,7 +245,7 @@ namespace Quatania.PaletteHyd
             {
                 if (idMgd is not null)
                 {
-                    _plt_Acq.ManageSelect(evento: evento, idmgd: idMgd);
+                    _plt_Acq.ManageSelect(evento, idMgd);
                 }
 
                 return;

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
-using Quatania.Functions;
-using CDPaletteSet;
+using Quatania.CDPalette;
 
 
 namespace Quatania.PaletteHyd
