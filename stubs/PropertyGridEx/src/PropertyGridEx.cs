@@ -50,6 +50,9 @@ namespace PropertyGridEx
         public Label DocCommentTitle => this.docTitle;
         public Label DocCommentDescription => this.docDescription;
         public Image DocCommentImage { get; set; }
+        // Mono's PropertyGrid lacks these two (.NET 4.x); the settings are kept here.
+        public new Color CategorySplitterColor { get; set; }
+        public new bool CanShowVisualStyleGlyphs { get; set; } = true;
 
         public override void Refresh()
         {
