@@ -235,7 +235,7 @@ namespace Quatania.PaletteHyd
             {
                 if (idMgd is not null)
                 {
-                    _plt_Sewer.ManageSelect(evento, idMgd);
+                    _plt_Sewer.ManageSelect(evento: evento, idmgd: idMgd);
                 }
 
                 return;
