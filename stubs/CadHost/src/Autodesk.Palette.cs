@@ -8,7 +8,7 @@ using CadHost;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
-    public class Database
+    public partial class Database
     {
         readonly Drawing drawing;
         internal Database(Drawing d) { drawing = d; }
@@ -18,7 +18,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
 namespace Autodesk.AutoCAD.EditorInput
 {
-    public class Editor
+    public partial class Editor
     {
         public void WriteMessage(string message) => Console.Write(message);
     }
@@ -42,7 +42,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
     }
 
     /// <summary>A drawing open in the CAD program.</summary>
-    public class Document
+    public partial class Document
     {
         internal readonly Drawing Drawing;
         internal Document(Drawing d) { Drawing = d; Database = new DatabaseServices.Database(d); }
@@ -57,7 +57,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
     }
 
     /// <summary>The open documents: the host's drawing.</summary>
-    public class DocumentCollection
+    public partial class DocumentCollection
     {
         Document current;
 
@@ -76,14 +76,14 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public event DocumentDestroyedEventHandler DocumentDestroyed;
     }
 
-    public class Application
+    public partial class Application
     {
         public static DocumentCollection DocumentManager { get; } = new DocumentCollection();
     }
 
     namespace Core
     {
-        public class Application
+        public partial class Application
         {
             public static DocumentCollection DocumentManager => ApplicationServices.Application.DocumentManager;
         }
@@ -110,7 +110,7 @@ namespace Autodesk.AutoCAD.Windows
     }
 
     /// <summary>A tool window holding palettes, one page each; closing it hides it.</summary>
-    public class PaletteSet : Form
+    public partial class PaletteSet : Form
     {
         readonly TabControl pages = new TabControl { Dock = DockStyle.Fill };
 
