@@ -160,6 +160,25 @@ namespace Quatania.Tests
 			}
 		}
 
+		// Varia on the heights of rows 0 and 2: assign 2, add 3, scale by 4.
+		[Fact]
+		public void GridVariaAssignsIncrementsScales()
+		{
+			using (Griglia())
+			{
+				foreach (var (radio, v, atteso) in new[] { ("assegna", "2", 2.0), ("incrementa", "3", 5.0), ("incrementascala", "4", 20.0) })
+				{
+					dgv.ClearSelection();
+					dgv.CurrentCell = dgv[1, 0];
+					dgv[1, 2].Selected = true;
+					Rispondi<Varia>(d => { ((TextBox)F(d, "valore")).Text = v; ((RadioButton)F(d, radio)).Checked = true; ((Button)F(d, "Ok")).PerformClick(); });
+					Clic(grid, "variaToolStripMenuItem");
+					Application.DoEvents();
+					Assert.Equal(new[] { atteso, 7.0, atteso }, Enumerable.Range(0, 3).Select(i => P(i).quota));
+				}
+			}
+		}
+
 		[Fact]
 		public void GridColumnSettingsReorderColumns()
 		{
