@@ -102,7 +102,7 @@ namespace Quatania.Tests
 			using (Griglia())
 			{
 				Assert.Equal(new[] { "A", "B", "C" }, Enumerable.Range(0, 3).Select(i => (string)dgv[0, i].Value));
-				Assert.Equal(true, dgv[2, 0].Value is bool);
+				Assert.True(dgv[2, 0].Value is bool);
 				Scrivi(dgv, 1, 0, "12.5");
 				Assert.Equal(12.5, P(0).quota);
 				Assert.Equal(2, cambiati.Last().Dato.tipo);
@@ -175,6 +175,30 @@ namespace Quatania.Tests
 					Clic(grid, "variaToolStripMenuItem");
 					Application.DoEvents();
 					Assert.Equal(new[] { atteso, 7.0, atteso }, Enumerable.Range(0, 3).Select(i => P(i).quota));
+				}
+			}
+		}
+
+		// Esporta in Excel writes %TEMP%\CdGenericExport.xlsx (run with MONO_IOMAP=all); the shell has
+		// no program for .xlsx here, so the message box that reports it is closed as a user would.
+		[Fact]
+		public void GridExportsToExcel()
+		{
+			using (Griglia())
+			{
+				string file = Path.Combine(Path.GetTempPath(), "CdGenericExport.xlsx");
+				File.Delete(file);
+				Timer t = new Timer { Interval = 100 };
+				t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList()) m.Close(); };
+				t.Start();
+				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); }
+				using (var doc = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+				{
+					var fogli = doc.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().ToDictionary(f => f.Name.Value,
+						f => ((DocumentFormat.OpenXml.Packaging.WorksheetPart)doc.WorkbookPart.GetPartById(f.Id)).Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value, c => c.InnerText));
+					Assert.Equal(new[] { "Data", "Legend" }, fogli.Keys);
+					Assert.Equal(new[] { "Nome", "Quota", "A", "1", "B", "7" }, new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(r => fogli["Data"][r]));
+					Assert.Equal(new[] { "Nome", "descrizione 1" }, new[] { "A1", "B1" }.Select(r => fogli["Legend"][r]));
 				}
 			}
 		}
