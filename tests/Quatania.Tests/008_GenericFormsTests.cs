@@ -219,5 +219,88 @@ namespace Quatania.Tests
 				Assert.Equal("Visibile", dgv.Columns[1].HeaderText);
 			}
 		}
+
+		// One object as a property sheet: 1 checkbox, 2 slider, 3 traffic light, 4 combo (Vetro refused),
+		// 5 text with button, 6 colour. The READ_ONLY bit of getDato/setDato is this control's
+		// "may be written" (as CDDictionaryControl reads it).
+		class Scheda : IDatiDictionary, ICombo
+		{
+			public bool visibile; public double pendenza = 0.5, quota = 3; public string materiale = "Acciaio", colore = "(0),0,0,0";
+			const int Ok = (int)(DatoMgd.RES.DATO_OK | DatoMgd.RES.READ_ONLY);
+			static readonly DatoMgd.RES[] Tipi = { 0, DatoMgd.RES.LOGICO, DatoMgd.RES.SLIDER, DatoMgd.RES.SEMAFORO, DatoMgd.RES.SELEZIONE, DatoMgd.RES.WINDOWTEXTBUTTON, DatoMgd.RES.COLOR };
+			public int getCodici(ArrayList a, out IParametri p, int r)
+			{
+				var k = new[] { (ParDictionary.TIPO)0, (ParDictionary.TIPO)ITipo.TIPO_BOOLEANO, ParDictionary.TIPO.CD_REALE, ParDictionary.TIPO.CD_INTERO, ParDictionary.TIPO.CD_STRING, ParDictionary.TIPO.CD_REALE, ParDictionary.TIPO.CD_STRING };
+				for (int i = 1; i <= 6; i++) a.Add(new DatoMgd((int)k[i]) { intero = i, stringa = "voce " + i, cdObj = i == 4 ? this : null });
+				p = null; return 1;
+			}
+			public int getDato(int c, DatoMgd d)
+			{
+				d.booleano = visibile; d.intero = (int)TIPO_RISULTATO_SEMAFORO.OK; d.stringa = colore;
+				return Ok | (int)Tipi[c];
+			}
+			public int setDato(DatoMgd d)
+			{
+				if (d.tipo == 1) visibile = d.booleano; else if (d.tipo == 2) pendenza = d.reale; else if (d.tipo == 4 && d.stringa != "Vetro") materiale = d.stringa;
+				else if (d.tipo == 5) quota = d.reale; else if (d.tipo == 6) colore = d.stringa; else return 0;
+				return Ok;
+			}
+			public string getDescrizioneDato(int c, int k) => c == 2 ? pendenza.ToString() : c == 4 ? materiale : c == 5 ? quota.ToString() : "";
+			public int getLista(ArrayList a) { foreach (string m in new[] { "Acciaio", "Legno", "Vetro" }) a.Add(new DatoMgd(0) { stringa = m }); return 1; }
+		}
+
+		// Mono's DataGridViewTextBoxCell puts its own text box in place of the editor of the cells
+		// derived from it (slider, text+button, colour), and runs a checkbox click's validation
+		// differently; so those editors' events are raised here as the editors raise them.
+		[Fact]
+		public void DictionaryEditsEachKindOfValue()
+		{
+			var scheda = new Scheda();
+			var ctl = new CDDictionaryControl { Dock = DockStyle.Fill };
+			var host = new List<string>();
+			ctl.CDButtonClick += (s, e) => { host.Add(e.Dato.tipo + ":" + e.Dato.reale); if (e.Dato.tipo == 5) e.Dato.reale = 8; if (e.Dato.tipo == 6) e.Dato.stringa = "(3),10,20,30"; };
+			using (Form f = new Form())
+			{
+				f.Controls.Add(ctl);
+				f.Show();
+				Assert.Equal(1, ctl.setDictionaryData(scheda, 0));
+				var g = (DataGridView)F(ctl, "_grid");
+				Assert.Equal(new[] { "0.5", "Acciaio", "3" }, new[] { 1, 3, 4 }.Select(r => g[1, r].Value));
+
+				g[1, 0].Value = true; // the click as the grid has committed it
+				Chiama(ctl, "_grid_CellContentClick", g, new DataGridViewCellEventArgs(1, 0));
+				Assert.True(scheda.visibile);
+
+				Chiama(ctl, "sliderCtrl_CDSliderEditingControlTextChanged", null, Activator.CreateInstance(typeof(CDDictionaryControl).Assembly.GetType("Quatania.GenericForms.DataGridViewCDSliderEditingControlEventArgs"), 1, "0.8"));
+				Assert.Equal(0.8, scheda.pendenza);
+
+				g.CurrentCell = g[1, 2];
+				g.BeginEdit(true);
+				((Button)F(g.EditingControl, "button1")).PerformClick();
+				g.CancelEdit(); // nothing changed (Mono could not commit an image cell)
+				Assert.Equal("3:0", host.Last());
+
+				// Legno taken, then Vetro refused (Mono's CommitEdit still shows it in the cell)
+				foreach (var (i, atteso) in new[] { (1, "Legno"), (2, "Legno") })
+				{
+					g.CurrentCell = g[1, 3];
+					g.BeginEdit(true);
+					var combo = (ComboBox)g.EditingControl;
+					combo.SelectedIndex = i;
+					Chiama(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+					g.EndEdit();
+					Assert.Equal(atteso, scheda.materiale);
+				}
+
+				var testo = new DataGridViewCDTextButtonCellEventArgs(1, 4);
+				Chiama(ctl, "CDTextButtonEditCtrl_ButtonClick", null, testo);
+				Assert.Equal("5:3", host.Last());
+				Assert.Equal("8", testo.InputValue);
+
+				var colore = new DataGridViewCDColorTextButtonCellEventArgs(1, 5);
+				Chiama(ctl, "CDColorTextButtonEditCtrl_ButtonClick", new DataGridViewCDColorTextButtonEditingControl(), colore);
+				Assert.Equal(("(3),10,20,30", (byte)3), (colore.InputValue, colore.InputIndex));
+			}
+		}
 	}
 }
