@@ -160,7 +160,8 @@ namespace Quatania.Tests
 			}
 		}
 
-		// Varia on the heights of rows 0 and 2: assign 2, add 3, scale by 4.
+		// Varia on the heights of rows 0 and 2: assign 2, add 3, scale by 4 (the message loop runs
+		// between two clicks, as for a user).
 		[Fact]
 		public void GridVariaAssignsIncrementsScales()
 		{
