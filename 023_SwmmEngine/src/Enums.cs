@@ -15,7 +15,8 @@ namespace SwmmEngine
 
     public enum CURVE_TYPE { Empty, Storage, Diveter, Tabular, Cutoff, Overflow, Weir, Rectangular, Trapezoid, Triangle, Parabolic, Power, Irregular, Inflow, Scale, HourlyAdjust, MonthlyAdjust, TimeTable, TimeFile }
 
-    public enum FILE_ACTION { INIT, CREATE, CREATE_COMPARE, DELETE, DELETE_ALL, DELETE_COMPARE, CLEAR_SWMM, CLOSE_BUT_KEEP_OUT, COPY_INP_TO_INP_SIM, FILE_OPEN, FILE_ACTION_DELETE, FILE_ACTION_SAVE }
+    // Callers name one action several ways: each alias is followed by reads of the paths its target action sets.
+    public enum FILE_ACTION { CREATE, INIT = CREATE, COPY_INP_TO_INP_SIM = CREATE, CREATE_COMPARE, FILE_OPEN = CREATE_COMPARE, DELETE, FILE_ACTION_DELETE = DELETE, DELETE_ALL, DELETE_COMPARE, CLEAR_SWMM, CLOSE_BUT_KEEP_OUT, FILE_ACTION_SAVE }
 
     public enum LinkType_IDX { Conduit, Pump, Orifice, Weir, Outlet }
 }

@@ -162,12 +162,12 @@ namespace SwmmEngine{
         /// <summary>
         /// Save Swmm project.
         /// </summary>
-        private Swmm activeModel;
+        private Swmm activeModel = new Swmm();
 
         /// <summary>
         /// Save a simulation compare with the current simulation.
         /// </summary>
-        private Swmm compModel;
+        private Swmm compModel = new Swmm();
         #endregion
         #region[Analysis Options Members]
         /// <summary>
