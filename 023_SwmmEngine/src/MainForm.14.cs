@@ -20,7 +20,7 @@ namespace SwmmEngine
             this.cascadeMenuItem = new ToolStripMenuItem();
             this.arrangeMenuItem = new ToolStripMenuItem();
             this.helpDropDown2 = new ToolStripDropDownButton();
-            this.helpContentsMenuItem = new ToolStripMenuItem();
+            this.helpTopicsMenuItem = new ToolStripMenuItem();
             this.helpMenuItem = new ToolStripMenuItem();
             this.separatorTwo = new ToolStripSeparator();
             this.aboutMenuItem = new ToolStripMenuItem();
@@ -74,9 +74,9 @@ namespace SwmmEngine
             this.mapDropDown = new ToolStripDropDownButton();
             this.labelsMenuItem = new ToolStripMenuItem();
             this.settingsMenuItem = new ToolStripMenuItem();
-            this.mapSeparator = new ToolStripSeparator();
+            this.windowSeparator = new ToolStripSeparator();
             this.restoreMenuItem = new ToolStripMenuItem();
-            this.mapOptionsMenuItem = new ToolStripMenuItem();
+            this.windowListMenuItem = new ToolStripMenuItem();
             this.helpMenuDropDown = new ToolStripDropDownButton();
             this.bucketsMenuItem = new ToolStripMenuItem();
             this.gagesMenuItem = new ToolStripMenuItem();
@@ -180,7 +180,7 @@ namespace SwmmEngine
             // 
             this.helpDropDown2.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.helpContentsMenuItem,
+                this.helpTopicsMenuItem,
                 this.helpMenuItem,
                 this.separatorTwo,
                 this.aboutMenuItem,
@@ -520,9 +520,9 @@ namespace SwmmEngine
             {
                 this.labelsMenuItem,
                 this.settingsMenuItem,
-                this.mapSeparator,
+                this.windowSeparator,
                 this.restoreMenuItem,
-                this.mapOptionsMenuItem
+                this.windowListMenuItem
             });
             this.mapDropDown.Image = ImageKeys.Image35;
             // 

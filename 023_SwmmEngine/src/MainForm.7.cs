@@ -10,8 +10,7 @@ namespace SwmmEngine
 {
     public partial class MainForm : Form
     {
-        private ToolStripMenuItem helpContentsMenuItem, mapOptionsMenuItem, Oounh60kLIBvs5wpjx7EfA8VOrDfQJAKzYioftnVj28P;
-        private ToolStripSeparator mapSeparator;
+        private ToolStripMenuItem Oounh60kLIBvs5wpjx7EfA8VOrDfQJAKzYioftnVj28P;
         private ToolStripDropDownButton F5EDwi5LWxGjkph3tE8stGBpopISTxldps5xzKtffL1v = new ToolStripDropDownButton();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyViewState(CONTEXT context)

@@ -21,6 +21,8 @@ namespace SwmmEngine
                 result = d.ShowDialog();
             }
             if (result != System.Windows.Forms.DialogResult.OK) return;
+            // Drag-drop and the embedded start hand the file in as sender, the menu through the dialog.
+            string file = sender as string ?? d.FileName;
 
             // Close rpt and out files, with out file set to remain open.
             swmmManager.ManageTemporaryFiles(FILE_ACTION.CLOSE_BUT_KEEP_OUT);
@@ -32,6 +34,11 @@ namespace SwmmEngine
             helpDropDown.DropDownItems.Clear();
 
             // Load general project information and the input file
+            swmmManager.InpFile = file;
+            swmmManager.RptFile = file.Substring(0, file.Length - 4) + ".rpt";
+            swmmManager.OutFile = file.Substring(0, file.Length - 4) + ".out";
+            swmmManager.ManageTemporaryFiles(FILE_ACTION.CREATE);
+            swmmManager.LoadSwmmStructure(false);
             swmmManager.LoadSWA();
             LoadInputFile();
             helpDropDown.DropDownItems.Add(swmmManager.GetProject(true), null, new EventHandler(RunSimulation)).ToolTipText = swmmManager.GetProject(false);

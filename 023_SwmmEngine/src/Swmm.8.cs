@@ -114,6 +114,13 @@ namespace SwmmEngine
                 }
                 sw.WriteLine("[TITLE]");
                 sw.WriteLine(Title);
+                Section("[RAINGAGES]", RainGages, 5, true, w.WriteRainGage);
+                Section("[SUBCATCHMENTS]", Subcatchments, 9, true, w.WriteSubcatchment);
+                Section("[SUBAREAS]", SubAreas, 8, true, w.WriteSubArea);
+                // One infiltration record set, the one the model's method reads back.
+                if (RunOptions.INFILTRATION == "HORTON") Section("[INFILTRATION]", Hortons, 6, true, w.WriteHorton);
+                else if (RunOptions.INFILTRATION.StartsWith("GREEN_AMPT")) Section("[INFILTRATION]", GreenAmpts, 6, true, w.WriteGreenAmpt);
+                else if (RunOptions.INFILTRATION == "CURVE_NUMBER") Section("[INFILTRATION]", CurveNumbers, 6, false, w.WriteCurveNumber);
                 Section("[JUNCTIONS]", Junctions, 6, true, w.WriteJunction);
                 Section("[OUTFALLS]", Outfalls, 6, true, w.WriteOutfall);
                 Section("[DIVIDERS]", Dividers, 11, true, w.WriteDivider);

@@ -375,7 +375,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Averages for the main run; ProfilePlot2 holds the min and max values of the same run.
         /// </summary>
-        private ProfilePlotData profilePlotPrimary;
+        private ProfilePlotData profilePlotPrimary = new ProfilePlotData();
         /// <summary>
         /// Average datas for the comparison simulation profile.
         /// </summary>
@@ -390,7 +390,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Averages for the comparison run; CompProfilePlot2 holds its min and max values.
         /// </summary>
-        private ProfilePlotData compProfilePlotPrimary;
+        private ProfilePlotData compProfilePlotPrimary = new ProfilePlotData();
         /// <summary>
         /// Min and Max datas for the main simulation profile.
         /// </summary>
@@ -405,7 +405,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Min and max for the main run, paired with ProfilePlot.
         /// </summary>
-        private ProfilePlotData profilePlotSecondary;
+        private ProfilePlotData profilePlotSecondary = new ProfilePlotData();
         /// <summary>
         /// Min and Max datas for the comparison simulation profile.
         /// </summary>
@@ -420,7 +420,7 @@ namespace SwmmEngine{
         /// <summary>
         /// Min and max for the comparison run, paired with CompProfilePlot.
         /// </summary>
-        private ProfilePlotData compProfilePlotSecondary;
+        private ProfilePlotData compProfilePlotSecondary = new ProfilePlotData();
 
         /// <summary>
         /// Members to store profiles already exported

@@ -231,7 +231,7 @@ namespace SwmmEngine
             // reused.
             if (profile != swmm.ProfilePlot.ProfileName || swmm.CompareScenario)
             {
-                if (swmm.LoadProfilePlotData(profile, 1) == 0)
+                if (swmm.LoadProfilePlotData(profile, 1) != 0)
                 {
                     Program.ShowError("No data found for profile " + profile);
                     return;
@@ -305,7 +305,7 @@ namespace SwmmEngine
             if (profile2 == "")
                 return;
 
-            if (swmm.LoadProfilePlotData(profile2, 2) == 0)
+            if (swmm.LoadProfilePlotData(profile2, 2) != 0)
             {
                 Program.ShowError("No data found for profile " + profile2);
                 return;
