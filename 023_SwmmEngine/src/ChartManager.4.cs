@@ -26,9 +26,9 @@ namespace SwmmEngine
 
             #region define profile
 
-            // Only zero selects the first profile; any other value, including negatives, selects
+            // 1 selects the first profile, as LoadProfilePlotData fills it; any other value selects
             // ProfilePlot2.
-            ProfilePlotData profilePlotData = numProf == 0 ? swmm.ProfilePlot : swmm.ProfilePlot2;
+            ProfilePlotData profilePlotData = numProf == 1 ? swmm.ProfilePlot : swmm.ProfilePlot2;
 
             double maxLen = profilePlotData.GetMaxLength();
 

@@ -13,7 +13,8 @@ namespace SwmmEngine
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)] public void Reset(bool all, bool scenario, bool mantainFiles)
 		{
-			if (all)
+			// A base-run reload clears the base collections as a comparison reload clears its own.
+			if (all || !scenario)
 			{
 				Raingages.Clear();
 				Subcs.Clear();
