@@ -124,7 +124,7 @@ namespace SwmmEngine
                 Section("[JUNCTIONS]", Junctions, 6, true, w.WriteJunction);
                 Section("[OUTFALLS]", Outfalls, 6, true, w.WriteOutfall);
                 Section("[DIVIDERS]", Dividers, 11, true, w.WriteDivider);
-                Section("[STORAGE]", Storages, 12, true, w.WriteStorage);
+                Section("[STORAGE]", Storages, 7, true, w.WriteStorage);
                 Section("[CONDUITS]", Conduits, 9, true, w.WriteConduit);
                 Section("[PUMPS]", Pumps, 7, true, w.WritePump);
                 Section("[ORIFICES]", Orifices, 8, true, w.WriteOrifice);
