@@ -156,7 +156,7 @@ namespace Quatania.Tests
             // A storage curve is drawn in steps; points at X = 0 are skipped.
             Assert.Equal("2:20 20", Answer(() => manager.CDPlotCurve(manager.Curves["C1"], udm), read));
             var transect = new CurveTransects { Id = "X1", Coords = new List<Coord> { new Coord(0, 5), new Coord(5, 0), new Coord(10, 5) } };
-            Assert.StartsWith("3:", Answer(() => manager.CDPlotTransect(new SwmmTransect(transect), udm), read));
+            Assert.Equal("3:5 0 5", Answer(() => manager.CDPlotTransect(new SwmmTransect(transect), udm), read));
         }
 
         [Fact]
