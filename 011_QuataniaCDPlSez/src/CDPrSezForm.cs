@@ -564,7 +564,7 @@ namespace Quatania.CDPlSez
 				if(e1.SelEntity(_diz.TrMsg("\nSelezionare la sezione"), out selezione, out pInit) == 1)
 				{
 					int grafType = selezione.GetGraphicalType();
-					if(CADEntityTypeMgd.ENTITY_ARC == grafType)//se è un arco controllo se è un cerchio
+					if((int)CADEntityTypeMgd.ENTITY_ARC == grafType)//se è un arco controllo se è un cerchio
 					{
 						CADDatoArrayMgd xDatoMgd = new CADDatoArrayMgd();
 						int nxdati = selezione.GetXData(xDatoMgd);
@@ -587,7 +587,7 @@ namespace Quatania.CDPlSez
 							}
 						}
 					}
-					else if(CADEntityTypeMgd.ENTITY_POLYLINE == grafType)
+					else if((int)CADEntityTypeMgd.ENTITY_POLYLINE == grafType)
 					{
 						CADDatoArrayMgd cadDato = new CADDatoArrayMgd();
 						cadDato.Add(8);

@@ -1,0 +1,42 @@
+using Quatania.CADInterfaceMgd;
+using Quatania.CDEngineeringMix.GestOggetto;
+using Quatania.CDEngineeringMix.Sezione;
+using Quatania.CDFoundationMix;
+using Quatania.CDEngineeringMix.Sezione;
+
+namespace Quatania.CDEngineeringMix
+{
+	/// <summary>Makes the engine's objects: by kind (2534 section, 2535 sections), or over an entity of the drawing.</summary>
+	public class CDEngineeringFactory : ICDFactory
+	{
+		public static ICDObjectMgd allocaICDObject(int tipo)
+		{
+			switch (tipo)
+			{
+				case (int)CDEngineeringMixCostanti.Sezione: return new SezionePlan();
+				case (int)CDEngineeringMixCostanti.Sezioni: return new Sezioni();
+				default: return null;
+			}
+		}
+
+		/// <summary>
+		/// The object an entity holds: asked as a title block (CDIT_CARTIGLIO) the title block, else
+		/// what the entity is (an alignment 1300...); null when it holds none.
+		/// </summary>
+		public static ICDObjectMgd allocaICDObject(IEntityIDMgd id, ICDObjectMgd.CdInterfaceTypes tipo)
+		{
+			if (tipo == ICDObjectMgd.CdInterfaceTypes.CDIT_CARTIGLIO)
+			{
+				Cartiglio c = new Cartiglio();
+				c.caricaDaId(id);
+				return c;
+			}
+			Tracciato.Tracciato t = new Tracciato.Tracciato();
+			if (t.caricaDaId(id) > 0)
+				return t;
+			return null;
+		}
+
+		public ICDObjectMgd AllocaICDObject(int tipo) => allocaICDObject(tipo);
+	}
+}
