@@ -2,7 +2,6 @@ using Quatania.CADInterfaceMgd;
 using Quatania.CDEngineeringMix.GestOggetto;
 using Quatania.CDEngineeringMix.Sezione;
 using Quatania.CDFoundationMix;
-using Quatania.CDEngineeringMix.Sezione;
 
 namespace Quatania.CDEngineeringMix
 {
