@@ -4,9 +4,7 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.EditorInput;
 
-using Quatania.ElencoPalCiv;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using Quatania.PaletteCivil.utility;
 
 namespace Quatania.PaletteCivil
 {

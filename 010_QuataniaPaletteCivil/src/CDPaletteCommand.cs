@@ -6,7 +6,6 @@ using Quatania.CADInterfaceMgd;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using Autodesk.AutoCAD.Geometry;
 using System.Diagnostics;
 
 namespace Quatania.PaletteCivil {

@@ -11,6 +11,7 @@ using Quatania.CADInterfaceMgd;
 using Quatania.CDFoundationMix;
 using Quatania.GenericDatoMgd;
 using Quatania.CDPalette;
+using Quatania.CDEngineeringMix;
 using Quatania.CDEngineeringMix.Tracciato;
 using Quatania.CDEngineeringMix.Sezione;
 using Quatania.CDEngineeringMix.GestOggetto;
@@ -822,6 +823,33 @@ namespace Quatania.PaletteCivil
             currentTrID = null;
             LoadSezioniPlanimetriche();
             return;
+        }
+
+        /// <summary>
+        /// Fills the plan-section list with the sections of the current alignment: name (4000),
+        /// station (4002) and base element (4016). With no current alignment the list stays empty.
+        /// </summary>
+        private void LoadSezioniPlanimetriche()
+        {
+            lv_sez.Items.Clear();
+            if (currentSez != null)
+                currentSez.liberaPtr();
+            currentSez = null;
+            if (currentTr == null)
+                return;
+            currentSez = (ISezioniMgd)CDEngineeringFactory.allocaICDObject(2535);
+            currentSez.Inizializza(4017);
+            currentTr.caricaSezioniPlanimetriche(currentSez);
+            foreach (IDatiComplex sez in currentSez.getSezioniGroup())
+            {
+                DatoMgd nome = new DatoMgd(), prog = new DatoMgd(), elem = new DatoMgd();
+                sez.getDato(4000, nome);
+                sez.getDato(4002, prog);
+                sez.getDato(4016, elem);
+                ListViewItem item = lv_sez.Items.Add(nome.stringa, 0);
+                item.SubItems.Add(prog.stringa);
+                item.SubItems.Add(elem.stringa);
+            }
         }
 
         /// <summary>
