@@ -134,8 +134,9 @@ namespace Quatania.PaletteCivil {
                 return;
             }
 
-            // Refreshes only for a valid entity and an event code below 2.
-            if (idMgd.IsValid() && evento < 2) _plt_Road.UpdatePalletteRoad();
+            // Refreshes only for a valid entity and an event code below 2; a command with no
+            // entity refreshes nothing.
+            if (idMgd != null && idMgd.IsValid() && evento < 2) _plt_Road.UpdatePalletteRoad();
         }
 
         public static void SetActiveMainWindow()
