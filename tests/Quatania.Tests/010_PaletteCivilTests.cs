@@ -65,7 +65,7 @@ namespace Quatania.Tests
         static void SetStatic(string name, object v) => typeof(CDPaletteCommand).GetField(name, Any).SetValue(null, v);
         static T Static<T>(string name) => (T)typeof(CDPaletteCommand).GetField(name, Any).GetValue(null);
 
-        /// <summary>Answers each message box the action shows (noting its text) so that nothing waits.</summary>
+        /// <summary>Runs act answering its message boxes (their texts noted) and handing its first modal dialog to dialogo.</summary>
         static List<string> Messaggi(Action act, Action<Form> dialogo = null)
         {
             var testi = new List<string>();
@@ -92,11 +92,11 @@ namespace Quatania.Tests
             return testi;
         }
 
-        static Entity NuovoTracciato(string nome, int tipo) => Host.Drawing.Add(new Entity
+        static Entity NuovaStrada(string nome) => Host.Drawing.Add(new Entity
         {
             Type = "LWPOLYLINE", Layer = "TRACCIATI", Points = { new Point3DMgd(0, 900, 0), new Point3DMgd(50, 900, 0) },
             XData = { ["CD-CIVIL_DESIGN-CD-PD"] = new List<CADDato> { new CADDato(1070, 100), new CADDato(1000, nome),
-                new CADDato(1000, "T9"), new CADDato(1070, tipo), new CADDato(1040, 0.0) } },
+                new CADDato(1000, "T9"), new CADDato(1070, 2), new CADDato(1040, 0.0) } },
         });
 
         [Fact]
@@ -145,7 +145,7 @@ namespace Quatania.Tests
             {
                 CDPaletteSet set = CDPaletteSetInitializer.CreateCDPaletteSet(plt);
                 set.Visible = true;
-                NuovoTracciato("VIA C", 2);
+                NuovaStrada("VIA C");
                 Click(F<ToolStripButton>(plt, "tsb_update"));
                 Assert.Equal(new[] { "VIA A", "VIA B", "VIA C" }, F<ToolStripComboBox>(plt, "tscb_tracciati").Items.Cast<string>());
                 Queued();
@@ -273,14 +273,17 @@ namespace Quatania.Tests
             using (new CDPathSetting(dir))
             {
                 Host.Answer("H1 H2 H3");
+                object pattern = null;
                 Messaggi(() => HatchSezioni.Manage(Diz()), f =>
                 {
                     var dgv = F<DataGridView>(f, "dgv");
-                    Assert.Equal("GRAVEL", dgv[2, 0].Value);
+                    pattern = dgv[2, 0].Value;
                     dgv[5, 0].Value = 0.5;
                     dgv[6, 1].Value = 45.0;
                     F<Button>(f, "b_ok").PerformClick();
                 });
+                // No .htc yet: the road style's defaults; OK writes the edits.
+                Assert.Equal("GRAVEL", pattern);
                 Assert.Equal(new[] { "A;Sterro;GRAVEL;0.5;0;127;0;3", "B;Rilevato;GOST_GROUND;0.01;45;255;0;0" }, File.ReadAllLines(dir + "items/stradale.htc"));
                 Entity h1 = Host.Drawing.Find("H1"), h2 = Host.Drawing.Find("H2");
                 Assert.Equal(new object[] { "GRAVEL", 0.5, 0.0 }, new[] { h1.Props[10212], h1.Props[10213], h1.Props[10214] });
@@ -303,7 +306,7 @@ namespace Quatania.Tests
                 SetStatic("_plt_Road", plt);
                 try
                 {
-                    NuovoTracciato("VIA C", 2);
+                    NuovaStrada("VIA C");
                     // A command with no entity (as the host reports it) leaves the list as it is.
                     CDPaletteCommand.UpdateRoad(null, 0, "CDSETROAD");
                     Assert.Equal(2, F<ToolStripComboBox>(plt, "tscb_tracciati").Items.Count);
