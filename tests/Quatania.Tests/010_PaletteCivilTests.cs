@@ -121,6 +121,12 @@ namespace Quatania.Tests
                     var rail = Static<CDPaletteRoad>("_plt_Rail");
                     Assert.Equal(new[] { "LINEA1" }, F<ToolStripComboBox>(rail, "tscb_tracciati").Items.Cast<string>());
                     Assert.Equal("F1", File.ReadAllLines(dir + "CDPaletteCivil.trac")[0]);
+                    // The rail palette's own commands.
+                    Queued();
+                    var generale = F<UserControl>(rail, "uc_generale");
+                    Click(F<Button>(generale, "b_cdsetroad"));
+                    Click(F<Button>(generale, "b_calcrot"));
+                    Assert.Equal(new[] { "cdsetrail", "calcelev" }, Queued());
 
                     // Reduced mode: every alignment, the last one shown by name, no combo.
                     set.Visible = false;
