@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Quatania.CADInterfaceMgd;
 using Quatania.CADFactoryMgd;
-using Quatania.GenericFormsMgd;
 
 namespace Quatania.SezioniParametriche
 {

@@ -6,7 +6,7 @@ using Quatania.CDFoundationMix;
 namespace Quatania.CDEngineeringMix
 {
 	/// <summary>Makes the engine's objects: by kind (2534 section, 2535 sections), or over an entity of the drawing.</summary>
-	public class CDEngineeringFactory : ICDFactory
+	public partial class CDEngineeringFactory : ICDFactory
 	{
 		public static ICDObjectMgd allocaICDObject(int tipo)
 		{

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Quatania.CDTranslatorMgd;
+
+namespace Quatania.SezioniParametriche
+{
+    /// <summary>
+    /// Input panel for the PPAD law: the slope to go by from a first point, until the distance from a second point,
+    /// reported through LeggeChanged as PPAD(point1;point2;distance;slope+suffix).
+    /// </summary>
+    public class PPADControl : System.Windows.Forms.UserControl, ILeggeControl
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.PictureBox pictureBoxPPAD;
+        public System.Windows.Forms.ComboBox comboBoxVertice1;
+        public System.Windows.Forms.ComboBox comboBoxVertice2;
+        public System.Windows.Forms.ComboBox comboBoxDistanza;
+        public System.Windows.Forms.ComboBox comboBoxPendenza;
+        public System.Windows.Forms.ComboBox comboBoxPendenzaUnita;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+
+        public PPADControl()
+        {
+            InitializeComponent();
+            // Index 1 is "%"; the TextChanged it raises finds no listener yet.
+            comboBoxPendenzaUnita.SelectedIndex = 1;
+            List<string> variabiliCustom = LeggiParametricheControl.getVariabiliCustom();
+            comboBoxDistanza.Items.AddRange(variabiliCustom.ToArray());
+            comboBoxPendenza.Items.AddRange(variabiliCustom.ToArray());
+            traduciStringhe();
+        }
+
+        private void traduciStringhe()
+        {
+            IDizionarioMgd d = IDizionarioFactoryMgd.getFactory().getDizionario("SezioniParametriche.dll");
+            label1.Text = d.TrMsg(label1.Text);
+            label2.Text = d.TrMsg(label2.Text);
+            label3.Text = d.TrMsg(label3.Text);
+            label4.Text = d.TrMsg(label4.Text);
+        }
+
+        public event LeggeControlEventHandler LeggeChanged;
+        private void OnLeggeChanged()
+        {
+            LeggeControlEventArgs e = new LeggeControlEventArgs(getStringa());
+            if (LeggeChanged != null)
+                LeggeChanged(this, e);
+        }
+
+        public string getStringa()
+        {
+            // Points A and B, distance 3 and slope 2 in % give PPAD(A;B;3;2%).
+            return "PPAD(" + comboBoxVertice1.Text + ";" + comboBoxVertice2.Text + ";" + comboBoxDistanza.Text + ";" + comboBoxPendenza.Text + GestioneComboBox.percSimbol(comboBoxPendenzaUnita, comboBoxPendenza) + ")";
+        }
+
+        private void comboBoxVertice1_TextChanged(object sender, EventArgs e)
+        {
+            comboBoxVertice1.Text = comboBoxVertice1.Text.Trim();
+            OnLeggeChanged();
+        }
+
+        private void comboBoxVertice2_TextChanged(object sender, EventArgs e)
+        {
+            comboBoxVertice2.Text = comboBoxVertice2.Text.Trim();
+            OnLeggeChanged();
+        }
+
+        private void comboBoxDistanza_TextChanged(object sender, EventArgs e)
+        {
+            if (GestioneComboBox.distanzaChanged(comboBoxDistanza))
+                OnLeggeChanged();
+        }
+
+        private void comboBoxPendenza_TextChanged(object sender, EventArgs e)
+        {
+            if (GestioneComboBox.pendenzaChanged(comboBoxPendenza))
+                OnLeggeChanged();
+        }
+
+        private void comboBoxPendenzaUnita_TextChanged(object sender, EventArgs e)
+        {
+            OnLeggeChanged();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.pictureBoxPPAD = new System.Windows.Forms.PictureBox();
+            this.comboBoxVertice1 = new System.Windows.Forms.ComboBox();
+            this.comboBoxVertice2 = new System.Windows.Forms.ComboBox();
+            this.comboBoxDistanza = new System.Windows.Forms.ComboBox();
+            this.comboBoxPendenza = new System.Windows.Forms.ComboBox();
+            this.comboBoxPendenzaUnita = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPPAD)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // comboBoxVertice1
+            // 
+            this.comboBoxVertice1.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.comboBoxVertice1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxVertice1.Location = new System.Drawing.Point(18, 72);
+            this.comboBoxVertice1.Name = "comboBoxVertice1";
+            this.comboBoxVertice1.Size = new System.Drawing.Size(65, 21);
+            this.comboBoxVertice1.TabIndex = 0;
+            this.comboBoxVertice1.TextChanged += new System.EventHandler(this.comboBoxVertice1_TextChanged);
+            // 
+            // comboBoxVertice2
+            // 
+            this.comboBoxVertice2.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.comboBoxVertice2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxVertice2.Location = new System.Drawing.Point(18, 128);
+            this.comboBoxVertice2.Name = "comboBoxVertice2";
+            this.comboBoxVertice2.Size = new System.Drawing.Size(65, 21);
+            this.comboBoxVertice2.TabIndex = 1;
+            this.comboBoxVertice2.TextChanged += new System.EventHandler(this.comboBoxVertice2_TextChanged);
+            // 
+            // comboBoxDistanza
+            // 
+            this.comboBoxDistanza.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.comboBoxDistanza.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxDistanza.Location = new System.Drawing.Point(120, 156);
+            this.comboBoxDistanza.Name = "comboBoxDistanza";
+            this.comboBoxDistanza.Size = new System.Drawing.Size(55, 21);
+            this.comboBoxDistanza.TabIndex = 2;
+            this.comboBoxDistanza.TextChanged += new System.EventHandler(this.comboBoxDistanza_TextChanged);
+            // 
+            // comboBoxPendenza
+            // 
+            this.comboBoxPendenza.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.comboBoxPendenza.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxPendenza.Items.AddRange(new object[] { "RS", "RD", "-RS", "-RD", "CL", "CR", "FL", "FR" });
+            this.comboBoxPendenza.Location = new System.Drawing.Point(185, 20);
+            this.comboBoxPendenza.Name = "comboBoxPendenza";
+            this.comboBoxPendenza.Size = new System.Drawing.Size(55, 21);
+            this.comboBoxPendenza.TabIndex = 3;
+            this.comboBoxPendenza.TextChanged += new System.EventHandler(this.comboBoxPendenza_TextChanged);
+            // 
+            // comboBoxPendenzaUnita
+            // 
+            this.comboBoxPendenzaUnita.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.comboBoxPendenzaUnita.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxPendenzaUnita.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.comboBoxPendenzaUnita.Items.AddRange(new object[] { "g", "%" });
+            this.comboBoxPendenzaUnita.Location = new System.Drawing.Point(241, 20);
+            this.comboBoxPendenzaUnita.Name = "comboBoxPendenzaUnita";
+            this.comboBoxPendenzaUnita.Size = new System.Drawing.Size(37, 21);
+            this.comboBoxPendenzaUnita.TabIndex = 4;
+            this.comboBoxPendenzaUnita.TextChanged += new System.EventHandler(this.comboBoxPendenzaUnita_TextChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.label1.Location = new System.Drawing.Point(15, 56);
+            this.label1.Name = "label1";
+            this.label1.Text = "Punto 1:";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.label2.Location = new System.Drawing.Point(15, 112);
+            this.label2.Name = "label2";
+            this.label2.Text = "Punto 2:";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.label3.Location = new System.Drawing.Point(117, 140);
+            this.label3.Name = "label3";
+            this.label3.Text = "Distanza:";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.BackColor = System.Drawing.Color.FromArgb(231, 231, 214);
+            this.label4.Location = new System.Drawing.Point(182, 4);
+            this.label4.Name = "label4";
+            this.label4.Text = "Pendenza:";
+            // 
+            // pictureBoxPPAD
+            // 
+            this.pictureBoxPPAD.BackColor = System.Drawing.SystemColors.Control;
+            this.pictureBoxPPAD.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBoxPPAD.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureBoxPPAD.Image = Properties.Resources.PPADBitmap;
+            this.pictureBoxPPAD.Name = "pictureBoxPPAD";
+            this.pictureBoxPPAD.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBoxPPAD.TabStop = false;
+            // 
+            // PPADControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.comboBoxVertice1);
+            this.Controls.Add(this.comboBoxVertice2);
+            this.Controls.Add(this.comboBoxDistanza);
+            this.Controls.Add(this.comboBoxPendenza);
+            this.Controls.Add(this.comboBoxPendenzaUnita);
+            this.Controls.Add(this.pictureBoxPPAD);
+            this.Name = "PPADControl";
+            this.Size = new System.Drawing.Size(300, 195);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPPAD)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
