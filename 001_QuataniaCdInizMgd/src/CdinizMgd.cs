@@ -2,7 +2,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.GraphicsSystem;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Windows;
 using Autodesk.Windows;
@@ -18,7 +17,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using static Autodesk.AutoCAD.DatabaseServices.DbMesh;
 
 namespace Quatania.CdinizMgd
 {
@@ -117,14 +115,16 @@ namespace Quatania.CdinizMgd
                 diz.CreateDictionary(cdpath);
             }
             dwg = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-            // Each run of CDENTMENU adds one more handler to both events, so running it twice
-            // makes a single selection change open the menu twice.
+            // Each handler is removed before it is added, so running CDENTMENU again does not make
+            // a single selection change open the menu twice.
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.DocumentBecameCurrent -= DocumentManager_DocumentBecameCurrent;
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.DocumentBecameCurrent += new DocumentCollectionEventHandler(DocumentManager_DocumentBecameCurrent);
 
 
             // The selection handler is attached only to the document active at this moment;
             // another document's selection does not raise it, even after the dwg field is moved to
             // that document.
+            dwg.ImpliedSelectionChanged -= Dwg_ImpliedSelectionChanged;
             dwg.ImpliedSelectionChanged += Dwg_ImpliedSelectionChanged;
         }
 

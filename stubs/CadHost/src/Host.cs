@@ -109,12 +109,17 @@ namespace CadHost
             while (commands.Count > 0)
             {
                 string[] w = commands.Dequeue().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                // The words after the command name answer its prompts.
-                Answer(w.Skip(1).ToArray());
                 string name = w[0].TrimStart('_').ToUpperInvariant();
+                // The words after the command name answer its prompts (SELECT's: the handles picked).
+                if (name != "SELECT") Answer(w.Skip(1).ToArray());
                 if (name == "QUIT" || name == "EXIT") return false;
                 if (name == "SAVE") { Save(answers.Count > 0 ? answers.Dequeue() : null); continue; }
-                try { Execute(name); }
+                try
+                {
+                    // SELECT h1 h2...: the user's selection before a command (the implied, pick-first set).
+                    if (name == "SELECT") Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.SelectImplied(w.Skip(1));
+                    else Execute(name);
+                }
                 catch (TargetInvocationException e) { Console.WriteLine(e.InnerException); }
                 catch (System.Exception e) { Console.WriteLine(e); }
             }
