@@ -20,7 +20,7 @@ namespace Quatania.CDEngineeringMix
 
 		/// <summary>
 		/// The object an entity holds: asked as a title block (CDIT_CARTIGLIO) the title block, else
-		/// what the entity is (an alignment 1300...); null when it holds none.
+		/// what the entity is (an alignment 1300, a project profile 1301); null when it holds none.
 		/// </summary>
 		public static ICDObjectMgd allocaICDObject(IEntityIDMgd id, ICDObjectMgd.CdInterfaceTypes tipo)
 		{
@@ -33,7 +33,8 @@ namespace Quatania.CDEngineeringMix
 			Tracciato.Tracciato t = new Tracciato.Tracciato();
 			if (t.caricaDaId(id) > 0)
 				return t;
-			return null;
+			Profilo.Profilo p = new Profilo.Profilo();
+			return p.caricaDaId(id) > 0 ? p : null;
 		}
 
 		public ICDObjectMgd AllocaICDObject(int tipo) => allocaICDObject(tipo);

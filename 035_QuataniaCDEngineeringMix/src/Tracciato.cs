@@ -15,7 +15,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 	/// in the CD-PD extended data (100, name, internal name, type 0 rail / 2 road, initial station,
 	/// platform widths left/right, section step). Stations run along it from the initial station.
 	/// </summary>
-	public interface ITracciato : ICDObjectMgd, Quatania.GenericForms.IDatiDictionary
+	public partial interface ITracciato : ICDObjectMgd, Quatania.GenericForms.IDatiDictionary
 	{
 		int caricaDaId(IEntityIDMgd id);
 		IEntityIDMgd getEntityID();
@@ -68,7 +68,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		}
 	}
 
-	internal class Tracciato : OggettoCD, ITracciato
+	internal partial class Tracciato : OggettoCD, ITracciato
 	{
 		public const int NOME = 22400, NOME_INTERNO = 22403, TIPO = 22401, PROG_INIZIALE = 22153, PROG_FINALE = 22154, LUNGHEZZA = 22155,
 			PASSO_SEZIONI = 22156, ELEMENTO = 22452, LARG_DX_STRADA = 22004, LARG_SX_STRADA = 22005, LARG_DX_FERROVIA = 22008, LARG_SX_FERROVIA = 22009,

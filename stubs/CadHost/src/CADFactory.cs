@@ -151,6 +151,7 @@ namespace Quatania.CADFactoryMgd
         internal static bool Matches(Entity e, CADDatoArrayMgd filtro)
         {
             if (filtro == null) return true;
+            if (filtro.Any(d => d.Tipo == -4)) { int i = 0; return Gruppo(e, filtro.ToList(), ref i, "and"); }
             foreach (var g in filtro.Where(d => d.Valore != null && d.Tipo != -4 && !(d.Valore is CADDatoArrayMgd)).GroupBy(d => d.Tipo))
             {
                 bool ok = g.Any(d =>
