@@ -32,7 +32,7 @@ namespace Quatania.CDFoundationMix.Group
 	}
 
 	/// <summary>The group. New records the grid asks for are made by Factory as objects of kind getTipo().</summary>
-	public class CDGroup : IGroup
+	public partial class CDGroup : IGroup
 	{
 		private readonly List<IGroupMember> membri = new List<IGroupMember>();
 		private int tipo;
