@@ -2562,12 +2562,12 @@ namespace Quatania.raccordiProfiloForm
 		private void buttonImporta_Click(object sender, EventArgs e)
 		{
 			ProfiloTableForm profiloTableForm = new ProfiloTableForm();
-			for (IVerticeMgd primoVertice = profilo.getPrimoVertice(); primoVertice.IsValido(); primoVertice.Next())
+			for (IVerticeMgd primoVertice = this.profilo.getPrimoVertice(); primoVertice.IsValido(); primoVertice.Next())
 			{
 				VerticeRecord verticeRecord = profiloTableForm.ProfTable.addNew(null) as VerticeRecord;
 				DatoMgd datoMgd = new DatoMgd();
 				datoMgd.tipo = 3107;
-				profilo.getDato(primoVertice, datoMgd);
+				this.profilo.getDato(primoVertice, datoMgd);
 				verticeRecord.Prog = datoMgd.punto.x;
 				verticeRecord.Quota = datoMgd.punto.y;
 				if (primoVertice.IsValido() && primoVertice.hasRaccordo(3109))
@@ -2585,7 +2585,7 @@ namespace Quatania.raccordiProfiloForm
 						verticeRecord.TipoRacc = 3114;
 						datoMgd2.tipo = 3118;
 					}
-					profilo.getDato(primoVertice, datoMgd2);
+					this.profilo.getDato(primoVertice, datoMgd2);
 					verticeRecord.Raggio = datoMgd2.reale;
 				}
 			}

@@ -517,7 +517,8 @@ namespace Quatania.raccordiProfiloForm {
       INormaFactoryMgd normaProvider = INormaFactoryMgd.getFactory(0);
       INormaMgd norma = normaProvider.getNorma(999) as INormaMgd;
       pf.profilo.setNorma(norma);
-      pf.tracciatoAssociato = pf.profilo.getCartiglio().getTracciatoAssociato();
+      // Without an alignment the form works on an empty, not valid one.
+      pf.tracciatoAssociato = pf.profilo.getCartiglio().getTracciatoAssociato() ?? Quatania.CDEngineeringMix.Tracciato.ITracciatoFactoryMgd.getFactory(0).getTracciato();
 
       // Imposto le modalita' di disegno a default:         
       // Sto lavorando in modalita' locale alla paratia
@@ -557,7 +558,7 @@ namespace Quatania.raccordiProfiloForm {
               // used to undo the translation when the user confirms.
               pf.profilo.trasla(origine_cartiglio_neg);
               pf.profilo.setFlagCoordinateLocali(1);
-              pf.tracciatoAssociato = carti.getTracciatoAssociato();
+              pf.tracciatoAssociato = carti.getTracciatoAssociato() ?? Quatania.CDEngineeringMix.Tracciato.ITracciatoFactoryMgd.getFactory(0).getTracciato();
             }
           }
           else
