@@ -1007,11 +1007,11 @@ namespace Quatania.raccordiProfiloForm
 			profilo.getDato(null, datoMgd4);
 			if (datoMgd4.booleano)
 			{
-				SorpDc.Width = 50;
+				SorpDc.Visible = true;
 			}
 			else
 			{
-				SorpDc.Width = 0;
+				SorpDc.Visible = false;
 			}
 			if (labelDiagVel.Text == diz.TrMsg("Assente"))
 			{
@@ -2025,11 +2025,11 @@ namespace Quatania.raccordiProfiloForm
 			profilo.getDato(null, datoMgd);
 			if (datoMgd.booleano)
 			{
-				SorpDc.Width = 50;
+				SorpDc.Visible = true;
 			}
 			else
 			{
-				SorpDc.Width = 0;
+				SorpDc.Visible = false;
 			}
 			if (tipoProfilo.intero == 3103)
 			{
