@@ -177,7 +177,7 @@ namespace Quatania.Tests
                     Assert.Equal((150.0, 116.0, 4.0), (C(v, 1, 1), C(v, 2, 1), C(v, 5, 1)));
                     v[2, 1].Value = 117.0;
                     Assert.Equal(4.6667, C(v, 5, 1));
-                    // A curve too long for its grades is refused; 1500 fits, below the least radius 11552 for 100 km/h.
+                    // A curve too long for its grades is refused; 1500 fits, below the least radius 11551 for 100 km/h.
                     r[2, 0].Value = 5000.0;
                     Assert.Equal(0.0, C(r, 2, 0));
                     r[2, 0].Value = 1500.0;
