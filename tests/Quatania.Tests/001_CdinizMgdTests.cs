@@ -35,7 +35,7 @@ namespace Quatania.Tests
             return l;
         }
 
-        /// <summary>The entity menus the selection opened (each closed here).</summary>
+        /// <summary>The entity menus the selection opened (Mono keeps every tool strip in ToolStripManager.toolstrips); each is closed here.</summary>
         static List<ContextMenuStrip> Menus()
         {
             var l = ((List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", Any).GetValue(null))
