@@ -151,5 +151,14 @@ namespace Quatania.Tests
             typeof(Autodesk.AutoCAD.Windows.MenuItem).GetMethod("OnClick", Any).Invoke(voci[0], new object[] { EventArgs.Empty });
             Assert.Equal("A1", Attivo);
         }
+
+        /// <summary>CDQAT's button (built with WPF imaging, which Mono lacks) sends cdinit through its command handler.</summary>
+        [Fact]
+        public void QatButton_SendsCdinit()
+        {
+            Apri();
+            new Quatania.CdinizMgd.CdinizMgd.AutoCADCommandHandler("cdinit").Execute(null);
+            Assert.Equal(new[] { "cdinit" }, Queued());
+        }
     }
 }
