@@ -4,14 +4,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Quatania.GenericForms; // for progressform
-using Quatania.CDEngineeringMix;
 using Quatania.CDFoundationMix;
 using Quatania.GenericDatoMgd;
 using Quatania.CADInterfaceMgd;
 using Quatania.CADFactoryMgd;
 using Quatania.CDTranslatorMgd;
 using PointCloudForm;
-using PointCloudThread;
 using PointCloudManager;
 using PointCloudIsocurveThread;
 
@@ -92,7 +90,7 @@ namespace PointCloudForm
 
 		public CIsoThreadForm(string selModel, string selectionName, string layname, double minelev, double maxelev, 
 			double equidist, int isocurve_princ, int draw_curveA, int passo_curveA, int draw_curveB, int passo_curveB, 
-			int isocolor_pts, List<ColorData> colors, Point3DMgd legend_pt)
+			int isocolor_pts, List<CDColorRangeMgd> colors, Point3DMgd legend_pt)
 		{
 			IDizionarioFactoryMgd factoryDiz = IDizionarioFactoryMgd.getFactory();
 			_diz=(IDizionarioMgd)factoryDiz.getDizionario("PointCloudInterface.dll");
@@ -114,14 +112,13 @@ namespace PointCloudForm
 			_passo_curveB=passo_curveB;
 			_draw_isocolor_pts = isocolor_pts;
 			_legend_pt=legend_pt;
-			// colors must not be null. Each _from becomes Min and each _to becomes Max, and an
-			// empty list gives no colour ranges.
+			// colors must not be null; an empty list gives no colour ranges.
 			for (int cont = 0; cont < colors.Count; cont++)
 			{
                 CDColorRangeMgd c = new CDColorRangeMgd();
-				c.Color = colors[cont]._col;
-				c.Max = colors[cont]._to;
-				c.Min = colors[cont]._from;
+				c.Color = colors[cont].Color;
+				c.Max = colors[cont].Max;
+				c.Min = colors[cont].Min;
 				_colorList.Add(c);
 			}
 		}
@@ -149,15 +146,21 @@ namespace PointCloudForm
 
 		public void WorkerThread2()
 		{
-			// The loop has no exit. It ends only when the thread is stopped from outside, as
-			// Terminating does with Interrupt.
-			while(true)
+			// The loop ends when Terminating interrupts the thread: the interrupt comes in the next
+			// wait, the Invoke of SetProgressBar.
+			try
 			{
-				// The empty loop spins the CPU as a delay between bar steps; it does not yield.
-				for(int cont=0; cont < 10000000; cont++)
+				while(true)
 				{
+					// The empty loop spins the CPU as a delay between bar steps; it does not yield.
+					for(int cont=0; cont < 10000000; cont++)
+					{
+					}
+					SetProgressBar(progressBar_curve);
 				}
-				SetProgressBar(progressBar_curve);
+			}
+			catch (ThreadInterruptedException)
+			{
 			}
 		}
 
@@ -320,6 +323,8 @@ namespace PointCloudForm
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Analisi altimetrica su Nuvole Punti";
 			this.TopMost = true;
+			this.Closed += new System.EventHandler(this.CIsoThreadForm_Closed);
+			this.Load += new System.EventHandler(this.IsoCurvesDialogInterface_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -328,6 +333,9 @@ namespace PointCloudForm
 
 		private void IsoCurvesDialogInterface_Load(object sender, System.EventArgs e)
 		{
+			_creaisocurvesThread = new PointCloudIsocurveThread.CIsocurveThread();
+			CRunningFormReference.isocurveThreadForm = this;
+
 			// The button and bar are hidden and the height shrinks to 100 px, leaving only the
 			// file name and status text.
 			button_StopThread.Visible = false;
@@ -345,6 +353,12 @@ namespace PointCloudForm
 
 			textBox_File.Text = _modelName;
 			textBox_curves.Text=_diz.TrMsg("Analisi altimetrica in corso!...");
+
+			// The curves run on one thread and the bar steps on another; Terminating ends both.
+			_curvesThread = new Thread(new ThreadStart(WorkerThread1));
+			_progressThread = new Thread(new ThreadStart(WorkerThread2));
+			_curvesThread.Start();
+			_progressThread.Start();
 		}
 
 		private void CIsoThreadForm_Closed(object sender, System.EventArgs e)

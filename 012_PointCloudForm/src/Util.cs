@@ -4,8 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Quatania.CADFactoryMgd;
-using Quatania.GenericUtilitiesMgd;
-using Quatania.GeneralUtilsMgd;
 using PointCloudSetter;
 using Dizfs_namespaceMgd;
 using System.Reflection;
