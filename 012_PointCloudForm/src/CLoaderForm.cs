@@ -3,8 +3,16 @@ namespace PointCloudForm {
     using System.Collections.Generic;
     using System.Windows.Forms;
     using dizfscloud;
+    using Quatania.CADFactoryMgd;
 
     public partial class CLoaderForm {
+        /// <summary>The command CD_PCL: the model manager, once the product's licence is accepted.</summary>
+        public static void Start() {
+            if (!CADFactory.GetGeneralUtils().IsCDInizializzato())
+                return;
+            new CLoaderForm().ShowDialog();
+        }
+
         /// <summary>
         /// Imports a cloud file (a format listed in pcloud.ini) through the import dialog; a
         /// GeoTIFF goes through its ESRI ASCII grid, which ReloadList deletes afterwards.

@@ -14,7 +14,7 @@ namespace PointCloudForm.Properties
 		[UserScopedSetting, DefaultSettingValue("True")]
 		public bool check_SaveBpcOnLoad { get => (bool)this["check_SaveBpcOnLoad"]; set => this["check_SaveBpcOnLoad"] = value; }
 
-		[UserScopedSetting, DefaultSettingValue("0, 0")]
+		[UserScopedSetting, DefaultSettingValue("694, 354")]
 		public Size LoaderForm_WindowSize { get => (Size)this["LoaderForm_WindowSize"]; set => this["LoaderForm_WindowSize"] = value; }
 
 		[UserScopedSetting, DefaultSettingValue("True")]

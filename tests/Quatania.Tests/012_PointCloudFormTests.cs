@@ -1,0 +1,121 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CadHost;
+using PointCloudForm;
+using PointCloudLoader;
+using PointCloudModel;
+using Xunit;
+
+namespace Quatania.Tests
+{
+    public class PointCloudFormTests : IDisposable
+    {
+        static readonly string Data = Find("tests/data/012");
+        readonly string dir = Path.Combine(Path.GetTempPath(), "pcl" + Guid.NewGuid().ToString("N"));
+        readonly CLoader loader = new CLoader();
+
+        static string Find(string rel)
+        {
+            for (string d = AppDomain.CurrentDomain.BaseDirectory; ; d = Path.GetDirectoryName(d))
+                if (Directory.Exists(Path.Combine(d, rel))) return Path.Combine(d, rel);
+        }
+
+        public PointCloudFormTests()
+        {
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(Data)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            Host.Open(Path.Combine(dir, "d.xml"));
+        }
+
+        public void Dispose()
+        {
+            foreach (CManagedModel m in loader.GetModelsInMemoryMgd() ?? new ArrayList()) loader.DestroyModelByNameMgd(m.Name);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            Directory.Delete(dir, true);
+        }
+
+        // A path as the dialogs give it on Windows (folder and name split at a backslash).
+        string W(string name) => dir + "\\" + name;
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Click(object form, string button) => F<Button>(form, button).PerformClick();
+
+        // Runs act answering its modal windows in order, as a user would: a message box (its text is
+        // returned) or a dialog gets the button named by the next reply; a file dialog gets the path
+        // of the next reply ("path#n" also picks filter n) and its OK.
+        static List<string> Answer(Action act, params string[] replies)
+        {
+            var texts = new List<string>();
+            var next = new Queue<string>(replies);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (f == null || next.Count == 0) return;
+                string[] r = next.Peek().Split('#');
+                Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text == r[0] && x.Visible);
+                if (f.GetType().Name == "MessageBoxForm") texts.Add(F<string>(f, "msgbox_text"));
+                if (r[0].Contains("/"))
+                {
+                    var combos = All(f).OfType<ComboBox>().ToList();
+                    if (r.Length > 1) combos.First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = int.Parse(r[1]) - 1;
+                    combos.First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = r[0];
+                    b = f.AcceptButton as Button;
+                }
+                if (b == null) return;
+                next.Dequeue();
+                b.PerformClick();
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); }
+            Assert.Empty(next);
+            return texts;
+        }
+
+        static void Pump(Func<bool> until)
+        {
+            for (int i = 0; i < 300 && !until(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        CLoaderForm Loader()
+        {
+            var f = new CLoaderForm();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static string[] Rows(CLoaderForm f) =>
+            F<ListView>(f, "listView_Models").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text))).ToArray();
+
+        static void Select(CLoaderForm f, params string[] names)
+        {
+            foreach (ListViewItem i in F<ListView>(f, "listView_Models").Items) i.Selected = names.Contains(i.Text);
+        }
+
+        // Imports the .xyz files through the import button and its import dialog.
+        void Import(CLoaderForm f, params string[] files)
+        {
+            foreach (string x in files)
+                Assert.Equal(new[] { "Importazione terminata!" }, Answer(() => Click(f, "button_LoadAsciiFile"), W(x), "OK"));
+        }
+
+        [Fact]
+        public void LoadXyzThenUnload()
+        {
+            var f = Loader();
+            Import(f, "a.xyz");
+            Assert.Equal(new[] { "a|25|No|Sì|100.000|106.000" }, Rows(f));
+            Assert.True(File.Exists(Path.Combine(dir, "a.bpc")));
+            Select(f, "a");
+            Answer(() => Click(f, "button_DeleteModel"), "OK");
+            Assert.Empty(Rows(f));
+        }
+    }
+}
