@@ -455,8 +455,7 @@ namespace PointCloudForm {
 
         public void ReloadList() {
             ArrayList modelList;
-            foreach (ListViewItem item in listView_Models.Items)
-                listView_Models.Items.Remove(item);
+            listView_Models.Items.Clear();
 
             modelList = modelLoader.GetModelsInMemoryMgd();
             if (modelList != null) {

@@ -28,6 +28,9 @@ namespace Quatania.Tests
         public PointCloudFormTests()
         {
             Directory.CreateDirectory(dir);
+            // The dialogs open in the last folder used (a user setting), which must exist.
+            object settings = typeof(CLoaderForm).Assembly.GetType("PointCloudForm.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.GetType().GetProperty("last_folder").SetValue(settings, dir);
             foreach (string f in Directory.GetFiles(Data)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             Host.Open(Path.Combine(dir, "d.xml"));
         }
@@ -70,7 +73,7 @@ namespace Quatania.Tests
                 }
                 if (b == null) return;
                 next.Dequeue();
-                b.PerformClick();
+                f.BeginInvoke((Action)b.PerformClick);
             };
             timer.Start();
             try { act(); } finally { timer.Stop(); }
@@ -115,6 +118,106 @@ namespace Quatania.Tests
             Assert.True(File.Exists(Path.Combine(dir, "a.bpc")));
             Select(f, "a");
             Answer(() => Click(f, "button_DeleteModel"), "OK");
+            Assert.Empty(Rows(f));
+        }
+
+        [Fact]
+        public void CdPclStaysBehindTheLicenceGate()
+        {
+            // The command as support/commands.set runs it; an open dialog would be closed and noted.
+            string[] c = File.ReadAllLines(Path.Combine(Find("support"), "commands.set")).Select(l => l.Split('|')).First(l => l[0] == "CD_PCL");
+            Assert.Equal(c[1], typeof(CLoaderForm).Assembly.GetName().Name);
+            bool shown = false;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) => { foreach (Form x in Application.OpenForms.OfType<CLoaderForm>().ToList()) { shown = true; x.Close(); } };
+            t.Start();
+            typeof(CLoaderForm).Assembly.GetType(c[2]).GetMethod(c[3]).Invoke(null, null);
+            t.Stop();
+            Assert.False(shown);
+        }
+
+        [Fact]
+        public void SaveAndSaveAsBpc()
+        {
+            var f = Loader();
+            F<CheckBox>(f, "checkBox_saveBPC").Checked = false;
+            Import(f, "a.xyz");
+            Assert.Equal("a|25|No|No|100.000|106.000", Rows(f)[0]);
+            Select(f, "a");
+            Answer(() => Click(f, "button_WriteBinaryFile"), "OK");
+            Assert.Equal("a|25|No|Sì|100.000|106.000", Rows(f)[0]);
+            Select(f, "a");
+            Answer(() => Click(f, "button_WriteBinaryFileAs"), W("c.bpc"));
+            Answer(() => Click(f, "button_LoadBinaryFile"), W("c.bpc"));
+            Assert.Equal(new[] { "a|25|No|Sì|100.000|106.000", "c|25|No|Sì|100.000|106.000" }, Rows(f));
+            Assert.True(File.Exists(Path.Combine(dir, "a.bpc")));
+        }
+
+        [Fact]
+        public void ExportXyzAndPly()
+        {
+            var f = Loader();
+            Import(f, "a.xyz");
+            Select(f, "a");
+            Assert.Equal(new[] { "Esportazione terminata!" }, Answer(() => Click(f, "button_SaveAsciiFile"), W("e.xyz#1"), "OK"));
+            Assert.Equal("40.0000 40.0000 106.0000", File.ReadLines(Path.Combine(dir, "e.xyz")).Last());
+            // A second export needs a new dialog: the wait window (029) can't be shown again once closed.
+            f = Loader();
+            Select(f, "a");
+            Assert.Equal(new[] { "Esportazione terminata!" }, Answer(() => Click(f, "button_SaveAsciiFile"), W("e.ply#2"), "OK", "OK"));
+            string[] ply = File.ReadAllLines(Path.Combine(dir, "e.ply"));
+            Assert.Equal(new[] { "ply", "format ascii 1.0", "element vertex 25" }, ply.Take(3));
+            Assert.Equal(new[] { "end_header", "0.0000 0.0000 100.0000" }, ply.Skip(6).Take(2));
+            Assert.Equal(32, ply.Length);
+        }
+
+        [Fact]
+        public void MergeTwoCloudsWithoutOverlaps()
+        {
+            var f = Loader();
+            Import(f, "a.xyz", "b.xyz");
+            Select(f, "a");
+            Assert.Equal(new[] { "E' necessario selezionare almeno 2 modelli" }, Answer(() => Click(f, "button_CloudMerge"), "OK"));
+            Select(f, "a", "b");
+            Assert.Equal(new[] { "Si desidera mantenere eventuali sovrapposizioni ?", "Unione terminata" },
+                Answer(() => Click(f, "button_CloudMerge"), W("m.bpc"), "No", "OK"));
+            Answer(() => Click(f, "button_LoadBinaryFile"), W("m.bpc"));
+            Assert.Equal("m|40|No|Sì|100.000|109.000", Rows(f)[2]);
+        }
+
+        [Fact]
+        public void DrawPutsThePointsIntoTheDrawing()
+        {
+            var f = Loader();
+            Import(f, "a.xyz");
+            Select(f, "a");
+            Click(f, "button_Draw");
+            Assert.True(f.IsDisposed);
+            Assert.Equal(25, Host.Drawing.Entities.Count(e => e.Type == "POINT" && e.Layer == "a"));
+            Assert.Equal("a|25|Si|Si|100.000|106.000", Rows(Loader())[0]);
+        }
+
+        [Fact]
+        public void ImportCancelledDropsTheModelAndItsBpc()
+        {
+            string fifo = Path.Combine(dir, "c.xyz");
+            System.Diagnostics.Process.Start("mkfifo", fifo).WaitForExit();
+            var t = new CLoaderThreadForm(dir, "c.xyz", true, FormatType.xyz);
+            t.Show();
+            Click(t, "button_StopThread");
+            File.WriteAllText(fifo, File.ReadAllText(Path.Combine(dir, "a.xyz")));
+            Pump(() => t.IsDisposed);
+            Assert.True(t.IsDisposed);
+            Assert.Null(loader.GetModelsInMemoryMgd());
+            Assert.False(File.Exists(Path.Combine(dir, "c.bpc")));
+        }
+
+        [Fact]
+        public void ScanFormatsAreRefused()
+        {
+            File.WriteAllText(Path.Combine(dir, "s.las"), "LASF");
+            var f = Loader();
+            Assert.Equal(new[] { "Importazione terminata con errore!" }, Answer(() => Click(f, "button_LoadAsciiFile"), W("s.las#5"), "OK"));
             Assert.Empty(Rows(f));
         }
     }
