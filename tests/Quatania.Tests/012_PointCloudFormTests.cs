@@ -5,10 +5,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Drawing;
 using CadHost;
 using PointCloudForm;
 using PointCloudLoader;
 using PointCloudModel;
+using Quatania.CDFoundationMix;
+using Quatania.GenericDatoMgd;
 using Xunit;
 
 namespace Quatania.Tests
@@ -219,6 +222,64 @@ namespace Quatania.Tests
             var f = Loader();
             Assert.Equal(new[] { "Importazione terminata con errore!" }, Answer(() => Click(f, "button_LoadAsciiFile"), W("s.las#5"), "OK"));
             Assert.Empty(Rows(f));
+        }
+
+        void Load(string file) => new PointCloudLoaderThread.CLoaderThread().InsertModelFromASCIIMgd(dir, file, false);
+
+        // A closed polyline in the drawing (the square from lo to hi): its handle.
+        static string Square(double lo, double hi)
+        {
+            var e = new Entity { Type = "LWPOLYLINE" };
+            foreach (var (x, y) in new[] { (lo, lo), (hi, lo), (hi, hi), (lo, hi) }) e.Points.Add(new Point3DMgd(x, y, 0));
+            return Host.Drawing.Add(e).Handle;
+        }
+
+        static List<Entity> Drawn(string type) => Host.Drawing.Entities.Where(e => e.Type == type && !e.Erased).ToList();
+
+        // The plan area covered by the 3DFACEs.
+        static double Area(IEnumerable<Entity> faces) =>
+            faces.Sum(e => Math.Abs((e.Points[1].x - e.Points[0].x) * (e.Points[2].y - e.Points[0].y) - (e.Points[2].x - e.Points[0].x) * (e.Points[1].y - e.Points[0].y)) / 2);
+
+        [Fact]
+        public void TriangulateSelectionIntoFaces()
+        {
+            Load("a.xyz");
+            var t = new CTriangulatorThreadForm("a", new ArrayList { Square(5, 35) });
+            Assert.Equal(new[] { "Triangolazione terminata!" }, Answer(() => t.ShowDialog(), "OK"));
+            Assert.Equal(8, Drawn("3DFACE").Count);
+            Assert.Equal(400, Area(Drawn("3DFACE")), 6);
+        }
+
+        [Fact]
+        public void ContoursAndElevationColours()
+        {
+            Load("a.xyz");
+            new PointCloudTriangulatorThread.CTriangulatorThread().TriangulateSelectionMgd("a", new ArrayList());
+            Assert.Equal(1600, Area(Drawn("3DFACE")), 6);
+            var colors = new List<CDColorRangeMgd> { new CDColorRangeMgd { Color = Color.Red, Min = 100, Max = 103 }, new CDColorRangeMgd { Color = Color.Blue, Min = 103, Max = 106 } };
+            var f = new CIsoThreadForm("a", "", "CURVE", 100.5, 105.5, 1, 1, 0, 0, 0, 0, 1, colors, new Point3DMgd(50, 0, 0));
+            Assert.Equal(new[] { "Analisi altimetrica terminata!" }, Answer(() => f.ShowDialog(), "OK"));
+            // The plane z = 100 + x/10 + y/20: one straight contour a level.
+            List<Entity> curves = Drawn("POLYLINE");
+            Assert.Equal(new[] { 100.5, 101.5, 102.5, 103.5, 104.5, 105.5 }, curves.Select(c => c.Points[0].z).OrderBy(z => z));
+            Assert.All(curves, c => Assert.All(c.Points, p => Assert.Equal(c.Points[0].z, 100 + p.x / 10 + p.y / 20, 6)));
+            Assert.Equal(14, Drawn("POINT").Count(p => (int)p.Props[420] == 0xFF0000));
+            Assert.Equal(11, Drawn("POINT").Count(p => (int)p.Props[420] == 0x0000FF));
+            Assert.Equal(new[] { "100.00 - 103.00", "103.00 - 106.00" }, Drawn("TEXT").Select(x => (string)x.Props[1]));
+            Assert.Null(CRunningFormReference.isocurveThreadForm);
+        }
+
+        [Fact]
+        public void LayerFormPicksALayer()
+        {
+            Host.Drawing.Layer("CURVE").Props[62] = 3;
+            var f = new PointCloud_LayerForm();
+            f.Show();
+            var g = F<DataGridView>(f, "dataGridView_layer");
+            Assert.Equal(new[] { "0|On|7|", "CURVE|On|3|" }, g.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+            g.CurrentCell = g[0, 1];
+            Click(f, "button_ok");
+            Assert.Equal("CURVE", f.Selected_layer);
         }
     }
 }
