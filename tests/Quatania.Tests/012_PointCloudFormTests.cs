@@ -224,7 +224,7 @@ namespace Quatania.Tests
             Assert.Empty(Rows(f));
         }
 
-        void Load(string file) => new PointCloudLoaderThread.CLoaderThread().InsertModelFromASCIIMgd(dir, file, false);
+        void Load(string file, bool bpc = false) => new PointCloudLoaderThread.CLoaderThread().InsertModelFromASCIIMgd(dir, file, bpc);
 
         // A closed polyline in the drawing (the square from lo to hi): its handle.
         static string Square(double lo, double hi)
@@ -280,6 +280,46 @@ namespace Quatania.Tests
             g.CurrentCell = g[0, 1];
             Click(f, "button_ok");
             Assert.Equal("CURVE", f.Selected_layer);
+        }
+
+        // Runs a conversion of the CAD <-> cloud dialog as the user sets it and presses OK.
+        List<string> Convert(string op, string inFile, string outFile, string grid, params string[] replies)
+        {
+            var f = new DTMPCL_ConvertionForm();
+            f.Show();
+            F<RadioButton>(f, op).Checked = true;
+            F<TextBox>(f, "textBoxPathImport").Text = inFile == null ? "" : W(inFile);
+            F<TextBox>(f, "textBoxPathExport").Text = outFile == null ? "" : W(outFile);
+            F<CheckBox>(f, "ck_grid").Checked = grid != null;
+            F<TextBox>(f, "tb_grid").Text = grid ?? "";
+            return Answer(() => Click(f, "buttonOK"), replies);
+        }
+
+        [Fact]
+        public void CloudToDrawingPointsWithGridFilterAndCrop()
+        {
+            Load("a.xyz", true);
+            Host.Answer(Square(-5, 25));
+            Assert.Equal(new[] { "Importazione terminata!" }, Convert("PCL2POINT_Import", "a.bpc", null, "20", "OK"));
+            Assert.Equal(new[] { "0,0", "20,0", "0,20", "20,20" }, Drawn("POINT").Select(p => p.Points[0].x + "," + p.Points[0].y));
+            // A cloud without triangles gives no DTM, and the user is told.
+            Assert.Equal(new[] { "Il file bpc non contiene triangoli!" }, Convert("PCL2DTM_Import", "a.bpc", null, null, "OK"));
+        }
+
+        [Fact]
+        public void DtmToCloudAndBackCropped()
+        {
+            Load("a.xyz");
+            new PointCloudTriangulatorThread.CTriangulatorThread().TriangulateSelectionMgd("a", new ArrayList());
+            Host.Answer(string.Join(" ", Drawn("3DFACE").Select(e => e.Handle)));
+            Assert.Equal(new[] { "Esportazione terminata!" }, Convert("DTM2PCL_Export", null, "t.bpc", null, "OK"));
+            Drawn("3DFACE").ForEach(e => e.Erased = true);
+            Host.Answer(Square(5, 35));
+            Assert.Equal(new[] { "Importazione terminata!" }, Convert("PCL2DTM_Import", "t.bpc", null, null, "OK"));
+            Assert.Equal(400, Area(Drawn("3DFACE")), 6);
+            Host.Answer(Square(5, 35));
+            Assert.Equal(2, Convert("PCL2PCL", "t.bpc", "k.bpc", null, "Yes", "OK").Count);
+            Assert.Equal(9, loader.GetModelsInMemoryMgd().Cast<CManagedModel>().Single(m => m.Name == "k").PointsNum);
         }
     }
 }
