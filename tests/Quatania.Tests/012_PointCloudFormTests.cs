@@ -19,7 +19,8 @@ namespace Quatania.Tests
     public class PointCloudFormTests : IDisposable
     {
         static readonly string Data = Find("tests/data/012");
-        readonly string dir = Path.Combine(Path.GetTempPath(), "pcl" + Guid.NewGuid().ToString("N"));
+        // One folder, emptied for each test and kept: Mono's file dialog reopens the last folder used.
+        readonly string dir = Path.Combine(Path.GetTempPath(), "pcl012");
         readonly CLoader loader = new CLoader();
 
         static string Find(string rel)
@@ -30,6 +31,7 @@ namespace Quatania.Tests
 
         public PointCloudFormTests()
         {
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             // The dialogs open in the last folder used (a user setting), which must exist.
             object settings = typeof(CLoaderForm).Assembly.GetType("PointCloudForm.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -42,7 +44,6 @@ namespace Quatania.Tests
         {
             foreach (CManagedModel m in loader.GetModelsInMemoryMgd() ?? new ArrayList()) loader.DestroyModelByNameMgd(m.Name);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-            Directory.Delete(dir, true);
         }
 
         // A path as the dialogs give it on Windows (folder and name split at a backslash).
@@ -208,7 +209,8 @@ namespace Quatania.Tests
             var t = new CLoaderThreadForm(dir, "c.xyz", true, FormatType.xyz);
             t.Show();
             Click(t, "button_StopThread");
-            File.WriteAllText(fifo, File.ReadAllText(Path.Combine(dir, "a.xyz")));
+            // The worker waits on the pipe until another process writes the cloud into it.
+            System.Diagnostics.Process.Start("sh", "-c \"cat " + dir + "/a.xyz > " + fifo + "\"").WaitForExit();
             Pump(() => t.IsDisposed);
             Assert.True(t.IsDisposed);
             Assert.Null(loader.GetModelsInMemoryMgd());
