@@ -227,7 +227,8 @@ namespace PointCloudSelector
 		/// picked) written to file; or cloud to drawing, inside the polyline picked, from the .bpc
 		/// name in folder path (mode 1: its triangles as 3DFACEs, 0 when it has none; 2: its points;
 		/// 3: its points through the grid filter of side x). 1 done, 0 not read (or no triangles),
-		/// -1 nothing picked.
+		/// -1 nothing picked. The memory options (checkSaveRam, saveRam) change nothing here: the
+		/// file is read for the conversion only.
 		/// </summary>
 		public int DTM_to_PointCloud_Model(string file, string path, bool checkSaveRam, int mode, double x, double y, double z, double v, bool saveRam)
 		{

@@ -67,7 +67,6 @@ namespace Quatania.Tests
                 if (f == null || next.Count == 0) return;
                 string[] r = next.Peek().Split('#');
                 Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text == r[0] && x.Visible);
-                if (f.GetType().Name == "MessageBoxForm") texts.Add(F<string>(f, "msgbox_text"));
                 if (r[0].Contains("/"))
                 {
                     var combos = All(f).OfType<ComboBox>().ToList();
@@ -76,6 +75,7 @@ namespace Quatania.Tests
                     b = f.AcceptButton as Button;
                 }
                 if (b == null) return;
+                if (f.GetType().Name == "MessageBoxForm") texts.Add(F<string>(f, "msgbox_text"));
                 next.Dequeue();
                 f.BeginInvoke((Action)b.PerformClick);
             };
