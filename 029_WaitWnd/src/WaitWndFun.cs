@@ -41,6 +41,12 @@ namespace WaitWnd
 			Controls.Add(labelTesto);
 			Controls.Add(animazione);
 		}
+
+		/// <summary>Takes the window away; the same window may be shown again (callers reuse one).</summary>
+		public new void Close()
+		{
+			Hide();
+		}
 	}
 
 	/// <summary>The busy cursors (the animated cursor files are not to be had: the system's wait cursor stands for them).</summary>

@@ -234,7 +234,8 @@ namespace Quatania.CADFactoryMgd
 
         public int IsValid() => Record.Erased ? 0 : 1;
 
-        /// <summary>2 the name, 10 the base point, 62 the colour (7 when unset), other codes as stored.</summary>
+        /// <summary>2 the name, 10 the base point, 62 the colour (7 when unset), other codes as stored;
+        /// 1 (RetSuccess) when anything was read.</summary>
         public int GetDato(CADDatoArrayMgd dati)
         {
             int n = 0;
@@ -243,7 +244,7 @@ namespace Quatania.CADFactoryMgd
                 object v = d.Tipo == 2 ? Record.Name : Record.Props.TryGetValue(d.Tipo, out object x) ? x : d.Tipo == 62 ? 7 : d.Tipo == 10 ? new Point3DMgd() : null;
                 if (v != null) { d.Set(v); n++; }
             }
-            return n;
+            return n > 0 ? 1 : 0;
         }
 
         public int SetDato(CADDatoArrayMgd dati)
