@@ -151,7 +151,7 @@ namespace Quatania.CDBIM_Objects
             int idx = -1;
             if (spaceType == "LONGITUDINAL")
             {
-                if (ftype == FacilityType.ROAD)
+                if (ftype == FacilityType.Road)
                 {
                     idx = CDLongitudinalSpace.GetRoadSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -161,7 +161,7 @@ namespace Quatania.CDBIM_Objects
                         retDesc = stypedesc.Item2;
                     }
                 }
-                else if(ftype == FacilityType.RAILWAY)
+                else if(ftype == FacilityType.Railway)
                 {
                     idx = CDLongitudinalSpace.GetRailSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -174,7 +174,7 @@ namespace Quatania.CDBIM_Objects
             }
             else if (spaceType == "LATERAL")
             {
-                if (ftype == FacilityType.ROAD)
+                if (ftype == FacilityType.Road)
                 {
                     idx = CDLateralSpaces.GetRoadSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -184,7 +184,7 @@ namespace Quatania.CDBIM_Objects
                         retDesc = stypedesc.Item2;
                     }
                 }
-                else if (ftype == FacilityType.RAILWAY)
+                else if (ftype == FacilityType.Railway)
                 {
                     idx = CDLateralSpaces.GetRailSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -197,7 +197,7 @@ namespace Quatania.CDBIM_Objects
             }
             else if (spaceType == "VERTICAL")
             {
-                if (ftype == FacilityType.ROAD)
+                if (ftype == FacilityType.Road)
                 {
                     idx = CDVerticalSpaces.GetRoadSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -207,7 +207,7 @@ namespace Quatania.CDBIM_Objects
                         retDesc = stypedesc.Item2;
                     }
                 }
-                else if (ftype == FacilityType.RAILWAY)
+                else if (ftype == FacilityType.Railway)
                 {
                     idx = CDVerticalSpaces.GetRailSpaceTypes().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -220,7 +220,7 @@ namespace Quatania.CDBIM_Objects
             }
             else if (spaceType == "") // Space BRIDGE/MARINEFACILITY
             {
-                if (ftype == FacilityType.BRIDGE)
+                if (ftype == FacilityType.Unknow)
                 {
                     idx = CDOtherSpace.BridgePartTypes.ToList().IndexOf(predefinedType);
                     if (idx >= 0)
@@ -228,7 +228,7 @@ namespace Quatania.CDBIM_Objects
                         retType = CDOtherSpace.ItaBridgePartTypes[idx];
                     }
                 }
-                else if (ftype == FacilityType.MARINEFACILITY)
+                else if (ftype == FacilityType.Marine)
                 {
                     retType = predefinedType;
                 }

@@ -354,11 +354,11 @@ namespace Quatania.CDBIM_Objects
                     name = lang == "ITA" ? "Sito" : "Site";
                     ifcclass = "IfcSite";
                     break;
-                case (int)AggregationType.ASSEMBLY:
+                case (int)AggregationType.COMP_AGGREGATE:
                     name = lang == "ITA" ? "Assembly" : "Assembly";
                     ifcclass = "IfcElementAssembly";
                     break;
-                case (int)AggregationType.PAVEMENT:
+                case (int)AggregationType.COMP_PAVEMENT:
                     name = lang == "ITA" ? "Pavimentazione" : "Pavement";
                     ifcclass = "IfcPavement";
                     break;

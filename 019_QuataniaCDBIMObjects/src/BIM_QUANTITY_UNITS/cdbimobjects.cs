@@ -84,7 +84,7 @@ namespace BIM_OBJ
         /// Starts at 1100 so aggregation codes stay clear of the 1000-based space codes and the
         /// 2000 project context.
         /// </summary>
-        ASSEMBLY = 1100, PAVEMENT,
+        COMP_AGGREGATE = 1100, COMP_PAVEMENT,
     };
 
     public enum Type
@@ -153,12 +153,15 @@ namespace Quatania.CDBIM_Objects
         CDDEF3DOBJ,
     };
 
+    /// <summary>
+    /// Unknow is the bridge: the facility whose parts have no alignment.
+    /// </summary>
     public enum FacilityType
     {
-        ROAD = 0,
-        RAILWAY,
-        BRIDGE,
-        MARINEFACILITY
+        Road = 0,
+        Railway,
+        Unknow,
+        Marine
     };
 }
 namespace IFCEXP_CDOBJ
