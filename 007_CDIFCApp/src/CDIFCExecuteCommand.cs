@@ -11,13 +11,13 @@ using Quatania.CDTranslatorMgd;
 using Quatania.Euclide;
 using static Quatania.CDCDK_Interfaces.IDiagPlanAndCategoryMng;
 using static Quatania.CDCDK_Interfaces.IBIM_PQMng;
-using RaldaDor.IDSDomain.Entities;
+using QuataniaIng.IDSDomain.Entities;
 
 using Quatania.CDCDK_Interfaces.CdBIM_Object;
 using BaseForm = System.Windows.Forms.Form;
 using CDBIMIDSInfrastructure.Config;
 using System.Text.Json;
-using RaldaDor.IDSEditorUI.Models;
+using QuataniaIng.IDSEditorUI.Models;
 using System.ComponentModel;
 using Quatania.CDBaseMng;
 using static Quatania.CDBaseMng.Base_Manager;

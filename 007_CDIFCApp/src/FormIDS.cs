@@ -11,17 +11,16 @@ using Quatania.CDBIM_Materials;
 using Quatania.CDBIM_Objects;
 using Quatania.CDTranslatorMgd;
 
-using RaldaDor.IDSDomain.Constants;
-using RaldaDor.IDSDomain.Entities;
-using RaldaDor.IDSDomain.Extensions;
-using RaldaDor.IDSDomain.Services;
-using RaldaDor.IDSEditorUI.Extensions;
-using RaldaDor.IDSInfrastructure.Services;
+using QuataniaIng.IDSDomain.Entities;
+using QuataniaIng.IDSDomain.Extensions;
+using QuataniaIng.IDSDomain.Services;
+using QuataniaIng.IDSEditorUI.Extensions;
+using QuataniaIng.IDSInfrastructure.Services;
 
 using BIM_OBJ;
 
-using Attribute = RaldaDor.IDSDomain.Entities.Attribute;
-using Classification = RaldaDor.IDSDomain.Entities.Classification;
+using Attribute = QuataniaIng.IDSDomain.Entities.Attribute;
+using Classification = QuataniaIng.IDSDomain.Entities.Classification;
 
 namespace CDIFCApp
 {

@@ -1,4 +1,3 @@
-using CDBIM_IDS_Domain;
 using Quatania.CDTranslatorMgd;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;

@@ -1,4 +1,3 @@
-using CDBIMIDSDomain;
 using Quatania.CADInterfaceMgd;
 using System;
 using System.Collections.Generic;

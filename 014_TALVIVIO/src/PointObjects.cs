@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows;
 using System.Drawing;
 using Quatania.CDFoundationMix;
-using Quatania.CdBimPQSet;
+using Quatania.CDBIM_PQ_Set;
 using Quatania.CADFactoryMgd;
 
 namespace TALVIVIO
