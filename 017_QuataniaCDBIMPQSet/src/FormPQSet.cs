@@ -1237,14 +1237,14 @@ namespace Quatania.CDBIM_PQ_Set
 
 			List<string> patterns = null;
 			// The IDS patterns are checked only when the property has an IDS entry. Every pattern
-			// must match, ignoring case.
+			// must match the whole value (IDS patterns are XML Schema ones), ignoring case.
 			if (GetObjPropertyRestrictionString(tvPQset.SelectedNode.Text, (string)dgvData[0, e.RowIndex].Value, out patterns) != "")
 			{
 				if (patterns != null && patterns.Count > 0)
 				{
 					foreach (string pattern in patterns)
 					{
-						if (!Regex.Match(e.FormattedValue.ToString(), pattern, RegexOptions.IgnoreCase).Success)
+						if (!Regex.Match(e.FormattedValue.ToString(), "^(?:" + pattern + ")$", RegexOptions.IgnoreCase).Success)
 						{
 							Rectangle cellRect = dgvData.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
 							string msg = diz.TrMsg("Il valore non rispetta il pattern dell'IDS!");

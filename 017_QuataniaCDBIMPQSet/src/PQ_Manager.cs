@@ -375,6 +375,9 @@ namespace Quatania.CDBIM_PQ_Set
                 Set(Psets, def.Item1).Add(new PropertySet { Name = def.Item2, IsCustom = def.Item3, Properties = def.Item4 });
             foreach (var def in ReadDefinitions("QuantitySet", ".qset"))
                 Set(Qsets, def.Item1).Add(new QuantitySet { Name = def.Item2, IsCustom = def.Item3, Quantities = def.Item4 });
+            // Every set gets its (empty) values, one for each definition, as the dialog expects.
+            foreach (string ifcClass in Psets.Keys.Union(Qsets.Keys).ToList())
+                ReadValues(null, ifcClass);
         }
 
         private static List<T> Set<T>(Dictionary<string, List<T>> sets, string ifcClass)
