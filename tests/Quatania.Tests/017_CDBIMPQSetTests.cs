@@ -31,7 +31,7 @@ namespace Quatania.Tests
             return Path.Combine(d, "tests", "data", "017", f);
         }
 
-        static List<Specification> Specs() =>
+        internal static List<Specification> Specs() =>
             new IDSQueryService(new XMLToIDSService().GetIDS(Data("fognature.ids"))).GetSpecifications(new IDSQueryFilter { IfcVersion = CdObjectsManager.IFC4X3 }).SpecificationList;
 
         /// <summary>Chooses the object type with the dialog's picker. Under the test runner's shadow copies the
