@@ -102,7 +102,7 @@ namespace Quatania.Tests
 			using (Griglia())
 			{
 				Assert.Equal(new[] { "A", "B", "C" }, Enumerable.Range(0, 3).Select(i => (string)dgv[0, i].Value));
-				Assert.Equal(true, dgv[2, 0].Value is bool);
+				Assert.True(dgv[2, 0].Value is bool);
 				Scrivi(dgv, 1, 0, "12.5");
 				Assert.Equal(12.5, P(0).quota);
 				Assert.Equal(2, cambiati.Last().Dato.tipo);
@@ -160,6 +160,50 @@ namespace Quatania.Tests
 			}
 		}
 
+		// Varia on the heights of rows 0 and 2: assign 2, add 3, scale by 4 (the message loop runs
+		// between two clicks, as for a user).
+		[Fact]
+		public void GridVariaAssignsIncrementsScales()
+		{
+			using (Griglia())
+			{
+				foreach (var (radio, v, atteso) in new[] { ("assegna", "2", 2.0), ("incrementa", "3", 5.0), ("incrementascala", "4", 20.0) })
+				{
+					dgv.ClearSelection();
+					dgv.CurrentCell = dgv[1, 0];
+					dgv[1, 2].Selected = true;
+					Rispondi<Varia>(d => { ((TextBox)F(d, "valore")).Text = v; ((RadioButton)F(d, radio)).Checked = true; ((Button)F(d, "Ok")).PerformClick(); });
+					Clic(grid, "variaToolStripMenuItem");
+					Application.DoEvents();
+					Assert.Equal(new[] { atteso, 7.0, atteso }, Enumerable.Range(0, 3).Select(i => P(i).quota));
+				}
+			}
+		}
+
+		// Esporta in Excel writes %TEMP%\CdGenericExport.xlsx (run with MONO_IOMAP=all); the shell has
+		// no program for .xlsx here, so the message box that reports it is closed as a user would.
+		[Fact]
+		public void GridExportsToExcel()
+		{
+			using (Griglia())
+			{
+				string file = Path.Combine(Path.GetTempPath(), "CdGenericExport.xlsx");
+				File.Delete(file);
+				Timer t = new Timer { Interval = 100 };
+				t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList()) m.Close(); };
+				t.Start();
+				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); }
+				using (var doc = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+				{
+					var fogli = doc.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().ToDictionary(f => f.Name.Value,
+						f => ((DocumentFormat.OpenXml.Packaging.WorksheetPart)doc.WorkbookPart.GetPartById(f.Id)).Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value, c => c.InnerText));
+					Assert.Equal(new[] { "Data", "Legend" }, fogli.Keys);
+					Assert.Equal(new[] { "Nome", "Quota", "A", "1", "B", "7" }, new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(r => fogli["Data"][r]));
+					Assert.Equal(new[] { "Nome", "descrizione 1" }, new[] { "A1", "B1" }.Select(r => fogli["Legend"][r]));
+				}
+			}
+		}
+
 		[Fact]
 		public void GridColumnSettingsReorderColumns()
 		{
@@ -174,6 +218,89 @@ namespace Quatania.Tests
 				grid.aggiorna();
 				Assert.Equal(new[] { 1, 3, 2 }, par.ordine.Select(d => d.intero));
 				Assert.Equal("Visibile", dgv.Columns[1].HeaderText);
+			}
+		}
+
+		// One object as a property sheet: 1 checkbox, 2 slider, 3 traffic light, 4 combo (Vetro refused),
+		// 5 text with button, 6 colour. The READ_ONLY bit of getDato/setDato is this control's
+		// "may be written" (as CDDictionaryControl reads it).
+		class Scheda : IDatiDictionary, ICombo
+		{
+			public bool visibile; public double pendenza = 0.5, quota = 3; public string materiale = "Acciaio", colore = "(0),0,0,0";
+			const int Ok = (int)(DatoMgd.RES.DATO_OK | DatoMgd.RES.READ_ONLY);
+			static readonly DatoMgd.RES[] Tipi = { 0, DatoMgd.RES.LOGICO, DatoMgd.RES.SLIDER, DatoMgd.RES.SEMAFORO, DatoMgd.RES.SELEZIONE, DatoMgd.RES.WINDOWTEXTBUTTON, DatoMgd.RES.COLOR };
+			public int getCodici(ArrayList a, out IParametri p, int r)
+			{
+				var k = new[] { (ParDictionary.TIPO)0, (ParDictionary.TIPO)ITipo.TIPO_BOOLEANO, ParDictionary.TIPO.CD_REALE, ParDictionary.TIPO.CD_INTERO, ParDictionary.TIPO.CD_STRING, ParDictionary.TIPO.CD_REALE, ParDictionary.TIPO.CD_STRING };
+				for (int i = 1; i <= 6; i++) a.Add(new DatoMgd((int)k[i]) { intero = i, stringa = "voce " + i, cdObj = i == 4 ? this : null });
+				p = null; return 1;
+			}
+			public int getDato(int c, DatoMgd d)
+			{
+				d.booleano = visibile; d.intero = (int)TIPO_RISULTATO_SEMAFORO.OK; d.stringa = colore;
+				return Ok | (int)Tipi[c];
+			}
+			public int setDato(DatoMgd d)
+			{
+				if (d.tipo == 1) visibile = d.booleano; else if (d.tipo == 2) pendenza = d.reale; else if (d.tipo == 4 && d.stringa != "Vetro") materiale = d.stringa;
+				else if (d.tipo == 5) quota = d.reale; else if (d.tipo == 6) colore = d.stringa; else return 0;
+				return Ok;
+			}
+			public string getDescrizioneDato(int c, int k) => c == 2 ? pendenza.ToString() : c == 4 ? materiale : c == 5 ? quota.ToString() : "";
+			public int getLista(ArrayList a) { foreach (string m in new[] { "Acciaio", "Legno", "Vetro" }) a.Add(new DatoMgd(0) { stringa = m }); return 1; }
+		}
+
+		// Mono's DataGridViewTextBoxCell puts its own text box in place of the editor of the cells
+		// derived from it (slider, text+button, colour), and runs a checkbox click's validation
+		// differently; so those editors' events are raised here as the editors raise them.
+		[Fact]
+		public void DictionaryEditsEachKindOfValue()
+		{
+			var scheda = new Scheda();
+			var ctl = new CDDictionaryControl { Dock = DockStyle.Fill };
+			var host = new List<string>();
+			ctl.CDButtonClick += (s, e) => { host.Add(e.Dato.tipo + ":" + e.Dato.reale); if (e.Dato.tipo == 5) e.Dato.reale = 8; if (e.Dato.tipo == 6) e.Dato.stringa = "(3),10,20,30"; };
+			using (Form f = new Form())
+			{
+				f.Controls.Add(ctl);
+				f.Show();
+				Assert.Equal(1, ctl.setDictionaryData(scheda, 0));
+				var g = (DataGridView)F(ctl, "_grid");
+				Assert.Equal(new[] { "0.5", "Acciaio", "3" }, new[] { 1, 3, 4 }.Select(r => g[1, r].Value));
+
+				g[1, 0].Value = true; // the click as the grid has committed it
+				Chiama(ctl, "_grid_CellContentClick", g, new DataGridViewCellEventArgs(1, 0));
+				Assert.True(scheda.visibile);
+
+				Chiama(ctl, "sliderCtrl_CDSliderEditingControlTextChanged", null, Activator.CreateInstance(typeof(CDDictionaryControl).Assembly.GetType("Quatania.GenericForms.DataGridViewCDSliderEditingControlEventArgs"), 1, "0.8"));
+				Assert.Equal(0.8, scheda.pendenza);
+
+				g.CurrentCell = g[1, 2];
+				g.BeginEdit(true);
+				((Button)F(g.EditingControl, "button1")).PerformClick();
+				g.CancelEdit(); // nothing changed (Mono could not commit an image cell)
+				Assert.Equal("3:0", host.Last());
+
+				// Legno taken, then Vetro refused (Mono's CommitEdit still shows it in the cell)
+				foreach (var (i, atteso) in new[] { (1, "Legno"), (2, "Legno") })
+				{
+					g.CurrentCell = g[1, 3];
+					g.BeginEdit(true);
+					var combo = (ComboBox)g.EditingControl;
+					combo.SelectedIndex = i;
+					Chiama(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+					g.EndEdit();
+					Assert.Equal(atteso, scheda.materiale);
+				}
+
+				var testo = new DataGridViewCDTextButtonCellEventArgs(1, 4);
+				Chiama(ctl, "CDTextButtonEditCtrl_ButtonClick", null, testo);
+				Assert.Equal("5:3", host.Last());
+				Assert.Equal("8", testo.InputValue);
+
+				var colore = new DataGridViewCDColorTextButtonCellEventArgs(1, 5);
+				Chiama(ctl, "CDColorTextButtonEditCtrl_ButtonClick", new DataGridViewCDColorTextButtonEditingControl(), colore);
+				Assert.Equal(("(3),10,20,30", (byte)3), (colore.InputValue, colore.InputIndex));
 			}
 		}
 	}
