@@ -34,15 +34,11 @@ namespace Quatania.Tests
         internal static List<Specification> Specs() =>
             new IDSQueryService(new XMLToIDSService().GetIDS(Data("fognature.ids"))).GetSpecifications(new IDSQueryFilter { IfcVersion = CdObjectsManager.IFC4X3 }).SpecificationList;
 
-        /// <summary>Chooses the object type with the dialog's picker. Under the test runner's shadow copies the
-        /// picker's double-buffering call (user32 SetWindowLong) finds no native stand-in: that one failure is let pass.</summary>
+        /// <summary>Chooses the object type with the dialog's picker.</summary>
         static void Pick(FormPQSet f, int objType)
         {
-            System.Threading.ThreadExceptionEventHandler skip = (s, e) => Assert.IsType<EntryPointNotFoundException>(e.Exception);
-            Application.ThreadException += skip;
             Answer<FormTreeObj>(t => t.Tree.NodeClickCallBack(CdObjectsManager.GetObjects()[objType], null));
             Call(f, "b_IfcObj_Click", null, EventArgs.Empty);
-            Application.ThreadException -= skip;
         }
 
         static TreeNode Node(FormPQSet f, string group, string set = null)
