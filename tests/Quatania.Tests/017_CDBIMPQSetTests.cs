@@ -58,7 +58,7 @@ namespace Quatania.Tests
         static string[] XData(CadHost.Entity e, string app) => e.XData[app].Select(d => Convert.ToString(d.Valore, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 
         [Fact]
-        public void Manage_AddsASet_RefusingATakenName_CopiesItToAnotherType_AndSavesTheDefinitions()
+        public void Manage_AddsASet_RefusingATakenName_CopiesItToAnotherType_DeletesOne_AndSaves()
         {
             string cd = CDBIMObjectsTests.CopyScenario();
             using (new CDPathSetting(cd))
@@ -87,13 +87,16 @@ namespace Quatania.Tests
                         s.Controls.OfType<Button>().Single().PerformClick();
                     });
                     Call(f, "cmsTV_ExtendPQset", Get<ToolStripMenuItem>(f, "cmsTV_ExtendOtherObj"), EventArgs.Empty);
+                    Get<TreeView>(f, "tvPQset").SelectedNode = Node(f, "custompset", "CD_Tubazione");
+                    Answer<Form>(m => m.DialogResult = DialogResult.Yes);
+                    Call(f, "cmsTV_Elimina_Click", null, EventArgs.Empty);
                     Get<Button>(f, "b_ok").PerformClick();
                 });
                 new PQ_Manager().Run(Path.Combine(cd, "CDBIM"), "CDBIMPQMAN", null, "");
                 Assert.True(refused);
                 string set = "CD_Gestione|CUSTOM" + Environment.NewLine + "*Gestore|IfcLabel";
                 Assert.Contains(set, File.ReadAllText(Path.Combine(cd, "CDBIM", "PropertySet", "IfcPipeSegment.pset")));
-                Assert.Contains("CD_Tubazione|CUSTOM", File.ReadAllText(Path.Combine(cd, "CDBIM", "PropertySet", "IfcPipeSegment.pset")));
+                Assert.DoesNotContain("CD_Tubazione", File.ReadAllText(Path.Combine(cd, "CDBIM", "PropertySet", "IfcPipeSegment.pset")));
                 Assert.Equal(set, File.ReadAllText(Path.Combine(cd, "CDBIM", "PropertySet", "IfcDuctSegment.pset")).Trim());
             }
         }
@@ -139,7 +142,7 @@ namespace Quatania.Tests
         }
 
         [Fact]
-        public void Assign_ChecksTypeAndIdsPattern_WritesTheValues_AndExtendsTheMarkedOnes()
+        public void Assign_ChecksTypeAndIdsPattern_WritesTheValues_ExtendsTheMarkedOnes_AndClears()
         {
             string cd = CDBIMObjectsTests.CopyScenario();
             using (new CDPathSetting(cd))
@@ -187,11 +190,16 @@ namespace Quatania.Tests
                 Answer<FormPQSet>(f =>
                 {
                     Get<TreeView>(f, "tvPQset").SelectedNode = Node(f, "custompset", "CD_Tubazione");
-                    read = Get<DataGridView>(f, "dgvData")[2, 0].Value;
-                    Get<Button>(f, "b_cancel").PerformClick();
+                    var g = Get<DataGridView>(f, "dgvData");
+                    read = g[2, 0].Value;
+                    g.ClearSelection();
+                    g[2, 0].Selected = true;
+                    Call(f, "cms_DeleteCellsContent", null, EventArgs.Empty);
+                    Get<Button>(f, "b_ok").PerformClick();
                 });
                 new PQ_Manager().Run(Path.Combine(cd, "CDBIM"), "CDBIMPQSET", null, "");
                 Assert.Equal("PEAD", read);
+                Assert.False(culvert.XData.ContainsKey("CD-BIM-PSET"));
             }
         }
 
