@@ -23,7 +23,7 @@ namespace Quatania.Tests
     [Collection("CDPath")]
     public class CDBIMPQSetTests
     {
-        static string Data(string f)
+        internal static string Data(string f)
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(d, "tests", "data")))
