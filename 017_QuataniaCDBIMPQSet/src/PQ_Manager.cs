@@ -265,7 +265,7 @@ namespace Quatania.CDBIM_PQ_Set
                 f.SetWindowLocation(location);
                 DialogResult dr = f.ShowDialog();
                 selectOther = f.IsRequestSelEnt();
-                extend = dr == DialogResult.OK && f.IsMultiEntity();
+                extend = dr == DialogResult.OK && !OnlyManage && f.IsMultiEntity();
                 return dr;
             }
         }
