@@ -16,36 +16,58 @@ namespace WaitWnd
 		WAIT_PULSATING
 	}
 
-	/// <summary>A small window on top with a message and an animation, shown while a long task runs.</summary>
-	public class WaitWndFun : Form
+	/// <summary>A small window on top with a message and an animation, shown while a long task runs.
+	/// Each Show opens a new window and Close takes it away, so one WaitWndFun may be shown again.</summary>
+	public class WaitWndFun
 	{
-		public Label labelTesto = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
-		private ProgressBar animazione = new ProgressBar { Dock = DockStyle.Bottom, Height = 12, Style = ProgressBarStyle.Marquee };
 		public readonly GIF_TYPE Tipo;
+		private readonly string testo;
+		private readonly Color sfondo;
+		private readonly Color testoColore;
+		private Form finestra;
 
 		public WaitWndFun(string testo, GIF_TYPE tipo) : this(testo, tipo, Color.Empty, Color.Empty) { }
 
 		public WaitWndFun(string testo, GIF_TYPE tipo, Color sfondo, Color testoColore)
 		{
 			Tipo = tipo;
-			FormBorderStyle = FormBorderStyle.None;
-			StartPosition = FormStartPosition.CenterScreen;
-			ShowInTaskbar = false;
-			TopMost = true;
-			Size = new Size(300, 90);
-			if (!sfondo.IsEmpty)
-				BackColor = sfondo;
-			if (!testoColore.IsEmpty)
-				ForeColor = testoColore;
-			labelTesto.Text = testo;
-			Controls.Add(labelTesto);
-			Controls.Add(animazione);
+			this.testo = testo;
+			this.sfondo = sfondo;
+			this.testoColore = testoColore;
 		}
 
-		/// <summary>Takes the window away; the same window may be shown again (callers reuse one).</summary>
-		public new void Close()
+		public void Show()
 		{
-			Hide();
+			if (finestra == null)
+			{
+				finestra = new Form
+				{
+					FormBorderStyle = FormBorderStyle.None,
+					StartPosition = FormStartPosition.CenterScreen,
+					ShowInTaskbar = false,
+					TopMost = true,
+					Size = new Size(300, 90)
+				};
+				if (!sfondo.IsEmpty)
+					finestra.BackColor = sfondo;
+				if (!testoColore.IsEmpty)
+					finestra.ForeColor = testoColore;
+				finestra.Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = testo });
+				finestra.Controls.Add(new ProgressBar { Dock = DockStyle.Bottom, Height = 12, Style = ProgressBarStyle.Marquee });
+			}
+			finestra.Show();
+		}
+
+		public void Refresh()
+		{
+			finestra?.Refresh();
+		}
+
+		public void Close()
+		{
+			finestra?.Close();
+			finestra?.Dispose();
+			finestra = null;
 		}
 	}
 
