@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Text;
 using System.Xml.Serialization;
 using Quatania.CDFoundationMix;
-using Quatania.CDFoundationMix.Forms;
 using Quatania.CDFoundationMix.Group;
 using Quatania.CDLabels;
 using Quatania.GenericDatoMgd;

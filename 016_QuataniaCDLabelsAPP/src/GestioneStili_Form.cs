@@ -86,6 +86,8 @@ namespace Quatania.CDLabelsAPP
 		{
 			InitializeComponent();
 
+			// gestione percorsi (before the saved size is read from there)
+			this.cdpath = cdPath;
 			this.Size = new Size ( 792, 415 );
 			appSettings = new CDLabelsDialogSettings("CDLabels_StylesDialog");
 			if (readSettings())
@@ -103,8 +105,6 @@ namespace Quatania.CDLabelsAPP
 
 			// il prodotto
 			this.prodotto = prodotto;
-			// gestione percorsi
-			this.cdpath = cdPath;
 			// percorso file stili
 			pathStili = cdpath + "CDLabels" + Path.DirectorySeparatorChar + "Styles" + Path.DirectorySeparatorChar;
 

@@ -8,26 +8,18 @@ using Quatania.GenericForms;
 using Quatania.GenericDatoMgd;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
-using Quatania.CDFoundationMix.Group.Enumerators;
-using Quatania.CDFoundationMix.Group.Collections;
-using Quatania.CDFoundationMix.Collections;
 using Quatania.CDGeometryMix;
-using Quatania.CDGeometryMix.Geometry3DedOps;
-using Quatania.CDGeometryMix.Primitive;
 
 using System.Reflection;
 
 using Quatania.CDTranslatorMgd;
 
-using Quatania.CDGeometryMix.Bool;
-using Quatania.CDEngineeringMix.GestNormative;
 using Quatania.CDEngineeringMix.GestOggetto;
 
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Quatania.CDLabels;
-using Quatania.CDLabels.Layover;
 using Quatania.CDEngineeringMix;
 
 namespace Quatania.CDLabelsAPP

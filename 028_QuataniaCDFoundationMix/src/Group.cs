@@ -17,7 +17,7 @@ namespace Quatania.CDFoundationMix.Group
 	/// A table of records (IGroupMember), each holding an engine object. A grid shows it through
 	/// IDatiTable; adding, changing and removing records raise RecordAdded/Changed/Removed.
 	/// </summary>
-	public interface IGroup : IDatiTable, ICDObjectMgd
+	public partial interface IGroup : IDatiTable, ICDObjectMgd
 	{
 		event DatiTableEventHandler RecordAdded;
 		event DatiTableEventHandler RecordChanged;
@@ -32,7 +32,7 @@ namespace Quatania.CDFoundationMix.Group
 	}
 
 	/// <summary>The group. New records the grid asks for are made by Factory as objects of kind getTipo().</summary>
-	public class CDGroup : IGroup
+	public partial class CDGroup : IGroup
 	{
 		private readonly List<IGroupMember> membri = new List<IGroupMember>();
 		private int tipo;

@@ -15,7 +15,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 	/// An object the user works in (a title block, an alignment): loaded from its entity, made the
 	/// active one, and for a profile title block (type 3) its frame and its sections.
 	/// </summary>
-	public interface IGestioneOggettoMgd : ICDObjectMgd
+	public partial interface IGestioneOggettoMgd : ICDObjectMgd
 	{
 		int caricaDaId(IEntityIDMgd id);
 		int Attiva();
@@ -49,7 +49,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 	/// data (type, alignment name, reference and top elevation, initial and final station); its
 	/// insertion point is the profile's origin. Loaded from an alignment it stands for the plan.
 	/// </summary>
-	public class Cartiglio : OggettoCD, IGestioneOggettoMgd
+	public partial class Cartiglio : OggettoCD, IGestioneOggettoMgd
 	{
 		private static readonly Dictionary<int, Campo> campi = new Dictionary<int, Campo>();
 		internal override Dictionary<int, Campo> Campi => campi;
