@@ -78,8 +78,6 @@ namespace Quatania.Tests
                             coda.RemoveAt(i);
                             f.BeginInvoke((Action)(() => passo(f)));
                         }
-                        else if (!coda.Any(p => p.tipo == f.GetType()))
-                            fatti.Remove(f);
                 };
                 timer.Start();
                 act();
@@ -93,8 +91,9 @@ namespace Quatania.Tests
         {
             using (new CDPathSetting(Apri()))
             {
+                int aperte = Application.OpenForms.Count;
                 CDLabelsCommand.Start(ICDLabels.ALBERO_PROGETTO);
-                Assert.Empty(Application.OpenForms.Cast<Form>());
+                Assert.Equal(aperte, Application.OpenForms.Count);
                 CDLabelsApp_Form f = CDLabelsCommand.Crea(ICDLabels.ALBERO_PROGETTO);
                 f.Show();
                 var righe = F<IGroup>(f, "gruppoEtichette").Cast<IGroupMember>().ToList();
@@ -108,6 +107,7 @@ namespace Quatania.Tests
                 e = new DatiTableEventArgs(0, righe[0], new DatoMgd(22));
                 Call(f, "listaEtichette_CDButtonClick", null, e);
                 Assert.Equal("TERRENO", e.Dato.stringa);
+                righe[0].setDato(new DatoMgd(10) { reale = 75 });
 
                 Click(f, "buttonOK_Click");
                 Assert.Equal(DialogResult.None, f.DialogResult);
@@ -117,14 +117,46 @@ namespace Quatania.Tests
                 Click(f, "buttonOK_Click");
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 f.Close();
-                // L1 drawn anew (block and leader from the project profile at 111), L2 erased.
+                // L1 drawn anew at 75 (block, and leader from the ground profile at 111.5), L2 erased.
                 Assert.Null(Host.Drawing.Find("L2"));
                 Assert.Null(Host.Drawing.Find("L3"));
                 Entity blocco = Etichette().Single(x => x.Type == "INSERT");
                 Assert.Equal(2, Etichette().Count);
-                Assert.Equal($"Pr. {50.0:F2}", A(blocco, "PROGRESSIVA"));
-                Assert.Equal($"Q. {111.0:F2}", A(blocco, "QUOTA"));
+                Assert.Equal($"Pr. {75.0:F2}", A(blocco, "PROGRESSIVA"));
+                Assert.Equal($"Q. {111.5:F2}", A(blocco, "QUOTA"));
+                Assert.Equal(new[] { 75.0, 411.5, 75.0, 420.0 }, Etichette().Single(x => x.Type == "LINE").Points.SelectMany(p => new[] { p.x, p.y }));
                 Assert.Equal("ponte", A(blocco, "TESTO"));
+            }
+        }
+
+        [Fact]
+        public void Griglia_OnTheAlignment_NewRowIsBoundToIt_DrawnAtItsOffset_LoadedAgain()
+        {
+            using (new CDPathSetting(Apri()))
+            {
+                Host.Drawing.Vars["CDOGGETTOATTIVO"] = "A1";
+                CDLabelsApp_Form f = CDLabelsCommand.Crea(ICDLabels.GERARCHIA_TRACCIATI);
+                IGroup gruppo = F<IGroup>(f, "gruppoEtichette");
+                f.Show();
+                // Mono's grid makes a record for an empty table's new row as it builds it (before the
+                // form listens): dropped here, then the user's new row.
+                foreach (IDatiRecord fantasma in gruppo.Cast<IDatiRecord>().ToList())
+                    gruppo.Remove(fantasma);
+                IDatiRecord r = gruppo.addNew();
+                r.setDato(new DatoMgd(10) { reale = 150 });
+                r.setDato(new DatoMgd(14) { reale = 5 });
+                Assert.Equal("ASSE1", r.getDescrizioneDato(22, 5));
+                Click(f, "buttonOK_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                f.Close();
+                // Station 150 lies 50 m along the 45° element; the label 5 m to its left.
+                Entity blocco = Etichette().Single(x => x.Type == "INSERT" && x.Handle.Length > 2);
+                Assert.Equal(131.820, blocco.Points[0].x, 3);
+                Assert.Equal(38.891, blocco.Points[0].y, 3);
+                Assert.Equal("ASSE1", blocco.XData["CD-CIVIL_DESIGN-CD-LABELS"][1].Valore);
+                CDLabelsApp_Form g = CDLabelsCommand.Crea(ICDLabels.GERARCHIA_TRACCIATI);
+                Assert.Equal(150, double.Parse(F<IGroup>(g, "gruppoEtichette").Cast<IGroupMember>().Single().getDescrizioneDato(10, 5)));
+                g.Dispose();
             }
         }
 
@@ -150,8 +182,9 @@ namespace Quatania.Tests
                 Dialoghi(() => Click(f, "buttonEsporta_Click"), Scegli(esportato));
                 string[] linee = File.ReadAllLines(esportato).Where(l => l.Trim() != "").ToArray();
                 Assert.Equal(4, linee.Length);
-                Assert.All(linee, l => Assert.Equal(9, l.Split('\t').Length));
-                Assert.Contains(linee, l => l.Split('\t')[2] == "TERRENO" && l.Split('\t')[4] == "curva");
+                // The grid's cells as text (under Mono the hidden record column comes last, a tenth field).
+                Assert.Contains(string.Join("\t", 120.5.ToString("F3"), 115.0.ToString("F3"), "TERRENO", "P", "curva", 1.0.ToString("F3"), 2.0.ToString("F3"), "Base", "1"),
+                    linee.Select(l => string.Join("\t", l.Split('\t').Take(9))));
                 f.Close();
             }
         }
@@ -189,7 +222,9 @@ namespace Quatania.Tests
                     Host.Answer("250,415", "");
                     Click(s, "buttonInsert_Click");
                     Assert.True(Etichette().Count > prima);
-                    F<Button>(s, "buttonUndo").PerformClick();
+                    // As on Windows: the click's handler, then the dialog closes (Mono closes it on DialogResult first).
+                    Click(s, "buttonUndo_Click");
+                    s.DialogResult = DialogResult.Cancel;
                 }));
                 Assert.Equal(prima, Etichette().Count);
                 Assert.Equal(4, F<IGroup>(f, "gruppoEtichette").Cast<object>().Count());
