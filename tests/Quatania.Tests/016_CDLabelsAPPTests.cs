@@ -210,7 +210,7 @@ namespace Quatania.Tests
                 }));
                 Assert.Equal(4, F<IGroup>(f, "gruppoEtichette").Cast<object>().Count());
                 List<Entity> nuove = Etichette().Where(x => x.Handle != "L1" && x.Handle != "L2" && x.Handle != "L3").ToList();
-                Assert.Equal(new[] { "Pr. 100.00", "Pr. 150.00" }.Select(s => s.Replace("100.00", $"{100.0:F2}").Replace("150.00", $"{150.0:F2}")), nuove.Where(x => x.Type == "INSERT").Select(x => A(x, "PROGRESSIVA")));
+                Assert.Equal(new[] { $"Pr. {100.0:F2}", $"Pr. {150.0:F2}" }, nuove.Where(x => x.Type == "INSERT").Select(x => A(x, "PROGRESSIVA")));
                 // The second label: its leader from the project profile (411) and its line to station 200.
                 Assert.Contains(nuove, x => x.Type == "LINE" && x.Points[0].x == 150 && x.Points[1].x == 200);
 
