@@ -58,7 +58,7 @@ namespace Quatania.Tests
                         if (f.GetType().Name == "MessageBoxForm")
                         {
                             testi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                            Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
                             if (si != null) si.PerformClick(); else f.Close();
                         }
                         else if (f.Visible && !fatti.Contains(f) && coda.FindIndex(p => p.tipo == f.GetType()) is int i && i >= 0)
@@ -125,6 +125,93 @@ namespace Quatania.Tests
             Assert.Equal(21.213, linea.Points[1].y, 3);
             Assert.Equal(150.0, linea.XData["CD-CIVIL_DESIGN-CD-PD"][2].Valore);
             Assert.Null(d.Find("S1"));
+        }
+
+        static double[] Progressive(ISezioniMgd s) => Righe(s).Select(r => Math.Round(R(r, 4002), 3)).ToArray();
+
+        [Theory]
+        // Parts: 4 of 341.421 m; step 100 from station zero, the end added; notable points: the element ends.
+        [InlineData("radioButtonParti", "textBoxParti", "4", new[] { 0, 85.355, 170.711, 256.066, 341.421 })]
+        [InlineData("radioButtonPasso", "textBoxPasso", "100", new[] { 0, 100, 200, 300, 341.421 })]
+        [InlineData("radioButtonPunti", "textBoxParti", "", new[] { 0, 100, 241.421, 341.421 })]
+        public void CDPlSez_AutomaticInsertion_ReplacesTheSections(string modo, string casella, string valore, double[] attese)
+        {
+            Apri();
+            var (t, sezioni, form) = PlSez();
+            var testi = Dialoghi(() => Click(form, "buttonInserimentoAutomatico_Click"), (typeof(InserimentoAutomaticoForm), f =>
+            {
+                F<RadioButton>(f, modo).PerformClick();
+                F<TextBox>(f, casella).Text = valore;
+                F<Button>(f, "buttonOk").PerformClick();
+            }));
+            Assert.Equal(new[] { "Eliminare le sezioni esistenti?" }, testi);
+            Assert.Equal(attese, Progressive(sezioni));
+            Assert.Equal("1", S(Righe(sezioni)[0], 4000));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CDPlSez_SurveyPointsAndTurnouts_AddSections()
+        {
+            Apri();
+            var (t, sezioni, form) = PlSez();
+            // The survey points picked: P7 lies beside the second element, P8 before the start.
+            Host.Answer("P1 P2");
+            Dialoghi(() => Click(form, "buttonInserimentoAutomatico_Click"), (typeof(InserimentoAutomaticoForm), f =>
+            {
+                F<RadioButton>(f, "radioButtonCDpunto").PerformClick();
+                F<Button>(f, "buttonOk").PerformClick();
+            }));
+            Assert.Equal(new[] { "1", "P7" }, Righe(sezioni).Select(r => S(r, 4000)));
+            Assert.Equal(new[] { 50, 176.777 }, Progressive(sezioni));
+            Dialoghi(() => Click(form, "buttonInserimentoAutomatico_Click"), (typeof(InserimentoAutomaticoForm), f =>
+            {
+                F<RadioButton>(f, "radioButtonScambi").PerformClick();
+                F<TextBox>(f, "tb_prefissoInizio").Text = "I";
+                F<TextBox>(f, "tb_prefissoFine").Text = "F";
+                F<Button>(f, "buttonOk").PerformClick();
+            }));
+            // The turnout at station 120, 30 m long, right-hand: from 120 to 150.
+            Assert.Equal(new[] { "1", "IS1", "FS1", "P7" }, Righe(sezioni).Select(r => S(r, 4000)));
+            Assert.Equal(new[] { 50, 120, 150, 176.777 }, Progressive(sezioni));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CDPlSez_ImportFromProfileRename_NamesDrawnOnOk()
+        {
+            Drawing d = Apri();
+            var (t, sezioni, form) = PlSez();
+            string file = Path.Combine(Path.GetTempPath(), "sezioni011.txt");
+            File.WriteAllLines(file, new[] { "A;20", "B;x", "C;300" });
+            var testi = Dialoghi(() => Click(form, "buttonImporta_Click"), (typeof(ImportaSezioniForm), f =>
+            {
+                f.Controls.Find("", true).OfType<TextBox>().Last().Text = file;
+                f.AcceptButton.PerformClick();
+            }));
+            Assert.Equal(new[] { "Eliminare le sezioni esistenti?" }, testi);
+            // The line with no station is skipped.
+            Assert.Equal(new[] { "A", "C" }, Righe(sezioni).Select(r => S(r, 4000)));
+            Assert.Equal(300, R(Righe(sezioni)[1], 4004), 3);
+            // The profile holds section 1 at station 50.
+            Click(form, "buttonSezioniDaProfilo_Click");
+            Assert.Equal(new[] { "A", "1", "C" }, Righe(sezioni).Select(r => S(r, 4000)));
+            Dialoghi(() => Click(form, "rinominaSezioniAll_Click"), (typeof(RinominaSezioniForm), f =>
+            {
+                f.Controls.Find("", true).OfType<TextBox>().First().Text = "S";
+                f.AcceptButton.PerformClick();
+            }));
+            Assert.Equal(new[] { "S1", "S2", "S3" }, Righe(sezioni).Select(r => S(r, 4000)));
+            // Names off, then on again.
+            F<ToolStripButton>(form, "toolStripButtonDisegnaNomi").PerformClick();
+            Assert.False(F<ToolStripButton>(form, "toolStripButtonImpostaNomi").Enabled);
+            F<ToolStripButton>(form, "toolStripButtonDisegnaNomi").PerformClick();
+            Assert.True(F<ToolStripButton>(form, "toolStripButtonImpostaNomi").Enabled);
+            form.Dispose();
+            Assert.Equal(1, t.DisegnaSezioniPlanimetriche(sezioni, 0));
+            // Names and stations as texts, on the names layer.
+            var testiDisegnati = d.Entities.Where(e => !e.Erased && e.Type == "TEXT").Select(e => (string)e.Props[1]).ToList();
+            Assert.Equal(new[] { "S1", "20.00", "S2", "50.00", "S3", "300.00" }, testiDisegnati);
         }
     }
 }
