@@ -301,8 +301,9 @@ namespace Quatania.CDPlSez
 			{
 				ListViewItem item = lvSez.Items.Add(s.Nome);
 				item.SubItems.Add(s.Progressiva.ToString("N2", ci));
-				item.Checked = s.Flag;
+				// The tag first: setting Checked raises ItemCheck (under Mono even before the window exists), whose handler reads it.
 				item.Tag = s;
+				item.Checked = s.Flag;
 			}
 
 			blockEvent = false;

@@ -158,8 +158,8 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 			foreach (SezioneProf p in SezioniDisegnate(s.Layer))
 			{
 				foreach (var serie in p.SerieLette)
-					if (!s.Serie.ContainsValue(serie.Value))
-						s.Serie[s.Serie.Keys.Max() + 1] = serie.Value;
+					if (!s.Serie.ContainsValue(serie.Key))
+						s.Serie[s.Serie.Keys.Max() + 1] = serie.Key;
 				p.Riporta(s.Serie);
 				s.Aggiungi(p);
 			}
@@ -177,8 +177,8 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 				if (p == null)
 					return 0;
 				foreach (var serie in p.SerieLette)
-					if (!s.Serie.ContainsValue(serie.Value))
-						s.Serie[s.Serie.Keys.Max() + 1] = serie.Value;
+					if (!s.Serie.ContainsValue(serie.Key))
+						s.Serie[s.Serie.Keys.Max() + 1] = serie.Key;
 				p.Riporta(s.Serie);
 			}
 			else

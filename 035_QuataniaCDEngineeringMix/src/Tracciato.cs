@@ -334,7 +334,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		public int DisegnaSezionePlanimetrica(ISezioneMgd sezione)
 		{
 			SezionePlan sez = sezione as SezionePlan;
-			return sez == null ? 0 : sez.Disegna(this, sez.Stringa(4201) == "" ? Disegno.Layer(sez.Entita ?? entita) : sez.Stringa(4201), false);
+			return sez == null ? 0 : sez.Disegna(this, sez.Insieme?.Layer ?? Disegno.Layer(sez.Entita ?? entita), false);
 		}
 
 		/// <summary>The profile title block (CD-RR*) of this alignment, or null.</summary>
