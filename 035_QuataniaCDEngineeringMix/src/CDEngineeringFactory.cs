@@ -33,8 +33,13 @@ namespace Quatania.CDEngineeringMix
 			Tracciato.Tracciato t = new Tracciato.Tracciato();
 			if (t.caricaDaId(id) > 0)
 				return t;
-			return null;
+			Profilo.IProfilo p = (Profilo.IProfilo)Profilo.IProfiloFactoryMgd.getFactory(0).getProfilo(0);
+			return p.caricaDaId(id) > 0 ? p : null;
 		}
+
+		/// <summary>A new object of an instance kind (a typical section).</summary>
+		public static ICDObjectMgd allocaICDObject(ICDObjectMgd.CdIstanceTypes tipo, object parametri) =>
+			tipo == ICDObjectMgd.CdIstanceTypes.CD_SEZIONE_TIPO ? new SezioneTipo() : null;
 
 		public ICDObjectMgd AllocaICDObject(int tipo) => allocaICDObject(tipo);
 	}

@@ -28,6 +28,8 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 		double getProgressivaIniziale();
 		double getProgressivaFinale();
 		ITracciato getTracciatoAssociato();
+		/// <summary>The name of a section title block's section (its OBJ2 attribute).</summary>
+		string getNome();
 		int caricaSezioniProfilo(ISezioniMgd sezioni, int tipoProfilo);
 		/// <summary>The set holds one profile section: the entity's, or a new one at the drawing point (x, y); 0 when outside the frame.</summary>
 		int caricaSezioneProfilo(ISezioniMgd sezioni, IEntityIDMgd id, double x, double y);
@@ -39,6 +41,8 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 
 	public class IGestioneOggettoFactoryMgd
 	{
+		public enum CdCivilGgTypes { GG_PLANIMETRIA = 1, GG_SEZIONE = 2, GG_PROFILO = 3 }
+
 		private static readonly IGestioneOggettoFactoryMgd factory = new IGestioneOggettoFactoryMgd();
 		public static IGestioneOggettoFactoryMgd getFactory(int tipo) => factory;
 		public IGestioneOggettoMgd getGestioneOggetto(int tipo) => new Cartiglio();
@@ -56,7 +60,22 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 
 		private IEntityIDMgd entita;
 		private int tipo;
+		private string nome = "";
 		internal string NomeTracciato = "";
+
+		/// <summary>The profile title block (CD-RR*) of an alignment, or null.</summary>
+		internal static Cartiglio DelTracciato(string tracciato)
+		{
+			foreach (IEntityIDMgd id in Disegno.Seleziona((0, "INSERT"), (2, "CD-RR*"), (1001, Disegno.APP_RR)))
+			{
+				Cartiglio c = new Cartiglio();
+				if (c.caricaDaId(id) > 0 && c.getTipoCartiglio() == Disegno.CARTIGLIO_PROFILO && c.NomeTracciato == tracciato)
+					return c;
+			}
+			return null;
+		}
+
+		public string getNome() => nome;
 		private double qrif, qmax, progI, progF;
 		private Point3DMgd origine = new Point3DMgd();
 
@@ -76,6 +95,23 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 				tipo = 1;
 				NomeTracciato = t.Nome;
 				return 1;
+			}
+			if (id is IBlockRefIDMgd b && b.GetBlockID(out IBlockIDMgd blocco) > 0)
+			{
+				CADDatoArrayMgd n = new CADDatoArrayMgd(2);
+				blocco.GetDato(n);
+				if (n[0].GetStringa().StartsWith("CD-SE", StringComparison.OrdinalIgnoreCase))
+				{
+					// A section title block: OBJ1 the alignment, OBJ2 the section.
+					CADDatoArrayMgd a1 = new CADDatoArrayMgd(1), a2 = new CADDatoArrayMgd(1);
+					if (b.GetAttribute("OBJ1", a1) == 0 || b.GetAttribute("OBJ2", a2) == 0)
+						return 0;
+					entita = id;
+					tipo = 2;
+					NomeTracciato = a1[0].GetStringa();
+					nome = a2[0].GetStringa();
+					return 1;
+				}
 			}
 			List<CADDato> x = Disegno.LeggiXData(id, Disegno.APP_RR);
 			if (x.Count < 6 || !(id is IBlockRefIDMgd))

@@ -60,6 +60,10 @@ namespace Quatania.CDEngineeringMix.Sezione
 	/// <summary>A cross-section: name (4000), partial (4001), station (4002) and the data of its kind.</summary>
 	public interface ISezioneMgd : ICDObjectMgd, IDatiDictionary
 	{
+		public enum SezioneSchema { NOME = 4000, PARZIALE = 4001, PROGRESSIVA = 4002 }
+
+		/// <summary>From the section's plane (x across to the right, y up) to the drawing, at its station on the alignment.</summary>
+		int GetMatrix3DSezTr(out double[,] matrice);
 		void GetDatiNomeSezione(DatiNomiSez dati);
 		void SetDatiNomeSezione(DatiNomiSez dati);
 	}
@@ -70,6 +74,9 @@ namespace Quatania.CDEngineeringMix.Sezione
 	/// </summary>
 	public interface ISezioniMgd : ICDObjectMgd
 	{
+		/// <summary>The requesters (Inizializza): plan grid, one plan section, names, profile grid, one profile section, BIM.</summary>
+		public enum InizializzaType { CDPLSEZ = 4017, CDPLSEZ1 = 4018, CDNSEZ = 4019, CDPRSEZ = 4021, CDPRSEZ1 = 4022, BIMBUTILS = 4030 }
+
 		void Inizializza(int richiedente);
 		IGroup getSezioniGroup();
 		void GetDatiNomeSezione(DatiNomiSez dati, int predefiniti);
@@ -102,6 +109,20 @@ namespace Quatania.CDEngineeringMix.Sezione
 		public void SetDatiNomeSezione(DatiNomiSez dati) => dati.CopiaIn(Nomi);
 
 		internal double Prog => Reale(4002);
+
+		public int GetMatrix3DSezTr(out double[,] matrice)
+		{
+			matrice = new double[4, 4];
+			Tracciato.Tracciato t = Insieme?.Tracciato;
+			Point3DMgd p = new Point3DMgd(), tg = new Point3DMgd();
+			double ang = 0, curv = 0;
+			if (t == null || t.getDatiAProg(Prog, p, ref ang, tg, ref curv) == 0)
+				return 0;
+			// columns: x to the right of the axis (tg.y, -tg.x, 0), y up (0, 0, 1), z along the axis
+			double[,] m = { { tg.y, 0, tg.x, p.x }, { -tg.x, 0, tg.y, p.y }, { 0, 1, 0, p.z }, { 0, 0, 0, 1 } };
+			matrice = m;
+			return 1;
+		}
 
 		/// <summary>The partial (4001) is the distance from the section before.</summary>
 		public override int getDato(int tipo_dato, DatoMgd datoMgd)
@@ -335,6 +356,8 @@ namespace Quatania.CDEngineeringMix.Sezione
 			gruppo = new CDGroup { Factory = this, Descrizione = "Sezioni" };
 			gruppo.setTipo((int)CDEngineeringMixCostanti.Sezione);
 			gruppo.setOrdinato(4002, ORDINAMENTO.CRESCENTE);
+			// A section the forms add straight to the group belongs to the set too.
+			gruppo.RecordAdded += (s, e) => ((SezioneMgdBase)((IGroupMember)e.Record).getContenuto()).Insieme = this;
 		}
 
 		public override int getCDIstanceType() => (int)CDEngineeringMixCostanti.Sezioni;

@@ -6,7 +6,9 @@ using Quatania.CADInterfaceMgd;
 using Quatania.CDEngineeringMix.GestOggetto;
 using Quatania.CDEngineeringMix.Sezione;
 using Quatania.CDFoundationMix;
+using Quatania.CDFoundationMix.Group;
 using Quatania.GenericDatoMgd;
+using Quatania.GenericForms;
 
 namespace Quatania.CDEngineeringMix.Tracciato
 {
@@ -36,16 +38,35 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		int DisegnaSezioniPlanimetriche(ISezioniMgd sezioni, int modo);
 		int DisegnaSezionePlanimetrica(ISezioneMgd sezione);
 		IGestioneOggettoMgd getCartiglioProfilo();
+		/// <summary>The container of kind tipo (GROUPS), as kept in the drawing.</summary>
+		IGroup getGroup(int tipo);
+		/// <summary>Replaces the container of the group's kind; aggiornaDisegno writes it.</summary>
+		int setContainer(IGroup gruppo);
+		/// <summary>Writes the alignment's data and containers back into the drawing.</summary>
+		int aggiornaDisegno();
+		/// <summary>Recomputes a container from the geometry: rotations (1500) and widenings (1502) at each element end.</summary>
+		int CalcolaContainer(int tipo, object parametri);
+		/// <summary>A container was edited (codice 7000): it is written with the alignment.</summary>
+		int gestisciEvento(int codice, int tipo, DatiTableEventArgs args);
+		/// <summary>1 when the alignment has a speed diagram (none is kept: 0).</summary>
+		int hasDiagrammaVelocita();
+		/// <summary>The design speed at a station; 0 when there is no speed diagram.</summary>
+		int calcolaVelDaProg(ref double velocita, double prog);
+		/// <summary>The design standard of the alignment's type.</summary>
+		Norma.INormaMgd getNormativa(double prog);
 	}
 
 	/// <summary>Hands out alignments.</summary>
 	public class ITracciatoFactoryMgd
 	{
+		public enum CdTracciatoTypes { MIX = 0 }
+
 		private static readonly ITracciatoFactoryMgd factory = new ITracciatoFactoryMgd();
 
 		public static ITracciatoFactoryMgd getFactory(int tipo = 0) => factory;
 
-		public ITracciato getTracciato(int tipo = 0) => new Tracciato();
+		public ITracciato getTracciato(int tipo) => new Tracciato();
+		public ITracciato getTracciato() => new Tracciato();
 
 		/// <summary>
 		/// The alignment the user picks (categoria up to 2), or without asking the drawing's first
@@ -337,16 +358,62 @@ namespace Quatania.CDEngineeringMix.Tracciato
 			return sez == null ? 0 : sez.Disegna(this, sez.Insieme?.Layer ?? Disegno.Layer(sez.Entita ?? entita), false);
 		}
 
-		/// <summary>The profile title block (CD-RR*) of this alignment, or null.</summary>
-		public IGestioneOggettoMgd getCartiglioProfilo()
+		private readonly Dictionary<int, IGroup> contenitori = new Dictionary<int, IGroup>();
+
+		public IGroup getGroup(int tipo)
 		{
-			foreach (IEntityIDMgd id in Disegno.Seleziona((0, "INSERT"), (2, "CD-RR*"), (1001, Disegno.APP_RR)))
-			{
-				Cartiglio c = new Cartiglio();
-				if (c.caricaDaId(id) > 0 && c.getTipoCartiglio() == Disegno.CARTIGLIO_PROFILO && c.NomeTracciato == Nome)
-					return c;
-			}
-			return null;
+			if (!contenitori.TryGetValue(tipo, out IGroup g))
+				contenitori[tipo] = g = entita == null ? Contenitori.Nuovo(tipo) : Contenitori.Leggi(entita, tipo);
+			return g;
 		}
+
+		public int setContainer(IGroup gruppo)
+		{
+			contenitori[gruppo.getTipo()] = gruppo;
+			return 1;
+		}
+
+		public int aggiornaDisegno()
+		{
+			if (entita == null || !entita.IsValid())
+				return 0;
+			salva();
+			foreach (IGroup g in contenitori.Values)
+				Contenitori.Scrivi(entita, g);
+			return 1;
+		}
+
+		/// <summary>
+		/// One record at each element end. The elements are straights: the carriageway keeps the
+		/// standard's cross-fall (roof profile, 2.5% each side) and no widening.
+		/// </summary>
+		public int CalcolaContainer(int tipo, object parametri)
+		{
+			if (tipo != GROUPS.GE_ROTAZIONI && tipo != GROUPS.GE_ALLARGAMENTI)
+				return 0;
+			IGroup g = Contenitori.Nuovo(tipo);
+			double valore = tipo == GROUPS.GE_ROTAZIONI ? -2.5 : 0;
+			foreach (double p in progressive)
+			{
+				RecordContenitore r = new RecordContenitore(tipo);
+				r.valori[1] = p;
+				r.valori[2] = valore;
+				r.valori[3] = valore;
+				g.addNew(r);
+			}
+			contenitori[tipo] = g;
+			return 1;
+		}
+
+		public int gestisciEvento(int codice, int tipo, DatiTableEventArgs args) => codice == 7000 ? aggiornaDisegno() : 0;
+
+		public int hasDiagrammaVelocita() => 0;
+
+		public int calcolaVelDaProg(ref double velocita, double prog) => 0;
+
+		public Norma.INormaMgd getNormativa(double prog) => Norma.INormaFactoryMgd.getFactory(0).getNorma(getTipoTracciato() == 0 ? 0 : 999) as Norma.INormaMgd;
+
+		/// <summary>The profile title block (CD-RR*) of this alignment, or null.</summary>
+		public IGestioneOggettoMgd getCartiglioProfilo() => Cartiglio.DelTracciato(Nome);
 	}
 }
