@@ -37,6 +37,10 @@ namespace Quatania.CDEngineeringMix
 			return p.caricaDaId(id) > 0 ? p : null;
 		}
 
+		/// <summary>A new object of an instance kind (a typical section).</summary>
+		public static ICDObjectMgd allocaICDObject(ICDObjectMgd.CdIstanceTypes tipo, object parametri) =>
+			tipo == ICDObjectMgd.CdIstanceTypes.CD_SEZIONE_TIPO ? new SezioneTipo() : null;
+
 		public ICDObjectMgd AllocaICDObject(int tipo) => allocaICDObject(tipo);
 	}
 }

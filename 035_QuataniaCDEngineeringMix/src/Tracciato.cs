@@ -6,7 +6,9 @@ using Quatania.CADInterfaceMgd;
 using Quatania.CDEngineeringMix.GestOggetto;
 using Quatania.CDEngineeringMix.Sezione;
 using Quatania.CDFoundationMix;
+using Quatania.CDFoundationMix.Group;
 using Quatania.GenericDatoMgd;
+using Quatania.GenericForms;
 
 namespace Quatania.CDEngineeringMix.Tracciato
 {
@@ -36,16 +38,23 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		int DisegnaSezioniPlanimetriche(ISezioniMgd sezioni, int modo);
 		int DisegnaSezionePlanimetrica(ISezioneMgd sezione);
 		IGestioneOggettoMgd getCartiglioProfilo();
+		/// <summary>The container of kind tipo (GROUPS), as kept in the drawing.</summary>
+		IGroup getGroup(int tipo);
+		/// <summary>Replaces the container of the group's kind; aggiornaDisegno writes it.</summary>
+		int setContainer(IGroup gruppo);
 	}
 
 	/// <summary>Hands out alignments.</summary>
 	public class ITracciatoFactoryMgd
 	{
+		public enum CdTracciatoTypes { MIX = 0 }
+
 		private static readonly ITracciatoFactoryMgd factory = new ITracciatoFactoryMgd();
 
 		public static ITracciatoFactoryMgd getFactory(int tipo = 0) => factory;
 
-		public ITracciato getTracciato(int tipo = 0) => new Tracciato();
+		public ITracciato getTracciato(int tipo) => new Tracciato();
+		public ITracciato getTracciato() => new Tracciato();
 
 		/// <summary>
 		/// The alignment the user picks (categoria up to 2), or without asking the drawing's first
@@ -334,19 +343,25 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		public int DisegnaSezionePlanimetrica(ISezioneMgd sezione)
 		{
 			SezionePlan sez = sezione as SezionePlan;
-			return sez == null ? 0 : sez.Disegna(this, sez.Stringa(4201) == "" ? Disegno.Layer(sez.Entita ?? entita) : sez.Stringa(4201), false);
+			return sez == null ? 0 : sez.Disegna(this, sez.Insieme?.Layer ?? Disegno.Layer(sez.Entita ?? entita), false);
+		}
+
+		private readonly Dictionary<int, IGroup> contenitori = new Dictionary<int, IGroup>();
+
+		public IGroup getGroup(int tipo)
+		{
+			if (!contenitori.TryGetValue(tipo, out IGroup g))
+				contenitori[tipo] = g = entita == null ? Contenitori.Nuovo(tipo) : Contenitori.Leggi(entita, tipo);
+			return g;
+		}
+
+		public int setContainer(IGroup gruppo)
+		{
+			contenitori[gruppo.getTipo()] = gruppo;
+			return 1;
 		}
 
 		/// <summary>The profile title block (CD-RR*) of this alignment, or null.</summary>
-		public IGestioneOggettoMgd getCartiglioProfilo()
-		{
-			foreach (IEntityIDMgd id in Disegno.Seleziona((0, "INSERT"), (2, "CD-RR*"), (1001, Disegno.APP_RR)))
-			{
-				Cartiglio c = new Cartiglio();
-				if (c.caricaDaId(id) > 0 && c.getTipoCartiglio() == Disegno.CARTIGLIO_PROFILO && c.NomeTracciato == Nome)
-					return c;
-			}
-			return null;
-		}
+		public IGestioneOggettoMgd getCartiglioProfilo() => Cartiglio.DelTracciato(Nome);
 	}
 }
