@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CadHost;
+using Quatania.CADFactoryMgd;
+using Quatania.CADInterfaceMgd;
 using Quatania.CDEngineeringMix;
 using Quatania.CDEngineeringMix.GestOggetto;
 using Quatania.CDEngineeringMix.Sezione;
@@ -239,17 +241,17 @@ namespace Quatania.Tests
             Assert.Equal(new[] { "S1", "20.00", "S2", "50.00", "S3", "300.00" }, testiDisegnati);
         }
 
-        /// <summary>CDPlSez1Command after the gate, from the section (or line) found: its form with the one section.</summary>
-        static CDPlSez1Form PlSez1(ISezioniMgd sezioni, ITracciato t, bool nuova, double prog)
+        /// <summary>CDPlSez1Command after the gate, from the section (or line) found: its form, edited, OK, the section drawn.</summary>
+        static void PlSez1(ISezioniMgd sezioni, ITracciato t, bool nuova, double prog, Action<ISezioneMgd> modifica = null)
         {
             var dn = new DatiNomiSez();
             sezioni.GetDatiNomeSezione(dn, 1);
             var form = new CDPlSez1Form(t, diz, "", true, dn);
             Assert.Equal(1, form.aggiungiSezione(sezioni, "SEZIONI", nuova, prog));
-            Assert.Equal(DialogResult.OK, Ok(form));
             var sez = (ISezioneMgd)Righe(sezioni)[0].getContenuto();
+            modifica?.Invoke(sez);
+            Assert.Equal(DialogResult.OK, Ok(form));
             Assert.Equal(1, t.DisegnaSezionePlanimetrica(sez));
-            return form;
         }
 
         static DialogResult Ok(Form form, Action<Form> prima = null)
@@ -272,24 +274,21 @@ namespace Quatania.Tests
             Drawing d = Apri();
             ISezioniMgd sezioni = Nuove(4018);
             ITracciato t = sezioni.CercaAsseECaricaSezione(EntityOf("S1"), 0);
-            var dn = new DatiNomiSez();
-            var form = new CDPlSez1Form(t, diz, "", true, dn);
-            Assert.Equal(1, form.aggiungiSezione(sezioni, "SEZIONI", false, -9.999999999e+08));
-            var sez = (ISezioneMgd)Righe(sezioni)[0].getContenuto();
             // The station typed in the section's sheet: the position follows.
-            sez.setDato(new DatoMgd(4002) { reale = 80 });
-            Assert.Equal(80, R(sez, 4004), 6);
-            Assert.Equal(DialogResult.OK, Ok(form));
-            Assert.Equal(1, t.DisegnaSezionePlanimetrica(sez));
+            PlSez1(sezioni, t, false, -9.999999999e+08, sez =>
+            {
+                sez.setDato(new DatoMgd(4002) { reale = 80 });
+                Assert.Equal(80, R(sez, 4004), 6);
+            });
             Assert.Null(d.Find("S1"));
             Assert.Equal(80, Sezioni(d).Single().Points[0].x, 6);
             Assert.Equal(new[] { "1", "80.00" }, d.Entities.Where(e => !e.Erased && e.Type == "TEXT").Select(e => (string)e.Props[1]));
         }
 
-        static Quatania.CADInterfaceMgd.IEntityIDMgd EntityOf(string handle)
+        static IEntityIDMgd EntityOf(string handle)
         {
-            Quatania.CADFactoryMgd.CADFactory.GetGeneralUtils().GetCurDb(out var db);
-            db.GetEntityID(out Quatania.CADInterfaceMgd.IEntityIDMgd id, handle);
+            CADFactory.GetGeneralUtils().GetCurDb(out var db);
+            db.GetEntityID(out IEntityIDMgd id, handle);
             return id;
         }
 
@@ -343,7 +342,7 @@ namespace Quatania.Tests
             attivo.caricaDaId(EntityOf("C1"));
             attivo.Attiva();
             Assert.True(utility.verificaAmbienteProfilo());
-            var id = Quatania.CADFactoryMgd.CADFactory.GetGeneralUtils().GetOggettoAttivo();
+            var id = CADFactory.GetGeneralUtils().GetOggettoAttivo();
             var cartiglio = (IGestioneOggettoMgd)CDEngineeringFactory.allocaICDObject(id, (ICDObjectMgd.CdInterfaceTypes)5023);
             var form = new CDPrSezForm(cartiglio, diz, "", 0);
             ISezioniMgd sezioni = Nuove(4021);
@@ -352,7 +351,7 @@ namespace Quatania.Tests
             return (cartiglio, sezioni, form);
         }
 
-        static DataGridView Griglia(Form f) => F<Quatania.GenericForms.CDGridControl>(f, "gridControl").DataGridView1;
+        static DataGridView Griglia(Form f) => F<GenericForms.CDGridControl>(f, "gridControl").DataGridView1;
 
         static void Colonna(Form f, int colonna)
         {
