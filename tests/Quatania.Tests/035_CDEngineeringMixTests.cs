@@ -125,7 +125,8 @@ namespace Quatania.Tests
         [Fact]
         public void TypicalSection_PadLawPlacesTheVertex_OtherLawsReported()
         {
-            Drawing d = Asse() == null ? null : Host.Drawing;
+            Asse();
+            Drawing d = Host.Drawing;
             d.Blocks["CD-SE-TIPO"] = new TableRecord { Name = "CD-SE-TIPO", Entities = { new Entity { Type = "LWPOLYLINE", Points = { new Point3DMgd(0, 0, 0), new Point3DMgd(3, 0, 0), new Point3DMgd(5, -1, 0) } } } };
             var rif = d.Add(new Entity { Type = "INSERT", Block = "CD-SE-TIPO", Points = { new Point3DMgd() } });
             var st = (ISezioneTipo)CDEngineeringFactory.allocaICDObject(ICDObjectMgd.CdIstanceTypes.CD_SEZIONE_TIPO, null);
