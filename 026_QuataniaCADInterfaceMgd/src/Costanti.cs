@@ -4,17 +4,17 @@ namespace Quatania.CADInterfaceMgd
     public static class CADMgdReturnValue { public const int RetError = 0, RetSuccess = 1; }
 
     /// <summary>Entity kinds as GetGraphicalType answers them: 10020 line, 10021 arc, 10022 2D polyline,
-    /// 10023 3D polyline, 10024 3DFACE, 10025 block reference, 10026 text, 10027 point, 10028 hatch,
-    /// 10029 solid, 10030 mesh, 10031 image, 10032 surface.</summary>
-    public enum GraphicalType { POLYLINE = 10022, BLKREF = 10025 }
-    public enum CADGraphicalTypes { POLYLINE = 10022, TEXT = 10026, SOLID = 10029, IMAGE = 10031 }
-    public enum eGraphicType { POLYLINE = 10022, TEXT = 10026, _3DSOLID = 10029, IMAGE = 10031 }
+    /// 10023 3D polyline, 10024 3DFACE, 10026 text, 10028 hatch, 10029 point,
+    /// 10031 image, 10032 block reference, 10042 solid, 10044 mesh, 10045 surface.</summary>
+    public enum GraphicalType { POLYLINE = 10022, BLKREF = 10032 }
+    public enum CADGraphicalTypes { POLYLINE = 10022, TEXT = 10026, SOLID = 10042, IMAGE = 10031 }
+    public enum eGraphicType { POLYLINE = 10022, TEXT = 10026, _3DSOLID = 10042, IMAGE = 10031 }
     public enum CADEntityTypeMgd { ENTITY_ARC = 10021, ENTITY_POLYLINE = 10022 }
     public enum CCodiceTipoEntita { CODICE_ENTITA_CDLINESTRING = 10023 }
     /// <summary>Entity kinds to draw, and the keys of their point lists.</summary>
     public enum Cad_Objects
     {
-        CAD_NT_POLYLINE_LWQ = 10022, CAD_NT_3DFACE = 10024, CAD_NT_POINT = 10027,
+        CAD_NT_POLYLINE_LWQ = 10022, CAD_NT_3DFACE = 10024, CAD_NT_POINT = 10029,
         CAD_NT_POLYLINE_COORD_XY_CONT = 10310, CAD_NT_POLYLINE_SEGMENT_BULGE_CONT = 10320
     }
     public enum PolylineCad { CAD_NT_POLINEEA2D_WIDTH = 43 }

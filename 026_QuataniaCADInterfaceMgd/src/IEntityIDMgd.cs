@@ -13,7 +13,7 @@ namespace Quatania.CADInterfaceMgd
             COLOREVISIBILITA = 62, TRUECOLOR = 420, XDATADESCRIZIONE = 1001, VERTICEPOLILINEA = 10090, ESPANSIONEXTEND = 10091
         }
         /// <summary>Entity kinds, as GetGraphicalType answers them.</summary>
-        public enum CdGraphicalTypes { Faccia3D3 = 10024, Blocco = 10025, Punto2D = 10027, Solido3D = 10029, Mesh = 10030 }
+        public enum CdGraphicalTypes { Faccia3D3 = 10024, Blocco = 10032, Punto2D = 10029, Solido3D = 10042, Mesh = 10044 }
         public enum CdCADColor { RED = 1, YELLOW = 2, GREEN = 3, CYAN = 4, BLUE = 5, MAGENTA = 6, WHITE = 7, DARKMAGENTA = 216 }
 
         int GetGraphicalType();

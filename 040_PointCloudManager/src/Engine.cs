@@ -326,7 +326,7 @@ namespace PointCloudManager
 		public static List<Point3DMgd> PickPolyline() =>
 			CADFactory.GetEntityUtils().SelPolyline("\nSelezionare la polilinea di contorno: ", out IPolylineIDMgd pl, out Point3DMgd pt) > 0 ? Vertexes(pl) : null;
 
-		/// <summary>Draws an entity of a kind (10027 point, 10024 3DFACE, 10026 text) from its data.</summary>
+		/// <summary>Draws an entity of a kind (10029 point, 10024 3DFACE, 10026 text) from its data.</summary>
 		public static IEntityIDMgd Draw(int kind, CADDatoArrayMgd d, string layer)
 		{
 			if (layer != null)
@@ -335,7 +335,7 @@ namespace PointCloudManager
 			return id;
 		}
 
-		public static IEntityIDMgd DrawPoint(Point3DMgd p, string layer) => Draw(10027, new CADDatoArrayMgd(10, p), layer);
+		public static IEntityIDMgd DrawPoint(Point3DMgd p, string layer) => Draw(10029, new CADDatoArrayMgd(10, p), layer);
 
 		public static IEntityIDMgd DrawFace(IList<Point3DMgd> p, int[] t, string layer)
 		{

@@ -197,7 +197,7 @@ namespace PointCloudIsocurveThread
 			{
 				CDColorRangeMgd r = colors.FirstOrDefault(x => p.z >= x.Min && p.z <= x.Max);
 				if (r != null)
-					Engine.Draw(10027, Colour(new CADDatoArrayMgd(10, p), r.Color), layname);
+					Engine.Draw(10029, Colour(new CADDatoArrayMgd(10, p), r.Color), layname);
 			}
 			for (int i = 0; legend != null && i < colors.Count; i++)
 			{

@@ -38,8 +38,8 @@ namespace CadHost
         public static readonly Dictionary<string, int> Kinds = new Dictionary<string, int>
         {
             ["LINE"] = 10020, ["ARC"] = 10021, ["LWPOLYLINE"] = 10022, ["POLYLINE"] = 10023, ["3DFACE"] = 10024,
-            ["INSERT"] = 10025, ["TEXT"] = 10026, ["POINT"] = 10027, ["HATCH"] = 10028, ["3DSOLID"] = 10029,
-            ["MESH"] = 10030, ["IMAGE"] = 10031, ["SURFACE"] = 10032,
+            ["INSERT"] = 10032, ["TEXT"] = 10026, ["POINT"] = 10029, ["HATCH"] = 10028, ["3DSOLID"] = 10042,
+            ["MESH"] = 10044, ["IMAGE"] = 10031, ["SURFACE"] = 10045,
         };
 
         public string FileName;
