@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Quatania.CDUtility;
 using Quatania.GenericForms;
 using Quatania.GenericDatoMgd;
 using CDTOPOGRAFIA_MGD;

@@ -345,7 +345,7 @@ namespace Quatania.cdrilievo
         /// non-zero daDisegno hides both pick-from-drawing buttons.
         /// </summary>
         public void setTipoPunto(int tipo, IDatiTable dataTable, CDTOPOGRAFIA_MGD.ITO_Rilievo rilievo, bool isElaborato,
-             string nomeStazione,int daDisegno)
+             string nomeStazione = "",int daDisegno = 0)
         {
             _isElab = isElaborato;
             _dataTable = dataTable;

@@ -2,10 +2,8 @@ namespace Quatania.cdrilievo
 {
 	using System;
 	using System.Windows.Forms;
-	using Quatania.CDFoundationMgd;
 	using Quatania.CDFoundationMix;
 	using Quatania.CDTranslatorMgd;
-	using Quatania.CDTranslatorMix;
 	using CDTOPOGRAFIA_MGD;
 
 	using Quatania.CDFoundationMix.Group;

@@ -9,10 +9,8 @@ using Quatania.GenericDatoMgd;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.CDTranslatorMgd;
-using Quatania.CDFoundationMix.Translator;
 using Quatania.GenericForms;
 
-using CDApplicationSettingsMgd;
 
 using CDTOPOGRAFIA_MGD;
 using Quatania.CADInterfaceMgd;
@@ -812,9 +810,9 @@ namespace Quatania.cdrilievo
 		{
 
 		}
-		private void mostraMessaggiRilievo(int where, bool svuota)
+		private void mostraMessaggiRilievo(int where, bool bCleanMessagge = false)
 		{
-			if (svuota)
+			if (bCleanMessagge)
 			{
 				if (where == 0)
 					textBoxInformazioni.Clear();

@@ -1,13 +1,11 @@
 using Quatania.CADFactoryMgd;
 using Quatania.GenericDatoMgd;
-using SurveyConvLib;
 using CDTOPOGRAFIA_MGD;
 using Quatania.CADInterfaceMgd;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.CDTranslatorMgd;
 using Quatania.GenericForms;
-using surveyCsConverter;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -514,7 +512,7 @@ public partial class cdrilievoForm : Form
             }
             // After any successful calculation, accepted or not, the grid is detached and the
             // general settings are shown again with their values reloaded.
-            setGridControl(null, 7006);
+            setGridControl(null, 7006, "");
             dictionaryTreeData.setDictionaryData(rilievo_corrente.impGen, 7006);
             dictionaryTreeData.Visible = true;
             labelDictionary.Visible = true;

@@ -5,13 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Quatania.GenericForms;
 using Quatania.CDFoundationMix.Group;
-using cdrilievo;
 using System.Collections;
 using Quatania.CDTranslatorMgd;
 using Quatania.CDFoundationMix;
 using Quatania.GenericDatoMgd;
-using GeodeticLib;
-using RilievoDll;
 using CDTOPOGRAFIA_MGD;
 
 namespace Quatania.cdrilievo
@@ -171,7 +168,7 @@ namespace Quatania.cdrilievo
             {
                 if (gridControl.CurrentRecord != null)
                 {
-                    IGroupMember mem = gridControl.CurrentRecord;
+                    IGroupMember mem = (IGroupMember)gridControl.CurrentRecord;
                     // When invoked from the palette, the record comes in as the sender instead of
                     // the grid's current row.
                     if (cdrilievoCommand.FromCdPalette == true)
@@ -260,7 +257,7 @@ namespace Quatania.cdrilievo
             {
                 if (gridControl.CurrentRecord != null)
                 {
-                    IGroupMember mem = gridControl.CurrentRecord;
+                    IGroupMember mem = (IGroupMember)gridControl.CurrentRecord;
                     ITO_LetturaGps letturaGPS = mem.getContenuto() as CDTOPOGRAFIA_MGD.ITO_LetturaGps;
                     DatoMgd dato = new DatoMgd();
                     // The name is read before the swap, so the node gets the name the reading had
@@ -329,7 +326,7 @@ namespace Quatania.cdrilievo
             formStazioniDaSelezionare.Caption = _diz1.TrMsg("Seleziona stazione di destinazione");
             if (formStazioniDaSelezionare.ShowDialog() == DialogResult.OK)
             {
-                ITO_StazioneGps stazioneDestinazione = (grid.CurrentRecord.getContenuto() as ITO_StazioneGps);
+                ITO_StazioneGps stazioneDestinazione = (((IGroupMember)grid.CurrentRecord).getContenuto() as ITO_StazioneGps);
                 // Picking the current station is ignored, so readings are never moved onto their
                 // own station.
                 if (stazioneDestinazione != rilievo_corrente.stazioneGPSCorrente)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Quatania.Windows.Form.Settings;
-using Quatania.Windows.Form;
 using System.Drawing;
 
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Quatania.GenericDatoMgd;
 using Quatania.GenericForms;
-using CDCoordinateCoppia_MGD;
-using RilievoDll.forms;
-using RilievoDll;
+using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using CDTOPOGRAFIA_MGD;
 
