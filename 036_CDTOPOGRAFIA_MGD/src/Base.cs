@@ -14,7 +14,7 @@ namespace CDTOPOGRAFIA_MGD
 {
 	/// <summary>One value of an engine object: its code, kind (ITipo; 13 a symbol picture), caption,
 	/// unit, decimals, the items of a choice, whether it is read-only or has a button, and its default.</summary>
-	public class Campo
+	internal class Campo
 	{
 		public const int SIMBOLO = 13;
 		public int Codice, Tipo, Decimali;
@@ -46,7 +46,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>The items of a choice, as the forms read them (getLista); a plain drop-down list.</summary>
-	public class ComboTO : ICombo
+	internal class ComboTO : ICombo
 	{
 		private readonly string[] lista;
 		public ComboTO(string[] lista) { this.lista = lista; }
@@ -61,7 +61,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A text value with a button (symbols, file names, vertex names).</summary>
-	public class TestoTO : IText
+	internal class TestoTO : IText
 	{
 		public bool HasButton { get; set; } = true;
 		public bool TextBoxEditingReadOnly { get; set; }
@@ -81,7 +81,7 @@ namespace CDTOPOGRAFIA_MGD
 	/// An object of the survey engine: its values by code (Campi), read and written through
 	/// getDato/setDato as the grids and property sheets of GenericForms do.
 	/// </summary>
-	public abstract class OggettoTO : ICDObjectMgd, IDatiDictionary
+	internal abstract class OggettoTO : ICDObjectMgd, IDatiDictionary
 	{
 		internal static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 		internal static IDizionarioMgd Diz => IDizionarioFactoryMgd.getFactory().getDizionario("CDTOPOGRAFIA_MGD.dll");

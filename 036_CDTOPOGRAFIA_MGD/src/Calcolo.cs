@@ -16,7 +16,7 @@ namespace CDTOPOGRAFIA_MGD
 	/// and prism height hp gives the horizontal distance d = D sin V and the height difference
 	/// D cos V + hs - hp (plus (1-k) d²/2R with the 3D sphericity reduction).
 	/// </summary>
-	public partial class Rilievo
+	internal partial class Rilievo
 	{
 		internal class Pos
 		{

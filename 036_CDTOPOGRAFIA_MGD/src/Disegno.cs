@@ -11,7 +11,7 @@ using Quatania.GenericForms;
 namespace CDTOPOGRAFIA_MGD
 {
 	/// <summary>The survey in the drawing, and the points added to it.</summary>
-	public partial class Rilievo
+	internal partial class Rilievo
 	{
 		internal const string BLOCCO = "CD-PX-PUNTO", APP = "CD-RILIEVO";
 		/// <summary>The block's definition, a drawing in the support folder, used when the drawing has none.</summary>

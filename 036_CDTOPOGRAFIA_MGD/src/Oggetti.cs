@@ -8,7 +8,7 @@ using Quatania.GenericDatoMgd;
 namespace CDTOPOGRAFIA_MGD
 {
 	/// <summary>A station of the field book: its name, instrument height, instrument and its readings.</summary>
-	public class Stazione : OggettoTO, ITO_Stazione
+	internal class Stazione : OggettoTO, ITO_Stazione
 	{
 		static readonly Campo[] campi =
 		{
@@ -54,7 +54,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A reading from a station: horizontal and zenith angle (gon), slope distance, prism height.</summary>
-	public class Lettura : OggettoTO, ITO_Lettura
+	internal class Lettura : OggettoTO, ITO_Lettura
 	{
 		public const double DB_NON_CALCOLATO = -999999.0;
 		static readonly Campo[] campi =
@@ -81,7 +81,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>An alignment between two points, with its offset readings (squadri).</summary>
-	public class Allineamento : OggettoTO, ITO_Allineamento
+	internal class Allineamento : OggettoTO, ITO_Allineamento
 	{
 		static readonly Campo[] campi = { Campo.S(25050, "Punto iniziale"), Campo.S(25051, "Punto finale"), Campo.S(25052, "Note") };
 		public override Campo[] Campi => campi;
@@ -92,7 +92,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A point measured from an alignment: distance along it (progressiva) and offset to the right.</summary>
-	public class Squadro : OggettoTO
+	internal class Squadro : OggettoTO
 	{
 		static readonly Campo[] campi =
 		{
@@ -104,7 +104,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A GPS station: position (lon, lat, h in degrees and metres), antenna height, its baselines.</summary>
-	public class StazioneGps : OggettoTO, ITO_StazioneGps
+	internal class StazioneGps : OggettoTO, ITO_StazioneGps
 	{
 		static readonly Campo[] campi =
 		{
@@ -128,7 +128,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A GPS baseline: the vector to the point (geocentric dX, dY, dZ), its variances and covariances.</summary>
-	public class LetturaGps : OggettoTO, ITO_LetturaGps
+	internal class LetturaGps : OggettoTO, ITO_LetturaGps
 	{
 		static readonly Campo[] campi =
 		{
@@ -151,7 +151,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A known point (punto noto, e.g. a cadastral fiducial point).</summary>
-	public class PuntoNoto : OggettoTO, ITO_Punto_Noto
+	internal class PuntoNoto : OggettoTO, ITO_Punto_Noto
 	{
 		static readonly Campo[] campi =
 		{
@@ -163,7 +163,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A point with coordinates: computed, typed or taken from the drawing.</summary>
-	public class Punto : OggettoTO, ITO_Punto
+	internal class Punto : OggettoTO, ITO_Punto
 	{
 		static readonly Campo[] campi =
 		{
@@ -181,7 +181,7 @@ namespace CDTOPOGRAFIA_MGD
 		}
 	}
 
-	public class Linea : OggettoTO, ITO_Linea
+	internal class Linea : OggettoTO, ITO_Linea
 	{
 		static readonly Campo[] campi = { Campo.S(25840, "Nome"), Campo.S(25841, "Codice"), Campo.S(25842, "Note") };
 		public override Campo[] Campi => campi;
@@ -191,7 +191,7 @@ namespace CDTOPOGRAFIA_MGD
 		protected override void CopiaFigli() { vertici = CopiaGruppo(vertici); }
 	}
 
-	public class Contorno : OggettoTO, ITO_Contorno
+	internal class Contorno : OggettoTO, ITO_Contorno
 	{
 		static readonly Campo[] campi = { Campo.S(25941, "Nome"), Campo.S(25940, "Descrizione"), Campo.S(25942, "Note") };
 		public override Campo[] Campi => campi;
@@ -201,7 +201,7 @@ namespace CDTOPOGRAFIA_MGD
 		protected override void CopiaFigli() { vertici = CopiaGruppo(vertici); }
 	}
 
-	public class Poligonale : OggettoTO, ITO_Poligonale
+	internal class Poligonale : OggettoTO, ITO_Poligonale
 	{
 		static readonly Campo[] campi = { Campo.S(25090, "Nome"), Campo.S(25091, "Descrizione") };
 		public override Campo[] Campi => campi;
@@ -212,7 +212,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A vertex of a line, contour or traverse, or an entry of the survey's point list: a point name.</summary>
-	public class IdentificativoVertice : OggettoTO, ITO_Identificativo_Vertice
+	internal class IdentificativoVertice : OggettoTO, ITO_Identificativo_Vertice
 	{
 		static readonly Campo[] campi =
 		{
@@ -228,7 +228,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A levelling measure: back and fore point, their staff readings and the distance.</summary>
-	public class Livellazione : OggettoTO, ITO_Livellazione
+	internal class Livellazione : OggettoTO, ITO_Livellazione
 	{
 		static readonly Campo[] campi =
 		{
@@ -239,7 +239,7 @@ namespace CDTOPOGRAFIA_MGD
 		public override int Classe => CD_CLASS_MGD.CD_CLS_LIVELLAZIONE;
 	}
 
-	public class Messaggio : OggettoTO
+	internal class Messaggio : OggettoTO
 	{
 		static readonly Campo[] campi = { Campo.S(26040, "Messaggio").RO() };
 		public override Campo[] Campi => campi;
@@ -248,7 +248,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A record of the global tables: a GPS archive point (lon, lat) or a TAF fiducial point.</summary>
-	public class RecordTAF : OggettoTO, ITO_RecordTAF
+	internal class RecordTAF : OggettoTO, ITO_RecordTAF
 	{
 		static readonly Campo[] campi =
 		{
@@ -264,7 +264,7 @@ namespace CDTOPOGRAFIA_MGD
 			: new[] { 26133, 26134, 26135, 26136, 26137, 26138, 26146, 26147, 26148 };
 	}
 
-	public class Strumento : OggettoTO
+	internal class Strumento : OggettoTO
 	{
 		static readonly Campo[] campi =
 		{
@@ -276,7 +276,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A survey code with the note, symbol and layer that go with it.</summary>
-	public class Codice : OggettoTO
+	internal class Codice : OggettoTO
 	{
 		static readonly Campo[] campi = { Campo.S(26093, "Codice"), Campo.S(26095, "Note"), Campo.Sim(26094), Campo.S(26096, "Layer") };
 		public override Campo[] Campi => campi;
@@ -285,7 +285,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	// --- settings of a survey ---
 
-	public class ImpostazioniGenerali : OggettoTO, ITO_Impostazioni_Generali
+	internal class ImpostazioniGenerali : OggettoTO, ITO_Impostazioni_Generali
 	{
 		static readonly Campo[] campi =
 		{
@@ -305,7 +305,7 @@ namespace CDTOPOGRAFIA_MGD
 		}
 	}
 
-	public class ParametriCalcolo : OggettoTO, ITO_Parametri_Calcolo
+	internal class ParametriCalcolo : OggettoTO, ITO_Parametri_Calcolo
 	{
 		internal const string CON_VERIFICA = "Calcolo con verifica delle tolleranze";
 		internal static readonly string[] Compensazioni =
@@ -374,7 +374,7 @@ namespace CDTOPOGRAFIA_MGD
 		}
 	}
 
-	public class DatiAmbientali : OggettoTO, ITO_Dati_Ambientali_Geodetici
+	internal class DatiAmbientali : OggettoTO, ITO_Dati_Ambientali_Geodetici
 	{
 		static readonly Campo[] campi =
 		{
@@ -385,7 +385,7 @@ namespace CDTOPOGRAFIA_MGD
 		public override int Classe => CD_CLASS_MGD.CD_CLS_DATI_AMBIENTALI;
 	}
 
-	public class DatiPregeo : OggettoTO, ITO_Dati_Generali_Pregeo
+	internal class DatiPregeo : OggettoTO, ITO_Dati_Generali_Pregeo
 	{
 		static readonly Campo[] campi =
 		{
@@ -398,7 +398,7 @@ namespace CDTOPOGRAFIA_MGD
 		public override int Classe => CD_CLASS_MGD.CD_CLS_DATI_PREGEO;
 	}
 
-	public class ImpostazioniDisegno : OggettoTO, ITO_Impostazioni_Disegno
+	internal class ImpostazioniDisegno : OggettoTO, ITO_Impostazioni_Disegno
 	{
 		static readonly Campo[] campi =
 		{
@@ -411,7 +411,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>How lines and contours are built from the points' codes.</summary>
-	public class GenAutoDaCodici : OggettoTO, ITO_GenAutoLineeContorni_daCodici
+	internal class GenAutoDaCodici : OggettoTO, ITO_GenAutoLineeContorni_daCodici
 	{
 		internal static readonly string[] Opzioni =
 		{

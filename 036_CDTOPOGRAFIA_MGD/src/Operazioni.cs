@@ -9,7 +9,7 @@ using Quatania.CDFoundationMix.Group;
 namespace CDTOPOGRAFIA_MGD
 {
 	/// <summary>Edits of the whole field book: codes, names, order, lines from codes, GPS, Pregeo.</summary>
-	public partial class Rilievo
+	internal partial class Rilievo
 	{
 		/// <summary>Names compared as numbers when both are numbers ("9" before "10").</summary>
 		internal static int Confronta(string a, string b) =>

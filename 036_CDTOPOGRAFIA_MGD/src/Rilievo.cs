@@ -17,7 +17,7 @@ namespace CDTOPOGRAFIA_MGD
 	/// levelling, lines, contours and traverses, with its settings; read and written as .lll (one
 	/// record a line, "TAG|value|value...", children after their parent) or .xml.
 	/// </summary>
-	public partial class Rilievo : OggettoTO, ITO_Rilievo
+	internal partial class Rilievo : OggettoTO, ITO_Rilievo
 	{
 		static readonly Campo[] campi =
 		{

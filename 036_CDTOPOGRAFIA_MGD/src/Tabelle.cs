@@ -51,7 +51,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>A set of surveys; saved in the drawing as one CAD symbol item (an .xml text) a survey.</summary>
-	public class Rilievi : OggettoTO, ITO_Rilievi
+	internal class Rilievi : OggettoTO, ITO_Rilievi
 	{
 		internal const string SIMBOLO = "CDRILIEVI";
 		public override Campo[] Campi => new Campo[0];
@@ -74,7 +74,7 @@ namespace CDTOPOGRAFIA_MGD
 	}
 
 	/// <summary>The instruments, kept in &lt;CD&gt;Strumenti.txt: one a line, values separated by '|'.</summary>
-	public class Strumenti : OggettoTO, ITO_Strumenti
+	internal class Strumenti : OggettoTO, ITO_Strumenti
 	{
 		public override Campo[] Campi => new Campo[0];
 		public override int Classe => CD_CLASS_MGD.CD_CLS_STRUMENTI;
@@ -121,7 +121,7 @@ namespace CDTOPOGRAFIA_MGD
 	/// The global tables: survey codes (&lt;CD&gt;Codici.tbs or a chosen .tbs), the GPS point archive
 	/// (&lt;CD&gt;ArchivioGPS.txt), the points to read by latitude and longitude, and the TAF points.
 	/// </summary>
-	public class TabelleGlobali : OggettoTO, ITO_TabelleGlobali
+	internal class TabelleGlobali : OggettoTO, ITO_TabelleGlobali
 	{
 		public override Campo[] Campi => new Campo[0];
 		public override int Classe => CD_CLASS_MGD.CD_CLS_TABELLE_GLOBALI;
