@@ -109,7 +109,7 @@ namespace Quatania.Tests
 				g.ClearSelection();
 				foreach (int r in righe) g.Rows[r].Cells[0].Selected = true;
 			}
-			public void Dispose() { Form.Close(); Form.Dispose(); cd.Dispose(); }
+			public void Dispose() { Cmd.CdSurveyDispose(false); Form.Close(); Form.Dispose(); cd.Dispose(); }
 		}
 
 		static string V(IDatiComplex o, int codice) { DatoMgd d = new DatoMgd(); o.getDato(codice, d); return d.stringa; }
@@ -130,7 +130,7 @@ namespace Quatania.Tests
 		{
 			int aperti = Application.OpenForms.Count;
 			using (new CDPathSetting(Cd))
-				Host.Run("cdrilievo");
+				cdrilievoCommand.Start(0);
 			Assert.Equal(aperti, Application.OpenForms.Count);
 		}
 
