@@ -824,7 +824,7 @@ namespace Quatania.cdrilievo
 			foreach (IGroupMember igroupMember in rilievo_corrente.rilievo.getMessaggi())
 			{
 				DatoMgd datoMgd1 = new DatoMgd();
-				((ICDObjectMgd)igroupMember).getDato((int)TO_Tipi_DatiWindow.DYN_MESSAGGI_RILIEVO_DESCRIZIONE, datoMgd1);
+				igroupMember.getDato((int)TO_Tipi_DatiWindow.DYN_MESSAGGI_RILIEVO_DESCRIZIONE, datoMgd1);
 				if (where == 0)
 					textBoxInformazioni.AppendText(datoMgd1.stringa + Environment.NewLine);
 				else
