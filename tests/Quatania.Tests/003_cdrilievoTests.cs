@@ -484,7 +484,7 @@ namespace Quatania.Tests
 				using (new Risposte(Ok<FormElencoStazioni>(f => ((ListBox)F(f, "lista")).SelectedIndex = 1)))
 					Click(s.Form, "spostaLettureStazioniLetture_Click");
 				Assert.Equal("X11", Nomi(Stazione(s.R, "S2").getLetture(), 25020).Last());
-				Assert.Equal(3, Membri(a.getLetture()).Count);
+				Assert.Equal(new[] { "B", "S2", "X10" }, Nomi(a.getLetture(), 25020));
 
 				s.Seleziona("Stazioni");
 				s.SelezionaRighe(1);
