@@ -172,8 +172,15 @@ namespace CDTOPOGRAFIA_MGD
 			this[c.Codice] = v;
 			Modificato(c.Codice);
 			DatoChanged?.Invoke(this, new DatoEventArgs(d));
-			return (int)(DatoMgd.RES.DATO_OK | DatoMgd.RES.READ_ONLY);
+			return Accettato;
 		}
+
+		/// <summary>
+		/// What an accepted setDato answers: a table row's record exactly DATO_OK (CDGridControl), a
+		/// property sheet's object DATO_OK plus the bit CDDictionaryControl reads as "written".
+		/// </summary>
+		protected virtual int Accettato => (int)DatoMgd.RES.DATO_OK;
+		protected const int ACCETTATO_SCHEDA = (int)(DatoMgd.RES.DATO_OK | DatoMgd.RES.READ_ONLY);
 
 		public int setDato(DatoMgd dato, int ricalcola_tutto) => setDato(dato);
 

@@ -287,6 +287,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	internal class ImpostazioniGenerali : OggettoTO, ITO_Impostazioni_Generali
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		static readonly Campo[] campi =
 		{
 			Campo.S(25118, "Stato elaborazione", "NO").RO(), Campo.B(26034, "Disegna il rilievo alla chiusura", true), Campo.B(26237, "Calcolo avanzato"),
@@ -307,6 +308,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	internal class ParametriCalcolo : OggettoTO, ITO_Parametri_Calcolo
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		internal const string CON_VERIFICA = "Calcolo con verifica delle tolleranze";
 		internal static readonly string[] Compensazioni =
 		{
@@ -376,6 +378,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	internal class DatiAmbientali : OggettoTO, ITO_Dati_Ambientali_Geodetici
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		static readonly Campo[] campi =
 		{
 			Campo.R(25120, "Coefficiente di rifrazione", 0.13, "", 3), Campo.R(25121, "Raggio terrestre", 6377000, "m", 0),
@@ -387,6 +390,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	internal class DatiPregeo : OggettoTO, ITO_Dati_Generali_Pregeo
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		static readonly Campo[] campi =
 		{
 			Campo.S(25100, "Tecnico"), Campo.S(25101, "Comune"), Campo.S(25102, "Foglio"), Campo.S(25103, "Particelle"), Campo.S(25104, "Data"),
@@ -400,6 +404,7 @@ namespace CDTOPOGRAFIA_MGD
 
 	internal class ImpostazioniDisegno : OggettoTO, ITO_Impostazioni_Disegno
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		static readonly Campo[] campi =
 		{
 			Campo.B(25150, "Libretto con stampa automatica"), Campo.S(25151, "Layer dei punti", "CD-RIL-PUNTI"), Campo.S(25152, "Layer delle stazioni", "CD-RIL-STAZIONI"),
@@ -413,6 +418,7 @@ namespace CDTOPOGRAFIA_MGD
 	/// <summary>How lines and contours are built from the points' codes.</summary>
 	internal class GenAutoDaCodici : OggettoTO, ITO_GenAutoLineeContorni_daCodici
 	{
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		internal static readonly string[] Opzioni =
 		{
 			"Unisci solo i punti consecutivi con codice scelto", "Unisci tutti i punti con codice scelto",

@@ -29,6 +29,7 @@ namespace CDTOPOGRAFIA_MGD
 		};
 		public override Campo[] Campi => campi;
 		public override int Classe => CD_CLASS_MGD.CD_CLS_RILIEVO;
+		protected override int Accettato => ACCETTATO_SCHEDA;
 		protected override IEnumerable<int> CodiciPer(int richiedente) =>
 			richiedente == (int)WDictionaryDataID.RilievoDictionaryCD_ID ? new[] { 26160, 26161, 26162 } : new[] { 26036, 26037 };
 

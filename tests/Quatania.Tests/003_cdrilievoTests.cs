@@ -411,7 +411,7 @@ namespace Quatania.Tests
 		static void ICDObjectMgdTo(Quatania.CDFoundationMix.ICDObjectMgd o, Action<Quatania.CDFoundationMix.ICDObjectMgd> a) => a(o);
 
 		[Fact]
-		public void File_NewOpenSaveAsUnload()
+		public void File_NewOpenSaveSaveAsXmlUnload()
 		{
 			using (var s = new Sessione())
 			{
@@ -423,23 +423,32 @@ namespace Quatania.Tests
 				using (new Risposte(Messaggio(testi)))
 					Call(s.Form, "LoadRilievoToTree", s.Ril.fileName);
 				Assert.Equal(new[] { "Rilievo già caricato" }, testi);
-				string altro = Copia("poligonale.lll");
-				using (new Risposte(FileScelto(altro)))
+				using (new Risposte(FileScelto(Copia("poligonale.lll"))))
 					Click(s.Form, "toolStripCaricaRilievo_Click");
 				Assert.Equal(3, s.Albero.Nodes.Count);
 
-				string copia = Path.Combine(Cd, "salvato.lll");
-				using (new Risposte(FileScelto(copia)))
+				string lll = Path.Combine(Cd, "salvato.lll"), xml = Path.Combine(Cd, "salvato.xml");
+				using (new Risposte(FileScelto(lll)))
 					Click(s.Form, "SalvaConNomeRilievo_Click");
 				Assert.Equal("salvato", s.Albero.Nodes[2].Text);
-				Assert.Contains("LT|T2|", File.ReadAllText(copia));
+				Rilievo corrente = (Rilievo)F(s.Form, "rilievo_corrente");
+				Set(corrente.datiPregeo, 25101, "Catania");
+				Click(s.Form, "SalvaRilievo_Click");
+				Assert.Contains("|Catania|", File.ReadAllText(lll));
+				using (new Risposte(FileScelto(xml)))
+					Click(s.Form, "SalvaConNomeRilievo_Click");
+				string xml2 = Path.Combine(Cd, "riletto.xml");
+				File.Copy(xml, xml2);
+				Call(s.Form, "LoadRilievoToTree", xml2);
+				Assert.Equal(new[] { "A", "T1", "T2", "E" }, s.Albero.Nodes[3].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal("Catania", V(((Rilievo)F(s.Form, "rilievo_corrente")).datiPregeo, 25101));
 
 				using (new Risposte(Messaggio(testi, DialogResult.Cancel)))
 					Click(s.Form, "scaricaRilievoToolStripMenuItem_Click");
-				Assert.Equal(3, s.Albero.Nodes.Count);
+				Assert.Equal(4, s.Albero.Nodes.Count);
 				using (new Risposte(Messaggio(testi, DialogResult.No)))
 					Click(s.Form, "scaricaRilievoToolStripMenuItem_Click");
-				Assert.Equal(new[] { "Prova", "NewTemp_CD_Survey" }, s.Albero.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "Prova", "NewTemp_CD_Survey", "salvato" }, s.Albero.Nodes.Cast<TreeNode>().Select(n => n.Text));
 			}
 		}
 
