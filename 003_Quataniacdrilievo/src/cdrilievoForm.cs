@@ -299,6 +299,7 @@ namespace Quatania.cdrilievo
             InitializeComponent();
             //Scegliamo la lingua impostata da cdtranslator o impostiamo quella di default
             traduciStringhe();
+            this.Shown += new EventHandler(cdrilievoForm_Shown);
 
             this.toolStripButtonMonitor.Visible = false;
             salvataggioSuDisegno = utility.booleanCDSymIsTrue("CDRILSAVEONDIS");
@@ -361,6 +362,7 @@ namespace Quatania.cdrilievo
             dictionaryCalcoloOpzioniCalcolo = new CDDictionaryControl();
             dictionaryCalcoloOpzioniCalcolo.CurrentPath = CADFactory.GetGeneralUtils().GetCDPath();
             dictionaryCalcoloOpzioniCalcolo.Dock = DockStyle.Fill;
+            dictionaryCalcoloOpzioniCalcolo.CDButtonClick += new DatiDictionaryEventHandler(dictionaryParamCalcolo_CDButtonClick);
 
             dictionaryCalcoloControlloErrori = new CDDictionaryControl();
             // No CurrentPath is set on this control, unlike on every other dictionary control

@@ -306,6 +306,8 @@ namespace Quatania.Tests
 			using (var s = new Sessione())
 			{
 				s.Calcola();
+				Set(s.R.getGenAutoDaCodici(), 26106, "MURO");
+				s.R.GC_UnisciPunti_CodUgualeA(26119);
 				s.Cmd.CdSurveyDisegnaRilievo(false);
 				s.Cmd.CdSurveyDisegnaRilievo(true);
 				var blocchi = Host.Drawing.Entities.Where(e => !e.Erased && e.Block == "CD-PX-PUNTO").ToList();
@@ -315,6 +317,9 @@ namespace Quatania.Tests
 				Assert.Equal("100.500", p3.Attribs.Single(a => a.Key == "PUNTO4").Value);
 				Assert.Equal("MURO", p3.Attribs.Single(a => a.Key == "PUNTO5").Value);
 				Assert.Equal("CD-RIL-STAZIONI", blocchi.Single(b => b.Attribs.Any(a => a.Value == "S2")).Layer);
+				Entity linea = Host.Drawing.Entities.Single(e => !e.Erased && e.Type == "POLYLINE");
+				Assert.Equal(new[] { 1080.0, 980, 1220 }, linea.Points.Select(p => p.x));
+				Assert.Equal("CD-RIL-LINEE", linea.Layer);
 			}
 		}
 
