@@ -250,10 +250,14 @@ namespace CDTOPOGRAFIA_MGD
 
 		// --- references and lists ---
 
-		/// <summary>A record was added or changed: the survey needs computing again; GPS baselines learn their station.</summary>
+		/// <summary>
+		/// A record was added to a table: a new measure or known point means the survey needs computing
+		/// again (coordinates, lines and contours do not); GPS baselines learn their station.
+		/// </summary>
 		public void AggiornaPTR(int tipo, IDatiRecord record)
 		{
-			impGen[25118] = "NO";
+			if (!new[] { CD_CLASS_MGD.CD_CLS_PUNTO, CD_CLASS_MGD.CD_CLS_LINEA, CD_CLASS_MGD.CD_CLS_CONTORNO, CD_CLASS_MGD.CD_CLS_POLIGONALE, CD_CLASS_MGD.CD_CLS_IDENTIFICATIVO_VERTICE }.Contains(tipo))
+				impGen[25118] = "NO";
 			AggiornaPTR_All();
 		}
 
