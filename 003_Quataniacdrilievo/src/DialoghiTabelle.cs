@@ -29,7 +29,9 @@ namespace Quatania.cdrilievo
 			tabelle = t;
 			comando = command;
 			gridcontrolTAF.CurrentPath = CADFactory.GetGeneralUtils().GetCDPath();
-			gridcontrolTAF.setDatiTable(t.getListaTAF(), command);
+			// The points of the TAF read last; before any, the grid waits for a file.
+			if (t.getListaTAF().isEmpty() == 0)
+				gridcontrolTAF.setDatiTable(t.getListaTAF(), command);
 		}
 		public void Apri(string file)
 		{
