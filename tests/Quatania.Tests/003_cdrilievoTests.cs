@@ -37,6 +37,7 @@ namespace Quatania.Tests
 				Directory.CreateDirectory(Path.GetDirectoryName(t));
 				File.Copy(f, t);
 			}
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { Directory.Delete(d, true); } catch (IOException) { } };
 			return d + Path.DirectorySeparatorChar;
 		}
 
