@@ -115,6 +115,10 @@ namespace Quatania.Tests
 			{
 				Host.Open(dwg ?? Path.Combine(Cd, "prova.xml"));
 				cdrilievoCommand.FromCdPalette = true;   // as the palette that drives these entries
+				// The open and save dialogs start in the test folder (the dialog's remembered folders; Mono's own may be gone).
+				object impostazioni = typeof(cdrilievoForm).Assembly.GetType("Quatania.cdrilievo.Properties.Settings").GetProperty("Default").GetValue(null);
+				foreach (string cartella in new[] { "openFileDir", "saveFileDir" })
+					impostazioni.GetType().GetProperty(cartella).SetValue(impostazioni, Cd);
 				Cmd.CdSurveyInit();
 				Form = (cdrilievoForm)F(Cmd, "_paletteRilievoForm");
 				Form.Show();
