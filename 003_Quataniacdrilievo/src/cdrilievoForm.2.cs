@@ -9,10 +9,8 @@ using Quatania.GenericDatoMgd;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.CDTranslatorMgd;
-using Quatania.CDFoundationMix.Translator;
 using Quatania.GenericForms;
 
-using CDApplicationSettingsMgd;
 
 using CDTOPOGRAFIA_MGD;
 using Quatania.CADInterfaceMgd;
@@ -812,9 +810,9 @@ namespace Quatania.cdrilievo
 		{
 
 		}
-		private void mostraMessaggiRilievo(int where, bool svuota)
+		private void mostraMessaggiRilievo(int where, bool bCleanMessagge = false)
 		{
-			if (svuota)
+			if (bCleanMessagge)
 			{
 				if (where == 0)
 					textBoxInformazioni.Clear();
@@ -826,7 +824,7 @@ namespace Quatania.cdrilievo
 			foreach (IGroupMember igroupMember in rilievo_corrente.rilievo.getMessaggi())
 			{
 				DatoMgd datoMgd1 = new DatoMgd();
-				((ICDObjectMgd)igroupMember).getDato((int)TO_Tipi_DatiWindow.DYN_MESSAGGI_RILIEVO_DESCRIZIONE, datoMgd1);
+				igroupMember.getDato((int)TO_Tipi_DatiWindow.DYN_MESSAGGI_RILIEVO_DESCRIZIONE, datoMgd1);
 				if (where == 0)
 					textBoxInformazioni.AppendText(datoMgd1.stringa + Environment.NewLine);
 				else
