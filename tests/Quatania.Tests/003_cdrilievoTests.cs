@@ -35,7 +35,7 @@ namespace Quatania.Tests
 			{
 				string t = Path.Combine(d, f.Substring(support.Length + 1));
 				Directory.CreateDirectory(Path.GetDirectoryName(t));
-				File.Copy(f, t);
+				File.Copy(f, t, true);
 			}
 			AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { Directory.Delete(d, true); } catch (IOException) { } };
 			return d + Path.DirectorySeparatorChar;
