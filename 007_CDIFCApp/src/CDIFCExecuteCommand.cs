@@ -2,28 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Quatania.CDBIM_Objects;
-using Quatania.CDCDK.IMPL.CdBreakPointLineMng;
-using Quatania.CDCDK.IMPL.PQSetMng;
-using Quatania.CDCDK.IMPL.StructuresLibMgr;
-using Quatania.CDCDK_Interfaces.PQSetMng;
-using Quatania.CDEngineering_Mng;
 using Quatania.CDTranslatorMgd;
-using Quatania.Euclide;
-using static Quatania.CDCDK_Interfaces.IDiagPlanAndCategoryMng;
-using static Quatania.CDCDK_Interfaces.IBIM_PQMng;
 using QuataniaIng.IDSDomain.Entities;
 
-using Quatania.CDCDK_Interfaces.CdBIM_Object;
 using BaseForm = System.Windows.Forms.Form;
-using CDBIMIDSInfrastructure.Config;
-using System.Text.Json;
 using QuataniaIng.IDSEditorUI.Models;
 using System.ComponentModel;
-using Quatania.CDBaseMng;
-using static Quatania.CDBaseMng.Base_Manager;
-using Quatania.CDCDK_Interfaces.CdPQSetExtMng;
-using Quatania.CDCDK_Interfaces;
-using Quatania.CDCDK.IMPL.CdPQSetExtMng;
 
 namespace CDIFCApp
 {
