@@ -193,14 +193,14 @@ namespace CDIFCApp
 
                 // The false argument opens FormMain in import mode, with an empty manager because
                 // no drawing objects are collected here.
-                FormMain form = new FormMain(new IFCManagerMgd(), dic, CADFactory.GetGeneralUtils().GetCDPath(),false, isFull);
-                if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                FormMain formImp = new FormMain(new IFCManagerMgd(), dic, CADFactory.GetGeneralUtils().GetCDPath(),false, isFull);
+                if (formImp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // Import settings take only the representation type and isFull from the first
                     // dialog. The import flags are filled after the filter dialog.
                     Settings impostazioni = new Settings();
                     impostazioni.isFull = isFull;
-                    impostazioni.representationType = form.getSettings().RepresentationType;
+                    impostazioni.representationType = formImp.getSettings().RepresentationType;
                     int elementTypeNumber =0;
                     WaitWndFun waitForm = new WaitWndFun(dic.TrMsg("Caricamento file IFC in corso..."),
                         GIF_TYPE.AnimatedGif, Color.AliceBlue, Color.Black);
@@ -208,7 +208,7 @@ namespace CDIFCApp
                     // The native reader loads the file and returns through elementTypeNumber how
                     // many element types it can import. A false result is reported as an
                     // unsupported IFC version.
-                    bool result = unmanagedReadIFC(form.GetIFCfile(), impostazioni, ref elementTypeNumber);
+                    bool result = unmanagedReadIFC(formImp.GetIFCfile(), impostazioni, ref elementTypeNumber);
 
                     waitForm.Close();
                     if (!result)
@@ -253,7 +253,7 @@ namespace CDIFCApp
                             // The native import writes its log next to the source file. The log
                             // name is the full IFC path plus ".log", for example "model.ifc" gives
                             // "model.ifc.log".
-                            string ifcLog = form.GetIFCfile() + ".log";
+                            string ifcLog = formImp.GetIFCfile() + ".log";
                             unmangedImportIfcModel(impostazioni);
 
                             // The log window appears only when the log file exists and is not
@@ -465,7 +465,7 @@ namespace CDIFCApp
                         res = id_temp.GetXData("CD-C_SEWER_DATI_NODI", dat_xdata_CDBIM);
                         if (dat_xdata_CDBIM.GetCount() > 0)
                         {
-                            SEWER_Single_Element juncs = new SEWER_Single_Element(dat_xdata_CDBIM[2].GetStringa(), IFCEXP_CDOBJ.Type.SEWER_NODE);
+                            SEWER_Single_Element juncs = new SEWER_Single_Element(dat_xdata_CDBIM[2].GetStringa(), IFCEXP_CDOBJ.Type.SEWER_JUNC);
                             juncs.EntID = id_temp;
                             juncs.ObjType = object_type;
 
@@ -489,7 +489,7 @@ namespace CDIFCApp
                         res = id_temp.GetXData("CD-C_SEWER_DATI_RAMI", dat_xdata_CDBIM);
                         if (dat_xdata_CDBIM.GetCount() > 0)
                         {
-                            SEWER_Single_Element pipes = new SEWER_Single_Element(dat_xdata_CDBIM[1].GetStringa(), IFCEXP_CDOBJ.Type.SEWER_PIPE);
+                            SEWER_Single_Element pipes = new SEWER_Single_Element(dat_xdata_CDBIM[1].GetStringa(), IFCEXP_CDOBJ.Type.SEWER_COND);
                             pipes.EntID = id_temp;
                             pipes.ObjType = object_type;
                             pipes.NomeRamo = dat_xdata_CDBIM[2].GetStringa();
@@ -607,13 +607,13 @@ namespace CDIFCApp
                         if (dat_xdata_CDBIM.GetCount() < 5)
                             continue; // Bad Format
                         
-                        IFCEXP_CDOBJ.Type netType = IFCEXP_CDOBJ.Type.NET_NODE;
+                        IFCEXP_CDOBJ.Type netType = IFCEXP_CDOBJ.Type.NET_JUNC;
                         if (dat_xdata_CDBIM[4].GetStringa() == "LINK")
                             netType = IFCEXP_CDOBJ.Type.NET_LINK;
                         
                         NET_Single_Element net = new NET_Single_Element(dat_xdata_CDBIM[3].GetStringa(),netType);
                         net.EntID = id_temp;
-                        if (netType == IFCEXP_CDOBJ.Type.NET_NODE)
+                        if (netType == IFCEXP_CDOBJ.Type.NET_JUNC)
                         {
                             net.NomeNodo = dat_xdata_CDBIM[1].GetStringa();
                         }
@@ -912,7 +912,7 @@ namespace CDIFCApp
                 }
 
                 // Esportazione nel file
-                WaitForm wait = new WaitForm(dic, ifcMgd, form.GetIFCfile(),impostazioni);
+                WaitControl wait = new WaitControl(dic, ifcMgd, form.GetIFCfile(),impostazioni);
                 wait.ShowDialog();
 
 

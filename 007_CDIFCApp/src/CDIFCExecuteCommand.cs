@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Quatania.CADInterfaceMgd;
 using Quatania.CDBIM_Objects;
 using Quatania.CDTranslatorMgd;
 using QuataniaIng.IDSDomain.Entities;
 
 using BaseForm = System.Windows.Forms.Form;
-using QuataniaIng.IDSEditorUI.Models;
 using System.ComponentModel;
 
 namespace CDIFCApp

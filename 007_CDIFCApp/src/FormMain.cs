@@ -143,7 +143,7 @@ namespace CDIFCApp
 
             // The ids are sorted ascending so that icons are added in id order. The offset lookup
             // depends on this.
-            var ids = CdObjectsManager.GetObjectsNames().Keys.ToList().Order().ToList();
+            var ids = CdObjectsManager.GetObjectsNames().Keys.ToList().OrderBy(t => t).ToList();
             ids.ForEach(
                 t => {
                     Image icon = CdObjectsManager.GetObjectIcon(t);

@@ -315,7 +315,13 @@ namespace CDIFCApp
                 {                    
                     // Overwrite replaces files with the same name. Files in the folder that are
                     // not in the archive stay.
-                    ZipFile.ExtractToDirectory(fd.FileName, sm.ScenarioFolder + fold, true);                         
+                    using (ZipArchive zip = ZipFile.OpenRead(fd.FileName))
+                        foreach (ZipArchiveEntry entry in zip.Entries.Where(t => t.Name != ""))
+                        {
+                            string file = Path.Combine(sm.ScenarioFolder + fold, entry.FullName);
+                            Directory.CreateDirectory(Path.GetDirectoryName(file));
+                            entry.ExtractToFile(file, true);
+                        }                         
                     // An overwritten scenario already has a node and a manager entry, so only new
                     // names are added.
                     if (esistente == null)
@@ -402,7 +408,7 @@ namespace CDIFCApp
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CDIFCApp.FormScenario));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormScenario));
             this.sc1 = new System.Windows.Forms.SplitContainer();
             this.tvScenari = new System.Windows.Forms.TreeView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);

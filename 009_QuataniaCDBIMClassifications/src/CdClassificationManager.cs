@@ -35,7 +35,7 @@ namespace Quatania.CDBIM_Classifications
 	/// Name.clsu holds its codes ("level|code|description" a line) and each Style.clss a user
 	/// style ("code|description|object type|layer" a line).
 	/// </summary>
-	public class Classification
+	public partial class Classification
 	{
 		public string Name { get; set; } = "";
 		public string Folder { get; set; } = "";
