@@ -104,7 +104,12 @@ namespace CDIFCApp
             // initialised. The CD path and the dictionary read below rely on that state.
             if (!CADFactory.GetGeneralUtils().IsCDInizializzato())
                 return;
+            BIMSetEsegui();
+        }
 
+        /// <summary>BIMSet after the licence gate.</summary>
+        private static void BIMSetEsegui()
+        {
             // The same dictionary serves the settings dialog and the translated messages.
             IDizionarioMgd dic = IDizionarioFactoryMgd.getFactory().getDizionario("CDIFCApp.dll");
 
@@ -172,7 +177,12 @@ namespace CDIFCApp
 
             if (!CADFactory.GetGeneralUtils().IsCDInizializzato())
                 return;
+            Esegui(isFull, write);
+        }
 
+        /// <summary>The command after the licence gate.</summary>
+        private void Esegui(bool isFull, bool write)
+        {
             // Gestione Traduttore
             IDizionarioMgd dic = IDizionarioFactoryMgd.getFactory().getDizionario("CDIFCApp.dll");
             // Init must run before CheckObjectsStatus, which reports on the state that Init sets

@@ -22,7 +22,7 @@ namespace CDIFCApp
 			// All paths are built by plain concatenation, so folder paths end with a backslash and
 			// file names are appended directly.
 			cdbimpath = Quatania.CADFactoryMgd.CADFactory.GetGeneralUtils().GetCDPath() + "CDBIM\\";
-			cdbimdefaults = cdbimpath + "IfcObjDefault\\";
+			cdbimdefaults = cdbimpath + "ifcobjdefault\\";
 			currentScenarioPath = cdbimpath + "CurrentScenario.set";
 			ScenarioFolder = cdbimpath + "Scenarios\\";
 
