@@ -2,20 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Quatania.BIM_REGAPPS_MGD;
+using BIM_REGAPPS_MGD;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
-using Quatania.CDBIMAPIMgd;
 using Quatania.CDBIM_Classifications;
 using Quatania.CDBIM_Materials;
 using Quatania.CDBIM_Objects;
-using Quatania.CDBIM_Pset;
 using Quatania.CDEngineeringMix.Tracciato;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.CDGeometryMix;
 using Quatania.GenericDatoMgd;
-using Quatania.WaitWndMgd;
+using WaitWnd;
 
 namespace TALVIVIO
 {

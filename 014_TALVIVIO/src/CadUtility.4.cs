@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using Quatania.CADInterfaceMgd;
 using Quatania.CADFactoryMgd;
-using Quatania.GenericSchemaMgd;
 using Quatania.CDGeometryMix;
 using Quatania.GenericDatoMgd;
 using Quatania.CDEngineeringMix;
 using Quatania.CDFoundationMix;
 
-using CDTranslatorMix;
 
 namespace TALVIVIO
 {

@@ -13,9 +13,6 @@ using Quatania.CDEngineeringMix;
 using Quatania.CDFoundationMix;
 using Quatania.CDGeometryMix;
 
-using QuantitiesConstants = TALVIVIO.BIMQuantitiesConstants;
-using AppConstants = TALVIVIO.BIMMainConstants;
-using LibraryConstants = TALVIVIO.BIMLibraryConstants;
 using System.ComponentModel;
 
 namespace TALVIVIO

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
 using Quatania.CDEngineeringMix;
+using Tracciato = Quatania.CDEngineeringMix.Tracciato;
 using Quatania.CDTranslatorMgd;
 
 namespace TALVIVIO

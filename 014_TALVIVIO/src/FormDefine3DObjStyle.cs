@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CdUtils;
 using QuataniaIng.IDSDomain.Entities;
 using System.IO;
 using QuataniaIng.IDSDomain.Extensions;
