@@ -60,7 +60,7 @@ namespace TALVIVIO
             {
                 // Objects are matched to the space by name, so objects of a space that is not in
                 // cdf.LongitudinalSpaces are never moved.
-                var o3dls = o3d.Where(e => e.LS.Name == ls.Name).ToList();
+                var o3dls = o3d.Where(e => e.LongitudinalSpace == ls.Name).ToList();
 
                 var o3dlsByLay = o3dls.GroupBy(e => e.Layer).ToList();
 

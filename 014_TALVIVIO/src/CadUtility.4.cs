@@ -181,9 +181,9 @@ namespace TALVIVIO
                     double main_sp = (pol_len - len_sp) / 2.0;
                     double t = 0;
                     bool last = false;
-                    ValueType dist = null;
-                    ValueType ptLen = null;
-                    ValueType ptLen_ = null;
+                    double dist = 0;
+                    double ptLen = 0;
+                    double ptLen_ = 0;
                     // The bound of 2*pol_len is only a safety limit. The loop normally ends
                     // through the last flag once t reaches len_sp.
                     while (t <= 2*pol_len)
@@ -228,7 +228,7 @@ namespace TALVIVIO
                             Point3DMgd pt1 = new Point3DMgd();
                             Point3DMgd pt2 = new Point3DMgd();
 
-                            newPoly.XYdaProgsuPoli(t1, pt, ref dist);
+                            newPoly.XYdaProgsuPoli(t1, pt, out dist);
                             icdArgPoly.DistPtPoly(pt, ref ptLen, pt1, ref ptLen_, 0);
                             icdArgPoly2.DistPtPoly(pt, ref ptLen, pt2, ref ptLen_, 0);
 

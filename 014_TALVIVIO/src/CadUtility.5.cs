@@ -14,6 +14,9 @@ using Quatania.CDFoundationMix;
 using Quatania.CDGeometryMix;
 
 using System.ComponentModel;
+using CDBIM_Materials = Quatania.CDBIM_Materials;
+using Group = Quatania.CDFoundationMix.Group;
+using Quatania.CDBIM_Objects;
 
 namespace TALVIVIO
 {

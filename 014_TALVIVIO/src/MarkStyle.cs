@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using Quatania.CDBIM_Classifications;
 using Quatania.CADInterfaceMgd;
+using CDIFCApp;
 
 
 namespace TALVIVIO

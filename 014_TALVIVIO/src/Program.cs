@@ -26,6 +26,7 @@ using Quatania.CDTranslatorMgd;
 using Quatania.GenericDatoMgd;
 using QuataniaIng.IDSDomain.Entities;
 using WaitWnd;
+using WindowWrapper = Quatania.PaletteHyd.CDPaletteCommand.WindowWrapper;
 
 namespace TALVIVIO
 {

@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace TALVIVIO
 {
-    public class SignManager
+    public partial class SignManager
     {
         private IDizionarioMgd diz;
         private CDMaterial verniceB;
@@ -558,7 +558,7 @@ namespace TALVIVIO
                 Point3DMgd min = null,
                            max = null;
                 blk.GetGeomExtents(out min, out max);
-                int r = CadUtility.CreateLocalVerticalTextMesh(out textMesh, min, max, insPtSign, paloLen, isFound, z);
+                CadUtility.CreateLocalVerticalTextMesh(out textMesh, min, max, insPtSign, paloLen, isFound, z);
 
                 // The document is locked while the text meshes are recoloured and defined, and
                 // unlocked afterwards.

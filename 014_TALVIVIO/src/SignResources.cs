@@ -42,6 +42,29 @@ namespace TALVIVIO
         /// <summary>Scale of the inner signs of an advance panel (arrows excepted).</summary>
         public static double Scale_N_P = 1.0;
 
+        /// <summary>The name of a kind of vertical sign, as the sign dialog shows it.</summary>
+        public static string GetResTypeDescription(RES_TYPE t)
+        {
+            switch (t)
+            {
+                case RES_TYPE.PERICOLO_V: return "Segnali di pericolo";
+                case RES_TYPE.PRECEDENZA_V: return "Segnali di precedenza";
+                case RES_TYPE.DIVIETO_V: return "Segnali di divieto";
+                case RES_TYPE.OBBLIGO_V: return "Segnali di obbligo";
+                case RES_TYPE.ALBERGHIERO_V: return "Segnaletica alberghiera";
+                case RES_TYPE.UTILI_V: return "Segnali utili";
+                case RES_TYPE.USOCORSIE_V: return "Segnali di uso corsie";
+                case RES_TYPE.VARCORSIE_V: return "Segnali di variazione corsie";
+                case RES_TYPE.TEMP_V: return "Segnali temporanei";
+                case RES_TYPE.COMP_V: return "Segnali complementari";
+                case RES_TYPE.DIREZIONE_V: return "Segnali di direzione";
+                case RES_TYPE.IDENT_V: return "Segnali di identificazione strada";
+                case RES_TYPE.INTEG_V: return "Pannelli integrativi";
+                case RES_TYPE.PREAV_V: return "Segnali di preavviso";
+                default: return t.ToString();
+            }
+        }
+
         private string folder;
         private Dictionary<string, string[]> catalogue = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
 

@@ -20,7 +20,8 @@ namespace Quatania.CDEngineeringMix
 
 		/// <summary>
 		/// The object an entity holds: asked as a title block (CDIT_CARTIGLIO) the title block, else
-		/// what the entity is (an alignment 1300, a project profile 1301); null when it holds none.
+		/// what the entity is (an alignment 1300, a project profile 1301); asked as a polyline
+		/// (Polilinea, CD_CLPOLINEA, pol3D) the polyline; null when it holds none.
 		/// </summary>
 		public static ICDObjectMgd allocaICDObject(IEntityIDMgd id, ICDObjectMgd.CdInterfaceTypes tipo)
 		{
@@ -30,6 +31,8 @@ namespace Quatania.CDEngineeringMix
 				c.caricaDaId(id);
 				return c;
 			}
+			if (tipo == ICDObjectMgd.CdInterfaceTypes.Polilinea || tipo == ICDObjectMgd.CdInterfaceTypes.CD_CLPOLINEA || (int)tipo == (int)CDGeometryMix.IPolilineaMgd.CdPolilineaTipi.pol3D)
+				return new CDGeometryMix.Polilinea(id);
 			Tracciato.Tracciato t = new Tracciato.Tracciato();
 			if (t.caricaDaId(id) > 0)
 				return t;

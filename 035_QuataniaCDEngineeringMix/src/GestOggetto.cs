@@ -37,7 +37,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 		int SezioniProfiloSuPolilinea(ISezioniMgd sezioni, int tipoProfilo);
 	}
 
-	public class IGestioneOggettoFactoryMgd
+	public partial class IGestioneOggettoFactoryMgd
 	{
 		private static readonly IGestioneOggettoFactoryMgd factory = new IGestioneOggettoFactoryMgd();
 		public static IGestioneOggettoFactoryMgd getFactory(int tipo) => factory;

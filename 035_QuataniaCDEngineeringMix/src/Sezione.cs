@@ -58,7 +58,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	}
 
 	/// <summary>A cross-section: name (4000), partial (4001), station (4002) and the data of its kind.</summary>
-	public interface ISezioneMgd : ICDObjectMgd, IDatiDictionary
+	public partial interface ISezioneMgd : ICDObjectMgd, IDatiDictionary
 	{
 		void GetDatiNomeSezione(DatiNomiSez dati);
 		void SetDatiNomeSezione(DatiNomiSez dati);
@@ -68,7 +68,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	/// The sections of an alignment (plan, Inizializza 4017-4019) or of its profile (4021, 4022) on
 	/// one layer (4201), as a group of records; 4202 keeps the drawn ones when drawing (duplicate).
 	/// </summary>
-	public interface ISezioniMgd : ICDObjectMgd
+	public partial interface ISezioniMgd : ICDObjectMgd
 	{
 		void Inizializza(int richiedente);
 		IGroup getSezioniGroup();
@@ -88,7 +88,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	}
 
 	/// <summary>What plan and profile sections share.</summary>
-	public abstract class SezioneMgdBase : OggettoCD, ISezioneMgd
+	public abstract partial class SezioneMgdBase : OggettoCD, ISezioneMgd
 	{
 		internal IEntityIDMgd Entita;
 		internal Sezioni Insieme;

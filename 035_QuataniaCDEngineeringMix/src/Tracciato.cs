@@ -39,7 +39,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 	}
 
 	/// <summary>Hands out alignments.</summary>
-	public class ITracciatoFactoryMgd
+	public partial class ITracciatoFactoryMgd
 	{
 		private static readonly ITracciatoFactoryMgd factory = new ITracciatoFactoryMgd();
 
