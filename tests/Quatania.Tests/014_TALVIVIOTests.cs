@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CadHost;
+using Quatania.CADFactoryMgd;
+using Quatania.CADInterfaceMgd;
+using Quatania.CDBIM_Objects;
+using Quatania.CDTranslatorMgd;
+using TALVIVIO;
+using Xunit;
+
+namespace Quatania.Tests
+{
+    /// <summary>
+    /// 014's entries behind the licence gate, on tests/data/014/bim.xml and a copy of the support
+    /// folder: the commands' code after the gate runs as the command would, its dialogs answered
+    /// as a user would.
+    /// </summary>
+    [Collection("CDPath")]
+    public class TALVIVIOTests
+    {
+        static readonly IDizionarioMgd diz = IDizionarioFactoryMgd.getFactory().getDizionario("talvivio.dll");
+
+        /// <summary>A copy of support/CDBIM with the sign, rail and language files beside it.</summary>
+        static string Cd()
+        {
+            string cd = CDBIMObjectsTests.CopyScenario(), sup = Path.Combine(Dati(), "..", "..", "..", "support");
+            foreach (string f in new[] { "Road signs", "Rail" }.SelectMany(d => Directory.GetFiles(Path.Combine(sup, d), "*", SearchOption.AllDirectories)).Append(Path.Combine(sup, "Language.set")))
+            {
+                string t = Path.Combine(cd, f.Substring(Path.GetFullPath(sup).Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(t));
+                File.Copy(f, t);
+            }
+            return cd;
+        }
+
+        static Drawing Open()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "bim014.xml");
+            File.Copy(Path.Combine(Dati(), "bim.xml"), file, true);
+            return Host.Open(file);
+        }
+
+        static string Dati([System.Runtime.CompilerServices.CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "..", "data", "014");
+
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        /// <summary>Runs act while answering its dialogs by type, in order; message boxes are noted and answered Yes when they offer it.</summary>
+        static List<string> Dialogs(Action act, params (Type type, Action<Form> step)[] steps)
+        {
+            var texts = new List<string>();
+            var queue = steps.ToList();
+            var done = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                            if (yes != null) yes.PerformClick(); else f.Close();
+                        }
+                        else if (f.Visible && !done.Contains(f) && queue.FindIndex(p => p.type == f.GetType()) is int i && i >= 0)
+                        {
+                            done.Add(f);
+                            var step = queue[i].step;
+                            queue.RemoveAt(i);
+                            f.BeginInvoke((Action)(() => step(f)));
+                        }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            Assert.Empty(queue);
+            return texts;
+        }
+
+        static List<Entity> Live(Drawing d, string layer) => d.Entities.Where(e => !e.Erased && e.Layer == layer).ToList();
+
+        [Fact]
+        public void ProjectTo3DObj_BuildsAnObjectPerLayerAndAlignment_ThenDeletesTheChosenOnes()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                // ProjectTo3DObj(0) after the gate: model, form, creation.
+                Model3D m3d = new Model3D(true);
+                Hydraulics hyd = new Hydraulics();
+                string err = "";
+                var alignments = CadUtility.GetAllAlignments(true);
+                Assert.Equal(1, CadUtility.LoadModel3DElements(ref m3d, ref err));
+                Assert.Equal(3, m3d.Elements.Count);
+                var fp = new FormProject3DObj(diz, m3d, hyd);
+                Dialogs(() => fp.ShowDialog(), (typeof(FormProject3DObj), f => Click(f, "B_ok_Click")));
+                Assert.False(fp.DeleteObj3D);
+                var fc = new FormCreating3DObj(diz, m3d, hyd, alignments);
+                Dialogs(() => fc.ShowDialog(), (typeof(FormCreating3DObj), f => { while (F<Button>(f, "b_annulla").Text != "OK") Application.DoEvents(); f.Close(); }));
+                Assert.Single(Live(dwg, "BIM_3D_USURA"));
+                Entity muro = Live(dwg, "BIM_3D_MURI").Single();
+                Assert.Equal(4, muro.Points.Count);
+                Assert.Equal("T001", muro.XData["CD-BIM"][5].GetStringa());
+                Assert.Equal("LS1", muro.XData["CD-BIM"][8].GetStringa());
+
+                // Delete: the 3D_USURA layer of ASSE1 only.
+                fp = new FormProject3DObj(diz, m3d, hyd);
+                Dialogs(() => fp.ShowDialog(), (typeof(FormProject3DObj), f =>
+                {
+                    F<TreeView>(f, "tv").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "3D_MURI").Checked = false;
+                    F<RadioButton>(f, "rb_cancella").Checked = true;
+                    Click(f, "B_ok_Click");
+                }));
+                foreach (var item in fp.BIMObj_Checked)
+                    CadUtility.DeleteObj3D(item.Key, item.Value);
+                Assert.Empty(Live(dwg, "BIM_3D_USURA"));
+                Assert.Single(Live(dwg, "BIM_3D_MURI"));
+            }
+        }
+    }
+}
