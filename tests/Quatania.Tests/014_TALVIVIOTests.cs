@@ -10,6 +10,7 @@ using Quatania.CADInterfaceMgd;
 using Quatania.CDBIM_Objects;
 using Quatania.CDTranslatorMgd;
 using TALVIVIO;
+using Program = TALVIVIO.Program;
 using Xunit;
 
 namespace Quatania.Tests
@@ -27,10 +28,10 @@ namespace Quatania.Tests
         /// <summary>A copy of support/CDBIM with the sign, rail and language files beside it.</summary>
         static string Cd()
         {
-            string cd = CDBIMObjectsTests.CopyScenario(), sup = Path.Combine(Dati(), "..", "..", "..", "support");
+            string cd = CDBIMObjectsTests.CopyScenario(), sup = Path.GetFullPath(Path.Combine(Dati(), "..", "..", "..", "support"));
             foreach (string f in new[] { "Road signs", "Rail" }.SelectMany(d => Directory.GetFiles(Path.Combine(sup, d), "*", SearchOption.AllDirectories)).Append(Path.Combine(sup, "Language.set")))
             {
-                string t = Path.Combine(cd, f.Substring(Path.GetFullPath(sup).Length + 1));
+                string t = Path.Combine(cd, f.Substring(sup.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(t));
                 File.Copy(f, t);
             }
@@ -121,6 +122,39 @@ namespace Quatania.Tests
                     CadUtility.DeleteObj3D(item.Key, item.Value);
                 Assert.Empty(Live(dwg, "BIM_3D_USURA"));
                 Assert.Single(Live(dwg, "BIM_3D_MURI"));
+            }
+        }
+
+        static string Ids(out List<QuataniaIng.IDSDomain.Entities.Specification> specs)
+        {
+            object[] args = { null, CdObjectsManager.GetIFCVersion() };
+            string ids = (string)typeof(Program).GetMethod("LoadIDS_Specifications", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+            specs = (List<QuataniaIng.IDSDomain.Entities.Specification>)args[0];
+            return ids;
+        }
+
+        [Fact]
+        public void MaterialClassificationAndPQDialogs_OpenOnTheScenario_AndPQSetOnThePickedObject()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Open();
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                string ids = Ids(out var specs);
+                string names = null, cls = null;
+                Dialogs(() => Assert.Equal(1, new Quatania.CDBIM_Materials.CDMaterialManager(Program.GetScenarioFolder(), specs, ids).ShowMaterialsDialog()),
+                    (typeof(Quatania.CDBIM_Materials.FormMaterials), f => { names = string.Join(",", F<DataGridView>(f, "dgv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)); f.Close(); }));
+                Assert.Contains("Pavimentazioni", names);
+                Dialogs(() => Assert.Equal(1, new Quatania.CDBIM_Classifications.CdClassificationManager(Program.GetScenarioFolder()).ShowClassificationManagerDialog()),
+                    (typeof(Quatania.CDBIM_Classifications.FormClassificationManager), f => { cls = string.Join(",", F<ComboBox>(f, "cb_class").Items.Cast<object>()); f.Close(); }));
+                Assert.Contains("CDStrade", cls);
+                string path = CADFactory.GetGeneralUtils().GetCDPath() + Program.GetScenarioFolder();
+                var pq = new Quatania.CDBIM_PQ_Set.PQ_Manager();
+                var types = new List<int>();
+                Host.Answer("M1", "");
+                Dialogs(() => pq.Run(path, "CDBIMPQSET", specs, ids), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { types.Add(pq.ObjType); f.Close(); }));
+                Dialogs(() => pq.Run(path, "CDBIMPQMAN", specs, ids), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { types.Add(pq.ObjType); f.Close(); }));
+                Assert.Equal(new[] { 12, 0 }, types);
             }
         }
     }
