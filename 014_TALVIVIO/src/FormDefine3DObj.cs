@@ -443,7 +443,7 @@ namespace TALVIVIO
             {
                 // Each layer name is used as both node key and text. Its text is later matched
                 // against Obj3D.Layer.
-                treeObjs.Nodes[0].Nodes.Insert(1, s, s, 1, 1);
+                treeObjs.Nodes[0].Nodes.Insert(Math.Min(1, treeObjs.Nodes[0].Nodes.Count), s, s, 1, 1);
             }
             treeObjs.SelectedNode = root;
             treeObjs.ExpandAll();

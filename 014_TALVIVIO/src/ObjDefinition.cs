@@ -95,6 +95,8 @@ namespace TALVIVIO
                 lv.FullRowSelect = true;
                 lv.Columns.Add(diz.TrMsg(lv == LV_class ? "Codice" : "Nome"), 100);
                 lv.Columns.Add(diz.TrMsg("Descrizione"), 120);
+                if (lv == LV_class)
+                    lv.Columns.Add(diz.TrMsg("Layer"), 100);
                 lv.ItemChecked += Lv_ItemChecked;
             }
 

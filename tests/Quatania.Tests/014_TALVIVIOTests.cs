@@ -56,6 +56,7 @@ namespace Quatania.Tests
             var texts = new List<string>();
             var queue = steps.ToList();
             var done = new HashSet<Form>();
+            Exception failed = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -73,13 +74,19 @@ namespace Quatania.Tests
                             done.Add(f);
                             var step = queue[i].step;
                             queue.RemoveAt(i);
-                            f.BeginInvoke((Action)(() => step(f)));
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                try { step(f); }
+                                catch (Exception x) { failed = failed ?? x; f.Close(); }
+                            }));
                         }
                     }
                 };
                 timer.Start();
                 act();
             }
+            if (failed != null)
+                throw new Exception("Dialog step failed", failed);
             Assert.Empty(queue);
             return texts;
         }
@@ -155,6 +162,60 @@ namespace Quatania.Tests
                 Dialogs(() => pq.Run(path, "CDBIMPQSET", specs, ids), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { types.Add(pq.ObjType); f.Close(); }));
                 Dialogs(() => pq.Run(path, "CDBIMPQMAN", specs, ids), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { types.Add(pq.ObjType); f.Close(); }));
                 Assert.Equal(new[] { 12, 0 }, types);
+            }
+        }
+
+        static string X(Drawing d, string handle, string app, int i) => d.Find(handle).XData[app][i].GetStringa();
+
+        [Fact]
+        public void Define3DObj_WithANewStyle_ThenByHand_WritesClassificationMaterialAndType()
+        {
+            string cd = Cd();
+            File.WriteAllText(Path.Combine(cd, "CDBIM", "ObjClassifications", "Current.set"), "CDStrade|Base");
+            using (new CDPathSetting(cd))
+            {
+                Drawing dwg = Open();
+                // Define3DObj after the gate, all objects (ENTER), a new style "Strada" used.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var cm = new Quatania.CDBIM_Classifications.CdClassificationManager(Program.GetScenarioFolder());
+                var mm = new Quatania.CDBIM_Materials.CDMaterialManager(Program.GetScenarioFolder(), null, "");
+                Assert.Equal(1, cm.LoadClassifications(true) * mm.LoadMaterials());
+                var objs = new Objects3D(diz);
+                string err = "";
+                Assert.Equal(1, CadUtility.LoadObjects3D(ref objs, cm, mm, ref err, false, false, true));
+                var sm = new DefinitionStyleManager { Layer_3D = CadUtility.GetLayerList(new[] { "3D_", "BIM_" }, true), DrawLayers = objs.LayerList };
+                Assert.Equal(1, sm.ReadDefinitionStyles(Program.GetScenarioFolder()));
+                var fg = new FormGlobalDefinition(diz, sm, cm, mm);
+                Dialogs(() => fg.ShowDialog(),
+                    (typeof(FormGlobalDefinition), f => { Click(f, "B_new_Click"); F<RadioButton>(f, "rb_stile").Checked = true; F<ComboBox>(f, "cb_stili").Text = "Strada"; F<Button>(f, "b_ok").PerformClick(); }),
+                    (typeof(FormAsk), f => { ((FormAsk)f).setAskText("Strada"); f.DialogResult = DialogResult.OK; }),
+                    (typeof(FormDefine3DObjStyle), f => F<Button>(f, "b_ok").PerformClick()));
+                Assert.True(File.Exists(Path.Combine(cd, "CDBIM", "ObjDefinitionStyles", "Strada.defo3d")));
+                DefinitionStyle st = sm.Styles.Single(t => t.StyleName == fg.GetSelectedStyleName());
+                foreach (Obj3D o in objs.Objs3D)
+                    if (st.Elements.FirstOrDefault(t => t.Layer == o.Layer) is Obj3D e)
+                    {
+                        o.ClassificationElement = e.ClassificationElement; o.ClassificationName = e.ClassificationName; o.Material = e.Material ?? o.Material; o.ObjType = e.ObjType;
+                    }
+                Assert.Equal(1, CadUtility.DefineObjects3D(objs, cm, ref err, false));
+                Assert.Equal("10.10.01", X(dwg, "M1", "CD-BIM-CLASSIFICATION", 2));
+                Assert.Equal("Conglomerato bituminoso", X(dwg, "M1", "CD-BIM-MATERIAL", 0));
+                Assert.Equal("12", X(dwg, "M1", "CD-BIM", 0));
+
+                // By hand: the walls get concrete and the type "Muro".
+                var fd = new FormDefine3DObj(diz, objs, cm, mm);
+                Dialogs(() => fd.ShowDialog(), (typeof(FormDefine3DObj), f =>
+                {
+                    TreeView tv = F<TreeView>(f, "treeObjs");
+                    tv.SelectedNode = tv.Nodes[0].Nodes["BIM_MURI"];
+                    ObjDefinition od = F<ObjDefinition>(f, "od");
+                    od.B_Obj.Tag = 8;
+                    od.LV_materiali.Items.Cast<ListViewItem>().Single(i => i.Text == "Calcestruzzo C25/30").Checked = true;
+                    F<Button>(f, "b_ok").PerformClick();
+                }));
+                Assert.Equal(1, CadUtility.DefineObjects3D(objs, cm, ref err, false));
+                Assert.Equal("Calcestruzzo C25/30", X(dwg, "M2", "CD-BIM-MATERIAL", 0));
+                Assert.Equal("8", X(dwg, "M2", "CD-BIM", 0));
             }
         }
     }
