@@ -218,5 +218,99 @@ namespace Quatania.Tests
                 Assert.Equal("8", X(dwg, "M2", "CD-BIM", 0));
             }
         }
+
+        [Fact]
+        public void Define3DObjSingle_DefinesThePickedMesh_AndExtendsClassificationAndMaterial()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                // Define3DObjSingle(0) after the gate: M1 picked, concrete chosen, extended
+                // ("Classificazione e Materiale") to M2.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var cm = new Quatania.CDBIM_Classifications.CdClassificationManager(Program.GetScenarioFolder());
+                var mm = new Quatania.CDBIM_Materials.CDMaterialManager(Program.GetScenarioFolder(), null, "");
+                Assert.Equal(1, cm.LoadClassifications(true) * mm.LoadMaterials());
+                var objs = new Objects3D(diz);
+                Host.Answer("M1");
+                Assert.Equal(1, CADFactory.GetEntityUtils().SelEntity("", out IEntityIDMgd m1, out _));
+                objs.Objs3D.Add(new Obj3D { EntId = m1 });
+                CADFactory.GetGeneralUtils().GetCurDb(out IDatabaseMgd db);
+                string err = "";
+                Assert.Equal(1, CadUtility.LoadObjects3D(ref objs, cm, mm, ref err, true, false, false));
+                var fd = new FormDefineSingle3DObj(diz, objs, cm, mm, CadUtility.GetAllAlignments(true), true, null);
+                Dialogs(() => fd.ShowDialog(), (typeof(FormDefineSingle3DObj), f =>
+                {
+                    ObjDefinition od = F<ObjDefinition>(f, "od");
+                    od.LV_materiali.Items.Cast<ListViewItem>().Single(i => i.Text == "Calcestruzzo C25/30").Checked = true;
+                    F<ComboBox>(f, "cb_ext").SelectedIndex = 2;
+                    F<Button>(f, "button1").PerformClick();
+                }));
+                Assert.Equal((int)EstendiDefinizioneType.EstendiDefaultGlob, fd.GetEstendiDefinizione());
+                db.GetEntityID(out IEntityIDMgd m2, "M2");
+                var objs2 = new Objects3D(diz);
+                objs2.Objs3D.Add(new Obj3D { EntId = m2 });
+                CadUtility.LoadObjects3D(ref objs2, cm, mm, ref err, true, false, false);
+                Obj3D o2 = objs2.Objs3D[0], r = objs.Objs3D[0];
+                o2.ClassificationElement = r.ClassificationElement; o2.ClassificationName = r.ClassificationName; o2.UserStyleName = r.UserStyleName; o2.Material = r.Material;
+                objs.Objs3D.Add(o2);
+                Assert.Equal(1, CadUtility.DefineObjects3D(objs, cm, ref err, true));
+                Assert.Equal("Calcestruzzo C25/30", X(dwg, "M1", "CD-BIM-MATERIAL", 0));
+                Assert.Equal("Calcestruzzo C25/30", X(dwg, "M2", "CD-BIM-MATERIAL", 0));
+            }
+        }
+
+        [Fact]
+        public void FacesToMeshSolidAndThickSolid_MakeTaggedObjectsOnTheBIMLayer()
+        {
+            Drawing dwg = Open();
+            // CD3dftomesh, CD3dftosolid, CD3dftosolidthick after the gate: the faces picked, the
+            // BIM_ layer of the first one's, the object and its data (terrain: type 1).
+            IModelingUtilsMgd mu = CADFactory.GetModelingUtils();
+            var made = new List<IEntityIDMgd>();
+            foreach (int mode in new[] { 0, 1, 2 })
+            {
+                var filter = new CADDatoArrayMgd();
+                filter.Add((int)IGeneralUtilsMgd.CdCADCostanti.ENTITYTYPECODE, "3DFACE");
+                var sel = new CADDatoArrayMgd();
+                Host.Answer("T1 T2 M1");
+                Assert.Equal(1, CADFactory.GetEntityUtils().SSGetEntity(sel, null, null, null, filter, (int)IEntityUtilsMgd.EdittingMode.EDITTING));
+                string lay = "";
+                sel[0].GetEntityID().GetLayer(ref lay);
+                IEntityIDMgd id;
+                int res = mode == 0 ? mu.CreateMeshFromFaces(out id, sel, "BIM_" + lay, false) : mode == 1 ? mu.CreateSolid3dFromFaces(out id, sel, "BIM_" + lay, true) : mu.CreateSurfaceFromFaces(out id, sel, "BIM_" + lay, 0.3);
+                Assert.Equal(1, res);
+                Assert.Equal(1, CadUtility.SetEntityObject3DData(new Obj3D { ObjType = mode == 0 && lay.ToLower().Contains("terreno") ? 1 : 0 }, id));
+                made.Add(id);
+            }
+            var ents = Live(dwg, "BIM_TERRENO");
+            Assert.Equal(new[] { "MESH", "3DSOLID", "3DSOLID" }, ents.Select(e => e.Type));
+            Assert.Equal(new[] { "1", "0", "0" }, ents.Select(e => e.XData["CD-BIM"][0].GetStringa()));
+            Assert.All(ents, e => Assert.Equal(8, e.Points.Count));
+        }
+
+        [Fact]
+        public void SweepSection_SweepsTheLibrarySectionAlongThePickedPath()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                // CDSweepSez after the gate: the kerb section swept along the rail RL, then ESC.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var fs = new FormSweepSection(diz, CADFactory.GetGeneralUtils().GetCDPath());
+                Host.Answer("RL", "");
+                Dialogs(() => fs.ShowDialog(), (typeof(FormSweepSection), f =>
+                {
+                    TreeView tv = F<TreeView>(f, "tv_sections");
+                    tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                    Click(f, "B_ok_Click");
+                }));
+                Entity kerb = Live(dwg, "BIM_Cordolo").Single();
+                Assert.Equal("3DSOLID", kerb.Type);
+                Assert.Equal("38", kerb.XData["CD-BIM"][0].GetStringa());
+                Assert.Equal(20.05, (double)kerb.XData["CD-BIM"][1].Valore, 2);
+                Assert.Equal(new[] { "49.25 100", "48.95 100", "48.95 100.25", "49.25 100.25" }, kerb.Points.Select(p => Math.Round(p.y, 2) + " " + Math.Round(p.z, 2)));
+            }
+        }
     }
 }
