@@ -26,7 +26,7 @@ namespace TALVIVIO
             string folderName;
             // For turnout objects DwgFileName is a folder. Its last segment must name the matching
             // 2D folder under Rail\Turnouts.
-            int lastIndex = spo.DwgFileName.LastIndexOf("\\");
+            int lastIndex = spo.DwgFileName.LastIndexOfAny(new[] { '\\', '/' });
             if (lastIndex < 0)
                 return ThrowError(diz.TrMsg("Impossibile recuperare la cartella degli scambi 3D!"));
             folderName = spo.DwgFileName.Substring(lastIndex + 1);

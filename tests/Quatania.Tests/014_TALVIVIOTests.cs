@@ -9,6 +9,7 @@ using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
 using Quatania.CDBIM_Objects;
 using Quatania.CDTranslatorMgd;
+using Quatania.GenericDatoMgd;
 using TALVIVIO;
 using Program = TALVIVIO.Program;
 using Xunit;
@@ -310,6 +311,66 @@ namespace Quatania.Tests
                 Assert.Equal("38", kerb.XData["CD-BIM"][0].GetStringa());
                 Assert.Equal(20.05, (double)kerb.XData["CD-BIM"][1].Valore, 2);
                 Assert.Equal(new[] { "49.25 100", "48.95 100", "48.95 100.25", "49.25 100.25" }, kerb.Points.Select(p => Math.Round(p.y, 2) + " " + Math.Round(p.z, 2)));
+            }
+        }
+
+        /// <summary>CDInsert3DObj after the gate up to its dialog: the object, mode and key chosen.</summary>
+        static FormInsert3dobj Insert(PointObjects po, int mode, Action<FormInsert3dobj> choose)
+        {
+            var fi = new FormInsert3dobj(diz, po);
+            Dialogs(() => fi.ShowDialog(), (typeof(FormInsert3dobj), f =>
+            {
+                F<RadioButton[]>(f, "rb_mode")[mode].Checked = true;
+                choose((FormInsert3dobj)f);
+                Click(f, "B_ok_Click");
+            }));
+            return fi;
+        }
+
+        static Point3DMgd Pt(Entity e) => e.Points[0];
+
+        [Fact]
+        public void Insert3DObj_AtPoints_OnBlocks_ByKey_Sleepers_AndTurnouts()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                var po = new PointObjects();
+                Assert.Equal(1, po.Initialize());
+                Assert.Equal("Pino", po.Objs["P01"].BlkName);
+                // At a picked point (rotation from a second point); on the points and blocks chosen.
+                var fi = Insert(po, 0, f => F<ListView>(f, "lv_objs").Items[0].Selected = true);
+                Assert.Equal(1, CadUtility.InsertObject3DOnPoint(po.Objs[fi.SelectedObjKey], new Point3DMgd(90, 10, 100), Math.Atan2(1, 0)));
+                Assert.Equal(0.5, Live(dwg, "BIM_ALBERI").Single().Points[0].x - 90, 6);
+                foreach (string h in new[] { "PT1", "PQ1" })
+                    CadUtility.InsertObject3DOnPoint(po.Objs[fi.SelectedObjKey], Pt(dwg.Find(h)), 0);
+                // By the key in the survey points' PUNTO0: PQ1 names P01.
+                fi = Insert(po, 2, f => F<ComboBox>(f, "cb_find").SelectedIndex = 0);
+                Assert.Equal(0, fi.GetWhereToFind());
+                CADFactory.GetGeneralUtils().GetCurDb(out IDatabaseMgd db);
+                IBlockRefIDMgd pq = null;
+                db.GetEntityID(ref pq, "PQ1");
+                var att = new CADDatoArrayMgd();
+                att.Add(2);
+                att.Add(1);
+                pq.GetAttributes(att);
+                CadUtility.InsertObject3DOnPoint(po.Objs[att[1].GetArray()[0].GetStringa()], Pt(dwg.Find("PQ1")), 0);
+                Assert.Equal(new[] { "90.5,9.5", "4.5,4.5", "7.5,5.5", "7.5,5.5" }, Live(dwg, "BIM_ALBERI").Select(e => $"{Pt(e).x:0.#},{Pt(e).y:0.#}"));
+
+                // Sleepers between the rails RL and RR, one at each vertex pair.
+                fi = Insert(po, 3, f => F<ListView>(f, "lv_special").Items.Cast<ListViewItem>().Single(i => i.Text == "TRAVERSINA").Selected = true);
+                db.GetEntityID(out IPolylineIDMgd rl, "RL");
+                db.GetEntityID(out IPolylineIDMgd rr, "RR");
+                CadUtility.InsertSpecialObject3D_Sleeper(fi.SelectedSpecialObj, rl, rr);
+                Assert.Equal(new[] { "0 50 100", "10 50 100", "20 50 101" }, Live(dwg, "BIM_TRAVERSE").Select(e => $"{(Pt(e).x + e.Points[2].x) / 2:0.##} {(Pt(e).y + e.Points[2].y) / 2:0.##} {Pt(e).z:0.##}"));
+
+                // Turnouts: the 3D model of each 2D turnout of the railway FERR1, at the project profile.
+                fi = Insert(po, 3, f => F<ListView>(f, "lv_special").Items.Cast<ListViewItem>().Single(i => i.Text == "TURNOUT").Selected = true);
+                Host.Answer("A2");
+                Assert.Equal(1, new TurnoutPointObjectManager().InsertTurnout3DObjects(fi.SelectedSpecialObj, diz));
+                Entity sc = Live(dwg, "BIM_SCAMBI").Single();
+                Assert.Equal("40 49 114", $"{Pt(sc).x:0.##} {Pt(sc).y:0.##} {Pt(sc).z:0.##}");
+                Assert.Equal(114 + 30 * Math.Sin(Math.Atan(0.1)), sc.Points[1].z, 3);
             }
         }
     }

@@ -28,19 +28,48 @@ namespace Quatania.CADFactoryMgd
 
     internal partial class BlockRefID
     {
+        /// <summary>The turn (linear part of the matrices) a reference was transformed by.</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Entity, double[,]> girate = new System.Runtime.CompilerServices.ConditionalWeakTable<Entity, double[,]>();
+
+        /// <summary>A reference keeps the whole transformation: its insertion point moves and its
+        /// pieces will turn about it.</summary>
+        int IEntityIDMgd.TransformBy(double[,] m)
+        {
+            double[,] r = girate.TryGetValue(Ent, out double[,] g) ? g : new double[,] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } }, n = new double[3, 3];
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++)
+                    n[i, j] = m[i, 0] * r[0, j] + m[i, 1] * r[1, j] + m[i, 2] * r[2, j];
+            girate.Remove(Ent);
+            girate.Add(Ent, n);
+            return TransformBy(m);
+        }
+
         int IBlockRefIDMgd.Explode() => ((IBlockRefIDMgd)this).Explode(null);
 
-        /// <summary>Exploding copies the block's entities with their extended data, as the CAD program does.</summary>
+        /// <summary>Exploding copies the block's entities with their extended data, as the CAD program
+        /// does, also when no array asks for them.</summary>
         int IBlockRefIDMgd.Explode(CADDatoArrayMgd entita)
         {
             List<Entity> pezzi = Pieces();
-            List<Entity> def = Host.Drawing.Blocks.TryGetValue(Ent.Block, out TableRecord r) ? r.Entities.Where(x => !x.Erased && x.Type != "ATTDEF").ToList() : new List<Entity>();
+            if (girate.TryGetValue(Ent, out double[,] r) && Ent.Points.Count > 0)
+            {
+                Point3DMgd o = Ent.Points[0];
+                foreach (Point3DMgd p in pezzi.SelectMany(x => x.Points))
+                {
+                    double x = p.x - o.x, y = p.y - o.y, z = p.z - o.z;
+                    p.x = o.x + r[0, 0] * x + r[0, 1] * y + r[0, 2] * z;
+                    p.y = o.y + r[1, 0] * x + r[1, 1] * y + r[1, 2] * z;
+                    p.z = o.z + r[2, 0] * x + r[2, 1] * y + r[2, 2] * z;
+                }
+            }
+            List<Entity> def = Host.Drawing.Blocks.TryGetValue(Ent.Block, out TableRecord rec) ? rec.Entities.Where(x => !x.Erased && x.Type != "ATTDEF").ToList() : new List<Entity>();
             for (int i = 0; i < pezzi.Count; i++)
             {
                 if (i < def.Count)
                     foreach (var x in def[i].XData)
                         pezzi[i].XData[x.Key] = x.Value.Select(d => new CADDato(d.Tipo, d.Valore)).ToList();
-                entita?.Add(-1, Of(Host.Drawing.Add(pezzi[i])));
+                IEntityIDMgd id = Of(Host.Drawing.Add(pezzi[i]));
+                entita?.Add(-1, id);
             }
             return 1;
         }
@@ -48,17 +77,23 @@ namespace Quatania.CADFactoryMgd
 
     internal partial class EntityUtils
     {
-        /// <summary>The bridge's own bracket code (eCADGroupCode.LISTA_ENTITA_OR, 10500) stands for the CAD program's -4.</summary>
-        int IEntityUtilsMgd.SSGetEntity(CADDatoArrayMgd risultato, string modo, CADDatoArrayMgd punti, Point3DMgd punto2, CADDatoArrayMgd filtro, int flags)
+        /// <summary>The bridge's own bracket codes (eCADGroupCode.LISTA_ENTITA_OR 10500, and
+        /// CdCADCostanti.OPENCURLY 1002 with "&lt;or"...) stand for the CAD program's -4.</summary>
+        static CADDatoArrayMgd Brackets(CADDatoArrayMgd filtro)
         {
-            CADDatoArrayMgd f = filtro;
-            if (filtro != null && filtro.Any(d => d.Tipo == (int)eCADGroupCode.LISTA_ENTITA_OR))
-            {
-                f = new CADDatoArrayMgd();
-                foreach (CADDato d in filtro)
-                    f.Add(new CADDatoArrayMgd.CADDato(d.Tipo == (int)eCADGroupCode.LISTA_ENTITA_OR ? -4 : d.Tipo, d.Valore));
-            }
-            return SSGetEntity(risultato, modo, punti, punto2, f, flags);
+            bool b(CADDato d) => d.Tipo == (int)eCADGroupCode.LISTA_ENTITA_OR || d.Tipo == (int)IGeneralUtilsMgd.CdCADCostanti.OPENCURLY && d.Valore is string s && (s.StartsWith("<") || s.EndsWith(">"));
+            if (filtro == null || !filtro.Any(b))
+                return filtro;
+            var f = new CADDatoArrayMgd();
+            foreach (CADDato d in filtro)
+                f.Add(new CADDatoArrayMgd.CADDato(b(d) ? -4 : d.Tipo, d.Valore));
+            return f;
         }
+
+        int IEntityUtilsMgd.SSGetEntity(CADDatoArrayMgd risultato, string modo, CADDatoArrayMgd punti, Point3DMgd punto2, CADDatoArrayMgd filtro) =>
+            SSGetEntity(risultato, modo, punti, punto2, Brackets(filtro));
+
+        int IEntityUtilsMgd.SSGetEntity(CADDatoArrayMgd risultato, string modo, CADDatoArrayMgd punti, Point3DMgd punto2, CADDatoArrayMgd filtro, int flags) =>
+            SSGetEntity(risultato, modo, punti, punto2, Brackets(filtro), flags);
     }
 }
