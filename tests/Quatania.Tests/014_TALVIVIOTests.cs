@@ -48,7 +48,11 @@ namespace Quatania.Tests
 
         static string Dati([System.Runtime.CompilerServices.CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "..", "data", "014");
 
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+                if (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) is FieldInfo f) return (T)f.GetValue(o);
+        }
         static void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         /// <summary>Runs act while answering its dialogs by type, in order; message boxes are noted and answered Yes when they offer it.</summary>
@@ -325,6 +329,52 @@ namespace Quatania.Tests
                 Click(f, "B_ok_Click");
             }));
             return fi;
+        }
+
+        [Fact]
+        public void BimVol_ReportsTheVolumesPerModelInRtf_AndANewCalculationReachesTheNativeModule()
+        {
+            string rtf = Path.Combine(Path.GetTempPath(), "vol014.rtf");
+            File.Delete(rtf);
+            Drawing dwg = Open();
+            // CDBimVol after the gate, "i": the volume meshes picked, their totals per model.
+            var filter = new CADDatoArrayMgd();
+            filter.Add((int)IEntityIDMgd.CdDbCADCostanti.XDATADESCRIZIONE, BIM_REGAPPS_MGD.BimRegApps.CD_BIM_VOLUME);
+            var sel = new CADDatoArrayMgd();
+            Host.Answer("V1 V2 M1");
+            Assert.Equal(1, CADFactory.GetEntityUtils().SSGetEntity(sel, null, null, null, filter, (int)IEntityUtilsMgd.EdittingMode.EDITTING));
+            var reps = new List<VolumeReport>();
+            foreach (CADDatoArrayMgd.CADDato d in sel)
+            {
+                var x = new CADDatoArrayMgd();
+                d.GetEntityID().GetXData(BIM_REGAPPS_MGD.BimRegApps.CD_BIM_VOLUME, x);
+                VolumeReport r = reps.FirstOrDefault(t => t.Model == x[4].GetStringa()) ?? new VolumeReport { Model = x[4].GetStringa() };
+                if (!reps.Contains(r)) reps.Add(r);
+                if (x[6].GetStringa() == "Sterro") { r.TotStVolume += x[8].GetDouble(); r.TotStArea += x[10].GetDouble(); }
+                else { r.TotRiVolume += x[8].GetDouble(); r.TotRiArea += x[10].GetDouble(); }
+            }
+            string text = null;
+            Type fileForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Dialogs(() => new FormReportVolumi(diz, reps).ShowDialog(),
+                (typeof(FormReportVolumi), f => { text = F<RichTextBox>(f, "rtb").Text; Click(f, "b_salva_Click"); }),
+                (fileForm, f =>
+                {
+                    var dlg = F<FileDialog>(f, "owner");
+                    for (int i = 0; i < 5 && f.Visible; i++, Application.DoEvents())
+                    {
+                        F<ComboBox>(dlg, "fileNameComboBox").Text = rtf;
+                        F<Button>(dlg, "openSaveButton").PerformClick();
+                    }
+                }));
+            Assert.Contains("Modello di riferimento: TERRENO", text);
+            Assert.Contains("Sterro:  120", text);
+            Assert.Contains("Riporto: 80", text);
+            Assert.StartsWith("{\\rtf", File.ReadAllText(rtf));
+
+            // New calculation: the earlier volume meshes erased, each project mesh to the native module.
+            CADFactory.GetEntityUtils().EraseEntity(sel[0].GetEntityID());
+            Assert.Equal(0, Program.CalculateMeshDTMVolume("M1", "TERRENO"));
+            Assert.True(dwg.Find("V2") != null && dwg.Find("V1") == null);
         }
 
         static Point3DMgd Pt(Entity e) => e.Points[0];
