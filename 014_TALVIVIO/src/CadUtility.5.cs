@@ -13,10 +13,10 @@ using Quatania.CDEngineeringMix;
 using Quatania.CDFoundationMix;
 using Quatania.CDGeometryMix;
 
-using QuantitiesConstants = TALVIVIO.BIMQuantitiesConstants;
-using AppConstants = TALVIVIO.BIMMainConstants;
-using LibraryConstants = TALVIVIO.BIMLibraryConstants;
 using System.ComponentModel;
+using CDBIM_Materials = Quatania.CDBIM_Materials;
+using Group = Quatania.CDFoundationMix.Group;
+using Quatania.CDBIM_Objects;
 
 namespace TALVIVIO
 {

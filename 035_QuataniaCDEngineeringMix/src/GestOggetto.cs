@@ -37,7 +37,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 		int SezioniProfiloSuPolilinea(ISezioniMgd sezioni, int tipoProfilo);
 	}
 
-	public class IGestioneOggettoFactoryMgd
+	public partial class IGestioneOggettoFactoryMgd
 	{
 		public enum CdCivilGgTypes { GG_PLANIMETRIA = 1, GG_SEZIONE = 2, GG_PROFILO = 3 }
 

@@ -58,7 +58,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	}
 
 	/// <summary>A cross-section: name (4000), partial (4001), station (4002) and the data of its kind.</summary>
-	public interface ISezioneMgd : ICDObjectMgd, IDatiDictionary
+	public partial interface ISezioneMgd : ICDObjectMgd, IDatiDictionary
 	{
 		public enum SezioneSchema { NOME = 4000, PARZIALE = 4001, PROGRESSIVA = 4002 }
 
@@ -72,7 +72,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	/// The sections of an alignment (plan, Inizializza 4017-4019) or of its profile (4021, 4022) on
 	/// one layer (4201), as a group of records; 4202 keeps the drawn ones when drawing (duplicate).
 	/// </summary>
-	public interface ISezioniMgd : ICDObjectMgd
+	public partial interface ISezioniMgd : ICDObjectMgd
 	{
 		/// <summary>The requesters (Inizializza): plan grid, one plan section, names, profile grid, one profile section, BIM.</summary>
 		public enum InizializzaType { CDPLSEZ = 4017, CDPLSEZ1 = 4018, CDNSEZ = 4019, CDPRSEZ = 4021, CDPRSEZ1 = 4022, BIMBUTILS = 4030 }
@@ -95,7 +95,7 @@ namespace Quatania.CDEngineeringMix.Sezione
 	}
 
 	/// <summary>What plan and profile sections share.</summary>
-	public abstract class SezioneMgdBase : OggettoCD, ISezioneMgd
+	public abstract partial class SezioneMgdBase : OggettoCD, ISezioneMgd
 	{
 		internal IEntityIDMgd Entita;
 		internal Sezioni Insieme;

@@ -45,7 +45,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 	}
 
 	/// <summary>Hands out alignments.</summary>
-	public class ITracciatoFactoryMgd
+	public partial class ITracciatoFactoryMgd
 	{
 		public enum CdTracciatoTypes { MIX = 0 }
 
