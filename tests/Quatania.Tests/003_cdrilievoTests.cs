@@ -29,7 +29,10 @@ namespace Quatania.Tests
 		/// <summary>One support folder for the whole class (the dialog keeps its path in a static).</summary>
 		static string Prepara()
 		{
-			string d = Path.Combine(Path.GetTempPath(), "cdril_" + Guid.NewGuid().ToString("N"));
+			// Beside the tests (not in a temporary folder): Mono's file dialogs remember the last folder for every later dialog.
+			string d = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "003_cd");
+			if (Directory.Exists(d))
+				Directory.Delete(d, true);
 			string support = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../support"));
 			foreach (string f in Directory.GetFiles(support, "*", SearchOption.AllDirectories))
 			{
@@ -37,7 +40,6 @@ namespace Quatania.Tests
 				Directory.CreateDirectory(Path.GetDirectoryName(t));
 				File.Copy(f, t);
 			}
-			AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { Directory.Delete(d, true); } catch (IOException) { } };
 			return d + Path.DirectorySeparatorChar;
 		}
 
