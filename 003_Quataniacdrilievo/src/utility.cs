@@ -47,19 +47,4 @@ namespace Quatania.cdrilievo
 		}
 	}
 
-	/// <summary>
-	/// IGroup.CDObjectFactory, which the survey dialog sets on its temporary groups, until
-	/// Quatania.CDFoundationMix's IGroup declares it (a member of the interface then takes over).
-	/// </summary>
-	internal static class IGroupFactory
-	{
-		extension(IGroup gruppo)
-		{
-			public ICDFactory CDObjectFactory
-			{
-				get => (gruppo as CDGroup)?.Factory;
-				set { if (gruppo is CDGroup g) g.Factory = value; }
-			}
-		}
-	}
 }
