@@ -377,6 +377,23 @@ namespace Quatania.Tests
             Assert.True(dwg.Find("V2") != null && dwg.Find("V1") == null);
         }
 
+        [Fact]
+        public void Loft_MakesOneLoftPerTickedLayer_FromTheSectionsPicked()
+        {
+            Drawing dwg = Open();
+            // CDLoft (no gate): a loft through the rails, the plain line on another layer left out.
+            Host.Answer("RL SH1 RR");
+            Dialogs(Program.CDLoft, (typeof(FormCDLoft), f =>
+            {
+                F<CheckBox>(f, "ck_filtro").Checked = true;
+                F<CheckedListBox>(f, "clb_layers").SetItemChecked(F<CheckedListBox>(f, "clb_layers").Items.IndexOf("BINARI"), true);
+                Click(f, "B_ok_Click");
+            }));
+            Entity loft = Live(dwg, "BIM_BINARI").Single();
+            Assert.Equal("3DSOLID", loft.Type);
+            Assert.Equal(new[] { 49.25, 49.25, 49.25, 50.75, 50.75, 50.75 }, loft.Points.Select(p => p.y));
+        }
+
         static Point3DMgd Pt(Entity e) => e.Points[0];
 
         [Fact]
