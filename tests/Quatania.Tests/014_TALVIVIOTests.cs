@@ -394,6 +394,46 @@ namespace Quatania.Tests
             Assert.Equal(new[] { 49.25, 49.25, 49.25, 50.75, 50.75, 50.75 }, loft.Points.Select(p => p.y));
         }
 
+        [Fact]
+        public void Signs_BuildThePoleSignAndBrackets_AndReportWhatTheNativeDrapingCouldNotMake()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                // CDSign after the gate: the 2D signs picked (one text on a wrong layer), all built.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var mm = new Quatania.CDBIM_Materials.CDMaterialManager(Program.GetScenarioFolder(), null, "");
+                Assert.Equal(1, mm.LoadMaterials());
+                var sm = new SignManager(diz, mm.Materials.FirstOrDefault(t => t.Name.ToLower() == "vernice segnaletica bianca"), null);
+                Assert.True(sm.Init() > 0);
+                Host.Answer("SH1 SH2 SH3 SV1 PL1 SX1");
+                Assert.Equal(-1, CadUtility.SelectAndLoadSigns(ref sm, diz));
+                Assert.Equal(4, sm.GetSignsTotalCount());
+                var layers = new CADDatoArrayMgd();
+                CADFactory.GetTableUtils().FindLayerNamesByNamePrefix("", layers);
+                var fs = new FormSigns(sm, diz, layers.Select(d => d.GetStringa()).OrderBy(t => t).ToList());
+                List<string> errors = null;
+                Dialogs(() => { if (fs.ShowDialog() == DialogResult.OK) { sm.CreateLayers(); new FormCreatingSigns(sm, diz).ShowDialog(); } },
+                    (typeof(FormSigns), f => { F<ComboBox>(f, "cb_layersH").Text = F<ComboBox>(f, "cb_layersV").Text = "TERRENO"; F<Button>(f, "button1").PerformClick(); }),
+                    (typeof(FormCreatingSigns), f =>
+                    {
+                        while (!F<Button>(f, "b_esci").Visible) Application.DoEvents();
+                        errors = F<ListBox>(f, "lb_errors").Items.Cast<string>().ToList();
+                        f.Close();
+                    }));
+                Assert.Equal("TERRENO", sm.LayerDTM_V);
+                Assert.Contains(errors, t => t.StartsWith("Problemi nella creazione della striscia longitudinale SH1"));
+                Assert.Contains(errors, t => t.StartsWith("Problemi nella creazione dell'iscrizione STOP"));
+                Assert.Contains(errors, t => t.StartsWith("Problemi nella creazione del simbolo 442a_g"));
+                Assert.Equal(1, dwg.Find("SH1").Props[62]);
+                var parts = Live(dwg, "BIM_SIGN");
+                Assert.Equal(new[] { "3DSOLID", "3DSOLID", "3DSOLID", "MESH" }, parts.Select(e => e.Type).OrderBy(t => t));
+                Assert.Single(parts.Select(e => e.XData["CD-BIM"][10].GetStringa()).Distinct());
+                Assert.All(parts, e => Assert.Equal(SignManager.SignAssemblyType, e.XData["CD-BIM"][11].GetStringa()));
+                Assert.Equal(2.1, parts.Single(e => e.Type == "MESH").Points.Min(p => p.z), 6);
+            }
+        }
+
         static Point3DMgd Pt(Entity e) => e.Points[0];
 
         [Fact]

@@ -31,6 +31,18 @@ namespace Quatania.CADFactoryMgd
         /// <summary>The turn (linear part of the matrices) a reference was transformed by.</summary>
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Entity, double[,]> girate = new System.Runtime.CompilerServices.ConditionalWeakTable<Entity, double[,]>();
 
+        /// <summary>A reference always has a scale (41): 1 on each axis when none was given.</summary>
+        int IEntityIDMgd.GetDato(CADDatoArrayMgd dati)
+        {
+            int n = GetDato(dati);
+            foreach (CADDato d in dati.Where(d => d.Tipo == 41 && d.Valore == null))
+            {
+                d.Set(new Point3DMgd(1, 1, 1));
+                n++;
+            }
+            return n;
+        }
+
         /// <summary>A reference keeps the whole transformation: its insertion point moves and its
         /// pieces will turn about it.</summary>
         int IEntityIDMgd.TransformBy(double[,] m)
@@ -77,6 +89,23 @@ namespace Quatania.CADFactoryMgd
 
     internal partial class EntityUtils
     {
+        /// <summary>The file each block definition was read from.</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TableRecord, string> daFile = new System.Runtime.CompilerServices.ConditionalWeakTable<TableRecord, string>();
+
+        /// <summary>Inserting a drawing file whose name a block of the drawing already has redefines
+        /// that block with the file's entities, as the CAD program does.</summary>
+        int IEntityUtilsMgd.DrawBlockRef(out IBlockRefIDMgd id, string blocco, CADDatoArrayMgd dati, CADDatoArrayMgd attributi)
+        {
+            string path = blocco.IndexOfAny(new[] { '\\', '/', '.' }) >= 0 ? Host.FindFile(blocco) : null;
+            string nome = path == null ? null : System.IO.Path.GetFileNameWithoutExtension(blocco.Replace('\\', '/'));
+            if (path != null && Host.Drawing.Blocks.TryGetValue(nome, out TableRecord def) && !(daFile.TryGetValue(def, out string f) && f == path))
+                Host.Drawing.Blocks.Remove(nome);
+            int r = DrawBlockRef(out id, blocco, dati, attributi);
+            if (path != null && Host.Drawing.Blocks.TryGetValue(nome, out def) && !daFile.TryGetValue(def, out _))
+                daFile.Add(def, path);
+            return r;
+        }
+
         /// <summary>The bridge's own bracket codes (eCADGroupCode.LISTA_ENTITA_OR 10500, and
         /// CdCADCostanti.OPENCURLY 1002 with "&lt;or"...) stand for the CAD program's -4.</summary>
         static CADDatoArrayMgd Brackets(CADDatoArrayMgd filtro)
