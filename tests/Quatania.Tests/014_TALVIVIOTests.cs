@@ -434,6 +434,56 @@ namespace Quatania.Tests
             }
         }
 
+        [Fact]
+        public void TxtExp_CopiesAttributesAndTextsAsTaggedTexts_AndSendsTheTextExplode()
+        {
+            Drawing dwg = Open();
+            var q = (Queue<string>)typeof(Host).GetField("commands", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // CDTxtExp after the gate: the block TB1 (its attribute) and the text TX9 picked.
+            var viewDir = new CADDatoArrayMgd();
+            CADFactory.GetGeneralUtils().GetVar("VIEWDIR", viewDir);
+            Assert.Equal(1.0, viewDir[0].GetPunto().z);
+            var cond = new CADDatoArrayMgd();
+            cond.Add((int)IGeneralUtilsMgd.CdCADCostanti.OPENCURLY, "<OR");
+            cond.Add((int)IGeneralUtilsMgd.CdCADCostanti.ENTITYTYPECODE, "INSERT");
+            cond.Add((int)IGeneralUtilsMgd.CdCADCostanti.ENTITYTYPECODE, "TEXT");
+            cond.Add((int)IGeneralUtilsMgd.CdCADCostanti.OPENCURLY, "OR>");
+            var sel = new CADDatoArrayMgd();
+            Host.Answer("TB1 TX9 M1");
+            Assert.Equal(1, CADFactory.GetEntityUtils().SSGetEntity(sel, null, null, null, cond, (int)IEntityUtilsMgd.EdittingMode.ALL_LAYOUT));
+            var tmp = new CADDatoArrayMgd();
+            int n = 0;
+            foreach (CADDatoArrayMgd.CADDato d in sel)
+            {
+                var val = new CADDatoArrayMgd();
+                if (d.GetEntityID() is IBlockRefIDMgd b)
+                {
+                    var att = new CADDatoArrayMgd();
+                    att.Add(10);
+                    att.Add(1);
+                    b.GetAttributes(att);
+                    val.Add(10, att[0].GetArray()[0].GetPunto());
+                    val.Add(1, att[1].GetArray()[0].GetStringa());
+                }
+                else
+                {
+                    val.Add(10);
+                    val.Add(1);
+                    d.GetEntityID().GetDato(val);
+                }
+                CADFactory.GetEntityUtils().DrawEntity(out IEntityIDMgd t, (int)IEntityUtilsMgd.CdEntityTypes.DBTEXT, val);
+                var x = new CADDatoArrayMgd();
+                x.Add(1001, "CD-ATT_TXT");
+                x.Add(1000, "cdtxtexp");
+                t.SetXData(x);
+                tmp.Add(n++, t);
+            }
+            CadUtility.TxtExp(tmp);
+            Assert.Equal(new[] { "Pericolo", "Via Roma" }, Live(dwg, SignManager.LayerVerticalPolyTxt).Select(e => e.Props[1]));
+            Assert.All(Live(dwg, SignManager.LayerVerticalPolyTxt), e => Assert.True(e.XData.ContainsKey("CD-ATT_TXT")));
+            Assert.Equal("_txtexp", q.Last());
+        }
+
         static Point3DMgd Pt(Entity e) => e.Points[0];
 
         [Fact]
