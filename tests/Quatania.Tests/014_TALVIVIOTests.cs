@@ -71,7 +71,7 @@ namespace Quatania.Tests
                         if (f.GetType().Name == "MessageBoxForm")
                         {
                             texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                            Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes");
                             if (yes != null) yes.PerformClick(); else f.Close();
                         }
                         else if (f.Visible && !done.Contains(f) && queue.FindIndex(p => p.type == f.GetType()) is int i && i >= 0)
@@ -482,6 +482,45 @@ namespace Quatania.Tests
             Assert.Equal(new[] { "Pericolo", "Via Roma" }, Live(dwg, SignManager.LayerVerticalPolyTxt).Select(e => e.Props[1]));
             Assert.All(Live(dwg, SignManager.LayerVerticalPolyTxt), e => Assert.True(e.XData.ContainsKey("CD-ATT_TXT")));
             Assert.Equal("_txtexp", q.Last());
+        }
+
+        [Fact]
+        public void Aggregations_AddEditFillIsolateZoomPQAndEmpty()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                var q = (Queue<string>)typeof(Host).GetField("commands", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                // CDAggregations after the gate: the modeless form on the drawing's aggregations and objects.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var cdam = new CdAggregationManager();
+                cdam.LoadAggregationsFromDrawing();
+                var objs = new Objects3D(diz);
+                string err = "";
+                Assert.Equal(1, CadUtility.LoadObjects3D(ref objs, null, null, ref err, false, false, false));
+                var fa = new FormAggregations(diz, cdam, objs);
+                fa.Show();
+                Assert.Equal(dwg.FileName, fa.GetCurDoc());
+                Dialogs(() => Click(fa, "b_AddClick"), (typeof(FormAddAggregation), f => { F<TextBox>(f, "tb_name").Text = "Muri"; Click(f, "B_ok_Click"); }));
+                TreeView tv = F<TreeView>(fa, "tv_agg");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                Host.Answer("M1");
+                Click(fa, "tsmi_addObj3D_Click");
+                Assert.Contains("Numero oggetti aggregati: 1", F<RichTextBox>(fa, "rtb").Text);
+                Dialogs(() => Click(fa, "b_EditClick"), (typeof(FormAddAggregation), f => { F<TextBox>(f, "tb_name").Text = "Muri Nord"; Click(f, "B_ok_Click"); }));
+                Assert.Equal("Muri Nord", X(dwg, "M1", "CD-BIM", 10));
+                fa.GetType().GetMethod("tsmi_individua_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fa, new object[] { F<ToolStripMenuItem>(fa, "tsmi_isola"), EventArgs.Empty });
+                Assert.Equal(0, dwg.Find("M2").Props[60]);
+                fa.GetType().GetMethod("tsmi_individua_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fa, new object[] { F<ToolStripMenuItem>(fa, "tsmi_zoom"), EventArgs.Empty });
+                Assert.StartsWith("_zoom", q.First(t => t.StartsWith("_zoom")));
+                int pqType = 0;
+                Dialogs(() => Click(fa, "tsmi_pq_Click"), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { pqType = (int)F<object>(f, "pqManager").GetType().GetProperty("ObjType").GetValue(F<object>(f, "pqManager")); f.Close(); }));
+                Assert.Equal((int)BIM_OBJ.AggregationType.COMP_AGGREGATE, pqType);
+                Dialogs(() => Click(fa, "tsmi_remove_Click"));
+                Assert.Equal("", X(dwg, "M1", "CD-BIM", 10));
+                fa.Close();
+                Assert.Equal(1, dwg.Find("M2").Props[60]);
+            }
         }
 
         static Point3DMgd Pt(Entity e) => e.Points[0];
