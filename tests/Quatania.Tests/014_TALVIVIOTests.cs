@@ -523,6 +523,99 @@ namespace Quatania.Tests
             }
         }
 
+        static void Call(object o, string name, object sender) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new[] { sender, EventArgs.Empty });
+
+        [Fact]
+        public void Spaces_AssignRenameJoinOnOffZoomDragPQInterfere_AndOKWritesTheSpaces()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Drawing dwg = Open();
+                var q = (Queue<string>)typeof(Host).GetField("commands", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                // CDSpaces(0) after the gate: the modeless spatial tree of all alignments.
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var objs = new Objects3D(diz);
+                string err = "";
+                Assert.Equal(1, CadUtility.LoadObjects3D(ref objs, null, null, ref err, false, false, false));
+                var bim = new CADDatoArrayMgd();
+                CADFactory.GetTableUtils().FindLayerNamesByNamePrefix("BIM_", bim);
+                var fs = new FormSpaces(diz, CadUtility.GetAllAlignments(true), bim.Select(d => d.GetStringa()).ToList(), objs, CdSpacesManager.ReadSecondarySpaces(), true);
+                fs.Show();
+                TreeView tv = F<TreeView>(fs, "tvTrac");
+                TreeNode asse = tv.Nodes["assi"].Nodes["longitudinal"].Nodes["roads"].Nodes["ASSE1"];
+                tv.SelectedNode = asse.Nodes["LS1"];
+                Host.Answer("M1");
+                Click(fs, "Tsmi_AddObjs3D_Click");
+                Assert.Equal("LS1", X(dwg, "M1", "CD-BIM", 8));
+                tv.SelectedNode = asse.Nodes["LS1"];
+                Dialogs(() => Click(fs, "Tsmi_RanameLongitudinalSpace_Click"), (typeof(FormAsk), f => { ((FormAsk)f).setAskText("LSA"); f.DialogResult = DialogResult.OK; }));
+                Assert.Equal("LSA", X(dwg, "M1", "CD-BIM", 8));
+                Assert.Contains(dwg.Find("A1").XData["CD-CIVIL_DESIGN-CD-PD-G1532"], d => d.GetStringa() == "LSA");
+                // M2 is in a space LS2 of the railway: joined to the road's LS2, off and on, zoomed.
+                tv.SelectedNode = asse.Nodes["LS2"];
+                Dialogs(() => Click(fs, "Tsmi_JoinObj3DByLsName_Click"));
+                Assert.Equal("T001", X(dwg, "M2", "CD-BIM", 5));
+                tv.SelectedNode = asse.Nodes["LS2"];
+                Click(fs, "Tsmi_OnOff_Click");
+                Assert.Equal(0, dwg.Find("M2").Props[60]);
+                Click(fs, "Tsmi_OnOff_Click");
+                Assert.Equal(1, dwg.Find("M2").Props[60]);
+                Call(fs, "Tsmi_Zoom_Click", F<ToolStripMenuItem>(fs, "tsmi_zoom3Dobjs"));
+                Assert.Contains(q, t => t.StartsWith("_zoom"));
+                // LS2's interference: the railway, a crossing.
+                F<ListView>(fs, "lvlong").Items[5].Selected = true;
+                Dialogs(() => Click(fs, "Lvlong_ItemActivate"), (typeof(FormSpacesInterfere), f =>
+                {
+                    F<ComboBox>(f, "cb_space").SelectedItem = "FERR1";
+                    F<TextBox>(f, "tb_type").Text = "CROSSING";
+                    Click(f, "B_ok_Click");
+                }));
+                int pqType = 0;
+                Dialogs(() => Click(fs, "Tsmi_Pqset_Click"), (typeof(Quatania.CDBIM_PQ_Set.FormPQSet), f => { pqType = (int)F<object>(f, "pqManager").GetType().GetProperty("ObjType").GetValue(F<object>(f, "pqManager")); f.Close(); }));
+                Assert.Equal((int)BIM_OBJ.SpaceType.ROADPART, pqType);
+                // LS2 dragged onto LSA: its objects move there.
+                TreeNode lsa = asse.Nodes.Cast<TreeNode>().First(n => ((CDLongitudinalSpace)n.Tag).Name == "LSA");
+                System.Drawing.Point at = tv.PointToScreen(new System.Drawing.Point(lsa.Bounds.X + 2, lsa.Bounds.Y + 2));
+                Dialogs(() => fs.GetType().GetMethod("TvTrac_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fs, new object[] { null, new DragEventArgs(new DataObject(asse.Nodes["LS2"]), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) }));
+                Assert.Equal("LSA", X(dwg, "M2", "CD-BIM", 8));
+
+                // A lateral space of the roads gets the walls' layer; OK writes it and the interferences.
+                TreeNode lat = tv.Nodes["assi"].Nodes["lateral"].Nodes["lateral_road"].Nodes[0];
+                tv.SelectedNode = lat;
+                F<TreeView>(fs, "tvLay").Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "BIM_MURI").Checked = true;
+                Click(fs, "B_close_Click");
+                Assert.Equal($"LATERAL|ROAD|{lat.Text}||BIM_MURI", dwg.Entities.Single(e => !e.Erased && e.XData.ContainsKey(CdSpacesManager.CD_BIM_SPACES)).XData[CdSpacesManager.CD_BIM_SPACES][0].GetStringa());
+                Assert.Equal(new[] { "T002", "CROSSING" }, dwg.Find("A1").XData["CD-CIVIL_DESIGN-CD-PD-G1533"].Skip(7).Where(d => d.Tipo == 1000).Select(d => d.GetStringa()));
+            }
+        }
+
+        [Fact]
+        public void DocumentHook_ClosesTheOpenSpacesAndAggregationForms_AndRestartDropsTheSpacesForm()
+        {
+            using (new CDPathSetting(Cd()))
+            {
+                Open();
+                Assert.True(Program.CheckIfcObjDefinition(diz));
+                var objs = new Objects3D(diz);
+                FieldInfo Fld(string n) => typeof(Program).GetField(n, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
+                Program spaces = new Program(), agg = new Program();
+                var fs = new FormSpaces(diz, CadUtility.GetAllAlignments(true), new List<string>(), objs, CdSpacesManager.ReadSecondarySpaces(), true);
+                var fa = new FormAggregations(diz, new CdAggregationManager(), objs);
+                Fld("_bimSpacesForm").SetValue(spaces, fs);
+                Fld("_bimFormAggregations").SetValue(agg, fa);
+                Fld("_bimSpacesCommand").SetValue(null, spaces);
+                Fld("_bimAggCommand").SetValue(null, agg);
+                fs.Show();
+                fa.Show();
+                Program.UpdateCDSpaces(1);
+                Assert.False(fs.Visible || fa.Visible);
+                Program.ReStartCDSpace();
+                Assert.True(fs.IsDisposed);
+                Fld("_bimSpacesCommand").SetValue(null, null);
+                Fld("_bimAggCommand").SetValue(null, null);
+            }
+        }
+
         static Point3DMgd Pt(Entity e) => e.Points[0];
 
         [Fact]
