@@ -712,6 +712,8 @@ namespace Quatania.CDEngineeringMix.Tracciato
 				return 0;
 			Disegno.ScriviXData(getEntityID(), APP_NORMA, new (int, object)[] { (1000, Normativa.Stringa(NormaCD.CATEGORIA)), (1040, Normativa.Reale(NormaCD.VP_MAX)),
 				(1040, Normativa.Reale(NormaCD.VP_MIN)), (1040, Normativa.Reale(NormaCD.PENDENZA_MAX)), (1070, Normativa.Intero(NormaCD.TIPO_RACCORDO)) });
+			foreach (Quatania.CDFoundationMix.Group.IGroup g in contenitori.Values)
+				Contenitori.Scrivi(getEntityID(), g);
 			return 1;
 		}
 	}
