@@ -195,6 +195,9 @@ namespace CDIFCApp
         {
             if (DialogResult == DialogResult.OK)
             {
+                // The IDS check and the IFC classes reload the general data while this dialog is
+                // open: the values go to the data in use now.
+                ifcGenData = CdObjectsManager.IfcGenData;
                 settings.FamilyName = tb_nome.Text;
                 settings.GivenName = tb_cognome.Text;
                 settings.Organization = tb_organizzazione.Text;

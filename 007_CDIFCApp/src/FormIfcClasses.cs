@@ -85,14 +85,14 @@ namespace CDIFCApp
 						var i = 0;
 						foreach (var kp in objs) {
 								if (kp.Key == 0) continue; //Evito baseline
+								// The columns' own cells take the values: Mono inserts a cell assigned by
+								// index instead of replacing the one there.
 								var img = CdObjectsManager.GetObjectIcon(kp.Key);
-								DataGridViewImageCell dic = new DataGridViewImageCell() { Value = img };
-								dgv[0, i] = dic;
+								dgv[0, i].Value = img;
 								dgv[1, i].Value = kp.Value.Name;
-								var classes = new DataGridViewComboBoxCell();
+								var classes = (DataGridViewComboBoxCell)dgv[2, i];
 								classes.Items.AddRange(ifcClasses.ToArray());
 								classes.Value = kp.Value.IfcClass;
-								dgv[2, i] = classes;
 								// The Tag carries the object back to FormClosing, which copies the
 								// chosen class into it.
 								dgv.Rows[i].Tag = kp.Value;

@@ -24,7 +24,7 @@ namespace Quatania.Tests
         static readonly IDizionarioMgd diz = IDizionarioFactoryMgd.getFactory().getDizionario("CDIFCApp.dll");
 
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static void Click(object o, string handler, EventArgs e = null) => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
+        static void Click(object o, string handler, EventArgs e = null, object sender = null) => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { sender, e ?? EventArgs.Empty });
 
         /// <summary>A copy of the support folder's scenario as the support folder, and the drawing.</summary>
         static CDPathSetting Cd(out string cd, [System.Runtime.CompilerServices.CallerFilePath] string here = "")
@@ -133,6 +133,158 @@ namespace Quatania.Tests
             var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
             Assert.True(saved.IsModelTraslation && saved.Alignment_rot);
             Assert.Equal(20, saved.PntFrom.y);
+            }
+        }
+        [Fact]
+        public void WriteIFC_Partial_AWrongChoiceIsRefused_OnlyThePickedTickedElementIsExported()
+        {
+            using (Cd(out string cd))
+            {
+                Host.Answer("X");
+                Assert.Equal(new[] { "Selezione non valida!" }, Dialogs(() => Command(false, true)));
+                IFCManagerMgd mgr = null;
+                Host.Answer("P", "W1 L1");
+                var texts = Dialogs(() => Command(false, true), f =>
+                {
+                    mgr = F<IFCManagerMgd>(f, "ifcMgd");
+                    TreeView tv = F<TreeView>(f, "treeViewEL");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "ASSE1");
+                    ListView lv = F<ListView>(f, "listViewEL");
+                    Assert.Equal("BIM_MURI", lv.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                    lv.Items[0].Checked = true;
+                    F<Button>(f, "buttonEsporta").PerformClick();
+                    F<TextBox>(f, "tb_file").Text = cd + "parziale.ifc";
+                    F<Button>(f, "buttonEsporta").PerformClick();
+                });
+                Assert.Equal(new[] { "Selezionare un file IFC!", "Errore" }, texts);
+                Assert.True(mgr.OBJ3D_Elements.Single().IsToExport);
+                Assert.False(mgr.POLYLINE_elements.Single().IsToExport);
+            }
+        }
+
+        [Fact]
+        public void ImpIFC_PickedFileHasNoImportableType_FilterDropsUntickedTypes_LogShown()
+        {
+            using (Cd(out string cd))
+            {
+                File.WriteAllText(cd + "rilievo.ifc", "ISO-10303-21;");
+                var texts = Dialogs(() => Command(true, false), f =>
+                {
+                    Assert.False(F<Button>(f, "b_settings").Visible);
+                    Click(f, "buttonBrowse_Click");
+                    F<Button>(f, "buttonEsporta").PerformClick();
+                }, FileName(cd + "rilievo.ifc"));
+                // The native reader of the stand-in finds no element type.
+                Assert.Equal(new[] { "Il file IFC non contiene elementi importabili!" }, texts);
+
+                var filter = new FormIfcElementImportFilter(new List<Tuple<bool, string>> { Tuple.Create(true, "IfcWall"), Tuple.Create(true, "IfcPile") }, diz);
+                Dialogs(() => filter.ShowDialog(), f =>
+                {
+                    All(f).OfType<CheckedListBox>().Single().SetItemChecked(1, false);
+                    F<Button>(f, "b_ok").PerformClick();
+                });
+                Assert.True(filter.IsExistProp && filter.IsNew && !filter.IsExistGeom);
+                Assert.Equal(new object[] { "IfcWall" }, All(filter).OfType<CheckedListBox>().Single().CheckedItems.Cast<object>());
+                Assert.Equal("a\r\nb", All(new FormLog("Log", cd + "rilievo.ifc.log", "a\nb")).OfType<TextBox>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void BIMSet_OkWritesDrawingAndSettings_IdsViewedCheckedReported_ProjectAndSitePsets()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (Cd(out string cd))
+            try
+            {
+                File.Copy(Ids(), cd + "fognature.ids");
+                Form viewer = null;
+                string report = cd + "verifica.txt";
+                var texts = Dialogs(() => typeof(CDIFCApp.CDIFCApp).GetMethod("BIMSetEsegui", Any).Invoke(null, null), f =>
+                {
+                    F<ComboBox>(f, "cb_ids").SelectedIndex = 1;
+                    Click(f, "b_IDSview_Click");
+                    viewer = Application.OpenForms.Cast<Form>().Last();
+                    Click(f, "b_IDSCompatibility_Click");
+                    Click(f, "b_proj_site_PQset_Click", null, F<Button>(f, "b_projPQset"));
+                    Click(f, "b_proj_site_PQset_Click", null, F<Button>(f, "b_sitePQset"));
+                    F<ComboBox>(f, "cb_ver").SelectedIndex = 1;
+                    F<TextBox>(f, "tb_nome").Text = "Rossi";
+                    F<TextBox>(f, "tb_projName").Text = "Variante SS1";
+                    F<TextBox>(f, "tb_siteLat1").Text = "45";
+                    F<TextBox>(f, "tb_siteLat2").Text = "30";
+                    F<TextBox>(f, "tb_siteLat3").Text = "12.5";
+                    F<RadioButton>(f, "rb3").Checked = true;
+                    F<Button>(f, "b_ok").PerformClick();
+                }, FileName(cd + "fognature.ids"), i =>
+                {
+                    TreeNode root = F<TreeView>(i, "tv").Nodes[0];
+                    Assert.Equal("IDS (IFC4X3_ADD2)", root.Text);
+                    Click(i, "B_report_Click");
+                    i.Close();
+                }, FileName(report), p => F<Button>(p, "b_ok").PerformClick(), p => F<Button>(p, "b_ok").PerformClick());
+                Assert.Empty(texts);
+                Assert.Equal("Fognature", All(viewer).OfType<TreeView>().Single().Nodes[0].Text);
+                viewer.Close();
+                Assert.Contains("IFCPIPESEGMENT", File.ReadAllText(report));
+                Assert.Equal(2, Host.Drawing.Entities.Count(e => e.XData.ContainsKey("CD-BIM-PQSET-SPACES")));
+                CdObjectsManager.Init(true);
+                Assert.Equal("Variante SS1", CdObjectsManager.IfcGenData.ProjectName);
+                Assert.Equal("45_30_12_5", CdObjectsManager.IfcGenData.SiteRefLatitude);
+                var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
+                Assert.Equal("Rossi", saved.FamilyName);
+                Assert.Equal(2, saved.SpaceDecomposition);
+                Assert.Equal(cd + "fognature.ids", saved.CurrentIDS);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        static string Ids([System.Runtime.CompilerServices.CallerFilePath] string here = "") => Path.Combine(Path.GetDirectoryName(here), "..", "data", "017", "fognature.ids");
+
+        [Fact]
+        public void Scenarios_NewSetCurrentArchiveImportDelete()
+        {
+            using (Cd(out string cd))
+            {
+                var sm = new ScenarioManager();
+                sm.LoadDefaults();
+                var f = new FormScenario(diz, sm);
+                f.Show();
+                TreeView tv = F<TreeView>(f, "tvScenari");
+                Click(f, "B_nuovo_Click");
+                F<TextBox>(f, "tb_nome").Text = "Ponte";
+                Click(f, "B_okNuovo_Click");
+                string dir = cd + "CDBIM/Scenarios/";
+                Assert.True(File.Exists(dir + "Ponte/cdifcobj43.set") && File.Exists(dir + "Ponte/PropertySet/IfcProject.pset"));
+                tv.SelectedNode = tv.Nodes[0].Nodes["Ponte"];
+                Click(f, "B_current_Click");
+                Dialogs(() => Click(f, "B_archive_Click"), FileName(cd + "Viadotto.sczip"));
+                Dialogs(() => Click(f, "B_importa_Click"), FileName(cd + "Viadotto.sczip"));
+                Assert.True(File.Exists(dir + "Viadotto/cdifcobj43.set"));
+                tv.SelectedNode = tv.Nodes[0].Nodes["Viadotto"];
+                Assert.Equal(new[] { "Eliminare veramente lo scenario\"Viadotto\"?" }, Dialogs(() => Click(f, "B_delete_Click")));
+                Assert.False(Directory.Exists(dir + "Viadotto"));
+                f.Close();
+                Assert.Equal("Ponte", File.ReadAllText(cd + "CDBIM/CurrentScenario.set").Trim());
+            }
+        }
+
+        [Fact]
+        public void IfcClasses_OkWritesTheChosenClassOfAnObject()
+        {
+            using (Cd(out string cd))
+            {
+                var f = new FormIfcClasses(CdObjectsManager.IFC4X3, diz);
+                Dialogs(() => f.ShowDialog(), d =>
+                {
+                    DataGridView dgv = F<DataGridView>(d, "dgv");
+                    dgv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Muro").Cells[2].Value = "IfcFooting";
+                    F<Button>(d, "b_ok").PerformClick();
+                });
+                CdObjectsManager.Init(true);
+                Assert.Equal("IfcFooting", CdObjectsManager.GetObjectIfcClass(8));
             }
         }
     }
