@@ -96,45 +96,46 @@ namespace Quatania.Tests
         {
             using (Cd(out string cd))
             {
-            var lat = new CDSecondarySpaces();
-            lat.Laterals.RoadSpaces["CARRIAGEWAY"].ObjIds.Add(8);
-            lat.Laterals.RoadSpaces["CARRIAGEWAY"].Layers.Add("BIM_MURI");
-            CdSpacesManager.WriteSecondarySpaces(lat);
-            ObjectSerializer.WriteXML(new IfcSettings { SpaceDecomposition = 2 }, cd + "cdifcsettings.xml");
-            IFCManagerMgd mgr = null;
-            Host.Answer("I");
-            var texts = Dialogs(() => Command(true, true), f =>
-            {
-                mgr = F<IFCManagerMgd>(f, "ifcMgd");
-                TreeNode root = F<TreeView>(f, "treeViewEL").Nodes[0];
-                Assert.Equal(new[] { "Polilinee 2D", "Polilinee 3D", "ASSE1", "Ponti", "Infr. Marittime" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Equal("Muro", root.Nodes[2].Nodes[0].Text);
-                Assert.Equal("Palo", root.Nodes[3].Nodes[0].Nodes[0].Text);
-                ListView lv = F<ListView>(f, "listViewEL");
-                Assert.Equal(new[] { "BIM_MURI", "BIM_PILE", "ASSE1", "BIM_2DP_CONFINI" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
-                Click(f, "listViewEL_ColumnClick", new ColumnClickEventArgs(0));
-                F<TextBox>(f, "tb_file").Text = cd + "modello.ifc";
-                Host.Answer("10,20,5");
-                Click(f, "b_settings_Click");
-                F<Button>(f, "buttonEsporta").PerformClick();
-            }, s =>
-            {
-                F<CheckBox>(s, "ck_traslazione").Checked = true;
-                F<CheckBox>(s, "ck_al_rot").Checked = true;
-                Click(s, "B_pntModello_Click");
-                Assert.Equal("10.00", F<TextBox>(s, "tb_xo").Text);
-                F<Button>(s, "b_ok").PerformClick();
-            });
-            // The native stand-in begins the model and adds nothing: the export ends on its error.
-            Assert.Equal(new[] { "Errore" }, texts);
-            Assert.True(mgr.OBJ3D_Elements.All(t => t.IsToExport) && mgr.ALIGNMENT_elements[0].IsToExport);
-            Assert.Equal("LS_1|LT_1", mgr.OBJ3D_Elements[0].LateralVerticalSpaceName);
-            Assert.Equal("COMP_AGGREGATE", mgr.GetAggregations(2)["AGG1"].Type);
-            var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
-            Assert.True(saved.IsModelTraslation && saved.Alignment_rot);
-            Assert.Equal(20, saved.PntFrom.y);
+                var lat = new CDSecondarySpaces();
+                lat.Laterals.RoadSpaces["CARRIAGEWAY"].ObjIds.Add(8);
+                lat.Laterals.RoadSpaces["CARRIAGEWAY"].Layers.Add("BIM_MURI");
+                CdSpacesManager.WriteSecondarySpaces(lat);
+                ObjectSerializer.WriteXML(new IfcSettings { SpaceDecomposition = 2 }, cd + "cdifcsettings.xml");
+                IFCManagerMgd mgr = null;
+                Host.Answer("I");
+                var texts = Dialogs(() => Command(true, true), f =>
+                {
+                    mgr = F<IFCManagerMgd>(f, "ifcMgd");
+                    TreeNode root = F<TreeView>(f, "treeViewEL").Nodes[0];
+                    Assert.Equal(new[] { "Polilinee 2D", "Polilinee 3D", "ASSE1", "Ponti", "Infr. Marittime" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal("Muro", root.Nodes[2].Nodes[0].Text);
+                    Assert.Equal("Palo", root.Nodes[3].Nodes[0].Nodes[0].Text);
+                    ListView lv = F<ListView>(f, "listViewEL");
+                    Assert.Equal(new[] { "BIM_MURI", "BIM_PILE", "ASSE1", "BIM_2DP_CONFINI" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                    Click(f, "listViewEL_ColumnClick", new ColumnClickEventArgs(0));
+                    F<TextBox>(f, "tb_file").Text = cd + "modello.ifc";
+                    Host.Answer("10,20,5");
+                    Click(f, "b_settings_Click");
+                    F<Button>(f, "buttonEsporta").PerformClick();
+                }, s =>
+                {
+                    F<CheckBox>(s, "ck_traslazione").Checked = true;
+                    F<CheckBox>(s, "ck_al_rot").Checked = true;
+                    Click(s, "B_pntModello_Click");
+                    Assert.Equal("10.00", F<TextBox>(s, "tb_xo").Text);
+                    F<Button>(s, "b_ok").PerformClick();
+                });
+                // The native stand-in begins the model and adds nothing: the export ends on its error.
+                Assert.Equal(new[] { "Errore" }, texts);
+                Assert.True(mgr.OBJ3D_Elements.All(t => t.IsToExport) && mgr.ALIGNMENT_elements[0].IsToExport);
+                Assert.Equal("LS_1|LT_1", mgr.OBJ3D_Elements[0].LateralVerticalSpaceName);
+                Assert.Equal("COMP_AGGREGATE", mgr.GetAggregations(2)["AGG1"].Type);
+                var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
+                Assert.True(saved.IsModelTraslation && saved.Alignment_rot);
+                Assert.Equal(20, saved.PntFrom.y);
             }
         }
+
         [Fact]
         public void WriteIFC_Partial_AWrongChoiceIsRefused_OnlyThePickedTickedElementIsExported()
         {
