@@ -21,7 +21,7 @@ namespace Quatania.Tests
 	/// points A, B, C; stations A and S2; points P1, P2, P3 designed at known coordinates).
 	/// </summary>
 	[Collection("CDPath")]
-	public class cdrilievoTests
+	public partial class cdrilievoTests
 	{
 		static readonly string Dati = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/003"));
 		static readonly string Cd = Prepara();
