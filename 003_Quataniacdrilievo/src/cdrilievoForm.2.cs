@@ -162,9 +162,7 @@ namespace Quatania.cdrilievo
 		private void writeFileRel(string fileName, string text)
 		{
 			ArrayList lines = new ArrayList();
-			// Splitting on both '\r' and '\n' turns each CRLF into an extra empty entry, so every
-			// source line is followed by a blank output line.
-			string[] textLines = text.Split(new char[] { '\r', '\n'});
+			string[] textLines = text.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 			// preparo il testo con gli accapo come di prassi
 			foreach (string tl in textLines)
 			{
@@ -400,8 +398,8 @@ namespace Quatania.cdrilievo
 							e.Dato.stringa = Path.GetFileNameWithoutExtension(rilievo_corrente.fileName) +ext;
 						StreamWriter newTask = new StreamWriter(Path.GetDirectoryName(rilievo_corrente.fileName) + "\\" + e.Dato.stringa);
 						// Unlike the report file, these texts are written line by line without
-						// wrapping, and CRLF also produces blank lines here.
-						string[] textLines = fRel.TextRelazione.Split(new char[] { '\r', '\n' });
+						// wrapping.
+						string[] textLines = fRel.TextRelazione.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 						foreach (string tl in textLines)
 						{
 							newTask.WriteLine(tl);

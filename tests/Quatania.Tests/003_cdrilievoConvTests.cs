@@ -135,13 +135,14 @@ namespace Quatania.Tests
 				Assert.Equal(parole, string.Join(" ", righe));
 
 				DatiDictionaryEventArgs cen;
-				using (new Risposte(Ok<FormRelazione>(d => d.panel.Controls[0].Text = "Foglio 12 particella 34")))
+				using (new Risposte(Ok<FormRelazione>(d => d.panel.Controls[0].Text = "Foglio 12\r\nparticella 34")))
 					cen = Pulsante(25113);
 				Assert.EndsWith(".cen", cen.Dato.stringa);
-				string titolo = null, testo = null;
-				using (new Risposte(Ok<FormRelazione>(d => { titolo = d.Text; testo = d.TextRelazione; })))
+				string titolo = null;
+				using (new Risposte(Ok<FormRelazione>(d => titolo = d.Text)))
 					Pulsante(25113, cen.Dato.stringa);
-				Assert.Equal(("Dati censuari", "Foglio 12 particella 34"), (titolo, testo.Trim()));
+				Assert.Equal("Dati censuari", titolo);
+				Assert.Equal(new[] { "Foglio 12", "particella 34", "" }, File.ReadAllLines(Path.Combine(Path.GetDirectoryName(s.Ril.fileName), cen.Dato.stringa)));
 
 				string dis = Path.Combine(Cd, "mappa.dis");
 				File.WriteAllText(dis, "");
