@@ -28,13 +28,12 @@ namespace Quatania.Tests
 			{
 				s.Calcola();
 				Click(s.Form, "SalvaRilievo_Click");
-				string txt = Path.Combine(Cd, "punti.txt"), testi = null;
+				string txt = Path.Combine(Cd, "punti.txt");
 				var msg = new List<string>();
 				using (new Risposte(Formato(0), FileScelto(txt), Messaggio(msg)))
 					Click(s.Form, "esportaRilievoToolStripMenuItem_Click");
 				Assert.Equal(new[] { "Esportazione terminata!" }, msg);
-				testi = File.ReadAllText(txt);
-				Assert.Contains("P1,1080", testi);
+				Assert.Contains("P1,1080.000,1020.000,101.234,MURO\r\n", File.ReadAllText(txt));
 
 				using (new Risposte(Formato(0), FileScelto(txt), Ok<FormAsciiImport>()))
 					Click(s.Form, "Importazione_Click");
