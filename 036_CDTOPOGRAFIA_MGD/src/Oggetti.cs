@@ -253,7 +253,7 @@ namespace CDTOPOGRAFIA_MGD
 		static readonly Campo[] campi =
 		{
 			Campo.S(26133, "Nome"), Campo.R(26134, "Longitudine", 0, "°", 8), Campo.R(26135, "Latitudine", 0, "°", 8), Campo.R(26136, "Quota", 0, "m"),
-			Campo.S(26137, "Codice"), Campo.S(26138, "Descrizione"), Campo.R(26146, "GDOP", 0, "", 2), Campo.R(26147, "RMS", 0, "m"),
+			Campo.S(26137, "Codice"), Campo.S(26138, "Descrizione"), Campo.N(26146, "GDOP"), Campo.N(26147, "RMS"),
 			Campo.R(26148, "Altezza antenna", 0, "m"), Campo.S(26139, "Codice TAF"), Campo.R(26141, "Est", 0, "m"), Campo.R(26140, "Nord", 0, "m"),
 			Campo.R(26142, "Quota TAF", 0, "m"), Campo.S(26143, "Descrizione TAF"), Campo.S(26144, "Attendibilità"), Campo.S(26145, "Allegato")
 		};

@@ -155,7 +155,7 @@ namespace Quatania.Tests
 			}
 		}
 
-		/// <summary>gps.csv read with the user format of gps_txt_formats.set: its first point (G1) becomes the GPS station, P3 (10 m above) its baseline.</summary>
+		/// <summary>gps.csv read with the user format of gps_txt_formats.set (GDOP kept as given): its first point (G1) becomes the GPS station, P3 (10 m above) its baseline.</summary>
 		[Fact]
 		public void LibrettoGpsDaCsv_SavedFormat_StationAndBaseline()
 		{
@@ -174,6 +174,7 @@ namespace Quatania.Tests
 				Assert.Equal("P3", V(p3, 25240));
 				Vettore(p3, U10[0], U10[1], U10[2]);
 				Assert.Equal(1.8, N(p3, 25242), 3);
+				Assert.Equal(new[] { "2.1", "1.9" }, Membri(((ITO_TabelleGlobali)F(s.Form, "tabelleGlobali")).getListaGPS_latlon()).Select(m => V(m, 26146)));
 			}
 		}
 
