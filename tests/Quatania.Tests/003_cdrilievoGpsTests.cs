@@ -71,6 +71,7 @@ namespace Quatania.Tests
 			Assert.Equal(new[] { "Non sono presenti Stazioni GPS!" }, testi);
 			using (var s = new Sessione("gps.lll"))
 			{
+				s.Seleziona("Stazioni Gps");
 				using (new Risposte(Ok<FormGpsToStazLett>()))
 					Click(s.Form, "gPSStazioniELettureToolStripMenuItem_Click");
 				Assert.Empty(Membri(s.R.getStazioniGps()));
