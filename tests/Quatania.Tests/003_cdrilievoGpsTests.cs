@@ -60,7 +60,7 @@ namespace Quatania.Tests
 			}
 		}
 
-		/// <summary>Hz from north, V from the zenith, slope distance of each ENU offset; Hs/Hp the antenna heights.</summary>
+		/// <summary>The current GPS station only (data kept), then all: Hz from north, V from the zenith, slope distance of each ENU offset; Hs/Hp the antenna heights.</summary>
 		[Fact]
 		public void GpsToStazioniLetture_AllStations_ReadingsFromTheBaselines()
 		{
@@ -72,10 +72,15 @@ namespace Quatania.Tests
 			using (var s = new Sessione("gps.lll"))
 			{
 				s.Seleziona("Stazioni Gps");
+				s.Griglia.setCurrentRecord((IDatiRecord)Membri(s.R.getStazioniGps())[1]);
+				using (new Risposte(Ok<FormGpsToStazLett>(f => ((CheckBox)F(f, "ck_stazCorr")).Checked = ((CheckBox)F(f, "ck_noCancel")).Checked = true)))
+					Click(s.Form, "gPSStazioniELettureToolStripMenuItem_Click");
+				Assert.Equal(new[] { "G2" }, Nomi(s.R.getStazioni(), STAZIONI.NOME));
+				Assert.Equal(3, Membri(s.R.getStazioniGps()).Count);
 				using (new Risposte(Ok<FormGpsToStazLett>()))
 					Click(s.Form, "gPSStazioniELettureToolStripMenuItem_Click");
 				Assert.Empty(Membri(s.R.getStazioniGps()));
-				Assert.Equal(new[] { "G1", "G2", "G1" }, Nomi(s.R.getStazioni(), STAZIONI.NOME));
+				Assert.Equal(new[] { "G2", "G1", "G2", "G1" }, Nomi(s.R.getStazioni(), STAZIONI.NOME));
 				ITO_Stazione g1 = Stazione(s.R, "G1");
 				Assert.Equal(1.6, N((IDatiComplex)g1, STAZIONI.HS), 3);
 				foreach (var (nome, hz, v, d) in new[] { ("P1", 100.0, Math.Atan2(100, 1) * Gon, Math.Sqrt(10001)), ("P2", Math.Atan2(30, 40) * Gon, 100.0, 50.0) })
