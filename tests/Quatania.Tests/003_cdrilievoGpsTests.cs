@@ -62,7 +62,7 @@ namespace Quatania.Tests
 
 		/// <summary>The current GPS station only (data kept), then all: Hz from north, V from the zenith, slope distance of each ENU offset; Hs/Hp the antenna heights.</summary>
 		[Fact]
-		public void GpsToStazioniLetture_AllStations_ReadingsFromTheBaselines()
+		public void GpsToStazioniLetture_CurrentThenAll_ReadingsFromTheBaselines()
 		{
 			var testi = new List<string>();
 			using (var s = new Sessione())
