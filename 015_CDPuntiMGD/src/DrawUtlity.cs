@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
 using Quatania.CDTranslatorMgd;
@@ -12,10 +13,24 @@ namespace CDPuntiMGD
 		public Point3DMgd Pnt = new Point3DMgd();
 	}
 
+	/// <summary>What FormPntsost sets for the replacement of blocks or points with CD points.</summary>
+	public class PuntiDaSostituire
+	{
+		public string NomeBlocco = "";
+		/// <summary>The attribute tags of the block picked; AttTagAssociation: 0 name, 1 code, 2 elevation, 3 description, each the tag chosen.</summary>
+		public CADDatoArrayMgd AttTag, AttTagAssociation = new CADDatoArrayMgd();
+		public int BlkNumini = 1, PntNumini = 1;
+		public bool SoloPunti;
+	}
+
 	/// <summary>Picks and draws CD points: CD-PX-PUNTO blocks with attributes PUNTO0 symbol, PUNTO1 name, PUNTO2 plane, PUNTO4 height, PUNTO5 code, PUNTO6 description.</summary>
 	public class DrawUtlity
 	{
 		public CDPunto CDP = new CDPunto();
+		/// <summary>The height planes and, index by index, the last point number of each.</summary>
+		public List<string> ElencoPianiQuotati = new List<string>();
+		public List<int> LastPointPianiQuotati = new List<int>();
+		public PuntiDaSostituire PNTsost = new PuntiDaSostituire();
 		IDizionarioMgd _diz = IDizionarioFactoryMgd.getFactory().getDizionario("CDPuntiMGD.dll");
 
 		/// <summary>The user picks the point's position; &gt; 0 when picked.</summary>
@@ -24,6 +39,35 @@ namespace CDPuntiMGD
 			if (CADFactory.GetGeneralUtils().GetPoint(null, _diz.TrMsg("\nPunto da inserire: "), out Point3DMgd p) <= 0)
 				return 0;
 			CDP.Pnt = p;
+			return 1;
+		}
+
+		/// <summary>The decimals of the drawing's linear units (LUPREC).</summary>
+		public int GetDecimali()
+		{
+			int n = 4;
+			if (CADFactory.GetGeneralUtils().GetCurDb(out IDatabaseMgd db) > 0)
+				db.GetLuprec(ref n);
+			return n;
+		}
+
+		/// <summary>The user picks a block of the drawing: PNTsost gets its name and, with conAttributi, its attribute tags; &gt; 0 when a block was picked.</summary>
+		public int ScegliBloccoDaSostituire(bool conAttributi)
+		{
+			PNTsost.NomeBlocco = "";
+			PNTsost.AttTag = null;
+			if (CADFactory.GetEntityUtils().SelEntity(_diz.TrMsg("\nSeleziona il blocco da sostituire: "), out IEntityIDMgd e, out _) <= 0
+				|| !(e is IBlockRefIDMgd b) || b.GetBlockID(out IBlockIDMgd blocco) == 0)
+				return 0;
+			var nome = new CADDatoArrayMgd(2);
+			blocco.GetDato(nome);
+			PNTsost.NomeBlocco = nome[0].GetStringa();
+			if (conAttributi)
+			{
+				var tag = new CADDatoArrayMgd(2);
+				b.GetAttributes(tag);
+				PNTsost.AttTag = tag[0].GetArray() ?? new CADDatoArrayMgd();
+			}
 			return 1;
 		}
 

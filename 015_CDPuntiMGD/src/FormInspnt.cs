@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Quatania.CADFactoryMgd;
 using Quatania.CDTranslatorMgd;
 using Quatania.GenericDatoMgd;
+using Quatania.cdrilievo;
 using System.Runtime.InteropServices;
 
 namespace CDPuntiMGD
