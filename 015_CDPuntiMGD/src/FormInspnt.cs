@@ -414,12 +414,12 @@ namespace CDPuntiMGD
             FormNuovoPiano formNP = new FormNuovoPiano();
             if (formNP.ShowDialog() == DialogResult.OK)
             {
-                cb_piani.Items.Add(formNP.NomePianoQuotato);
-                cb_piani.SelectedItem = formNP.NomePianoQuotato;
                 // Keeps the two parallel lists aligned. The new plane starts with last point 0, so
                 // its first proposed name is "1". Requires ElencoPianiQuotati to be non-null.
                 drawUtils.ElencoPianiQuotati.Add(formNP.NomePianoQuotato);
                 drawUtils.LastPointPianiQuotati.Add(0);
+                cb_piani.Items.Add(formNP.NomePianoQuotato);
+                cb_piani.SelectedItem = formNP.NomePianoQuotato;
             }
         }
 
@@ -466,10 +466,12 @@ namespace CDPuntiMGD
         /// <param name="e">Parametri del comando</param>
         private void b_OKsingolo_Click(object sender, EventArgs e)
         {
-            // This only sets the flag. The button's DialogResult of OK then closes the form, and
-            // FormClosing validates with the single-insertion rules. In edit mode Enter also goes
-            // through this handler, since this button is the AcceptButton.
+            // The flag is set first, then OK closes the form, and FormClosing validates with the
+            // single-insertion rules (a DialogResult on the button itself could close the form
+            // before this handler runs). In edit mode Enter also goes through this handler, since
+            // this button is the AcceptButton.
             isInserimentoSingolo = true;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
 
         }
 
@@ -572,7 +574,6 @@ namespace CDPuntiMGD
             // 
             // b_OKsingolo
             // 
-            this.b_OKsingolo.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.b_OKsingolo.Location = new System.Drawing.Point(7, 289);
             this.b_OKsingolo.Name = "b_OKsingolo";
             this.b_OKsingolo.Size = new System.Drawing.Size(151, 34);

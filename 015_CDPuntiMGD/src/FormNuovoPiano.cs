@@ -7,7 +7,7 @@ namespace CDPuntiMGD
     public class FormNuovoPiano : Form
     {
         private IDizionarioMgd _diz = IDizionarioFactoryMgd.getFactory().getDizionario("CDPuntiMGD.dll");
-        private TextBox tb_nome = new TextBox { Location = new System.Drawing.Point(12, 30), Width = 260 };
+        private TextBox tb_nome = new TextBox { Name = "tb_nome", Location = new System.Drawing.Point(12, 30), Width = 260 };
 
         public string NomePianoQuotato => tb_nome.Text;
 
