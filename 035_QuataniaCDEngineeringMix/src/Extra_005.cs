@@ -626,13 +626,13 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 {
 	public partial interface IGestioneOggettoMgd
 	{
-		/// <summary>The name of the title block: its alignment's.</summary>
+		/// <summary>The name of the title block: a section's own, else its alignment's.</summary>
 		string getNome();
 	}
 
 	public partial class Cartiglio
 	{
-		public string getNome() => NomeTracciato;
+		public string getNome() => tipo == 2 ? nome : NomeTracciato;
 	}
 }
 

@@ -9,7 +9,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 {
 	public partial interface IGestioneOggettoMgd
 	{
-		/// <summary>The profile polylines of the title block's alignment, as polylines described by their series name.</summary>
+		/// <summary>A section title block's polylines; else the profile polylines of the title block's alignment, as polylines described by their series name.</summary>
 		IGroup GetGruppoICPolilinee();
 	}
 
@@ -19,6 +19,8 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 
 		public IGroup GetGruppoICPolilinee()
 		{
+			if (tipo == 2)
+				return PolilineeSezione();
 			IGroup g = (IGroup)CDFoundationFactory.allocaICDObject((int)WFoundationFactoryID.Group_CDFactory_NET);
 			foreach (IEntityIDMgd id in Disegno.Seleziona((0, "LWPOLYLINE,POLYLINE"), (1001, Disegno.APP_POLRR)))
 			{

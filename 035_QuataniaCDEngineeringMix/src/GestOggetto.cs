@@ -107,6 +107,7 @@ namespace Quatania.CDEngineeringMix.GestOggetto
 					tipo = 2;
 					NomeTracciato = a1[0].GetStringa();
 					nome = a2[0].GetStringa();
+					CaricaSezione(id);
 					return 1;
 				}
 			}

@@ -554,5 +554,22 @@ namespace Quatania.Tests
             Fld("_bimSpacesCommand").SetValue(null, null);
             Fld("_bimAggCommand").SetValue(null, null);
         }
+
+        [Fact]
+        public void LoftSections_DrawsTheTickedLayersSectionsIn3D_AndLoftsEachSide()
+        {
+            Drawing d = Host.Open(Path.Combine(Dati(), "sezioni.xml"));
+            Host.Answer("C2 C1");
+            Dialogs(() => Program.CDLoftSections(0), (typeof(TestFormLoftSections), f =>
+            {
+                var clb = F<CheckedListBox>(f, "clb_themes");
+                clb.SetItemChecked(clb.Items.IndexOf("CD-SE-CORDOLO"), true);
+                Click(f, "B_ok_Click");
+            }));
+            string o = "";
+            foreach (var e in d.Entities.Where(e => e.Layer.StartsWith("CD-PS")))
+                o += "\n" + (e.Handle + " " + e.Type + " " + e.Layer + " " + string.Join(";", e.Points.Select(p => $"{p.x},{p.y},{p.z}")) + " | " + string.Join(",", e.XData.SelectMany(x => x.Value.Select(v => x.Key + ":" + v.Tipo + "=" + v.Valore))));
+            Assert.True(false, o + "\n" + string.Join(",", d.Layers.Keys));
+        }
     }
 }
