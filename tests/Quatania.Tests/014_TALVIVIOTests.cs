@@ -556,9 +556,20 @@ namespace Quatania.Tests
         }
 
         [Fact]
-        public void LoftSections_DrawsTheTickedLayersSectionsIn3D_AndLoftsEachSide()
+        public void LoftSections_DrawsTheTickedLayerOfEachSectionIn3DAtItsStation_AndLoftsEachSide()
         {
             Drawing d = Host.Open(Path.Combine(Dati(), "sezioni.xml"));
+            // A section block without its alignment and section: nothing to loft, and the message.
+            string testo = null;
+            Host.Answer("C3");
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => { testo = F<string>(f, "msgbox_text"); f.Close(); });
+                t.Start();
+                Program.CDLoftSections(0);
+            }
+            Assert.Equal("Nessun cartiglio sezione selezionato!", testo);
+            // Sections 2 (station 40) and 1 (station 20) picked; only the kerbs' layer ticked.
             Host.Answer("C2 C1");
             Dialogs(() => Program.CDLoftSections(0), (typeof(TestFormLoftSections), f =>
             {
@@ -566,10 +577,21 @@ namespace Quatania.Tests
                 clb.SetItemChecked(clb.Items.IndexOf("CD-SE-CORDOLO"), true);
                 Click(f, "B_ok_Click");
             }));
-            string o = "";
-            foreach (var e in d.Entities.Where(e => e.Layer.StartsWith("CD-PS")))
-                o += "\n" + (e.Handle + " " + e.Type + " " + e.Layer + " " + string.Join(";", e.Points.Select(p => $"{p.x},{p.y},{p.z}")) + " | " + string.Join(",", e.XData.SelectMany(x => x.Value.Select(v => x.Key + ":" + v.Tipo + "=" + v.Valore))));
-            Assert.True(false, o + "\n" + string.Join(",", d.Layers.Keys));
+            var made = d.Entities.Where(e => e.Layer.StartsWith("CD-PS")).ToList();
+            Assert.All(made, e => Assert.Equal("CD-PS-CORDOLO", e.Layer));
+            Assert.Equal(3, d.Layers["CD-PS-CORDOLO"].Props[62]);
+            double[] Xyz(IEnumerable<Point3DMgd> ps) => ps.SelectMany(p => new[] { p.x, p.y, p.z }).Select(v => Math.Round(v, 6)).ToArray();
+            // Each kerb stands across the axis at its section's station (left is +y), at its drawn
+            // elevation (1 m up from section 1 to 2), tagged with the section's order and its side.
+            var kerbs = made.Where(e => e.XData.ContainsKey("CDLOFT")).ToList();
+            Assert.Equal(new[] { "0 0", "0 1", "1 0", "1 1" }, kerbs.Select(e => $"{e.XData["CDLOFT"][0].GetIntero()} {e.XData["CDLOFT"][2].GetIntero()}"));
+            Assert.Equal(new[] { 20, 3.5, 100.1, 20, 3, 100.1, 20, -3, 100.1, 20, -3.5, 100.1, 40, 3.5, 101.1, 40, 3, 101.1, 40, -3, 101.1, 40, -3.5, 101.1 }, Xyz(kerbs.SelectMany(e => e.Points)));
+            // One loft each side through its two kerbs, along a path from kerb to kerb every metre.
+            var lofts = made.Where(e => e.Type == "3DSOLID").ToList();
+            Assert.Equal(new[] { Xyz(kerbs[0].Points.Concat(kerbs[2].Points)), Xyz(kerbs[1].Points.Concat(kerbs[3].Points)) }, lofts.Select(e => Xyz(e.Points)));
+            var path = made.Where(e => e.Type == "POLYLINE" && !kerbs.Contains(e)).First().Points;
+            Assert.Equal(21, path.Count);
+            Assert.Equal(new[] { 30, 3.5, 100.6 }, Xyz(new[] { path[10] }));
         }
     }
 }
