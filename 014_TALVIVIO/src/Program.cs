@@ -2034,7 +2034,7 @@ namespace TALVIVIO
                                     {
                                         DatoMgd wdato = new DatoMgd();
                                         DatoMgd wdato2 = new DatoMgd();
-                                        ((IGroupMember)vertex).getDato((int)IPolilineaMgd.CdPolilineeVertici_Type.V3DP, wdato2);
+                                        ((ICDObjectMgd)vertex).getDato((int)IPolilineaMgd.CdPolilineeVertici_Type.V3DP, wdato2);
                                         wdato.tipo = ((int)IPolilineaMgd.CdPolilineeVertici_Type.V3DP);
                                         // Vertices are moved into the section box's local frame by
                                         // subtracting the block origin; the section matrix below

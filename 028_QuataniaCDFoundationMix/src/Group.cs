@@ -175,9 +175,9 @@ namespace Quatania.CDFoundationMix.Group
 
 	/// <summary>
 	/// A record of a group: its object's values, as a record and as a dictionary; as a cursor
-	/// (IEnumerator) it walks its group.
+	/// (IEnumerator) it walks its group; as an object (014 reads a vertex record so) it is its object.
 	/// </summary>
-	public class IGroupMember : IDatiRecord, IDatiDictionary
+	public class IGroupMember : IDatiRecord, IDatiDictionary, ICDObjectMgd
 	{
 		/// <summary>Codes of a polyline vertex record: its group point, point, parameter angle.</summary>
 		public const int CD_PUNTOGRP = 1701;
@@ -209,6 +209,14 @@ namespace Quatania.CDFoundationMix.Group
 		}
 
 		public int moveAfter(IDatiRecord target) => gruppo.moveAfter(this, target);
+
+		event DatoEventHandler ICDObjectMgd.DatoChanged { add => contenuto.DatoChanged += value; remove => contenuto.DatoChanged -= value; }
+		int ICDObjectMgd.setDato(DatoMgd dato, int ricalcola_tutto) => setDato(dato);
+		bool ICDObjectMgd.isValido() => contenuto.isValido();
+		int ICDObjectMgd.isA(int tipo) => contenuto.isA(tipo);
+		int ICDObjectMgd.getCDIstanceType() => getTipo();
+		ICDObjectMgd ICDObjectMgd.getCopia() => contenuto.getCopia();
+		void ICDObjectMgd.liberaPtr() => contenuto.liberaPtr();
 
 		public int getDato(int tipo_dato, DatoMgd datoMgd) => contenuto.getDato(tipo_dato, datoMgd);
 
