@@ -46,26 +46,24 @@ namespace CDTOPOGRAFIA_MGD
 		}
 
 		/// <summary>
-		/// Cadastral names: the i-th station becomes i*100, the points it reads (not stations, not known
-		/// points) i*100+1, i*100+2...; the names change everywhere (readings, coordinates, lines).
+		/// Cadastral names: the i-th station becomes i*100 (a known point keeps its name), the points it
+		/// reads (not stations, not known points) i*100+1, i*100+2...; the names change everywhere
+		/// (readings, coordinates, lines).
 		/// </summary>
 		public void RinominaCatastale()
 		{
 			var nuovi = new Dictionary<string, string>();
 			var noti = new HashSet<string>(Membri<PuntoNoto>(puntiNoti).Select(p => p.S(25070)));
 			var st = Membri<Stazione>(stazioni).ToList();
-			int i = 0;
-			foreach (Stazione s in st)
-				if (!noti.Contains(s.Nome) && !nuovi.ContainsKey(s.Nome))
-					nuovi[s.Nome] = (++i * 100).ToString();
-			foreach (Stazione s in st)
+			for (int i = 0; i < st.Count; i++)
+				if (!noti.Contains(st[i].Nome) && !nuovi.ContainsKey(st[i].Nome))
+					nuovi[st[i].Nome] = ((i + 1) * 100).ToString();
+			for (int i = 0; i < st.Count; i++)
 			{
 				int k = 0;
-				string baseNome = nuovi.TryGetValue(s.Nome, out string b) ? b : null;
-				if (baseNome == null) continue;
-				foreach (Lettura l in Membri<Lettura>(s.letture))
+				foreach (Lettura l in Membri<Lettura>(st[i].letture))
 					if (!nuovi.ContainsKey(l.S(25020)) && !noti.Contains(l.S(25020)))
-						nuovi[l.S(25020)] = (int.Parse(baseNome) + ++k).ToString();
+						nuovi[l.S(25020)] = ((i + 1) * 100 + ++k).ToString();
 			}
 			Func<string, string> nome = n => nuovi.TryGetValue(n, out string x) ? x : n;
 			foreach (Stazione s in st)
