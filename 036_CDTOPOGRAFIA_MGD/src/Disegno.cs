@@ -360,7 +360,7 @@ namespace CDTOPOGRAFIA_MGD
 
 		// --- transformations of the coordinates ---
 
-		/// <summary>0 (with a message) when there are no coordinates to transform; verso 1 also needs a radius.</summary>
+		/// <summary>0 (with a message) when there are no coordinates to transform.</summary>
 		public int PNT_controlloTrasformazioni(int verso)
 		{
 			if (punti.isEmpty() != 0)

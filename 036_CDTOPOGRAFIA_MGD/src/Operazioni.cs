@@ -27,6 +27,8 @@ namespace CDTOPOGRAFIA_MGD
 		/// <summary>
 		/// Sorts by name (1 = sort) the known points, coordinates, stations, readings, GPS stations and
 		/// GPS readings; stationsFirst / pfFirst put first the readings towards stations / known points.
+		/// With layers in fixed position (25540) a reading whose note (or code, 25542) starts with the
+		/// layer code (25541) opens a layer: readings are sorted within their layer, layers keep their order.
 		/// </summary>
 		public void OrdinaLibretto(int puntiNoti, int coordinate, int stazioni, int letture, int stazioniGps, int lettureGps, int stazioniInTesta, int pfInTesta)
 		{
@@ -37,12 +39,25 @@ namespace CDTOPOGRAFIA_MGD
 			if (coordinate == 1) Riordina<Punto>(punti, p => p.Nome);
 			if (stazioni == 1) Riordina<Stazione>(this.stazioni, s => s.Nome);
 			if (stazioniGps == 1) Riordina<StazioneGps>(this.stazioniGps, s => s.S(25201));
+			string codStrato = parCalc.B(25540) ? parCalc.S(25541).Trim() : "";
+			bool inNote = parCalc.S(25542) != "In codice";
+			Func<IEnumerable<OggettoTO>, int, int, Dictionary<OggettoTO, int>> strati = (righe, note, codice) =>
+			{
+				int n = 0;
+				return righe.ToDictionary(r => r, r => codStrato != "" && r.S(inNote ? note : codice).StartsWith(codStrato, StringComparison.OrdinalIgnoreCase) ? ++n : n);
+			};
 			foreach (Stazione s in Membri<Stazione>(this.stazioni))
 				if (letture == 1 || stazioniInTesta == 1 || pfInTesta == 1)
-					Riordina<Lettura>(s.letture, l => letture == 1 ? l.S(25020) : "", l => prima(l.S(25020)));
+				{
+					var strato = strati(Membri<Lettura>(s.letture), 25026, 25025);
+					Riordina<Lettura>(s.letture, l => letture == 1 ? l.S(25020) : "", l => strato[l] * 3 + prima(l.S(25020)));
+				}
 			if (lettureGps == 1)
 				foreach (StazioneGps s in Membri<StazioneGps>(this.stazioniGps))
-					Riordina<LetturaGps>(s.lettureGps, l => l.S(25240));
+				{
+					var strato = strati(Membri<LetturaGps>(s.lettureGps), 25241, 25258);
+					Riordina<LetturaGps>(s.lettureGps, l => l.S(25240), l => strato[l]);
+				}
 		}
 
 		/// <summary>

@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using CDTOPOGRAFIA_MGD;
 using Quatania.cdrilievo;
 using Quatania.CDFoundationMix.Group;
+using Quatania.GenericDatoMgd;
 using Xunit;
 
 namespace Quatania.Tests
@@ -105,15 +106,19 @@ namespace Quatania.Tests
 			}
 		}
 
+		/// <summary>Readings by name, towards stations first; P1 of S2 opens a layer (note "STR 2"), so it stays after P3.</summary>
 		[Fact]
-		public void OrdinaLibretto_ReadingsByNameStationsFirst()
+		public void OrdinaLibretto_ReadingsByNameStationsFirstLayersKept()
 		{
 			using (var s = new Sessione())
 			{
+				s.Ril.parCalc.setDato(new DatoMgd(25540) { booleano = true });
+				Set(s.Ril.parCalc, 25541, "STR");
+				Set(Punto(Stazione(s.R, "S2").getLetture(), "P1", 25020), 25026, "STR 2");
 				using (new Risposte(Ok<OrdinaLibretto>(f => ((CheckBox)F(f, "checkBoxLettureVersoStazioni")).Checked = true)))
 					Click(s.Form, "ordinaLibrettoToolStripMenuItem_Click");
 				Assert.Equal(new[] { "S2", "B", "P1", "P2" }, Nomi(Stazione(s.R, "A").getLetture(), 25020));
-				Assert.Equal(new[] { "A", "C", "P1", "P3" }, Nomi(Stazione(s.R, "S2").getLetture(), 25020));
+				Assert.Equal(new[] { "A", "C", "P3", "P1" }, Nomi(Stazione(s.R, "S2").getLetture(), 25020));
 
 				s.Calcola();
 				s.Seleziona("Coordinate");
@@ -141,6 +146,10 @@ namespace Quatania.Tests
 				Assert.Contains("\\b0 1220.000\\cell", rtf);
 				using (var lettore = new RichTextBox { Rtf = rtf })
 					Assert.Contains("P3", lettore.Text);
+				// The next report starts from the settings kept.
+				using (new Risposte(Premi<FormReport>("b_OK")))
+					Click(s.Form, "reportToolStripMenuItem_Click");
+				Assert.Contains("\\paperh23814", File.ReadAllText(Path.ChangeExtension(s.Ril.fileName, ".rtf")));
 			}
 		}
 
