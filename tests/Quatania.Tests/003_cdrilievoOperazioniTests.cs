@@ -185,9 +185,12 @@ namespace Quatania.Tests
 					Assert.Equal(lat, punti[nome][1], 7);
 					Assert.Equal(h, punti[nome][2], 3);
 				}
-				XElement linea = kml.Descendants(k + "Placemark").Single(p => p.Element(k + "LineString") != null);
-				Assert.Equal("L1", linea.Element(k + "name").Value);
-				Assert.Equal(3, linea.Descendants(k + "coordinates").Single().Value.Split(' ').Length);
+				var linee = kml.Descendants(k + "Placemark").Where(p => p.Element(k + "LineString") != null)
+					.Select(p => (p.Element(k + "name").Value, p.Element(k + "styleUrl").Value, p.Descendants(k + "coordinates").Single().Value.Split(' '))).ToList();
+				Assert.Equal(new[] { "L1", "C1" }, linee.Select(l => l.Item1));
+				Assert.Equal(3, linee[0].Item3.Length);
+				Assert.Equal("#ROSSO", linee[1].Item2);
+				Assert.Equal(new[] { "15,37.5,100", linee[0].Item3[1], linee[0].Item3[2], "15,37.5,100" }, linee[1].Item3);
 			}
 		}
 
