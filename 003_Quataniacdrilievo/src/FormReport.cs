@@ -164,8 +164,8 @@ namespace Quatania.cdrilievo
             }
         }
         /// <summary>
-        /// Overwrites RilievoReport.xml in the CD path, the same file LeggiImpostazioni reads. In
-        /// this form it is called only when the settings dialog returns OK.
+        /// Overwrites RilievoReport.xml in the CD path, the same file LeggiImpostazioni reads: when the
+        /// settings dialog returns OK and when the report is generated.
         /// </summary>
         public void ScriviImpostazioni()
         {
@@ -208,8 +208,8 @@ namespace Quatania.cdrilievo
 
         /// <summary>
         /// b_OK has DialogResult.OK, so the form closes with OK after this handler copies every
-        /// control state into _report. The extended flag comes only from rb_esteso; normal is its
-        /// absence.
+        /// control state into _report and keeps it for the next report. The extended flag comes only
+        /// from rb_esteso; normal is its absence.
         /// </summary>
         private void b_OK_Click(object sender, EventArgs e)
         {
@@ -227,6 +227,7 @@ namespace Quatania.cdrilievo
             _report.PuntiNoti = ck_PuntiNoti.Checked;
             _report.StazioniLettureGps = ck_StazioniLettureGPS.Checked;
             _report.ReportEsteso = rb_esteso.Checked;
+            ScriviImpostazioni();
         }
 
         #region Dispose

@@ -136,7 +136,7 @@ namespace Quatania.Tests
 			{
 				s.Calcola();
 				using (new Risposte(Premi<FormReport>("b_settings"), Premi<FormReportSettings>("b_OK", f => ((RadioButton)F(f, "rb_A3")).Checked = true),
-					Premi<FormReport>("b_OK")))
+					Premi<FormReport>("b_OK", f => ((CheckBox)F(f, "ck_PuntiNoti")).Checked = false)))
 					Click(s.Form, "reportToolStripMenuItem_Click");
 				Assert.Equal("420", XDocument.Load(Path.Combine(Cd, "RilievoReport.xml")).Root.Element("PageHeight").Value);
 				string rtf = File.ReadAllText(Path.ChangeExtension(s.Ril.fileName, ".rtf"));
@@ -146,9 +146,12 @@ namespace Quatania.Tests
 				Assert.Contains("\\b0 1220.000\\cell", rtf);
 				using (var lettore = new RichTextBox { Rtf = rtf })
 					Assert.Contains("P3", lettore.Text);
+				Assert.DoesNotContain("Punti noti", rtf);
 				// The next report starts from the settings kept.
-				using (new Risposte(Premi<FormReport>("b_OK")))
+				bool puntiNoti = true;
+				using (new Risposte(Premi<FormReport>("b_OK", f => puntiNoti = ((CheckBox)F(f, "ck_PuntiNoti")).Checked)))
 					Click(s.Form, "reportToolStripMenuItem_Click");
+				Assert.False(puntiNoti);
 				Assert.Contains("\\paperh23814", File.ReadAllText(Path.ChangeExtension(s.Ril.fileName, ".rtf")));
 			}
 		}
