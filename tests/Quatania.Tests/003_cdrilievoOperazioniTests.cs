@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using CDTOPOGRAFIA_MGD;
@@ -41,7 +40,7 @@ namespace Quatania.Tests
 
 		/// <summary>
 		/// Origin (1000, 1000, 100), radius 1000 m: P3 (1220, 1130, 100.5) is 255.539 m from the origin, 1000.5 m
-		/// from the centre; the arc 1000·atan(255.539/1000.5) = 250.966 m keeps its azimuth, the height becomes
+		/// from the centre; the arc 1000·atan(255.539/1000.5) = 250.065 m keeps its azimuth, the height becomes
 		/// √(255.539² + 1000.5²) - 1000 + 100 = 132.618. Back with the same parameters: where it was.
 		/// </summary>
 		[Fact]
@@ -49,7 +48,6 @@ namespace Quatania.Tests
 		{
 			using (var s = new Sessione())
 			{
-				var testi = new List<string>();
 				Click(s.Form, "proiezioneDal_Click");
 				Assert.Contains("Nessuna coordinata da trasformare", Nomi(s.R.getMessaggi(), 26040));
 				s.Calcola();
