@@ -63,7 +63,7 @@ namespace CDTOPOGRAFIA_MGD
 		/// <summary>
 		/// Cadastral names: the i-th station becomes i*100 (a known point keeps its name), the points it
 		/// reads (not stations, not known points) i*100+1, i*100+2...; the names change everywhere
-		/// (readings, coordinates, lines).
+		/// (readings, coordinates, offsets, levelling, lines, contours, traverses).
 		/// </summary>
 		public void RinominaCatastale()
 		{
@@ -87,9 +87,15 @@ namespace CDTOPOGRAFIA_MGD
 				foreach (Lettura l in Membri<Lettura>(s.letture)) l[25020] = nome(l.S(25020));
 			}
 			foreach (Punto p in Membri<Punto>(punti)) p[25130] = nome(p.Nome);
-			foreach (Allineamento a in Membri<Allineamento>(allineamenti)) { a[25050] = nome(a.S(25050)); a[25051] = nome(a.S(25051)); }
+			foreach (Allineamento a in Membri<Allineamento>(allineamenti))
+			{
+				a[25050] = nome(a.S(25050)); a[25051] = nome(a.S(25051));
+				foreach (Squadro q in Membri<Squadro>(a.squadri)) q[25060] = nome(q.S(25060));
+			}
+			foreach (Livellazione l in Membri<Livellazione>(livellazioni)) { l[25300] = nome(l.S(25300)); l[25301] = nome(l.S(25301)); }
 			foreach (var v in Membri<Linea>(linee).SelectMany(l => Membri<IdentificativoVertice>(l.vertici))
-				.Concat(Membri<Contorno>(contorni).SelectMany(c => Membri<IdentificativoVertice>(c.vertici))))
+				.Concat(Membri<Contorno>(contorni).SelectMany(c => Membri<IdentificativoVertice>(c.vertici)))
+				.Concat(Membri<Poligonale>(poligonali).SelectMany(p => Membri<IdentificativoVertice>(p.vertici))))
 				v[25843] = nome(v.S(25843));
 			posizioni = posizioni.ToDictionary(p => nome(p.Key), p => p.Value);
 			Messaggio(string.Format(Diz.TrMsg("Rinominati {0} punti"), nuovi.Count(x => x.Key != x.Value)));

@@ -91,15 +91,28 @@ namespace Quatania.Tests
 			}
 		}
 
+		/// <summary>Station A is a known point and keeps its name; S2, the second station, becomes 200; the points each station reads first follow it.</summary>
 		[Fact]
 		public void RinominaCatastale_StationsHundredsPointsFollow()
 		{
 			using (var s = new Sessione())
 			{
+				var fab = new CDRilievoFactory();
+				var liv = fab.AllocaICDObject(CD_CLASS_MGD.CD_CLS_LIVELLAZIONE);
+				Set(liv, 25300, "P1");
+				Set(liv, 25301, "P3");
+				s.R.getMisureLivellazione().addNew(liv);
+				var pol = (ITO_Poligonale)fab.AllocaICDObject(CD_CLASS_MGD.CD_CLS_POLIGONALE);
+				var vertice = fab.AllocaICDObject(CD_CLASS_MGD.CD_CLS_IDENTIFICATIVO_VERTICE);
+				Set(vertice, 25843, "S2");
+				pol.getVertici_poligonale().addNew(vertice);
+				s.R.getPoligonali().addNew(pol);
 				Click(s.Form, "rinominaCatastaleToolStripMenuItem_Click");
 				Assert.Equal(new[] { "A", "200" }, Nomi(s.R.getStazioni(), STAZIONI.NOME));
 				Assert.Equal(new[] { "B", "200", "101", "102" }, Nomi(Stazione(s.R, "A").getLetture(), 25020));
 				Assert.Equal(new[] { "A", "C", "201", "101" }, Nomi(Stazione(s.R, "200").getLetture(), 25020));
+				Assert.Equal(new[] { "101", "201" }, new[] { V(liv, 25300), V(liv, 25301) });
+				Assert.Equal("200", V(vertice, 25843));
 				Assert.Equal(new[] { "Prova", "Stazioni", "A", "200" }, new[] { s.Albero.Nodes[0].Text, s.Albero.Nodes[0].Nodes[0].Text }.Concat(s.Albero.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
 			}
 		}
