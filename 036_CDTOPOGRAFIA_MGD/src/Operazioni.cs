@@ -27,6 +27,8 @@ namespace CDTOPOGRAFIA_MGD
 		/// <summary>
 		/// Sorts by name (1 = sort) the known points, coordinates, stations, readings, GPS stations and
 		/// GPS readings; stationsFirst / pfFirst put first the readings towards stations / known points.
+		/// With layers in fixed position (25540) a reading whose note (or code, 25542) starts with the
+		/// layer code (25541) opens a layer: readings are sorted within their layer, layers keep their order.
 		/// </summary>
 		public void OrdinaLibretto(int puntiNoti, int coordinate, int stazioni, int letture, int stazioniGps, int lettureGps, int stazioniInTesta, int pfInTesta)
 		{
@@ -37,35 +39,46 @@ namespace CDTOPOGRAFIA_MGD
 			if (coordinate == 1) Riordina<Punto>(punti, p => p.Nome);
 			if (stazioni == 1) Riordina<Stazione>(this.stazioni, s => s.Nome);
 			if (stazioniGps == 1) Riordina<StazioneGps>(this.stazioniGps, s => s.S(25201));
+			string codStrato = parCalc.B(25540) ? parCalc.S(25541).Trim() : "";
+			bool inNote = parCalc.S(25542) != "In codice";
+			Func<IEnumerable<OggettoTO>, int, int, Dictionary<OggettoTO, int>> strati = (righe, note, codice) =>
+			{
+				int n = 0;
+				return righe.ToDictionary(r => r, r => codStrato != "" && r.S(inNote ? note : codice).StartsWith(codStrato, StringComparison.OrdinalIgnoreCase) ? ++n : n);
+			};
 			foreach (Stazione s in Membri<Stazione>(this.stazioni))
 				if (letture == 1 || stazioniInTesta == 1 || pfInTesta == 1)
-					Riordina<Lettura>(s.letture, l => letture == 1 ? l.S(25020) : "", l => prima(l.S(25020)));
+				{
+					var strato = strati(Membri<Lettura>(s.letture), 25026, 25025);
+					Riordina<Lettura>(s.letture, l => letture == 1 ? l.S(25020) : "", l => strato[l] * 3 + prima(l.S(25020)));
+				}
 			if (lettureGps == 1)
 				foreach (StazioneGps s in Membri<StazioneGps>(this.stazioniGps))
-					Riordina<LetturaGps>(s.lettureGps, l => l.S(25240));
+				{
+					var strato = strati(Membri<LetturaGps>(s.lettureGps), 25241, 25258);
+					Riordina<LetturaGps>(s.lettureGps, l => l.S(25240), l => strato[l]);
+				}
 		}
 
 		/// <summary>
-		/// Cadastral names: the i-th station becomes i*100, the points it reads (not stations, not known
-		/// points) i*100+1, i*100+2...; the names change everywhere (readings, coordinates, lines).
+		/// Cadastral names: the i-th station becomes i*100 (a known point keeps its name), the points it
+		/// reads (not stations, not known points) i*100+1, i*100+2...; the names change everywhere
+		/// (readings, coordinates, offsets, levelling, lines, contours, traverses).
 		/// </summary>
 		public void RinominaCatastale()
 		{
 			var nuovi = new Dictionary<string, string>();
 			var noti = new HashSet<string>(Membri<PuntoNoto>(puntiNoti).Select(p => p.S(25070)));
 			var st = Membri<Stazione>(stazioni).ToList();
-			int i = 0;
-			foreach (Stazione s in st)
-				if (!noti.Contains(s.Nome) && !nuovi.ContainsKey(s.Nome))
-					nuovi[s.Nome] = (++i * 100).ToString();
-			foreach (Stazione s in st)
+			for (int i = 0; i < st.Count; i++)
+				if (!noti.Contains(st[i].Nome) && !nuovi.ContainsKey(st[i].Nome))
+					nuovi[st[i].Nome] = ((i + 1) * 100).ToString();
+			for (int i = 0; i < st.Count; i++)
 			{
 				int k = 0;
-				string baseNome = nuovi.TryGetValue(s.Nome, out string b) ? b : null;
-				if (baseNome == null) continue;
-				foreach (Lettura l in Membri<Lettura>(s.letture))
+				foreach (Lettura l in Membri<Lettura>(st[i].letture))
 					if (!nuovi.ContainsKey(l.S(25020)) && !noti.Contains(l.S(25020)))
-						nuovi[l.S(25020)] = (int.Parse(baseNome) + ++k).ToString();
+						nuovi[l.S(25020)] = ((i + 1) * 100 + ++k).ToString();
 			}
 			Func<string, string> nome = n => nuovi.TryGetValue(n, out string x) ? x : n;
 			foreach (Stazione s in st)
@@ -74,9 +87,15 @@ namespace CDTOPOGRAFIA_MGD
 				foreach (Lettura l in Membri<Lettura>(s.letture)) l[25020] = nome(l.S(25020));
 			}
 			foreach (Punto p in Membri<Punto>(punti)) p[25130] = nome(p.Nome);
-			foreach (Allineamento a in Membri<Allineamento>(allineamenti)) { a[25050] = nome(a.S(25050)); a[25051] = nome(a.S(25051)); }
+			foreach (Allineamento a in Membri<Allineamento>(allineamenti))
+			{
+				a[25050] = nome(a.S(25050)); a[25051] = nome(a.S(25051));
+				foreach (Squadro q in Membri<Squadro>(a.squadri)) q[25060] = nome(q.S(25060));
+			}
+			foreach (Livellazione l in Membri<Livellazione>(livellazioni)) { l[25300] = nome(l.S(25300)); l[25301] = nome(l.S(25301)); }
 			foreach (var v in Membri<Linea>(linee).SelectMany(l => Membri<IdentificativoVertice>(l.vertici))
-				.Concat(Membri<Contorno>(contorni).SelectMany(c => Membri<IdentificativoVertice>(c.vertici))))
+				.Concat(Membri<Contorno>(contorni).SelectMany(c => Membri<IdentificativoVertice>(c.vertici)))
+				.Concat(Membri<Poligonale>(poligonali).SelectMany(p => Membri<IdentificativoVertice>(p.vertici))))
 				v[25843] = nome(v.S(25843));
 			posizioni = posizioni.ToDictionary(p => nome(p.Key), p => p.Value);
 			Messaggio(string.Format(Diz.TrMsg("Rinominati {0} punti"), nuovi.Count(x => x.Key != x.Value)));
