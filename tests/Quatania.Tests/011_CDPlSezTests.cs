@@ -42,42 +42,8 @@ namespace Quatania.Tests
 
         static T F<T>(object o, string nome) => (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        /// <summary>
-        /// Runs act while answering its dialogs: each form of a type in passi gets its step (in
-        /// order), message boxes are noted and answered Yes when they offer it.
-        /// </summary>
-        static List<string> Dialoghi(Action act, params (Type tipo, Action<Form> passo)[] passi)
-        {
-            var testi = new List<string>();
-            var coda = passi.ToList();
-            var fatti = new HashSet<Form>();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            testi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            Button si = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
-                            if (si != null) si.PerformClick(); else f.Close();
-                        }
-                        else if (f.Visible && !fatti.Contains(f) && coda.FindIndex(p => p.tipo == f.GetType()) is int i && i >= 0)
-                        {
-                            fatti.Add(f);
-                            var passo = coda[i].passo;
-                            coda.RemoveAt(i);
-                            f.BeginInvoke((Action)(() => passo(f)));
-                        }
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            Assert.Empty(coda);
-            return testi;
-        }
+        /// <summary>Runs act while answering its dialogs (005's helper: steps in order, message boxes noted and answered Yes when they offer it).</summary>
+        static List<string> Dialoghi(Action act, params (Type tipo, Action<Form> passo)[] passi) => Strada.Dialoghi(act, passi);
 
         static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Tutti(x)));
 
