@@ -7,19 +7,22 @@ using Quatania.CDEngineeringMix.Sezione;
 using Quatania.GenericDatoMgd;
 using Quatania.GenericForms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Quatania.CDLabels")]
+
 namespace Quatania.CDEngineeringMix
 {
 	/// <summary>What a code of an object holds: its kind (ITipo), description, unit, and whether a form
-	/// may edit it and offers a pick button for it.</summary>
+	/// may edit it and offers a pick button or a list for it.</summary>
 	internal class Campo
 	{
 		public int Tipo;
 		public string Descrizione, Unita;
 		public bool SoloLettura, Bottone;
+		public ICombo Lista;
 
-		public Campo(int tipo, string descrizione, string unita = "", bool soloLettura = false, bool bottone = false)
+		public Campo(int tipo, string descrizione, string unita = "", bool soloLettura = false, bool bottone = false, ICombo lista = null)
 		{
-			Tipo = tipo; Descrizione = descrizione; Unita = unita; SoloLettura = soloLettura; Bottone = bottone;
+			Tipo = tipo; Descrizione = descrizione; Unita = unita; SoloLettura = soloLettura; Bottone = bottone; Lista = lista;
 		}
 	}
 
@@ -87,13 +90,14 @@ namespace Quatania.CDEngineeringMix
 			datoMgd.reale = Reale(tipo_dato);
 			datoMgd.intero = Intero(tipo_dato);
 			datoMgd.booleano = Booleano(tipo_dato);
-			datoMgd.stringa = tipo == ITipo.TIPO_REALE ? Formatta(datoMgd.reale) : Stringa(tipo_dato);
+			datoMgd.stringa = Testo(tipo_dato);
 			int res = (int)DatoMgd.RES.DATO_OK;
 			if (Campi.TryGetValue(tipo_dato, out Campo c))
 			{
 				if (c.SoloLettura) res |= (int)DatoMgd.RES.READ_ONLY;
 				if (c.Bottone) res |= (int)DatoMgd.RES.WINDOWTEXTBUTTON;
 				if (c.Tipo == ITipo.TIPO_BOOLEANO) res |= (int)DatoMgd.RES.LOGICO;
+				if (c.Lista != null) res |= (int)DatoMgd.RES.SELEZIONE;
 			}
 			return res;
 		}
@@ -111,9 +115,11 @@ namespace Quatania.CDEngineeringMix
 				case ITipo.TIPO_BOOLEANO: valori[dato.tipo] = dato.booleano; break;
 				default: valori[dato.tipo] = dato.stringa ?? ""; break;
 			}
-			DatoChanged?.Invoke(this, new DatoEventArgs(dato));
+			Cambiato(dato);
 			return 1;
 		}
+
+		internal void Cambiato(DatoMgd dato) => DatoChanged?.Invoke(this, new DatoEventArgs(dato));
 
 		/// <summary>A value the object takes (a derived class checks its own).</summary>
 		internal virtual bool Accetta(DatoMgd dato) => true;
@@ -123,16 +129,25 @@ namespace Quatania.CDEngineeringMix
 		/// <summary>The codes a form shows for the requester: kind in tipo, code in intero, name in stringa, read-only in booleano.</summary>
 		public virtual int getCodici(ArrayList arrayCodici, out IParametri parametri, int richiedente)
 		{
-			parametri = new Parametri(true);
+			parametri = ParametriPer(richiedente);
 			foreach (int codice in Codici(richiedente))
 			{
 				Campo c = Campi.TryGetValue(codice, out Campo x) ? x : new Campo(TipoDi(codice), codice.ToString());
-				arrayCodici.Add(new DatoMgd(c.Tipo) { intero = codice, stringa = c.Descrizione, booleano = c.SoloLettura, cdObj = c.Bottone ? new TestoBottone() : null });
+				arrayCodici.Add(new DatoMgd(c.Tipo) { intero = codice, stringa = c.Descrizione, booleano = c.SoloLettura, cdObj = (object)c.Lista ?? (c.Bottone ? Bottone(c) : null) });
 			}
 			return 1;
 		}
 
 		internal virtual IEnumerable<int> Codici(int richiedente) => Campi.Keys;
+
+		/// <summary>What a grid of the requester may do.</summary>
+		internal virtual IParametri ParametriPer(int richiedente) => new Parametri(true);
+
+		/// <summary>The pick button of a field.</summary>
+		internal virtual TestoBottone Bottone(Campo c) => new TestoBottone();
+
+		/// <summary>The value as text (reals with three decimals).</summary>
+		internal virtual string Testo(int codice) => TipoDi(codice) == ITipo.TIPO_REALE ? Formatta(Reale(codice)) : Stringa(codice);
 
 		public virtual string getDescrizioneDato(int tipo_dato, int tipo_descrizione)
 		{
@@ -141,9 +156,9 @@ namespace Quatania.CDEngineeringMix
 			{
 				case Desc.STRINGA_VALORE:
 				case Desc.STRINGA_FORMATO:
-					return TipoDi(tipo_dato) == ITipo.TIPO_REALE ? Formatta(Reale(tipo_dato)) : Stringa(tipo_dato);
+					return Testo(tipo_dato);
 				case Desc.STRINGA_FORMATO_U_MISURA:
-					return (TipoDi(tipo_dato) == ITipo.TIPO_REALE ? Formatta(Reale(tipo_dato)) : Stringa(tipo_dato)) + (c != null && c.Unita != "" ? " " + c.Unita : "");
+					return Testo(tipo_dato) + (c != null && c.Unita != "" ? " " + c.Unita : "");
 				case Desc.U_MISURA:
 					return c?.Unita ?? "";
 				case Desc.ESTESA_U_MISURA:

@@ -50,16 +50,16 @@ namespace Quatania.CDLabels
 
 		private static Dictionary<int, Campo> Crea(string progetto, string quota) => new Dictionary<int, Campo>
 		{
-			[10] = new Campo(ITipo.TIPO_REALE, "Progressiva", false, true),
+			[10] = new Campo(ITipo.TIPO_REALE, "Progressiva", "", false, true),
 			[14] = new Campo(ITipo.TIPO_REALE, quota),
-			[22] = new Campo(ITipo.TIPO_STRINGA, progetto, false, true),
+			[22] = new Campo(ITipo.TIPO_STRINGA, progetto, "", false, true),
 			[13] = new Campo(ITipo.TIPO_STRINGA, "Descrizione"),
 			[15] = new Campo(ITipo.TIPO_STRINGA, "Testo"),
 			[16] = new Campo(ITipo.TIPO_REALE, "X testo"),
 			[17] = new Campo(ITipo.TIPO_REALE, "Y testo"),
-			[12] = new Campo(ITipo.TIPO_STRINGA, "Stile", false, false, new Lista(() => CDLabelsUtils.stili is Stili s ? s.Elenco.Select(x => x.Nome) : new string[0])),
+			[12] = new Campo(ITipo.TIPO_STRINGA, "Stile", "", false, false, new Lista(() => CDLabelsUtils.stili is Stili s ? s.Elenco.Select(x => x.Nome) : new string[0])),
 			[18] = new Campo(ITipo.TIPO_STRINGA, "Testo attivo"),
-			[11] = new Campo(ITipo.TIPO_REALE, "Progressiva finale", false, true),
+			[11] = new Campo(ITipo.TIPO_REALE, "Progressiva finale", "", false, true),
 			[40] = new Campo(ITipo.TIPO_INTERO, ""),
 			[41] = new Campo(ITipo.TIPO_INTERO, ""),
 		};

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
+using Quatania.CDEngineeringMix;
 using Quatania.CDFoundationMix;
 using Quatania.CDFoundationMix.Group;
 using Quatania.GenericDatoMgd;
@@ -72,17 +73,17 @@ namespace Quatania.CDLabels
 
 		private static readonly Dictionary<int, Campo> campi = new Dictionary<int, Campo>
 		{
-			[320] = new Campo(ITipo.TIPO_STRINGA, "Blocco etichetta", false, true),
-			[340] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco etichetta", true),
-			[321] = new Campo(ITipo.TIPO_STRINGA, "Blocco testo", false, true),
-			[341] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco testo", true),
-			[322] = new Campo(ITipo.TIPO_STRINGA, "Blocco simbolo", false, true),
-			[342] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco simbolo", true),
-			[323] = new Campo(ITipo.TIPO_STRINGA, "Blocco famiglia", false, true),
-			[343] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco famiglia", true),
+			[320] = new Campo(ITipo.TIPO_STRINGA, "Blocco etichetta", "", false, true),
+			[340] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco etichetta", "", true),
+			[321] = new Campo(ITipo.TIPO_STRINGA, "Blocco testo", "", false, true),
+			[341] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco testo", "", true),
+			[322] = new Campo(ITipo.TIPO_STRINGA, "Blocco simbolo", "", false, true),
+			[342] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco simbolo", "", true),
+			[323] = new Campo(ITipo.TIPO_STRINGA, "Blocco famiglia", "", false, true),
+			[343] = new Campo(ITipo.TIPO_STRINGA, "Nome blocco famiglia", "", true),
 			[330] = new Campo(ITipo.TIPO_STRINGA, "Stile di testo"),
-			[1001] = new Campo(ITipo.TIPO_STRINGA, "Formato progressiva", true, true),
-			[1002] = new Campo(ITipo.TIPO_STRINGA, "Formato quota", true, true),
+			[1001] = new Campo(ITipo.TIPO_STRINGA, "Formato progressiva", "", true, true),
+			[1002] = new Campo(ITipo.TIPO_STRINGA, "Formato quota", "", true, true),
 		};
 		internal override Dictionary<int, Campo> Campi => campi;
 		internal override IEnumerable<int> Codici(int richiedente) => campi.Keys;
@@ -204,11 +205,11 @@ namespace Quatania.CDLabels
 		private static readonly Dictionary<int, Campo> campi = new Dictionary<int, Campo>
 		{
 			[(int)datitipo.STILE_NOME] = new Campo(ITipo.TIPO_STRINGA, "Nome"),
-			[301] = new Campo(ITipo.TIPO_STRINGA, "Riferimento", false, false, new Lista(() => riferimenti)),
-			[(int)datitipo.STILE_PATH] = new Campo(ITipo.TIPO_STRINGA, "File", true),
-			[309] = new Campo(ITipo.TIPO_INTERO, "Salvataggio", true),
-			[(int)csdatitipo.STILE_ALTEZZA_RIGA_DATI] = new Campo(ITipo.TIPO_INTERO, "Altezza riga", true),
-			[(int)csdatitipo.STILE_VARIABILI] = new Campo(ITipo.TIPO_STRINGA, "Variabili", true),
+			[301] = new Campo(ITipo.TIPO_STRINGA, "Riferimento", "", false, false, new Lista(() => riferimenti)),
+			[(int)datitipo.STILE_PATH] = new Campo(ITipo.TIPO_STRINGA, "File", "", true),
+			[309] = new Campo(ITipo.TIPO_INTERO, "Salvataggio", "", true),
+			[(int)csdatitipo.STILE_ALTEZZA_RIGA_DATI] = new Campo(ITipo.TIPO_INTERO, "Altezza riga", "", true),
+			[(int)csdatitipo.STILE_VARIABILI] = new Campo(ITipo.TIPO_STRINGA, "Variabili", "", true),
 		};
 		internal override Dictionary<int, Campo> Campi => campi;
 		internal override IEnumerable<int> Codici(int richiedente) => new[] { (int)datitipo.STILE_NOME, 301 };
