@@ -467,9 +467,9 @@ namespace CDPuntiMGD
         private void b_OKsingolo_Click(object sender, EventArgs e)
         {
             // The flag is set first, then OK closes the form, and FormClosing validates with the
-            // single-insertion rules (a DialogResult on the button itself could close the form
-            // before this handler runs). In edit mode Enter also goes through this handler, since
-            // this button is the AcceptButton.
+            // single-insertion rules (Mono closes a modal form as soon as a button's own
+            // DialogResult is set, before this handler runs). In edit mode Enter also goes through
+            // this handler, since this button is the AcceptButton.
             isInserimentoSingolo = true;
             DialogResult = System.Windows.Forms.DialogResult.OK;
 
