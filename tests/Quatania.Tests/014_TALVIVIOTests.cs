@@ -102,41 +102,8 @@ namespace Quatania.Tests
             return objs;
         }
 
-        /// <summary>Runs act while answering its dialogs by type, in order; message boxes are answered Yes when they offer it.</summary>
-        static void Dialogs(Action act, params (Type type, Action<Form> step)[] steps)
-        {
-            var queue = steps.ToList();
-            var done = new HashSet<Form>();
-            Exception failed = null;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
-                            if (yes != null) yes.PerformClick(); else f.Close();
-                        }
-                        else if (f.Visible && !done.Contains(f) && queue.FindIndex(p => p.type == f.GetType()) is int i && i >= 0)
-                        {
-                            done.Add(f);
-                            var step = queue[i].step;
-                            queue.RemoveAt(i);
-                            f.BeginInvoke((Action)(() =>
-                            {
-                                try { step(f); }
-                                catch (Exception x) { failed = failed ?? x; f.Close(); }
-                            }));
-                        }
-                };
-                timer.Start();
-                act();
-            }
-            if (failed != null)
-                throw new Exception("Dialog step failed", failed);
-            Assert.Empty(queue);
-        }
+        /// <summary>Runs act while answering its dialogs by type, in order (005's helper); message boxes are answered Yes when they offer it.</summary>
+        static void Dialogs(Action act, params (Type type, Action<Form> step)[] steps) => Strada.Dialoghi(act, steps);
 
         [Fact]
         public void ProjectTo3DObj_BuildsAnObjectPerLayerAndAlignment_ThenDeletesTheChosenOnes()
