@@ -1,5 +1,6 @@
 #region
 
+using System;
 using ZedGraph;
 
 #endregion
@@ -57,6 +58,77 @@ namespace Lamina
         {
             get { return storageSlope; }
             set { storageSlope = value; }
+        }
+
+        /// <summary>
+        /// Metodo dell'invaso: il bacino è un serbatoio lineare di costante K (TimeStep, s) sotto la
+        /// pioggia h = A·θ^N (h in mm, θ in ore), coefficiente di afflusso Fi, superficie S in km²;
+        /// portate in m³/s, tempi in s, volumi in m³ (come li prendono grafico e impostazioni).
+        ///   pioggia di durata θ:  Q∞(θ) = Fi·S·A·(θ/3600)^(N-1) / 3.6
+        ///   uscita dal bacino:    Q(t) = Q∞·(1 - e^(-t/K)) per t ≤ θ, Q(θ)·e^(-(t-θ)/K) dopo: colmo Q(θ)
+        ///   θc: dQ(θ)/dθ = 0  ⇔  (1 - N)·(e^x - 1) = x con x = θ/K (radice tra 0 e 2N/(1-N));  Qc = Q(θc)
+        ///   uscita Qu max: Q supera Qu tra t1 = -K·ln(1 - Qu/Q∞) e t2 = θ + K·ln(Q(θ)/Qu), e l'invaso è
+        ///   W(θ) = ∫(Q - Qu)dt = Q∞·(θ - t1) - Qu·(t2 - t1)
+        ///   θw: dW/dθ = Q∞·(N + (1 - N)·t1/θ) - Qu / (1 - e^(-θ/K)) = 0 (oltre θc);  W0 = W(θw)
+        ///   ThetaNext = θw/K, StorageSlope = W0/(K·Qc), da cui ComputeInitialWeights ridà θw e W0.
+        /// Le radici si cercano per bisezione.
+        /// </summary>
+        internal void CalcolaInvaso()
+        {
+            ThetaC = TimeStep * Bisezione(x => (1 - N) * (Math.Exp(x) - 1) > x, 0, 2 * N / (1 - N));
+            Qc = Colmo(ThetaC);
+            double prima = ThetaC, dopo = ThetaC;
+            for (int i = 0; i < 100 && !OltreThetaw(dopo); i++)
+            {
+                prima = dopo;
+                dopo *= 2;
+            }
+            double thetaw = Bisezione(OltreThetaw, prima, dopo);
+            ThetaNext = thetaw / TimeStep;
+            StorageSlope = Invaso(thetaw) / (TimeStep * Qc);
+        }
+
+        private double Qinf(double theta)
+        {
+            return Fi * Superficie * A * Math.Pow(theta / 3600, N - 1) / 3.6;
+        }
+
+        private double Colmo(double theta)
+        {
+            return Qinf(theta) * (1 - Math.Exp(-theta / TimeStep));
+        }
+
+        private double T1(double theta)
+        {
+            return -TimeStep * Math.Log(1 - Qumax / Qinf(theta));
+        }
+
+        private double Invaso(double theta)
+        {
+            double q = Colmo(theta);
+            if (q <= Qumax)
+                return 0;
+            double t1 = T1(theta);
+            return Qinf(theta) * (theta - t1) - Qumax * (theta + TimeStep * Math.Log(q / Qumax) - t1);
+        }
+
+        private bool OltreThetaw(double theta)
+        {
+            return Colmo(theta) <= Qumax || Qinf(theta) * (N + (1 - N) * T1(theta) / theta) < Qumax / (1 - Math.Exp(-theta / TimeStep));
+        }
+
+        /// <summary>Punto in [prima, dopo] oltre il quale vale oltre (falso a sinistra, vero a destra).</summary>
+        private static double Bisezione(Func<double, bool> oltre, double prima, double dopo)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                double mezzo = (prima + dopo) / 2;
+                if (oltre(mezzo))
+                    dopo = mezzo;
+                else
+                    prima = mezzo;
+            }
+            return (prima + dopo) / 2;
         }
 
         internal void ComputeInitialWeights()

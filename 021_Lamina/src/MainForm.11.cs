@@ -67,6 +67,7 @@ namespace Lamina
             if (!ReadMethodInputs(invasoCalc) || !double.TryParse(ScaleMinBox.Text, NumberStyles.Any, culture, out k))
                 return;
             invasoCalc.TimeStep = k;
+            invasoCalc.CalcolaInvaso();
             invasoCalc.ComputeInitialWeights();
             invasoCalc.IsCalculated = true;
             inputBox8.Text = Format(invasoCalc.ThetaC);

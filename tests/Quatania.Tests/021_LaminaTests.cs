@@ -26,7 +26,7 @@ namespace Quatania.Tests
             MainForm form = new MainForm(Diz(), true);
             form.Show();
             ((TabControl)F(form, "mainTabs")).SelectedIndex = tab;
-            // a = 40 mm/h^n, n = 0.5, φ = 0.8, S = 2 ha, Qu = 1 m³/s (whole: the form parses it with a hidden NumberStyles), K = 600 s, tc = 900 s
+            // a = 40 mm/h^n, n = 0.5, φ = 0.8, S = 2 km², Qu = 1 m³/s (whole: the form parses it with a hidden NumberStyles), K = 600 s, tc = 900 s
             string[] boxes = { "TempBox", "LimitMaxBox", "LimitMinBox", "FlowBox", "PressureBox", "ScaleMinBox", "ScaleMaxBox" };
             string[] values = { "40", "0.5", "0.8", "2", "1", "600", "900" };
             for (int i = 0; i < boxes.Length; i++)
@@ -42,19 +42,43 @@ namespace Quatania.Tests
             Assert.Equal(open, Application.OpenForms.Count);
         }
 
+        // The same reservoir integrated step by step (1 s): dQ/dt = (Q∞ - Q)/K while it rains for theta s,
+        // then -Q/K; a = 40, n = 0.5, φ = 0.6, S = 10 km², K = 3600 s, Qu = 1 m³/s. Gives the peak and the volume above Qu.
+        static double[] Reservoir(double theta)
+        {
+            double qinf = 0.6 * 10 * 40 * Math.Pow(theta / 3600, -0.5) / 3.6, q = 0, peak = 0, w = 0;
+            for (double t = 0; t < theta || q >= 1; t++)
+            {
+                q += ((t < theta ? qinf : 0) - q) / 3600;
+                peak = Math.Max(peak, q);
+                w += Math.Max(q - 1, 0);
+            }
+            return new[] { peak, w };
+        }
+
         [Fact]
-        public void InvasoMethod_FromTheKBox_ComputesAndDrawsBothHydrographs()
+        public void InvasoMethod_FromTheKBox_ComputesTheReservoirAndDrawsBothHydrographs()
         {
             MainForm form = Open(1);
+            ((Control)F(form, "LimitMinBox")).Text = "0.6";
+            ((Control)F(form, "FlowBox")).Text = "10";
+            ((Control)F(form, "ScaleMinBox")).Text = "3600";
             Call(form, "ValidateFifthValue", form, new System.ComponentModel.CancelEventArgs());
             InvasoCalc calc = (InvasoCalc)F(form, "invasoCalc");
             Assert.True(calc.IsCalculated);
-            Assert.Equal(600, calc.TimeStep);
-            Assert.Equal(2, calc.Superficie);
+            Assert.Equal(3600, calc.TimeStep);
             Assert.Equal(calc.ThetaNext * calc.TimeStep, calc.Thetaw);
+            // θc and Qc: the largest outflow peak; θw and W0: the largest volume above Qu max
+            foreach (double[] m in new[] { new[] { calc.ThetaC, calc.Qc, 0 }, new[] { calc.Thetaw, calc.W0, 1 } })
+            {
+                double best = Reservoir(m[0])[(int)m[2]];
+                Assert.Equal(1, best / m[1], 3);
+                Assert.True(Reservoir(m[0] * 0.8)[(int)m[2]] < best && Reservoir(m[0] * 1.25)[(int)m[2]] < best);
+            }
             GraphPane pane = ((ZedGraphControl)F(form, "graphControl")).GraphPane;
             Assert.Equal(3, pane.CurveList.Count);
-            Assert.Equal(calc.Qumax, calc.IdrogrammaLaminato[1].Y);
+            Assert.Equal(new[] { calc.ThetaC, calc.Qc }, new[] { calc.IdrogrammaCritico[1].X, calc.IdrogrammaCritico[1].Y });
+            Assert.Equal(new[] { calc.Thetaw, calc.Qumax }, new[] { calc.IdrogrammaLaminato[1].X, calc.IdrogrammaLaminato[1].Y });
             form.Close();
         }
 
