@@ -112,6 +112,56 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void StartLinesStopAtTheGate_BehindItEachPaletteOpensInItsSet()
+        {
+            Document doc = OpenNetwork();
+            var uscita = new StringWriter();
+            TextWriter prima = Console.Out;
+            Console.SetOut(uscita);
+            try { foreach (string c in new[] { "startacq", "startwatershed", "startsewer" }) Host.Run(c); }
+            finally { Console.SetOut(prima); }
+            // Each line is found and started (else "Unknown command") and stops at the licence gate.
+            Assert.Equal("", uscita.ToString());
+            Assert.Null(typeof(CDPaletteCommand).GetField("_pltSet", Any).GetValue(null));
+            // Behind the gate, as each start does: its palette in a new set, shown and active.
+            foreach (ICDPaletteSet plt in new ICDPaletteSet[] { new CDPaletteAcq(Diz(), doc), new CDPaletteWatershed(Diz(), doc), new CDPaletteSewer(Diz(), doc) })
+                using (CDPaletteSet set = CDPaletteSetInitializer.CreateCDPaletteSet(plt))
+                {
+                    set.Visible = true;
+                    Assert.True(set.ActivatePalette(plt.PaletteName));
+                }
+        }
+
+        [Fact]
+        public void HostSelectShowsTheJunction_ItsEditReachesTheXData_AnotherLayerIsRefused()
+        {
+            Document doc = OpenNetwork();
+            var acq = new CDPaletteAcq(Diz(), doc);
+            // As StartAcq does after the licence check.
+            CDPaletteSet set = CDPaletteSetInitializer.CreateCDPaletteSet(acq);
+            set.Visible = true;
+            set.ActivatePalette(acq.PaletteName);
+            SetStatic("_pltSet", set);
+            SetStatic("_plt_Acq", acq);
+            try
+            {
+                Host.Run("SELECT 21");
+                var grid = Field<PropertyGridEx.PropertyGridEx>(acq, "pGrid");
+                Assert.Equal(new object[] { "J1", 10.0, 2.5 }, new[] { "Nome", "Quota [m]", "Domanda [l/s]" }.Select(n => grid.Item.First(p => p.Name == n).Value));
+                Edit(acq, "Quota [m]", 12.0);
+                Assert.Equal("12", XValue("21", "Quota"));
+                CadHost.Entity altro = Host.Drawing.Add(new CadHost.Entity { Type = "POINT", Layer = "0" });
+                Assert.Equal(new[] { "L'oggetto non appartiene alla rete selezionata!" }, Strada.Dialoghi(() => Host.Run("SELECT " + altro.Handle)));
+            }
+            finally
+            {
+                SetStatic("_pltSet", null);
+                SetStatic("_plt_Acq", null);
+                set.Dispose();
+            }
+        }
+
+        [Fact]
         public void SewerPanelsQueueTheirCommandsAndDropTheCachedLists()
         {
             Document doc = OpenNetwork();

@@ -143,6 +143,37 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void StartLines_OpenRoadAndRail_TheirCommandTreeStaysBehindTheGate()
+        {
+            string dir = Apri();
+            File.Copy(Path.Combine(Dati(), "..", "..", "..", "support", "commands.set"), dir + "commands.set");
+            SetStatic("_plt_Road", null);
+            SetStatic("_plt_Rail", null);
+            using (new CDPathSetting(dir))
+            {
+                Host.Run("startroad");
+                var set = Static<CDPaletteSet>("_pltSet");
+                try
+                {
+                    var road = Static<CDPaletteRoad>("_plt_Road");
+                    Assert.True(set.Visible);
+                    Assert.Equal(new[] { "VIA A", "VIA B" }, F<ToolStripComboBox>(road, "tscb_tracciati").Items.Cast<string>());
+                    F<TreeView>(road, "tv_commands").SelectedNode = F<TreeNode>(road, "tn_generale");
+                    Assert.Empty(F<SplitContainer>(road, "sc_commands").Panel2.Controls);
+                    Host.Run("startrail");
+                    Assert.Equal(new[] { "LINEA1" }, F<ToolStripComboBox>(Static<CDPaletteRoad>("_plt_Rail"), "tscb_tracciati").Items.Cast<string>());
+                }
+                finally
+                {
+                    Static<CDPaletteSet>("_pltSet").Dispose();
+                    set.Dispose();
+                    SetStatic("_plt_Road", null);
+                    SetStatic("_plt_Rail", null);
+                }
+            }
+        }
+
+        [Fact]
         public void Toolbar_UpdateRescans_VistadefQueues_GatedButtonsDoNot_CloseRemovesThePalette()
         {
             string dir = Apri();

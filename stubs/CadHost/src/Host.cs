@@ -118,7 +118,11 @@ namespace CadHost
                 {
                     // SELECT h1 h2...: the user's selection before a command (the implied, pick-first set).
                     if (name == "SELECT") Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.SelectImplied(w.Skip(1));
-                    else Execute(name);
+                    int prima = Drawing.NextHandle;
+                    if (name != "SELECT" && !Execute(name)) continue;
+                    // As the product's host: the palettes hear of each command run, with the entity it made (the
+                    // stand-in knows no other), and of each selection, with the entity picked.
+                    Notify(name == "SELECT" ? PickFirst.Entities.FirstOrDefault() : Drawing.NextHandle != prima ? Drawing.Find((Drawing.NextHandle - 1).ToString("X")) : null, name);
                 }
                 catch (TargetInvocationException e) { Console.WriteLine(e.InnerException); }
                 catch (System.Exception e) { Console.WriteLine(e); }
@@ -126,7 +130,16 @@ namespace CadHost
             return true;
         }
 
-        static void Execute(string name)
+        /// <summary>The palettes' callbacks (002's Update, 010's UpdateRoad) in the add-ins loaded, event 0.</summary>
+        static void Notify(Entity e, string cmd)
+        {
+            object[] args = { Quatania.CADFactoryMgd.EntityID.Of(e), 0, cmd };
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                foreach (var (t, m) in new[] { ("Quatania.PaletteHyd.CDPaletteCommand", "Update"), ("Quatania.PaletteCivil.CDPaletteCommand", "UpdateRoad") })
+                    a.GetType(t)?.GetMethod(m)?.Invoke(null, args);
+        }
+
+        static bool Execute(string name)
         {
             // support/commands.set: name|assembly|type|static method|activation argument
             string set = Path.Combine(IDizionarioFactoryMgd.CDPath(), "commands.set");
@@ -136,7 +149,7 @@ namespace CadHost
             object[] args = null;
             if (entry != null)
             {
-                if (!assemblies.TryGetValue(entry[1].Trim(), out string p)) { Console.WriteLine("Command \"" + name + "\": " + entry[1] + " not built."); return; }
+                if (!assemblies.TryGetValue(entry[1].Trim(), out string p)) { Console.WriteLine("Command \"" + name + "\": " + entry[1] + " not built."); return false; }
                 m = Assembly.LoadFrom(p).GetType(entry[2].Trim(), true).GetMethod(entry[3].Trim(), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
                 if (m.GetParameters().Length == 1)
                     args = new[] { Convert.ChangeType(entry.Length > 4 ? entry[4].Trim() : "0", m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
@@ -146,9 +159,10 @@ namespace CadHost
                 LoadPlugins();
                 m = plugins.SelectMany(Types).SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance))
                     .FirstOrDefault(x => x.GetCustomAttributes<CommandMethodAttribute>().Any(a => a.GlobalName.Equals(name, StringComparison.OrdinalIgnoreCase)));
-                if (m == null) { Console.WriteLine("Unknown command \"" + name + "\"."); return; }
+                if (m == null) { Console.WriteLine("Unknown command \"" + name + "\"."); return false; }
             }
             m.Invoke(m.IsStatic ? null : Activator.CreateInstance(m.DeclaringType), args);
+            return true;
         }
 
         static IEnumerable<Type> Types(Assembly a)
