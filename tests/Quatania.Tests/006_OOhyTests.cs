@@ -169,6 +169,24 @@ namespace Quatania.Tests
             }
         }
 
+        [Fact]
+        public void BrowseCN_ThreeCoversOnTwoSoils_GiveTheScsTable()
+        {
+            // SCS curve numbers (AMC II), soils A and B: industrial districts 81/88, residential
+            // 65% 77/85, woods with good litter and cover 25/55.
+            using (RensaFenForm f = Studio(2))
+                foreach (var (copertura, suolo, cn) in new[] { (2, 0, "81"), (2, 1, "88"), (3, 0, "77"), (3, 1, "85"), (17, 0, "25"), (17, 1, "55") })
+                {
+                    Strada.Dialoghi(() => Click(f, "b_CN_Click"), (typeof(BrowseCN), d =>
+                    {
+                        Campo<ComboBox>(d, "cb_copertura").SelectedIndex = copertura;
+                        Campo<ComboBox>(d, "cb_suolo").SelectedIndex = suolo;
+                        Campo<Button>(d, "b_OK").PerformClick();
+                    }));
+                    Assert.Equal(cn, f.campi["loss_CN"].Text);
+                }
+        }
+
         [Theory]
         [InlineData("cb_MP", new[] { "tb_tc" }, new[] { "1000" }, 700)]
         [InlineData("cb_PPH", new[] { "tb_L", "tb_n", "tb_i", "tb_im_PPH" }, new[] { "1000", "0.013", "50", "0.01" }, 804.9)]

@@ -197,10 +197,8 @@ namespace RensaFen
 		}
 
 		/// <summary>
-		/// Returns the class II curve number. The outer index is the land cover, in the exact order
-		/// the items are added in the constructor. The inner index is soil group A to D. Reordering
-		/// or inserting combo items without changing this table silently shifts every result. Only
-		/// 0..20 by 0..3 yields a non-zero value.
+		/// Returns the class II curve number. The outer index is the land cover, as the combo's
+		/// items; the inner index is soil group A to D. Only 0..20 by 0..3 yields a non-zero value.
 		/// </summary>
 		private int ValorizzaCN_II()
 		{
@@ -226,7 +224,7 @@ namespace RensaFen
 						case 3: return 81;
 					}
 					break;
-				case 2:
+				case 12:
 					switch (Suolo)
 					{
 						case 0: return 68;
@@ -235,7 +233,7 @@ namespace RensaFen
 						case 3: return 89;
 					}
 					break;
-				case 3:
+				case 14:
 					switch (Suolo)
 					{
 						case 0: return 39;
@@ -244,7 +242,7 @@ namespace RensaFen
 						case 3: return 80;
 					}
 					break;
-				case 4:
+				case 15:
 					switch (Suolo)
 					{
 						case 0: return 30;
@@ -253,7 +251,7 @@ namespace RensaFen
 						case 3: return 78;
 					}
 					break;
-				case 5:
+				case 16:
 					switch (Suolo)
 					{
 						case 0: return 45;
@@ -262,7 +260,7 @@ namespace RensaFen
 						case 3: return 83;
 					}
 					break;
-				case 6:
+				case 17:
 					switch (Suolo)
 					{
 						case 0: return 25;
@@ -271,7 +269,7 @@ namespace RensaFen
 						case 3: return 77;
 					}
 					break;
-				case 7:
+				case 18:
 					switch (Suolo)
 					{
 						case 0: return 39;
@@ -280,7 +278,7 @@ namespace RensaFen
 						case 3: return 80;
 					}
 					break;
-				case 8:
+				case 19:
 					switch (Suolo)
 					{
 						case 0: return 49;
@@ -289,7 +287,7 @@ namespace RensaFen
 						case 3: return 84;
 					}
 					break;
-				case 9:
+				case 20:
 					switch (Suolo)
 					{
 						case 0: return 89;
@@ -298,7 +296,7 @@ namespace RensaFen
 						case 3: return 95;
 					}
 					break;
-				case 10:
+				case 2:
 					switch (Suolo)
 					{
 						case 0: return 81;
@@ -307,7 +305,7 @@ namespace RensaFen
 						case 3: return 93;
 					}
 					break;
-				case 11:
+				case 3:
 					switch (Suolo)
 					{
 						case 0: return 77;
@@ -316,7 +314,7 @@ namespace RensaFen
 						case 3: return 92;
 					}
 					break;
-				case 12:
+				case 4:
 					switch (Suolo)
 					{
 						case 0: return 61;
@@ -325,7 +323,7 @@ namespace RensaFen
 						case 3: return 87;
 					}
 					break;
-				case 13:
+				case 5:
 					switch (Suolo)
 					{
 						case 0: return 57;
@@ -334,7 +332,7 @@ namespace RensaFen
 						case 3: return 86;
 					}
 					break;
-				case 14:
+				case 6:
 					switch (Suolo)
 					{
 						case 0: return 54;
@@ -343,7 +341,7 @@ namespace RensaFen
 						case 3: return 85;
 					}
 					break;
-				case 15:
+				case 7:
 					switch (Suolo)
 					{
 						case 0: return 51;
@@ -352,7 +350,7 @@ namespace RensaFen
 						case 3: return 84;
 					}
 					break;
-				case 16:
+				case 8:
 					switch (Suolo)
 					{
 						case 0: return 46;
@@ -361,7 +359,7 @@ namespace RensaFen
 						case 3: return 82;
 					}
 					break;
-				case 17:
+				case 9:
 					switch (Suolo)
 					{
 						case 0: return 98;
@@ -370,7 +368,7 @@ namespace RensaFen
 						case 3: return 98;
 					}
 					break;
-				case 18:
+				case 10:
 					switch (Suolo)
 					{
 						case 0: return 98;
@@ -379,7 +377,7 @@ namespace RensaFen
 						case 3: return 98;
 					}
 					break;
-				case 19:
+				case 11:
 					switch (Suolo)
 					{
 						case 0: return 76;
@@ -388,7 +386,7 @@ namespace RensaFen
 						case 3: return 91;
 					}
 					break;
-				case 20:
+				case 13:
 					switch (Suolo)
 					{
 						case 0: return 72;
