@@ -61,10 +61,21 @@ namespace Quatania.Tests
         }
 
         [Fact]
-        public void MainFormBuildsItsTabsAndTree()
+        public void MainFormShowsItsTabsAndTheirInputs()
         {
             using (var f = new FormVerificheMotoUniforme())
-                Assert.Equal(8, Field<TabControl>(f, "mainTabs").TabPages.Count);
+            {
+                f.Show();
+                var tabs = Field<TabControl>(f, "mainTabs");
+                Assert.Equal(8, tabs.TabPages.Count);
+                // The tabs fill what the menu, tool strip, tree and bottom panel leave, and the
+                // first tab's boxes lie inside the window.
+                Assert.True(tabs.Height > f.ClientSize.Height / 2, "tabs " + tabs.Bounds);
+                TextBox box = Field<TextBox>(f, "ReceiptYqesBox");
+                System.Drawing.Rectangle r = f.RectangleToClient(box.RectangleToScreen(box.ClientRectangle));
+                Assert.True(f.ClientRectangle.Contains(r) && tabs.Bounds.Contains(r), "box " + r);
+                f.Close();
+            }
         }
 
         [Fact]
