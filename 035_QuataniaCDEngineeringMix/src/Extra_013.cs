@@ -133,12 +133,13 @@ namespace Quatania.CDEngineeringMix.Tracciato
 	}
 
 	/// <summary>
-	/// The parameters of the widenings table: lanes left (22001) and right (22002), custom edge
-	/// codes (21301); its column list holds them after the record's columns.
+	/// The parameters of the widenings table: lanes left (22001) and right (22002), as the alignment's
+	/// section holds them (2 where nothing is set), custom edge codes (21301); its column list holds
+	/// them after the record's columns.
 	/// </summary>
 	internal class ParametriCigli : IParametri
 	{
-		internal int nSx = 1, nDx = 1;
+		internal int nSx = 2, nDx = 2;
 		internal bool codici;
 
 		public int isAllowed(int enumallowed) => 0;

@@ -127,6 +127,8 @@ namespace Quatania.CDEngineeringMix.Tracciato
 			valori[LARG_SX_STRADA] = x.Count > 5 ? x[5].GetDouble() : 0;
 			valori[LARG_DX_STRADA] = x.Count > 6 ? x[6].GetDouble() : 0;
 			valori[PASSO_SEZIONI] = x.Count > 7 ? x[7].GetDouble() : 0;
+			parametriCigli.nSx = x.Count > 8 && x[8].GetIntero() > 0 ? x[8].GetIntero() : 2;
+			parametriCigli.nDx = x.Count > 9 && x[9].GetIntero() > 0 ? x[9].GetIntero() : 2;
 			progressive = new List<double> { ProgIniziale };
 			for (int i = 1; i < vertici.Count; i++)
 				progressive.Add(progressive[i - 1] + Math.Sqrt(Math.Pow(vertici[i].x - vertici[i - 1].x, 2) + Math.Pow(vertici[i].y - vertici[i - 1].y, 2)));
@@ -141,7 +143,7 @@ namespace Quatania.CDEngineeringMix.Tracciato
 		{
 			if (entita != null)
 				Disegno.ScriviXData(entita, Disegno.APP_PD, new (int, object)[] { (1070, Disegno.TRACCIATO), (1000, Nome), (1000, Stringa(NOME_INTERNO)),
-					(1070, getTipoTracciato()), (1040, ProgIniziale), (1040, Reale(LARG_SX_STRADA)), (1040, Reale(LARG_DX_STRADA)), (1040, Reale(PASSO_SEZIONI)) });
+					(1070, getTipoTracciato()), (1040, ProgIniziale), (1040, Reale(LARG_SX_STRADA)), (1040, Reale(LARG_DX_STRADA)), (1040, Reale(PASSO_SEZIONI)), (1070, parametriCigli.nSx), (1070, parametriCigli.nDx) });
 		}
 
 		public override int setDato(DatoMgd dato)

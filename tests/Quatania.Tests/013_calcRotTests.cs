@@ -21,6 +21,7 @@ namespace Quatania.Tests
         public void CalcRot_Recalculations_LaneColumns_CopyAndOkKeepsTheRotations()
         {
             Drawing d = Strada.Apri();
+            d.Find("A1").XData["CD-CIVIL_DESIGN-CD-PD"].Add(new Quatania.CADInterfaceMgd.CADDato(1070, 3));
             Host.Run("calcrot");
             Assert.Empty(Application.OpenForms.Cast<Form>());
             // The plain line L9 is no alignment: asked again, then ASSE1.
@@ -44,9 +45,12 @@ namespace Quatania.Tests
                 Assert.Equal(623.607, f.cdChartControl1.EndProg, 3);
                 Riga(f, 5).setDato(new DatoMgd(1514) { reale = 3 });
 
-                // Widenings: axis 110 at station 0, one lane a side of 3.5 m at 2.5%.
+                // Widenings: axis 110 at station 0, 3.5 m a side at 2.5%: the alignment's section
+                // holds three lanes left, nothing right (two); the column dialog keeps them.
                 f.TabControl1.SelectedIndex = 4;
-                Assert.Equal(109.9125, V(Riga(f, 0), 1531), 4);
+                Strada.Dialoghi(() => B(f, "Personalizza").PerformClick(), (typeof(ImpostazioneColonne), c => ((ImpostazioneColonne)c).buttonOk.PerformClick()));
+                B(f, "RicalcolaAllargamenti").PerformClick();
+                Assert.Equal(new[] { 109.97083, 109.94167, 109.9125, 109.95625, 109.9125 }, new[] { 1531, 1532, 1533, 1541, 1542 }.Select(k => System.Math.Round(V(Riga(f, 0), k), 5)));
                 IParametri p = null;
                 Griglia(f).DataTable.getCodiciRecord(new ArrayList(), ref p, 7000);
                 Assert.Equal(0, p.setDato(new DatoMgd(22001) { intero = 0 }));
