@@ -1205,14 +1205,19 @@ namespace Quatania.SezioniParametriche
 		}
 
 		/// <summary>
-		/// Recomputes the section. The drawing and the message box are refreshed only when the
-		/// computation returns 1; otherwise the previous messages stay.
+		/// Recomputes the section. The drawing, the vertex grids (read again from their records,
+		/// for the computed X and Y; a grid whose cell is being edited reloads itself after the
+		/// edit) and the message box are refreshed only when the computation returns 1; otherwise
+		/// the previous messages stay.
 		/// </summary>
 		private void calcolaSezione()
 		{
 			if(_sezioneTipo.CalcolaInAmbienteVirtuale() == 1)
 			{
 				_sezioneTipo.GrDrawInAmbienteVirtuale(_currentRecord);
+				foreach(CDGridControl griglia in new[] { _elCentraleCtrl, _elMarginaleSxCtrl, _elMarginaleDxCtrl })
+					if(!griglia.DataGridView1.IsCurrentCellInEditMode)
+						griglia.aggiornaRighe();
 				textBoxMessaggi.Clear();
 				foreach(string messaggio in _sezioneTipo.getMessaggiErrore())
 				{

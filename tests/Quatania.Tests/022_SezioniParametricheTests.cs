@@ -110,9 +110,11 @@ namespace Quatania.Tests
 
 			Seleziona("elCent", "1A");
 			Assert.Equal(new[] { "SX", "ASSE", "DX" }, Vertici("_elCentraleTable").Select(r => S(r, TipoDatoSezione.SEZIONE_VERTICE)));
-			Assert.Equal(3, F<CDGridControl>(c, "_elCentraleCtrl").Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-			// RS and RD -2.5% from the axis, 3.5 m each side
+			DataGridView griglia = F<CDGridControl>(c, "_elCentraleCtrl").DataGridView1;
+			Assert.Equal(3, griglia.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+			// RS and RD -2.5% from the axis, 3.5 m each side; the grid's computed columns show them
 			Assert.Equal(new[] { (-3.5, -0.0875), (0.0, 0.0), (3.5, -0.0875) }, Vertici("_elCentraleTable").Select(XY));
+			Assert.Equal(new object[] { "3.500", "-0.088" }, griglia.Columns.Cast<DataGridViewColumn>().Where(k => k.HeaderText.EndsWith("calcolata")).Select(k => griglia[k.Index, 2].Value));
 			Assert.StartsWith("Sezione calcolata nell'ambiente virtuale: 3 vertici, 0 avvisi.", Messaggi);
 
 			Seleziona("elMargSx", "1B");
