@@ -909,13 +909,14 @@ namespace Quatania.CDBIM_PQ_Set
 				FormAddFromIds form = new FormAddFromIds(diz, idsDictionary, idsName);
 				if(form.ShowDialog() == DialogResult.OK)
                 {
-					foreach(PropertySet ps in form.Pset)
+					// A name the object's lists already hold is left out, as AddPQSetForm refuses it.
+					foreach(PropertySet ps in form.Pset.Where(t => !psList.Any(p => p.Name == t.Name)))
                     {
 						customPsetNode.Nodes.Add(ps.Name, ps.Name).Tag = ps;
 						psList.Add(ps);
                     }
 
-					foreach (QuantitySet qs in form.Qset)
+					foreach (QuantitySet qs in form.Qset.Where(t => !qsList.Any(q => q.Name == t.Name)))
 					{
 						customQsetNode.Nodes.Add(qs.Name, qs.Name).Tag = qs;
 						qsList.Add(qs);

@@ -189,7 +189,8 @@ namespace Quatania.CDBIM_PQ_Set
             {
                 CADDatoArrayMgd cdbim = new CADDatoArrayMgd();
                 id.GetXData(BimRegApps.CD_BIM, cdbim);
-                if (cdbim.GetCount() < 3)
+                // Type 0 ("Non definito") is what the mesh and solid commands write for a 3D object not yet defined.
+                if (cdbim.GetCount() < 3 || cdbim[1].GetIntero() == 0)
                 {
                     CADFactory.GetGeneralUtils().Prompt(diz.TrMsg("\nL'oggetto selezionato non è un oggetto 3D definito."));
                     continue;

@@ -118,11 +118,14 @@ namespace Quatania.Tests
                     {
                         var clb = a.Controls.OfType<CheckedListBox>().Single();
                         Assert.Equal(new[] { "CD_Tubazione", "Pset_Rete", "Qto_Rete" }, clb.Items.Cast<string>());
+                        clb.SetItemChecked(0, true);
                         clb.SetItemChecked(1, true);
                         clb.SetItemChecked(2, true);
                         a.Controls.OfType<Button>().Single().PerformClick();
                     });
                     Call(f, "cmsTV_IDS_Click", null, EventArgs.Empty);
+                    // CD_Tubazione, a set the type has, is left out
+                    Assert.Equal(new[] { "CD_Tubazione", "Pset_Rete" }, Node(f, "custompset").Nodes.Cast<TreeNode>().Select(t => t.Text));
                     Get<TreeView>(f, "tvPQset").SelectedNode = Node(f, "custompset");
                     Answer<Form>(w =>
                     {
@@ -159,7 +162,8 @@ namespace Quatania.Tests
                 }
                 var pipe = Mesh(3);
                 var culvert = Mesh(4);
-                Host.Answer(line.Handle, pipe.Handle, culvert.Handle);
+                // a line and an undefined 3D object (type 0) are refused, the pick goes on
+                Host.Answer(line.Handle, Mesh(0).Handle, pipe.Handle, culvert.Handle);
                 Answer<FormPQSet>(f =>
                 {
                     var g = Get<DataGridView>(f, "dgvData");
