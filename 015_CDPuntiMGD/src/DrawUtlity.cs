@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Quatania.CADFactoryMgd;
 using Quatania.CADInterfaceMgd;
 using Quatania.CDTranslatorMgd;
@@ -69,6 +73,79 @@ namespace CDPuntiMGD
 				PNTsost.AttTag = tag[0].GetArray() ?? new CADDatoArrayMgd();
 			}
 			return 1;
+		}
+
+		/// <summary>The height planes of the drawing's CD points (PUNTO2), in order, each with the highest number in its points' names (PUNTO1).</summary>
+		public void CaricaPianiQuotati()
+		{
+			foreach (Dictionary<string, string> att in Seleziona("_X", "INSERT", "CD-PX-PUNTO").OfType<IBlockRefIDMgd>().Select(Attributi))
+			{
+				if (!att.TryGetValue("PUNTO2", out string piano) || piano == "")
+					continue;
+				if (!ElencoPianiQuotati.Contains(piano))
+				{
+					ElencoPianiQuotati.Add(piano);
+					LastPointPianiQuotati.Add(0);
+				}
+				int i = ElencoPianiQuotati.IndexOf(piano);
+				if (int.TryParse(Regex.Match(att.TryGetValue("PUNTO1", out string nome) ? nome : "", @"\d+").Value, out int n))
+					LastPointPianiQuotati[i] = Math.Max(LastPointPianiQuotati[i], n);
+			}
+		}
+
+		/// <summary>
+		/// Replaces with CD points, on the plane and with the symbol chosen, the blocks named PNTsost.NomeBlocco (SoloPunti: the
+		/// points) that the user selects: each is erased and a CD point drawn in its place, named, coded, raised and described by
+		/// the attributes AttTagAssociation maps (a name not mapped numbered on from BlkNumini, an elevation not mapped the
+		/// block's); the points numbered on from PntNumini with the code and description typed. The number of points replaced.
+		/// </summary>
+		public int SostituisciPunti()
+		{
+			int n = 0, numero = PNTsost.SoloPunti ? PNTsost.PntNumini : PNTsost.BlkNumini;
+			string Tag(int tipo) => PNTsost.AttTagAssociation.LastOrDefault(d => d.Tipo == tipo)?.GetStringa() ?? "";
+			foreach (IEntityIDMgd id in PNTsost.SoloPunti ? Seleziona(null, "POINT") : Seleziona(null, "INSERT", PNTsost.NomeBlocco))
+			{
+				var pt = new CADDatoArrayMgd(10);
+				id.GetDato(pt);
+				CDP.Pnt = pt[0].GetPunto() ?? new Point3DMgd();
+				Dictionary<string, string> att = PNTsost.SoloPunti ? new Dictionary<string, string>() : Attributi((IBlockRefIDMgd)id);
+				CDP.Nome = att.TryGetValue(Tag(0), out string v) ? v : (numero++).ToString();
+				if (!PNTsost.SoloPunti)
+				{
+					CDP.Codice = att.TryGetValue(Tag(1), out v) ? v : "";
+					CDP.Descrizione = att.TryGetValue(Tag(3), out v) ? v : "";
+				}
+				if (att.TryGetValue(Tag(2), out v) && double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out double z))
+					CDP.Pnt.z = z;
+				if (DisegnaCDPunto() > 0 && CADFactory.GetEntityUtils().EraseEntity(id) > 0)
+					n++;
+			}
+			return n;
+		}
+
+		/// <summary>The entities of a type (and block name) in the drawing (modo "_X") or that the user selects (null).</summary>
+		static IEnumerable<IEntityIDMgd> Seleziona(string modo, string tipo, string blocco = null)
+		{
+			var filtro = new CADDatoArrayMgd();
+			filtro.Add(0, tipo);
+			if (blocco != null)
+				filtro.Add(2, blocco);
+			var sel = new CADDatoArrayMgd();
+			CADFactory.GetEntityUtils().SSGetEntity(sel, modo, null, null, filtro);
+			return sel.Select(d => d.GetEntityID()).Where(id => id != null).ToList();
+		}
+
+		/// <summary>A block reference's attributes, value by tag.</summary>
+		static Dictionary<string, string> Attributi(IBlockRefIDMgd b)
+		{
+			var dati = new CADDatoArrayMgd(2);
+			dati.Add(1);
+			b.GetAttributes(dati);
+			CADDatoArrayMgd tag = dati.GetArray(2), valore = dati.GetArray(1);
+			var att = new Dictionary<string, string>();
+			for (int i = 0; tag != null && i < tag.GetCount(); i++)
+				att[tag[i].GetStringa()] = valore[i].GetStringa();
+			return att;
 		}
 
 		/// <summary>Inserts the CD-PX-PUNTO block at the point (from the support folder's Blocchi when the drawing lacks it).</summary>

@@ -10,8 +10,9 @@ namespace Quatania.CDLabelsAPP
 {
 	/// <summary>
 	/// The label editor's entry, as its constructor implies: on the active object, an alignment
-	/// (ambienteAttivo 1, ICDLabels.GERARCHIA_TRACCIATI) or a profile title block (2,
-	/// ICDLabels.ALBERO_PROGETTO), with the styles in use and their factory.
+	/// (ambienteAttivo 1, ICDLabels.GERARCHIA_TRACCIATI, what cdlabel passes) or a profile title
+	/// block (2, ICDLabels.ALBERO_PROGETTO, taken from the title block), with the styles in use and
+	/// their factory.
 	/// </summary>
 	public static class CDLabelsCommand
 	{
@@ -34,11 +35,12 @@ namespace Quatania.CDLabelsAPP
 		{
 			IGeneralUtilsMgd gu = CADFactory.GetGeneralUtils();
 			IEntityIDMgd idTracciato = gu.GetOggettoAttivo();
+			IGestioneOggettoMgd cartiglio = CDEngineeringFactory.allocaICDObject(idTracciato, ICDObjectMgd.CdInterfaceTypes.CDIT_CARTIGLIO) as IGestioneOggettoMgd;
+			// The active object gives the mode: on a profile title block (type 3) the profile's labels, whatever cdlabel passes.
+			if (cartiglio?.getTipoCartiglio() == 3)
+				ambienteAttivo = ICDLabels.ALBERO_PROGETTO;
 			if (ambienteAttivo != ICDLabels.GERARCHIA_TRACCIATI)
-			{
-				IGestioneOggettoMgd cartiglio = CDEngineeringFactory.allocaICDObject(idTracciato, ICDObjectMgd.CdInterfaceTypes.CDIT_CARTIGLIO) as IGestioneOggettoMgd;
 				idTracciato = cartiglio?.getTracciatoAssociato()?.getEntityID();
-			}
 			ICDLabels_Observable stili = (ICDLabels_Observable)CDLabelsFactory.allocaICDObject(CdInterfaceTypesCDLABELS.CDIT_STILI);
 			CDLabelsFactory factory = new CDLabelsFactory();
 			CDLabelsApp_Form f = new CDLabelsApp_Form(ref stili, ref factory, "CDLabels", ambienteAttivo, gu.GetCDPath(), ref idTracciato);

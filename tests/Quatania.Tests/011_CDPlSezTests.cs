@@ -475,7 +475,8 @@ namespace Quatania.Tests
             Assert.Equal(1, dati.profsez);
             Assert.Equal("SEZIONI", dati.laysez);
             Assert.Equal(10, dati.passolarco);
-            // Start2: polylines to model.
+            // pol2dmod (Start2) stops at the licence gate; behind it, polylines to model.
+            Assert.Equal("", Comando.Digita("pol2dmod"));
             Dialoghi(() => calc = new CdCalcProf(diz, -1), (typeof(CdCalcProfForm), f =>
             {
                 Assert.Equal("Polilinee 2D -> Modello", f.Text);

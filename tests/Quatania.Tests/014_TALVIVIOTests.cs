@@ -398,7 +398,8 @@ namespace Quatania.Tests
         [Fact]
         public void TxtExp_CopiesAttributesAndTextsAsTaggedTexts_AndSendsTheTextExplode()
         {
-            // The attribute of TB1 and the text TX9 copied as tagged texts.
+            // cdtxtexp stops at the licence gate; behind it, the attribute of TB1 and the text TX9 copied as tagged texts.
+            Assert.Equal("", Comando.Digita("cdtxtexp"));
             var tmp = new CADDatoArrayMgd();
             var att = new CADDatoArrayMgd { new CADDatoArrayMgd.CADDato(10, null), new CADDatoArrayMgd.CADDato(1, null) };
             ((IBlockRefIDMgd)Id("TB1")).GetAttributes(att);
@@ -533,7 +534,8 @@ namespace Quatania.Tests
             {
                 t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => { testo = F<string>(f, "msgbox_text"); f.Close(); });
                 t.Start();
-                Program.CDLoftSections(0);
+                // cdloftsections has no licence gate: typed, it runs.
+                Assert.DoesNotContain("Unknown", Comando.Digita("cdloftsections"));
             }
             Assert.Equal("Nessun cartiglio sezione selezionato!", testo);
             // Sections 2 (station 40) and 1 (station 20) picked; only the kerbs' layer ticked.

@@ -12,9 +12,10 @@ using Xunit;
 namespace Quatania.Tests
 {
 	/// <summary>
-	/// 015's point dialogs as their caller runs them: a DrawUtlity made ready (height planes and their last
-	/// point numbers), new FormInspnt/FormPntsost, DrawUtils, InizializzaDati, ShowDialog; the dialogs on
-	/// top (the form, then a message box or a picker it opens) are answered in turn from a timer.
+	/// 015's point dialogs as their commands (inspnt2, pntsost2) run them behind the licence check, or as a
+	/// caller would: a DrawUtlity with the drawing's height planes, new FormInspnt/FormPntsost, DrawUtils,
+	/// InizializzaDati, ShowDialog; the dialogs on top (the form, then a message box or a picker it opens) are
+	/// answered in turn from a timer.
 	/// </summary>
 	[Collection("CDPath")]
 	public class CDPuntiMGDTests
@@ -23,6 +24,12 @@ namespace Quatania.Tests
 
 		/// <summary>Each step gets the dialog on top and says whether it was its turn; a dialog nobody expects is cancelled.</summary>
 		static DialogResult Mostra(Form dialogo, params Func<Form, bool>[] passi)
+		{
+			DialogResult r = DialogResult.None;
+			Mostra(() => r = dialogo.ShowDialog(), passi);
+			return r;
+		}
+		static void Mostra(Action apri, params Func<Form, bool>[] passi)
 		{
 			var coda = new Queue<Func<Form, bool>>(passi);
 			int attese = 0;
@@ -37,10 +44,9 @@ namespace Quatania.Tests
 					else if (++attese > 60) { visti.Add(top.Text + ":" + top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top)); top.DialogResult = DialogResult.Cancel; }
 				};
 				t.Start();
-				DialogResult r = dialogo.ShowDialog();
+				apri();
 				Assert.Empty(visti);
 				Assert.Empty(coda);
-				return r;
 			}
 		}
 		static Func<Form, bool> Passo<T>(Action<T> a) where T : Form => f =>
@@ -57,29 +63,36 @@ namespace Quatania.Tests
 			return true;
 		};
 
+		static IEnumerable<string> Att(Entity b, params string[] tag) => tag.Select(t => b.Attribs.First(a => a.Key == t).Value);
+		static List<Entity> Blocchi(string nome) => Host.Drawing.Entities.Where(e => !e.Erased && e.Block == nome).ToList();
+
+		/// <summary>A drawing with the CD points S41 on plane PQ1 and 7 on PQ2; a DrawUtlity with its planes, at a point.</summary>
 		static DrawUtlity Piani()
 		{
 			Host.Open("015_nessuno.xml");
 			var du = new DrawUtlity();
-			du.ElencoPianiQuotati.AddRange(new[] { "PQ1", "PQ2" });
-			du.LastPointPianiQuotati.AddRange(new[] { 41, 7 });
+			foreach (CDPunto p in new[] { new CDPunto { Prefisso = "S", Nome = "41", NomePianoQuotato = "PQ1" }, new CDPunto { Nome = "7", NomePianoQuotato = "PQ2" } })
+			{
+				du.CDP = p;
+				du.DisegnaCDPunto();
+			}
+			du = new DrawUtlity();
+			du.CaricaPianiQuotati();
 			du.CDP.Pnt = new Point3DMgd(10, 20, 12.3456);
 			return du;
 		}
 
 		[Fact]
-		public void Inspnt_Singolo_NextNumberPerPlane_NewPlane_WritesCDPAndDraws()
+		public void Inspnt2_Singolo_NextNumberPerPlane_NewPlane_DrawsThePoint()
 		{
-			DrawUtlity du = Piani();
+			Piani();
+			// inspnt2 stops at the licence check; behind it, the point picked, the dialog on the drawing's planes.
+			Assert.Equal("", Comando.Digita("inspnt2"));
 			Host.Drawing.Vars["LUPREC"] = 2;
-			du.CDP.NomePianoQuotato = "PQ2";
-			var f = new FormInspnt(false) { DrawUtils = du };
-			f.InizializzaDati();
-			Assert.Equal("8", f.tb_nome.Text);
-			Assert.Equal(12.35, double.Parse(f.quota), 6);
-			string dopoPQ1 = null, nuovo = null;
-			DialogResult r = Mostra(f,
-				Passo<FormInspnt>(x => { C<ComboBox>(x, "cb_piani").SelectedItem = "PQ1"; dopoPQ1 = x.tb_nome.Text; C<Button>(x, "b_nuovo").PerformClick(); }),
+			Host.Answer("10,20,12.3456");
+			string primo = null, quota = null, dopoPQ2 = null, nuovo = null;
+			Mostra(CDPuntiCommand.Inspnt,
+				Passo<FormInspnt>(x => { (primo, quota) = (x.tb_nome.Text, x.quota); C<ComboBox>(x, "cb_piani").SelectedItem = "PQ2"; dopoPQ2 = x.tb_nome.Text; C<Button>(x, "b_nuovo").PerformClick(); }),
 				Passo<FormNuovoPiano>(x => { C<TextBox>(x, "tb_nome").Text = "PQ3"; ((Button)x.AcceptButton).PerformClick(); }),
 				Passo<FormInspnt>(x =>
 				{
@@ -92,37 +105,27 @@ namespace Quatania.Tests
 					x.quota = "101.5";
 					C<Button>(x, "b_OKsingolo").PerformClick();
 				}));
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Equal(("42", "1"), (dopoPQ1, nuovo));
-			Assert.True(f.IsInserimentoSingolo);
-			Assert.False(f.Z_daDisegno);
-			Assert.Equal(("5", "PQ3", "S", "PALO", "nota", 101.5), (du.CDP.Nome, du.CDP.NomePianoQuotato, du.CDP.Prefisso, du.CDP.Codice, du.CDP.Descrizione, du.CDP.Pnt.z));
-			Assert.Equal(0, du.LastPointPianiQuotati[du.ElencoPianiQuotati.IndexOf("PQ3")]);
-
-			Assert.Equal(1, du.DisegnaCDPunto());
-			Entity b = Host.Drawing.Entities.Single(e => e.Type == "INSERT");
-			Assert.Equal("CD-PX-PUNTO", b.Block);
-			Assert.Equal(new[] { "S5", "PQ3", "101.5", "PALO" }, new[] { "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5" }.Select(t => b.Attribs.First(a => a.Key == t).Value));
+			Assert.Equal(("42", "8", "1", 12.35), (primo, dopoPQ2, nuovo, double.Parse(quota)));
+			// The one point drawn where picked, with the plane, name, elevation, code and description given.
+			Entity b = Blocchi("CD-PX-PUNTO").Last();
+			Assert.Equal(3, Blocchi("CD-PX-PUNTO").Count);
+			Assert.Equal((10.0, 20.0), (b.Points[0].x, b.Points[0].y));
+			Assert.Equal(new[] { "S5", "PQ3", "101.5", "PALO", "nota" }, Att(b, "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"));
 		}
 
-		/// <summary>Continuous insertion numbers the points, so a name that is no number is refused and the dialog stays open.</summary>
+		/// <summary>Continuous insertion numbers the points: a name that is no number is refused and the dialog stays open; then each point picked is drawn, numbered on, at its own elevation.</summary>
 		[Fact]
-		public void Inspnt_Continuo_NumericNameRequired()
+		public void Inspnt_Continuo_NumericNameRequired_EachPointPickedDrawnNumberedOn()
 		{
-			DrawUtlity du = Piani();
-			var f = new FormInspnt(false) { DrawUtils = du };
-			f.InizializzaDati();
+			Piani();
+			Host.Answer("1,2,3", "4,5,6", "7,8,9");
 			var testi = new List<string>();
-			DialogResult r = Mostra(f,
+			Mostra(CDPuntiCommand.Inspnt,
 				Passo<FormInspnt>(x => { x.tb_nome.Text = "P42"; x.b_OKcontinuo.PerformClick(); }),
 				Messaggio(testi),
 				Passo<FormInspnt>(x => { x.tb_nome.Text = "42"; x.b_OKcontinuo.PerformClick(); }));
-			Assert.Equal(DialogResult.OK, r);
-			Assert.Single(testi);
-			Assert.Contains("numerico", testi[0]);
-			Assert.False(f.IsInserimentoSingolo);
-			Assert.True(f.Z_daDisegno);
-			Assert.Equal(("42", "PQ1"), (du.CDP.Nome, du.CDP.NomePianoQuotato));
+			Assert.Contains("numerico", testi.Single());
+			Assert.Equal(new[] { "42 PQ1 3", "43 PQ1 6", "44 PQ1 9" }, Blocchi("CD-PX-PUNTO").Skip(2).Select(b => string.Join(" ", Att(b, "PUNTO1", "PUNTO2", "PUNTO4"))));
 		}
 
 		[Fact]
@@ -158,25 +161,28 @@ namespace Quatania.Tests
 			Assert.Same(cella, C<Button>(f, "b_simbolo").Image);
 		}
 
-		/// <summary>A block of the drawing picked, its attribute tags mapped to name, code, elevation and description.</summary>
+		/// <summary>A block of the drawing picked, its attribute tags mapped to name, code, elevation and description; the block selected then replaced by a CD point.</summary>
 		[Fact]
-		public void Pntsost_PickedBlock_TagsMapped()
+		public void Pntsost2_PickedBlock_TagsMapped_SelectedBlockReplacedByACDPoint()
 		{
-			DrawUtlity du = Piani();
-			du.ElencoPianiQuotati.Insert(0, "");
+			Piani();
+			// pntsost2 stops at the licence check; behind it, the dialog on the drawing's planes after "a new one".
+			Assert.Equal("", Comando.Digita("pntsost2"));
 			Host.Drawing.Blocks["ALBERO"] = new TableRecord { Name = "ALBERO" };
 			var blocco = new Entity { Type = "INSERT", Block = "ALBERO", Points = { new Point3DMgd(5, 6, 7) } };
-			foreach (string t in new[] { "NUM", "H", "COD", "NOTE" })
-				blocco.Attribs.Add(new KeyValuePair<string, string>(t, "x"));
+			foreach (var (t, v) in new[] { ("NUM", "12"), ("H", "101.5"), ("COD", "QUERCIA"), ("NOTE", "secolare") })
+				blocco.Attribs.Add(new KeyValuePair<string, string>(t, v));
 			Host.Drawing.Add(blocco);
-			var f = new FormPntsost { DrawUtils = du };
-			f.InizializzaDati();
-			string[] voci = null;
-			Host.Answer(blocco.Handle);
-			DialogResult r = Mostra(f,
+			string[] voci = null, piani = null;
+			string titolo = null;
+			// Picked in the dialog, then selected for replacement.
+			Host.Answer(blocco.Handle, blocco.Handle);
+			Mostra(CDPuntiCommand.Pntsost,
 				Passo<FormPntsost>(x =>
 				{
+					piani = C<ComboBox>(x, "cb_piani").Items.Cast<string>().ToArray();
 					C<Button>(x, "b_blkselect").PerformClick();
+					titolo = x.Text;
 					voci = C<ComboBox>(x, "cbb_nome").Items.Cast<string>().ToArray();
 					C<ComboBox>(x, "cbb_nome").SelectedItem = "NUM";
 					C<ComboBox>(x, "cbb_codice").SelectedItem = "COD";
@@ -185,15 +191,13 @@ namespace Quatania.Tests
 					C<ComboBox>(x, "cb_piani").SelectedItem = "PQ2";
 					C<Button>(x, "b_OK").PerformClick();
 				}));
-			Assert.Equal(DialogResult.OK, r);
+			Assert.Equal(new[] { "", "PQ1", "PQ2" }, piani);
 			Assert.Equal(5, voci.Length);
-			Assert.Contains("ALBERO", f.Text);
-			Assert.True(f.IsBlkSelected);
-			Assert.Equal("ALBERO", du.PNTsost.NomeBlocco);
-			Assert.Equal(new[] { "NUM", "COD", "H", "NOTE" }, du.PNTsost.AttTagAssociation.Select(d => d.GetStringa()));
-			Assert.Equal(new[] { 0, 1, 2, 3 }, du.PNTsost.AttTagAssociation.Select(d => d.Tipo));
-			Assert.False(du.PNTsost.SoloPunti);
-			Assert.Equal("PQ2", du.CDP.NomePianoQuotato);
+			Assert.Contains("ALBERO", titolo);
+			Assert.True(blocco.Erased);
+			Entity p = Blocchi("CD-PX-PUNTO").Last();
+			Assert.Equal((5.0, 6.0), (p.Points[0].x, p.Points[0].y));
+			Assert.Equal(new[] { "A", "12", "PQ2", "101.5", "QUERCIA", "secolare" }, Att(p, "PUNTO0", "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"));
 		}
 	}
 }

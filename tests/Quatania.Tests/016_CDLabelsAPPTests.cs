@@ -91,10 +91,10 @@ namespace Quatania.Tests
         {
             using (new CDPathSetting(Apri()))
             {
-                int aperte = Application.OpenForms.Count;
-                CDLabelsCommand.Start(ICDLabels.ALBERO_PROGETTO);
-                Assert.Equal(aperte, Application.OpenForms.Count);
-                CDLabelsApp_Form f = CDLabelsCommand.Crea(ICDLabels.ALBERO_PROGETTO);
+                // cdlabel (mode 1) stops at the licence gate; behind it, on the title block C1, the profile's labels.
+                Assert.Equal("", Comando.Digita("cdlabel"));
+                CDLabelsApp_Form f = null;
+                Assert.Empty(Dialoghi(() => f = CDLabelsCommand.Crea(ICDLabels.GERARCHIA_TRACCIATI)));
                 f.Show();
                 var righe = F<IGroup>(f, "gruppoEtichette").Cast<IGroupMember>().ToList();
                 Assert.Equal(new[] { 50.0, 400.0 }, righe.Select(r => double.Parse(r.getDescrizioneDato(10, 5))));
