@@ -10,7 +10,7 @@ namespace SwmmEngine
         /// <summary>
         /// Reads the input file in one pass, line by line, and returns what ParseReport returns for
         /// the matching ".rpt" file. On any exception while reading it stores the message and stack
-        /// trace in Error and returns 0 without reading the report.
+        /// trace in Error and returns -1 without reading the report.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int ReadInp(string path)
@@ -474,7 +474,7 @@ namespace SwmmEngine
                 // parse error.
                 sr.Close();
                 Error = ex.Message + "\r\n" + ex.StackTrace;
-                return 0;
+                return -1;
             }
             sr.Close();
             // The report path assumes the input path ends in a four-character extension such as

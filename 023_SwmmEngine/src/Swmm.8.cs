@@ -98,6 +98,11 @@ namespace SwmmEngine
     {
         public Coord BottomLeft, UpperRight;
 
+        private const string OptionKeys = "FLOW_UNITS INFILTRATION FLOW_ROUTING LINK_OFFSETS MIN_SLOPE ALLOW_PONDING SKIP_STEADY_STATE START_DATE START_TIME END_DATE END_TIME "
+            + "REPORT_START_DATE REPORT_START_TIME SWEEP_START SWEEP_END DRY_DAYS REPORT_STEP WET_STEP DRY_STEP ROUTING_STEP RULE_STEP INERTIAL_DAMPING NORMAL_FLOW_LIMITED "
+            + "FORCE_MAIN_EQUATION VARIABLE_STEP LENGTHENING_STEP MINIMUM_STEP MAX_TRIALS HEAD_TOLERANCE SYS_FLOW_TOL LAT_FLOW_TOL MIN_SURFAREA IGNORE_RAINFALL "
+            + "IGNORE_SNOWMELT IGNORE_GROUNDWATER IGNORE_RDII IGNORE_ROUTING THREADS";
+
         /// <summary>Writes the model to <paramref name="path"/> as a SWMM .inp, one section after another, through the record writers.</summary>
         public void WriteINP(string path, bool overwrite)
         {
@@ -105,15 +110,24 @@ namespace SwmmEngine
             using (var sw = new StreamWriter(path))
             {
                 var w = new ReportWriter { Writer = sw, Culture = CultureInfo.InvariantCulture };
+                // line: the writer ends its rows itself; else (writers that Write) the format ends them.
                 void Section<T>(string header, IEnumerable<T> items, int fields, bool line, Action<T> write)
                 {
                     sw.WriteLine();
                     sw.WriteLine(header);
-                    w.Format = string.Join("\t", Enumerable.Range(0, fields).Select(i => "{" + i + "}")) + (line ? "" : "\r\n");
+                    w.Format = string.Join("\t", Enumerable.Range(0, fields).Select(i => "{" + i + "}")) + (line ? "" : sw.NewLine);
                     foreach (var item in items) write(item);
                 }
+                // A row of plain fields, numbers in the invariant culture.
+                string Row(params object[] v) => string.Join("\t", v.Select(x => Convert.ToString(x, CultureInfo.InvariantCulture)));
                 sw.WriteLine("[TITLE]");
                 sw.WriteLine(Title);
+                // The options ReadOptions reads, those set (not empty, not 0); INFILTRATION comes before [INFILTRATION].
+                Section("[OPTIONS]", OptionKeys.Split(' '), 0, true, k =>
+                {
+                    string v = Convert.ToString(typeof(Options).GetProperty(k == "LINK_OFFSETS" ? "LINK_OFFSET" : k).GetValue(RunOptions), CultureInfo.InvariantCulture);
+                    if (v != "" && v != "0") sw.WriteLine(Row(k, v));
+                });
                 Section("[RAINGAGES]", RainGages, 5, true, w.WriteRainGage);
                 Section("[SUBCATCHMENTS]", Subcatchments, 9, true, w.WriteSubcatchment);
                 Section("[SUBAREAS]", SubAreas, 8, true, w.WriteSubArea);
@@ -121,23 +135,47 @@ namespace SwmmEngine
                 if (RunOptions.INFILTRATION == "HORTON") Section("[INFILTRATION]", Hortons, 6, true, w.WriteHorton);
                 else if (RunOptions.INFILTRATION.StartsWith("GREEN_AMPT")) Section("[INFILTRATION]", GreenAmpts, 6, true, w.WriteGreenAmpt);
                 else if (RunOptions.INFILTRATION == "CURVE_NUMBER") Section("[INFILTRATION]", CurveNumbers, 6, false, w.WriteCurveNumber);
-                Section("[JUNCTIONS]", Junctions, 6, true, w.WriteJunction);
-                Section("[OUTFALLS]", Outfalls, 6, true, w.WriteOutfall);
-                Section("[DIVIDERS]", Dividers, 11, true, w.WriteDivider);
-                Section("[STORAGE]", Storages, 7, true, w.WriteStorage);
-                Section("[CONDUITS]", Conduits, 9, true, w.WriteConduit);
-                Section("[PUMPS]", Pumps, 7, true, w.WritePump);
-                Section("[ORIFICES]", Orifices, 8, true, w.WriteOrifice);
-                Section("[WEIRS]", Weirs, 13, true, w.WriteWeir);
-                Section("[OUTLETS]", Outlets, 8, true, w.WriteOutlet);
+                Section("[JUNCTIONS]", Junctions, 6, false, w.WriteJunction);
+                Section("[OUTFALLS]", Outfalls, 6, false, w.WriteOutfall);
+                Section("[DIVIDERS]", Dividers, 11, false, w.WriteDivider);
+                Section("[STORAGE]", Storages, 7, false, w.WriteStorage);
+                Section("[CONDUITS]", Conduits, 9, false, w.WriteConduit);
+                Section("[PUMPS]", Pumps, 7, false, w.WritePump);
+                Section("[ORIFICES]", Orifices, 8, false, w.WriteOrifice);
+                Section("[WEIRS]", Weirs, 13, false, w.WriteWeir);
+                Section("[OUTLETS]", Outlets, 8, false, w.WriteOutlet);
                 Section("[XSECTIONS]", Xsections, 8, false, w.WriteXsection);
+                // A transect: ";", NC, X1 (name, stations, bank stations, 0 factors), GR elevation-station pairs, five a line.
+                Section("[TRANSECTS]", Transects, 0, true, t =>
+                {
+                    sw.WriteLine(";");
+                    sw.WriteLine(Row("NC", t.nLeft, t.nRight, t.nChannel));
+                    sw.WriteLine(Row("X1", t.Id, t.Coords.Count, t.sLeft, t.sRight, 0, 0, 0, 0, 0));
+                    for (int i = 0; i < t.Coords.Count; i += 5)
+                        sw.WriteLine(Row(t.Coords.Skip(i).Take(5).SelectMany(c => new object[] { c.Y, c.X }).Prepend("GR").ToArray()));
+                });
                 Section("[LOSSES]", Losses, 6, false, w.WriteLinkLoss);
+                Section("[INFLOWS]", Inflows, 0, true, i => sw.WriteLine(Row(i.Node, "FLOW", i.inflowTS, "FLOW", 1.0, i.inflowSF, i.inflowBASE)));
+                Section("[DWF]", DryWfs, 0, true, d => sw.WriteLine(Row(d.Node, "FLOW", d.inflowDryW)));
+                // The curve's type on its first row only.
+                Section("[CURVES]", Curves.Values, 0, true, c =>
+                {
+                    if (!string.IsNullOrEmpty(c.Desc)) sw.WriteLine(";" + c.Desc.TrimEnd());
+                    for (int i = 0; i < c.Coords.Count; i++) sw.WriteLine(Row(c.Id, i == 0 ? c.Type : "", c.Coords[i].X, c.Coords[i].Y));
+                });
                 Section("[TIMESERIES]", TimeSeries, 4, false, s => { var tw = new TimeSeriesWriter { Series = s, Parent = w }; s.Value.Values.ForEach(tw.WriteTimeSerieValue); });
                 Section("[TAGS]", Tags, 3, true, w.WriteTag);
+                if (BottomLeft != null && UpperRight != null)
+                    Section("[MAP]", new[] { 0 }, 0, true, _ => sw.WriteLine(Row("DIMENSIONS", BottomLeft.X, BottomLeft.Y, UpperRight.X, UpperRight.Y)));
                 Section("[COORDINATES]", NodeCoordinates, 3, true, w.WriteNodeCoordinate);
                 Section("[VERTICES]", LinkVerts, 3, true, v => v.Value.Coordinates.ForEach(new LinkCoordinateWriter { LinkEntry = v, Parent = w }.WriteLinkCoord));
                 Section("[POLYGONS]", SubcPolygons, 3, true, p => p.Value.Coordinates.ForEach(new SubcCoordinateWriter { SubcEntry = p, Parent = w }.WriteSubcCoord));
                 Section("[SYMBOLS]", Symbols, 3, true, w.WriteSymbolsPoint);
+                // "Name" and its links, five a line.
+                Section("[PROFILES]", Profiles, 0, true, p =>
+                {
+                    for (int i = 0; i < p.Value.Count; i += 5) sw.WriteLine(Row("\"" + p.Key + "\"", string.Join(" ", p.Value.Skip(i).Take(5))));
+                });
             }
         }
     }

@@ -71,25 +71,16 @@ namespace Quatania.Tests
             return r;
         }
 
-        [Fact]
-        public void ReadInp_ReadsCurvesSeriesAndCoordinates_AndWriteInpWritesThemBack()
-        {
-            var model = new Swmm();
-            string inp = Inp(Net);
-            Assert.Equal(0, model.ReadInp(inp));
-            Assert.Equal("Rete prova", model.Title);
-            Assert.Equal(new[] { 10.0, 20.0 }, model.Curves["C1"].Coords.Select(c => c.Y));
-            Assert.Equal(2.5, model.TimeSeries["T1"].Values[1].Value);
-            Assert.Equal(30, model.NodeCoordinates[1].Xcoord);
+        private static string Data(string name, [System.Runtime.CompilerServices.CallerFilePath] string here = "") =>
+            Path.Combine(Path.GetDirectoryName(here), "..", "data", "023", name);
 
-            string output = Path.Combine(Path.GetDirectoryName(inp), "out.inp");
-            model.WriteINP(output, true);
-            var again = new Swmm();
-            again.ReadInp(output);
-            Assert.Equal(2, again.TimeSeries["T1"].Values.Count);
-            Assert.Equal(new[] { "J1", "J2" }, again.NodeCoordinates.Select(n => n.Id));
-            Assert.Equal(15, again.LinkVerts["L1"].Coordinates[0].X);
-        }
+        // The model's public state as text: properties and fields, items of collections, four levels down.
+        private static string Dump(object o, int depth = 4) =>
+            o == null || o is string || o.GetType().IsPrimitive ? Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture)
+            : o is System.Collections.IEnumerable e ? "[" + string.Join(",", e.Cast<object>().Select(x => Dump(x, depth))) + "]"
+            : depth == 0 ? o.ToString()
+            : "{" + string.Join(",", o.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).Select(p => p.Name + "=" + Dump(p.GetValue(o), depth - 1))
+                .Concat(o.GetType().GetFields().Select(f => f.Name + "=" + Dump(f.GetValue(o), depth - 1)))) + "}";
 
         [Fact]
         public void StartFromCD_LoadsTheModel_UpdateFromCD_ReloadsIt_LoadScenario_LoadsTheComparison()
@@ -111,6 +102,17 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void StartFromCD_JunctionLineWithTooFewFields_ShowsTheReadError()
+        {
+            string inp = Inp(Net.Replace("J2 99 3 0 0 0", "J2 99 3"), "net.inp", ".rpt", ".out");
+            var manager = new SwmmManager("5.2", 1.0);
+            int loaded = -1;
+            Assert.Equal("Error", Answer(() => loaded = manager.StartFromCD(inp), f => f.Text));
+            Assert.Equal(0, loaded);
+            Assert.Empty(manager.Nodes);
+        }
+
+        [Fact]
         public void CDRunSwmm_EngineDoesNothing_ReturnsMinusOneAndKeepsTheModel()
         {
             var manager = Started(out string inp);
@@ -118,19 +120,21 @@ namespace Quatania.Tests
             Assert.Equal(2, manager.Nodes.Count);
         }
 
+        // tests/data/023/rete.inp: 2 gauges, 3 subcatchments (Horton), 4 junctions, an outfall, 4 conduits, a transect,
+        // an inflow, a dry-weather flow, 2 curves, 2 series, options, map, a profile. Written and read again: the same model.
         [Fact]
-        public void CDUpdateINPFields_WritesTheCDModelToTheInp()
+        public void CDUpdateINPFields_WritesTheCDModelToTheInp_ReadBackTheSame()
         {
-            string cd = Inp(Net, "cd.inp");
-            string inp = Path.Combine(Path.GetDirectoryName(cd), "net.inp");
+            string cd = Inp(File.ReadAllText(Data("rete.inp")), "cd.inp");
+            string inp = Path.Combine(Path.GetDirectoryName(cd), "rete.inp");
             new SwmmManager("5.2", 1.0).CDUpdateINPFields(inp, cd);
-            var written = new Swmm();
-            written.ReadInp(inp);
-            Assert.Equal(new[] { 100.0, 99.0 }, written.Junctions.Select(j => j.InvElev));
-            Assert.Equal("T1", written.RainGages.Single().DataSource);
-            Assert.Equal(2, written.Subcatchments.Single().Area);
-            Assert.Equal("OUTLET", written.SubAreas.Single().RouteTO);
-            Assert.Equal(2, written.TimeSeries["T1"].Values.Count);
+            Swmm model = new Swmm(), written = new Swmm();
+            Assert.Equal(0, model.ReadInp(cd));
+            Assert.Equal(0, written.ReadInp(inp));
+            Assert.Equal("HORTON", written.RunOptions.INFILTRATION);
+            Assert.Equal(new[] { 4, 1, 3, 3, 4, 2, 2, 1, 4 }, new[] { written.Junctions.Count, written.Outfalls.Count, written.Subcatchments.Count, written.Hortons.Count,
+                written.Conduits.Count, written.Curves.Count, written.TimeSeries.Count, written.Transects.Count, written.Profiles["Dorsale"].Count });
+            Assert.Equal(Dump(model), Dump(written));
         }
 
         [Fact]
