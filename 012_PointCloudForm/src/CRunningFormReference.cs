@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace PointCloudForm
 {
 	/// <summary>
@@ -19,18 +17,5 @@ namespace PointCloudForm
 	public enum FormatType
 	{
 		none, xyz, ply, zfs, fls, las, laz, e57, asc, tif
-	}
-
-	/// <summary>
-	/// The triangulator options dialog. Its own code is not among the sources: here is only what
-	/// the other dialogs call on it, to disable its commands while they run.
-	/// </summary>
-	public class CTriangulatorForm : Form
-	{
-		public void ControlAbilitation(bool abilitation)
-		{
-			foreach (Control c in Controls)
-				c.Enabled = abilitation;
-		}
 	}
 }

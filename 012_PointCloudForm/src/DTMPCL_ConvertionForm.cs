@@ -47,6 +47,14 @@ namespace PointCloudForm
 
         IDizionarioMgd diz = IDizionarioFactoryMgd.getFactory().getDizionario("PointCloudInterface.dll");
 
+        /// <summary>The command cd_dtmpcl: the conversions, once the product's licence is accepted.</summary>
+        public static void Start()
+        {
+            if (!CADFactory.GetGeneralUtils().IsCDInizializzato())
+                return;
+            new DTMPCL_ConvertionForm().ShowDialog();
+        }
+
         public DTMPCL_ConvertionForm()
 		{
 			InitializeComponent();
@@ -293,10 +301,8 @@ namespace PointCloudForm
 				// Drops the last four characters, the ".bpc" extension the open dialog filters
 				// for. For example, "rilievo.bpc" becomes "rilievo".
 				inFile = inFile.Substring(0, inFile.Length - 4);
-				// This is the folder without a trailing backslash. For example,
-				// "C:\dati\rilievo.bpc" gives "C:\dati".
-				int index = textBoxPathImport.Text.LastIndexOf("\\");
-				importPath = textBoxPathImport.Text.Substring(0, index);
+				// The folder, without a trailing separator: "C:\dati\rilievo.bpc" gives "C:\dati".
+				importPath = System.IO.Path.GetDirectoryName(textBoxPathImport.Text);
 			}
 
 			if (textBoxPathExport.Text.Length > 0)

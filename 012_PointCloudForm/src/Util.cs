@@ -128,16 +128,12 @@ namespace PointCloudForm
 			try{
 				string filename = _pczfini;
 				 
-				string path1 = Assembly.GetExecutingAssembly().Location; 
-				int x = path1.LastIndexOf("\\");
-				// The directory part is kept with its trailing backslash, so the file name can be
-				// appended directly.
-				path1 = path1.Remove(x+1);
-				if (!System.IO.File.Exists(path1+filename)) {
+				string path1 = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), filename);
+				if (!System.IO.File.Exists(path1)) {
 					return false;
 				}
 
-				using (System.IO.StreamReader sr = new System.IO.StreamReader(path1+filename)) {
+				using (System.IO.StreamReader sr = new System.IO.StreamReader(path1)) {
 					String line;
 					bool frmtype = false;
 					while ((line = sr.ReadLine()) != null) {

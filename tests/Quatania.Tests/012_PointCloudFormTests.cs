@@ -22,6 +22,7 @@ namespace Quatania.Tests
         // One folder, emptied for each test and kept: Mono's file dialog reopens the last folder used.
         readonly string dir = Path.Combine(Path.GetTempPath(), "pcl012");
         readonly CLoader loader = new CLoader();
+        readonly string cwd = Environment.CurrentDirectory;
 
         static string Find(string rel)
         {
@@ -38,12 +39,15 @@ namespace Quatania.Tests
             settings.GetType().GetProperty("last_folder").SetValue(settings, dir);
             foreach (string f in Directory.GetFiles(Data)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             Host.Open(Path.Combine(dir, "d.xml"));
+            // Started elsewhere, as the CAD stand-in in the repository root: pcloud.ini is found beside the assembly.
+            Environment.CurrentDirectory = dir;
         }
 
         public void Dispose()
         {
             foreach (CManagedModel m in loader.GetModelsInMemoryMgd() ?? new ArrayList()) loader.DestroyModelByNameMgd(m.Name);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            Environment.CurrentDirectory = cwd;
         }
 
         // A path as the dialogs give it on Windows (folder and name split at a backslash).
@@ -55,7 +59,7 @@ namespace Quatania.Tests
 
         // Runs act answering its modal windows in order, as a user would: a message box (its text is
         // returned) or a dialog gets the button named by the next reply; a file dialog gets the path
-        // of the next reply ("path#n" also picks filter n) and its OK.
+        // of the next reply ("path#n" also picks filter n) and its OK; "OK#n" makes row n of a dialog's grid current.
         static List<string> Answer(Action act, params string[] replies)
         {
             var texts = new List<string>();
@@ -75,6 +79,7 @@ namespace Quatania.Tests
                     b = f.AcceptButton as Button;
                 }
                 if (b == null) return;
+                if (r.Length > 1 && All(f).OfType<DataGridView>().FirstOrDefault() is DataGridView g) g.CurrentCell = g[0, int.Parse(r[1]) - 1];
                 if (f.GetType().Name == "MessageBoxForm") texts.Add(F<string>(f, "msgbox_text"));
                 next.Dequeue();
                 f.BeginInvoke((Action)b.PerformClick);
@@ -290,8 +295,8 @@ namespace Quatania.Tests
             var f = new DTMPCL_ConvertionForm();
             f.Show();
             F<RadioButton>(f, op).Checked = true;
-            F<TextBox>(f, "textBoxPathImport").Text = inFile == null ? "" : W(inFile);
-            F<TextBox>(f, "textBoxPathExport").Text = outFile == null ? "" : W(outFile);
+            F<TextBox>(f, "textBoxPathImport").Text = inFile == null ? "" : Path.Combine(dir, inFile);
+            F<TextBox>(f, "textBoxPathExport").Text = outFile == null ? "" : Path.Combine(dir, outFile);
             F<CheckBox>(f, "ck_grid").Checked = grid != null;
             F<TextBox>(f, "tb_grid").Text = grid ?? "";
             return Answer(() => Click(f, "buttonOK"), replies);
@@ -322,6 +327,76 @@ namespace Quatania.Tests
             Host.Answer(Square(5, 35));
             Assert.Equal(2, Convert("PCL2PCL", "t.bpc", "k.bpc", null, "Yes", "OK").Count);
             Assert.Equal(9, loader.GetModelsInMemoryMgd().Cast<CManagedModel>().Single(m => m.Name == "k").PointsNum);
+        }
+
+        // A command typed at the CAD stand-in: what it printed (nothing when it ran). The licence gate opens no window.
+        static string Command(string name)
+        {
+            TextWriter o = Console.Out;
+            var w = new StringWriter();
+            Console.SetOut(w);
+            try { Host.Run(name); } finally { Console.SetOut(o); }
+            Assert.Empty(Application.OpenForms.Cast<Form>());
+            return w.ToString();
+        }
+
+        // The tilted plane z = 100.02 + x/10 + y/20 over the 30 x 20 m rectangle, a point every 2 m in x and 1 m in y (336 points).
+        void Tilted(bool bpc = false)
+        {
+            File.WriteAllLines(Path.Combine(dir, "p.xyz"), from x in Enumerable.Range(0, 16) from y in Enumerable.Range(0, 21)
+                select 2 * x + " " + y + " " + (100.02 + 0.2 * x + 0.05 * y).ToString(System.Globalization.CultureInfo.InvariantCulture));
+            Load("p.xyz", bpc);
+        }
+
+        // The triangulator as its start opens it behind the gate.
+        static CTriangulatorForm Triangulator()
+        {
+            var f = new CTriangulatorForm();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        [Fact]
+        public void TriangulatorTriangulatesTheCloud()
+        {
+            Assert.Equal("", Command("ctriangulatorform"));
+            Tilted();
+            var f = Triangulator();
+            Assert.Equal(new[] { "Triangolazione terminata!" }, Answer(() => Click(f, "button_Triangulate"), "OK"));
+            Assert.Equal(600, Area(Drawn("3DFACE")), 6);
+        }
+
+        [Fact]
+        public void TriangulatorContoursEveryHalfMetre()
+        {
+            Tilted();
+            new PointCloudTriangulatorThread.CTriangulatorThread().TriangulateSelectionMgd("p", new ArrayList());
+            Host.Drawing.Layer("ISO");
+            var f = Triangulator();
+            Answer(() => Click(f, "button_Layer"), "OK#2");
+            // From 100.5 m to the cloud's top, 104.02 m.
+            F<NumericUpDown>(f, "nud_MinElev").Value = 100.5m;
+            F<NumericUpDown>(f, "nud_Equidist").Value = 0.5m;
+            Assert.Equal(new[] { "Analisi altimetrica terminata!" }, Answer(() => Click(f, "button_Curves"), "OK"));
+            List<Entity> curves = Drawn("POLYLINE");
+            Assert.Equal(new[] { 100.5, 101, 101.5, 102, 102.5, 103, 103.5, 104 }, curves.Select(c => c.Points[0].z).OrderBy(z => z));
+            Assert.All(curves, c => Assert.Equal("ISO", c.Layer));
+            Assert.All(curves, c => Assert.All(c.Points, p => Assert.Equal(c.Points[0].z, 100.02 + p.x / 10 + p.y / 20, 6)));
+            // By hand: 101.5 m meets the edge y = 0 where 100.02 + x/10 = 101.5, at x = 14.8.
+            Assert.Contains(curves.Single(c => c.Points[0].z == 101.5).Points, p => Math.Abs(p.x - 14.8) < 1e-9 && p.y == 0);
+        }
+
+        [Fact]
+        public void CdDtmpclCropsAndGridFiltersACloud()
+        {
+            Assert.Equal("", Command("cd_dtmpcl"));
+            Tilted(true);
+            Host.Answer(Square(3, 17));
+            Assert.Equal(2, Convert("PCL2PCL", "p.bpc", "k.bpc", "4", "Yes", "OK").Count);
+            // By hand: the 4 m grid keeps the first point of each cell, its corner at x, y = 0, 4, 8, ...;
+            // inside 3..17 lie x and y of 4, 8, 12, 16: 16 points (91 without the grid).
+            Assert.Equal(16, loader.GetModelsInMemoryMgd().Cast<CManagedModel>().Single(m => m.Name == "k").PointsNum);
         }
     }
 }
