@@ -115,13 +115,8 @@ namespace Quatania.Tests
         public void StartLinesStopAtTheGate_BehindItEachPaletteOpensInItsSet()
         {
             Document doc = OpenNetwork();
-            var uscita = new StringWriter();
-            TextWriter prima = Console.Out;
-            Console.SetOut(uscita);
-            try { foreach (string c in new[] { "startacq", "startwatershed", "startsewer" }) Host.Run(c); }
-            finally { Console.SetOut(prima); }
             // Each line is found and started (else "Unknown command") and stops at the licence gate.
-            Assert.Equal("", uscita.ToString());
+            Assert.Equal("", Comando.Digita("startacq", "startwatershed", "startsewer"));
             Assert.Null(typeof(CDPaletteCommand).GetField("_pltSet", Any).GetValue(null));
             // Behind the gate, as each start does: its palette in a new set, shown and active.
             foreach (ICDPaletteSet plt in new ICDPaletteSet[] { new CDPaletteAcq(Diz(), doc), new CDPaletteWatershed(Diz(), doc), new CDPaletteSewer(Diz(), doc) })

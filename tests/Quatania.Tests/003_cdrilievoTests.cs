@@ -48,7 +48,7 @@ namespace Quatania.Tests
 		static void Click(cdrilievoForm f, string handler) => Call(f, handler, null, EventArgs.Empty);
 
 		/// <summary>Answers the modal dialogs in order: each action gets the top form and says whether it handled it.</summary>
-		sealed class Risposte : IDisposable
+		internal sealed class Risposte : IDisposable
 		{
 			readonly Timer t = new Timer { Interval = 100 };
 			readonly Queue<Func<Form, bool>> azioni;
@@ -84,7 +84,7 @@ namespace Quatania.Tests
 		};
 		static Func<Form, bool> Ok<T>(Action<T> prima = null) where T : Form => Chiudi(DialogResult.OK, prima);
 		/// <summary>A message box: its text noted, closed with the result given.</summary>
-		static Func<Form, bool> Messaggio(List<string> testi, DialogResult r = DialogResult.OK) => f =>
+		internal static Func<Form, bool> Messaggio(List<string> testi, DialogResult r = DialogResult.OK) => f =>
 		{
 			if (f.GetType().Name != "MessageBoxForm") return false;
 			testi?.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) ?? f.Text);

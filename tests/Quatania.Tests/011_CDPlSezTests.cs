@@ -69,17 +69,8 @@ namespace Quatania.Tests
         {
             Drawing d = Apri();
             int n = d.Entities.Count;
-            var uscita = new StringWriter();
-            TextWriter prima = Console.Out;
-            Console.SetOut(uscita);
-            try
-            {
-                foreach (string c in new[] { "cdplsez", "cdplsez1", "cdnsez", "cdprsez", "cdprsez1", "cdcalcsez", "cdcalcprof" })
-                    Host.Run(c);
-            }
-            finally { Console.SetOut(prima); }
             // Each command is found and started, and stops at the gate before any prompt.
-            Assert.Equal("", uscita.ToString());
+            Assert.Equal("", Comando.Digita("cdplsez", "cdplsez1", "cdnsez", "cdprsez", "cdprsez1", "cdcalcsez", "cdcalcprof"));
             Assert.Equal(n, d.Entities.Count);
             Assert.Empty(Application.OpenForms.Cast<Form>());
         }

@@ -332,12 +332,9 @@ namespace Quatania.Tests
         // A command typed at the CAD stand-in: what it printed (nothing when it ran). The licence gate opens no window.
         static string Command(string name)
         {
-            TextWriter o = Console.Out;
-            var w = new StringWriter();
-            Console.SetOut(w);
-            try { Host.Run(name); } finally { Console.SetOut(o); }
+            string printed = Comando.Digita(name);
             Assert.Empty(Application.OpenForms.Cast<Form>());
-            return w.ToString();
+            return printed;
         }
 
         // The tilted plane z = 100.02 + x/10 + y/20 over the 30 x 20 m rectangle, a point every 2 m in x and 1 m in y (336 points).

@@ -528,16 +528,11 @@ namespace Quatania.Tests
         {
             Drawing d = Host.Open(Path.Combine(Dati(), "sezioni.xml"));
             // A section block without its alignment and section: nothing to loft, and the message.
-            string testo = null;
             Host.Answer("C3");
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => { testo = F<string>(f, "msgbox_text"); f.Close(); });
-                t.Start();
-                // cdloftsections has no licence gate: typed, it runs.
-                Assert.DoesNotContain("Unknown", Comando.Digita("cdloftsections"));
-            }
-            Assert.Equal("Nessun cartiglio sezione selezionato!", testo);
+            // cdloftsections has no licence gate: typed, it runs.
+            string uscita = null;
+            Assert.Equal(new[] { "Nessun cartiglio sezione selezionato!" }, Strada.Dialoghi(() => uscita = Comando.Digita("cdloftsections")));
+            Assert.DoesNotContain("Unknown", uscita);
             // Sections 2 (station 40) and 1 (station 20) picked; only the kerbs' layer ticked.
             Host.Answer("C2 C1");
             Dialogs(() => Program.CDLoftSections(0), (typeof(TestFormLoftSections), f =>

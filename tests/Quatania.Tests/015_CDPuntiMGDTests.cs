@@ -31,35 +31,13 @@ namespace Quatania.Tests
 		}
 		static void Mostra(Action apri, params Func<Form, bool>[] passi)
 		{
-			var coda = new Queue<Func<Form, bool>>(passi);
-			int attese = 0;
-			var visti = new List<string>();
-			using (var t = new Timer { Interval = 50 })
-			{
-				t.Tick += (s, e) =>
-				{
-					Form top = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
-					if (top == null) return;
-					if (coda.Count > 0 && coda.Peek()(top)) { coda.Dequeue(); attese = 0; }
-					else if (++attese > 60) { visti.Add(top.Text + ":" + top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top)); top.DialogResult = DialogResult.Cancel; }
-				};
-				t.Start();
+			using (new cdrilievoTests.Risposte(passi))
 				apri();
-				Assert.Empty(visti);
-				Assert.Empty(coda);
-			}
 		}
 		static Func<Form, bool> Passo<T>(Action<T> a) where T : Form => f =>
 		{
 			if (!(f is T x)) return false;
 			f.BeginInvoke(new Action(() => a(x)));
-			return true;
-		};
-		static Func<Form, bool> Messaggio(List<string> testi) => f =>
-		{
-			if (f.GetType().Name != "MessageBoxForm") return false;
-			testi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-			f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.OK));
 			return true;
 		};
 
@@ -122,7 +100,7 @@ namespace Quatania.Tests
 			var testi = new List<string>();
 			Mostra(CDPuntiCommand.Inspnt,
 				Passo<FormInspnt>(x => { x.tb_nome.Text = "P42"; x.b_OKcontinuo.PerformClick(); }),
-				Messaggio(testi),
+				cdrilievoTests.Messaggio(testi),
 				Passo<FormInspnt>(x => { x.tb_nome.Text = "42"; x.b_OKcontinuo.PerformClick(); }));
 			Assert.Contains("numerico", testi.Single());
 			Assert.Equal(new[] { "42 PQ1 3", "43 PQ1 6", "44 PQ1 9" }, Blocchi("CD-PX-PUNTO").Skip(2).Select(b => string.Join(" ", Att(b, "PUNTO1", "PUNTO2", "PUNTO4"))));
