@@ -139,7 +139,12 @@ namespace Autodesk.AutoCAD.Windows
         }
 
         public void Activate(int index) => pages.SelectedIndex = index;
-        public void Remove(int index) => pages.TabPages.RemoveAt(index);
+        public void Remove(int index)
+        {
+            // The palette leaves its page first: Mono's tab control, handed the focus as its last page goes, fails.
+            pages.TabPages[index].Controls.Clear();
+            pages.TabPages.RemoveAt(index);
+        }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {

@@ -70,9 +70,30 @@ namespace CadHost
         public static string Ask(string prompt)
         {
             Console.Write(prompt);
-            string a = answers.Count > 0 ? answers.Dequeue() : Interactive ? Console.ReadLine() : null;
+            string a = answers.Count > 0 ? answers.Dequeue() : Interactive ? ReadLine() : null;
             Console.WriteLine(a);
             return a;
+        }
+
+        static System.Collections.Concurrent.BlockingCollection<string> input;
+
+        /// <summary>The next line of standard input (null at its end). While it waits, the open windows handle their
+        /// messages; at the command line a command that they queue ends the wait with an empty line, so it runs at once.</summary>
+        public static string ReadLine(bool commandLine = false)
+        {
+            if (input == null)
+            {
+                input = new System.Collections.Concurrent.BlockingCollection<string>();
+                new System.Threading.Thread(() => { string l; while ((l = Console.ReadLine()) != null) input.Add(l); input.CompleteAdding(); }) { IsBackground = true }.Start();
+            }
+            string line;
+            while (!input.TryTake(out line, System.Windows.Forms.Application.OpenForms.Count > 0 ? 20 : -1))
+            {
+                if (input.IsCompleted) return null;
+                System.Windows.Forms.Application.DoEvents();
+                if (commandLine && commands.Count > 0) return "";
+            }
+            return line;
         }
 
         public static Point3DMgd ParsePoint(string s)

@@ -1,5 +1,5 @@
 // Stand-in for the CAD program: opens a drawing, loads the product's add-ins and runs the
-// commands typed on standard input, one a line.
+// commands typed on standard input, one a line, its windows live while it waits.
 namespace CadHost
 {
     public static class Program
@@ -10,7 +10,7 @@ namespace CadHost
             Host.Interactive = true;
             Host.LoadPlugins();
             string line;
-            while ((line = System.Console.ReadLine()) != null)
+            while ((line = Host.ReadLine(true)) != null)
                 if (!Host.Run(line))
                     break;
             return 0;
