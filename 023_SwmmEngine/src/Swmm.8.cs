@@ -72,12 +72,12 @@ namespace SwmmEngine
             UpperRight = new Coord(D(t[3]), D(t[4]));
         }
 
-        /// <summary>Id X Y (station, elevation) pairs of the open transect; lines of other kinds are skipped.</summary>
+        /// <summary>NC roughness, X1 name and bank stations, GR (elevation, station) pairs of the open transect; lines of other kinds are skipped.</summary>
         private void ReadTransect(string[] t)
         {
             if (transect == null) return;
             if (t[0] == "NC") { transect.nLeft = D(t[1]); transect.nRight = D(t[2]); transect.nChannel = D(t[3]); }
-            else if (t[0] == "X1") transect.Id = t[1];
+            else if (t[0] == "X1") { transect.Id = t[1]; transect.sLeft = D(t[3]); transect.sRight = D(t[4]); }
             else if (t[0] == "GR")
                 for (int i = 1; i + 1 < t.Length; i += 2)
                     transect.Coords.Add(new Coord(D(t[i + 1]), D(t[i])));
@@ -157,13 +157,13 @@ namespace SwmmEngine
                 Section("[LOSSES]", Losses, 6, false, w.WriteLinkLoss);
                 Section("[INFLOWS]", Inflows, 0, true, i => sw.WriteLine(Row(i.Node, "FLOW", i.inflowTS, "FLOW", 1.0, i.inflowSF, i.inflowBASE)));
                 Section("[DWF]", DryWfs, 0, true, d => sw.WriteLine(Row(d.Node, "FLOW", d.inflowDryW)));
-                // The curve's type on its first row only.
+                // The curve's type on its first row only; a curve's or series' description on a ";" line above it.
                 Section("[CURVES]", Curves.Values, 0, true, c =>
                 {
                     if (!string.IsNullOrEmpty(c.Desc)) sw.WriteLine(";" + c.Desc.TrimEnd());
                     for (int i = 0; i < c.Coords.Count; i++) sw.WriteLine(Row(c.Id, i == 0 ? c.Type : "", c.Coords[i].X, c.Coords[i].Y));
                 });
-                Section("[TIMESERIES]", TimeSeries, 4, false, s => { var tw = new TimeSeriesWriter { Series = s, Parent = w }; s.Value.Values.ForEach(tw.WriteTimeSerieValue); });
+                Section("[TIMESERIES]", TimeSeries, 4, false, s => { if (!string.IsNullOrEmpty(s.Value.Desc)) sw.WriteLine(";" + s.Value.Desc.TrimEnd()); var tw = new TimeSeriesWriter { Series = s, Parent = w }; s.Value.Values.ForEach(tw.WriteTimeSerieValue); });
                 Section("[TAGS]", Tags, 3, true, w.WriteTag);
                 if (BottomLeft != null && UpperRight != null)
                     Section("[MAP]", new[] { 0 }, 0, true, _ => sw.WriteLine(Row("DIMENSIONS", BottomLeft.X, BottomLeft.Y, UpperRight.X, UpperRight.Y)));

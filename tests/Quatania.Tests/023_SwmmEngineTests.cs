@@ -120,8 +120,8 @@ namespace Quatania.Tests
             Assert.Equal(2, manager.Nodes.Count);
         }
 
-        // tests/data/023/rete.inp: 2 gauges, 3 subcatchments (Horton), 4 junctions, an outfall, 4 conduits, a transect,
-        // an inflow, a dry-weather flow, 2 curves, 2 series, options, map, a profile. Written and read again: the same model.
+        // tests/data/023/rete.inp: 2 gauges, 3 subcatchments (Horton), 4 junctions, an outfall, 4 conduits, a transect (bank stations),
+        // an inflow, a dry-weather flow, 2 curves, 2 series (one described), options, map, a profile. Written and read again: the same model.
         [Fact]
         public void CDUpdateINPFields_WritesTheCDModelToTheInp_ReadBackTheSame()
         {
@@ -134,6 +134,7 @@ namespace Quatania.Tests
             Assert.Equal("HORTON", written.RunOptions.INFILTRATION);
             Assert.Equal(new[] { 4, 1, 3, 3, 4, 2, 2, 1, 4 }, new[] { written.Junctions.Count, written.Outfalls.Count, written.Subcatchments.Count, written.Hortons.Count,
                 written.Conduits.Count, written.Curves.Count, written.TimeSeries.Count, written.Transects.Count, written.Profiles["Dorsale"].Count });
+            Assert.Equal("10 20 Pioggia di progetto", $"{written.Transects[0].sLeft} {written.Transects[0].sRight} {written.TimeSeries["T1"].Desc.TrimEnd()}");
             Assert.Equal(Dump(model), Dump(written));
         }
 
