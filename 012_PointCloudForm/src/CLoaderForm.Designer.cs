@@ -494,9 +494,8 @@ namespace PointCloudForm {
                 string fileName = "";
                 if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     string path = openFileDialog.FileName;
-                    fileName = path.Substring(path.LastIndexOf('\\'));
-                    fileName = fileName.Remove(0, 1);
-                    lastOpenFilePath = path.Remove(path.LastIndexOf('\\'), fileName.Length + 1);
+                    fileName = System.IO.Path.GetFileName(path);
+                    lastOpenFilePath = System.IO.Path.GetDirectoryName(path);
                     Properties.Settings.Default.last_folder = lastOpenFilePath;
                     Properties.Settings.Default.Save();
                     string modelName = fileName;
@@ -790,9 +789,8 @@ namespace PointCloudForm {
                     }
 
                     string path = saveFileDlg.FileName;
-                    string fileName = path.Substring(path.LastIndexOf('\\'));
-                    fileName = fileName.Remove(0, 1);
-                    lastOpenFilePath = path.Remove(path.LastIndexOf('\\'), fileName.Length + 1);
+                    string fileName = System.IO.Path.GetFileName(path);
+                    lastOpenFilePath = System.IO.Path.GetDirectoryName(path);
                     try {
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         modelLoader.MergeBinaryMgd(modelsToMerge, lastOpenFilePath, fileName, isUserConfirm ? 1 : 0);

@@ -142,6 +142,9 @@ namespace PointCloudTriangulatorThread
 			foreach (string s in Names(selections))
 			{
 				List<int> idx = Engine.Selection(c, s);
+				// A new triangulation of the selection erases the faces of the one it replaces.
+				if (c.Faces.TryGetValue(s, out List<IEntityIDMgd> old))
+					old.ForEach(id => CADFactory.GetEntityUtils().EraseEntity(id));
 				c.Tins[s] = Engine.Triangulate(idx.Select(i => c.Points[i]).ToList()).Select(t => t.Select(k => idx[k]).ToArray()).ToList();
 				c.Faces[s] = c.Tins[s].Select(t => Engine.DrawFace(c.Points, t, null)).ToList();
 			}

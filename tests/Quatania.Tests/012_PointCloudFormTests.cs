@@ -188,9 +188,10 @@ namespace Quatania.Tests
             Select(f, "a");
             Assert.Equal(new[] { "E' necessario selezionare almeno 2 modelli" }, Answer(() => Click(f, "button_CloudMerge"), "OK"));
             Select(f, "a", "b");
+            // Paths as Mono's dialogs give them, with '/'.
             Assert.Equal(new[] { "Si desidera mantenere eventuali sovrapposizioni ?", "Unione terminata" },
-                Answer(() => Click(f, "button_CloudMerge"), W("m.bpc"), "No", "OK"));
-            Answer(() => Click(f, "button_LoadBinaryFile"), W("m.bpc"));
+                Answer(() => Click(f, "button_CloudMerge"), Path.Combine(dir, "m.bpc"), "No", "OK"));
+            Answer(() => Click(f, "button_LoadBinaryFile"), Path.Combine(dir, "m.bpc"));
             Assert.Equal("m|40|No|Sì|100.000|109.000", Rows(f)[2]);
         }
 
@@ -362,6 +363,9 @@ namespace Quatania.Tests
             var f = Triangulator();
             Assert.Equal(new[] { "Triangolazione terminata!" }, Answer(() => Click(f, "button_Triangulate"), "OK"));
             Assert.Equal(600, Area(Drawn("3DFACE")), 6);
+            // Again on the same selection: its faces replace the first ones.
+            Answer(() => Click(f, "button_Triangulate"), "OK");
+            Assert.Equal(600, Drawn("3DFACE").Count);
         }
 
         [Fact]
