@@ -56,6 +56,7 @@ namespace Lamina
             filterGroup.Controls.Add(dataGrid);
             filterGroup.Dock = DockStyle.Fill;
             imagesSplitter.Dock = DockStyle.Fill;
+            imagesSplitter.Orientation = Orientation.Horizontal;
             imagesSplitter.Panel1.Controls.Add(imageGroup);
             imagesSplitter.Panel2.Controls.Add(filterGroup);
             InputTab.Controls.Add(imagesSplitter);
@@ -84,7 +85,7 @@ namespace Lamina
             mainSplitter.Dock = DockStyle.Fill;
             mainSplitter.Panel1.Controls.Add(secondarySplitter);
             mainSplitter.Panel2.Controls.Add(graphPanel);
-            ClientSize = new Size(1000, 700);
+            ClientSize = new Size(1200, 700);
             Controls.Add(mainSplitter);
             Controls.Add(toolStrip);
 
@@ -136,6 +137,9 @@ namespace Lamina
             ShowOutletDrawMenu.Click += UpdateDrawFlags;
             ResumeLayout(false);
             PerformLayout();
+            // once docked: the groups as wide as their rows of label and box
+            mainSplitter.SplitterDistance = 665;
+            secondarySplitter.SplitterDistance = 325;
         }
 
         /// <summary>Lays the controls out in rows of two (label, box), top to bottom.</summary>

@@ -42,6 +42,27 @@ namespace Quatania.Tests
             Assert.Equal(open, Application.OpenForms.Count);
         }
 
+        [Fact]
+        public void DefaultWindow_ShowsEveryInputAndReservoirResultBoxWhole()
+        {
+            MainForm form = Open(0);
+            foreach (int tab in new[] { 0, 1 })
+            {
+                ((TabControl)F(form, "mainTabs")).SelectedIndex = tab;
+                foreach (string group in new[] { "StatusGroup", tab == 0 ? "imageGroup" : "firstTabPage" })
+                    foreach (Control box in ((Control)F(form, group)).Controls)
+                        if (box is TextBox || box is ComboBox)
+                        {
+                            // what the splitter panels, tabs, groups and the window leave of the box
+                            System.Drawing.Rectangle r = box.RectangleToScreen(box.ClientRectangle);
+                            for (Control c = box.Parent; c != null; c = c.Parent)
+                                r.Intersect(c.RectangleToScreen(c.ClientRectangle));
+                            Assert.True(r.Size == box.ClientSize, group + " " + box.GetType().Name + " " + r + " of " + box.ClientSize);
+                        }
+            }
+            form.Close();
+        }
+
         // The same reservoir integrated step by step (1 s): dQ/dt = (Q∞ - Q)/K while it rains for theta s,
         // then -Q/K; a = 40, n = 0.5, φ = 0.6, S = 10 km², K = 3600 s, Qu = 1 m³/s. Gives the peak and the volume above Qu.
         static double[] Reservoir(double theta)
