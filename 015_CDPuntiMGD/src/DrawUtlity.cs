@@ -75,11 +75,12 @@ namespace CDPuntiMGD
 			return 1;
 		}
 
-		/// <summary>The height planes of the drawing's CD points (PUNTO2), in order, each with the highest number in its points' names (PUNTO1).</summary>
+		/// <summary>The height planes of the drawing's CD points (PUNTO2), in order, each with the highest number in its points' names (PUNTO1); CDP.Simbolo the last CD point's symbol (PUNTO0, "1" where it has none).</summary>
 		public void CaricaPianiQuotati()
 		{
 			foreach (Dictionary<string, string> att in Seleziona("_X", "INSERT", "CD-PX-PUNTO").OfType<IBlockRefIDMgd>().Select(Attributi))
 			{
+				CDP.Simbolo = att.TryGetValue("PUNTO0", out string simbolo) ? simbolo : "1";
 				if (!att.TryGetValue("PUNTO2", out string piano) || piano == "")
 					continue;
 				if (!ElencoPianiQuotati.Contains(piano))
@@ -95,15 +96,15 @@ namespace CDPuntiMGD
 
 		/// <summary>
 		/// Replaces with CD points, on the plane and with the symbol chosen, the blocks named PNTsost.NomeBlocco (SoloPunti: the
-		/// points) that the user selects: each is erased and a CD point drawn in its place, named, coded, raised and described by
+		/// points and those blocks) that the user selects: each is erased and a CD point drawn in its place, named, coded, raised and described by
 		/// the attributes AttTagAssociation maps (a name not mapped numbered on from BlkNumini, an elevation not mapped the
-		/// block's); the points numbered on from PntNumini with the code and description typed. The number of points replaced.
+		/// block's); SoloPunti numbered on from PntNumini with the code and description typed. The number of points replaced.
 		/// </summary>
 		public int SostituisciPunti()
 		{
 			int n = 0, numero = PNTsost.SoloPunti ? PNTsost.PntNumini : PNTsost.BlkNumini;
 			string Tag(int tipo) => PNTsost.AttTagAssociation.LastOrDefault(d => d.Tipo == tipo)?.GetStringa() ?? "";
-			foreach (IEntityIDMgd id in PNTsost.SoloPunti ? Seleziona(null, "POINT") : Seleziona(null, "INSERT", PNTsost.NomeBlocco))
+			foreach (IEntityIDMgd id in Seleziona(null, "INSERT", PNTsost.NomeBlocco, PNTsost.SoloPunti))
 			{
 				var pt = new CADDatoArrayMgd(10);
 				id.GetDato(pt);
@@ -123,13 +124,15 @@ namespace CDPuntiMGD
 			return n;
 		}
 
-		/// <summary>The entities of a type (and block name) in the drawing (modo "_X") or that the user selects (null).</summary>
-		static IEnumerable<IEntityIDMgd> Seleziona(string modo, string tipo, string blocco = null)
+		/// <summary>The entities of a type (and block name; conPunti: or the points) in the drawing (modo "_X") or that the user selects (null).</summary>
+		static IEnumerable<IEntityIDMgd> Seleziona(string modo, string tipo, string blocco = null, bool conPunti = false)
 		{
 			var filtro = new CADDatoArrayMgd();
+			if (conPunti) { filtro.Add(-4, "<or"); filtro.Add(0, "POINT"); filtro.Add(-4, "<and"); }
 			filtro.Add(0, tipo);
 			if (blocco != null)
 				filtro.Add(2, blocco);
+			if (conPunti) { filtro.Add(-4, "and>"); filtro.Add(-4, "or>"); }
 			var sel = new CADDatoArrayMgd();
 			CADFactory.GetEntityUtils().SSGetEntity(sel, modo, null, null, filtro);
 			return sel.Select(d => d.GetEntityID()).Where(id => id != null).ToList();

@@ -44,12 +44,12 @@ namespace Quatania.Tests
 		static IEnumerable<string> Att(Entity b, params string[] tag) => tag.Select(t => b.Attribs.First(a => a.Key == t).Value);
 		static List<Entity> Blocchi(string nome) => Host.Drawing.Entities.Where(e => !e.Erased && e.Block == nome).ToList();
 
-		/// <summary>A drawing with the CD points S41 on plane PQ1 and 7 on PQ2; a DrawUtlity with its planes, at a point.</summary>
+		/// <summary>A drawing with the CD points S41 on plane PQ1 and 7 (symbol B) on PQ2; a DrawUtlity with its planes, at a point.</summary>
 		static DrawUtlity Piani()
 		{
 			Host.Open("015_nessuno.xml");
 			var du = new DrawUtlity();
-			foreach (CDPunto p in new[] { new CDPunto { Prefisso = "S", Nome = "41", NomePianoQuotato = "PQ1" }, new CDPunto { Nome = "7", NomePianoQuotato = "PQ2" } })
+			foreach (CDPunto p in new[] { new CDPunto { Prefisso = "S", Nome = "41", NomePianoQuotato = "PQ1" }, new CDPunto { Nome = "7", NomePianoQuotato = "PQ2", Simbolo = "B" } })
 			{
 				du.CDP = p;
 				du.DisegnaCDPunto();
@@ -68,9 +68,9 @@ namespace Quatania.Tests
 			Assert.Equal("", Comando.Digita("inspnt2"));
 			Host.Drawing.Vars["LUPREC"] = 2;
 			Host.Answer("10,20,12.3456");
-			string primo = null, quota = null, dopoPQ2 = null, nuovo = null;
+			string primo = null, quota = null, dopoPQ2 = null, nuovo = null, simbolo = null;
 			Mostra(CDPuntiCommand.Inspnt,
-				Passo<FormInspnt>(x => { (primo, quota) = (x.tb_nome.Text, x.quota); C<ComboBox>(x, "cb_piani").SelectedItem = "PQ2"; dopoPQ2 = x.tb_nome.Text; C<Button>(x, "b_nuovo").PerformClick(); }),
+				Passo<FormInspnt>(x => { (primo, quota, simbolo) = (x.tb_nome.Text, x.quota, C<TextBox>(x, "tb_simbolo").Text); C<ComboBox>(x, "cb_piani").SelectedItem = "PQ2"; dopoPQ2 = x.tb_nome.Text; C<Button>(x, "b_nuovo").PerformClick(); }),
 				Passo<FormNuovoPiano>(x => { C<TextBox>(x, "tb_nome").Text = "PQ3"; ((Button)x.AcceptButton).PerformClick(); }),
 				Passo<FormInspnt>(x =>
 				{
@@ -83,12 +83,12 @@ namespace Quatania.Tests
 					x.quota = "101.5";
 					C<Button>(x, "b_OKsingolo").PerformClick();
 				}));
-			Assert.Equal(("42", "8", "1", 12.35), (primo, dopoPQ2, nuovo, double.Parse(quota)));
-			// The one point drawn where picked, with the plane, name, elevation, code and description given.
+			Assert.Equal(("42", "8", "1", 12.35, "B"), (primo, dopoPQ2, nuovo, double.Parse(quota), simbolo));
+			// The one point drawn where picked, with the last CD point's symbol and the plane, name, elevation, code and description given.
 			Entity b = Blocchi("CD-PX-PUNTO").Last();
 			Assert.Equal(3, Blocchi("CD-PX-PUNTO").Count);
 			Assert.Equal((10.0, 20.0), (b.Points[0].x, b.Points[0].y));
-			Assert.Equal(new[] { "S5", "PQ3", "101.5", "PALO", "nota" }, Att(b, "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"));
+			Assert.Equal(new[] { "B", "S5", "PQ3", "101.5", "PALO", "nota" }, Att(b, "PUNTO0", "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"));
 		}
 
 		/// <summary>Continuous insertion numbers the points: a name that is no number is refused and the dialog stays open; then each point picked is drawn, numbered on, at its own elevation.</summary>
@@ -176,6 +176,29 @@ namespace Quatania.Tests
 			Entity p = Blocchi("CD-PX-PUNTO").Last();
 			Assert.Equal((5.0, 6.0), (p.Points[0].x, p.Points[0].y));
 			Assert.Equal(new[] { "A", "12", "PQ2", "101.5", "QUERCIA", "secolare" }, Att(p, "PUNTO0", "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"));
+		}
+
+		/// <summary>Points mode: the block picked (no attributes) and a point, both selected, replaced by CD points numbered from the start typed, with the code and description typed.</summary>
+		[Fact]
+		public void Pntsost_Punti_PickedBlockAndPointReplaced()
+		{
+			Piani();
+			Host.Drawing.Blocks["ALBERO"] = new TableRecord { Name = "ALBERO" };
+			Entity blocco = Host.Drawing.Add(new Entity { Type = "INSERT", Block = "ALBERO", Points = { new Point3DMgd(5, 6, 7) } });
+			Entity punto = Host.Drawing.Add(new Entity { Type = "POINT", Points = { new Point3DMgd(1, 2, 3) } });
+			Host.Answer(blocco.Handle, blocco.Handle + " " + punto.Handle);
+			Mostra(CDPuntiCommand.Pntsost, Passo<FormPntsost>(x =>
+			{
+				C<RadioButton>(x, "rb_pnt").Checked = true;
+				C<Button>(x, "b_blkselect").PerformClick();
+				C<TextBox>(x, "tbp_numini").Text = "20";
+				C<TextBox>(x, "tbp_codice").Text = "PALO";
+				C<TextBox>(x, "tbp_descrizione").Text = "nota";
+				C<ComboBox>(x, "cb_piani").SelectedItem = "PQ2";
+				C<Button>(x, "b_OK").PerformClick();
+			}));
+			Assert.True(blocco.Erased && punto.Erased);
+			Assert.Equal(new[] { "20 PQ2 7 PALO nota", "21 PQ2 3 PALO nota" }, Blocchi("CD-PX-PUNTO").Skip(2).Select(b => string.Join(" ", Att(b, "PUNTO1", "PUNTO2", "PUNTO4", "PUNTO5", "PUNTO6"))));
 		}
 	}
 }
