@@ -398,21 +398,25 @@ namespace Quatania.Tests
         [Fact]
         public void TxtExp_CopiesAttributesAndTextsAsTaggedTexts_AndSendsTheTextExplode()
         {
-            // cdtxtexp stops at the licence gate; behind it, the attribute of TB1 and the text TX9 copied as tagged texts.
+            // cdtxtexp stops at the licence gate; behind it, the attribute of TB1 (rotated, style Titoli) and the
+            // text TX9 copied as tagged texts, with rotation and style under the codes cdtxtexp reads.
             Assert.Equal("", Comando.Digita("cdtxtexp"));
             var tmp = new CADDatoArrayMgd();
-            var att = new CADDatoArrayMgd { new CADDatoArrayMgd.CADDato(10, null), new CADDatoArrayMgd.CADDato(1, null) };
+            int rot = (int)IEntityIDMgd.CdDbCADCostanti.YLOCATION, stile = (int)IEntityIDMgd.CdDbCADCostanti.ANGOLOROTMATVEC;
+            var att = new CADDatoArrayMgd { 10, 1, rot, stile };
             ((IBlockRefIDMgd)Id("TB1")).GetAttributes(att);
-            var txt = new CADDatoArrayMgd { new CADDatoArrayMgd.CADDato(10, null), new CADDatoArrayMgd.CADDato(1, null) };
+            var txt = new CADDatoArrayMgd { 10, 1, rot, stile };
             Id("TX9").GetDato(txt);
-            foreach (var val in new[] { new CADDatoArrayMgd { new CADDatoArrayMgd.CADDato(10, att[0].GetArray()[0].GetPunto()), new CADDatoArrayMgd.CADDato(1, att[1].GetArray()[0].GetStringa()) }, txt })
+            foreach (var d in new Func<int, CADDato>[] { i => att[i].GetArray()[0], i => txt[i] })
             {
+                var val = new CADDatoArrayMgd { { 10, d(0).GetPunto() }, { 1, d(1).GetStringa() }, { rot, d(2).GetDouble() }, { stile, d(3).GetStringa() } };
                 CADFactory.GetEntityUtils().DrawEntity(out IEntityIDMgd t, (int)IEntityUtilsMgd.CdEntityTypes.DBTEXT, val);
                 t.SetXData(new CADDatoArrayMgd { new CADDatoArrayMgd.CADDato(1001, "CD-ATT_TXT"), new CADDatoArrayMgd.CADDato(1000, "cdtxtexp") });
                 tmp.Add(0, t);
             }
             CadUtility.TxtExp(tmp);
             Assert.Equal(new[] { "Pericolo", "Via Roma" }, Live(SignManager.LayerVerticalPolyTxt).Select(e => e.Props[1]));
+            Assert.Equal(new object[] { "Titoli", 0.5, "Standard", 0.0 }, Live(SignManager.LayerVerticalPolyTxt).SelectMany(e => e.Props.Where(p => p.Key == 7 || p.Key == 50).Select(p => p.Value)));
             Assert.All(Live(SignManager.LayerVerticalPolyTxt), e => Assert.True(e.XData.ContainsKey("CD-ATT_TXT")));
             Assert.Equal("_txtexp", Sent.Last());
         }

@@ -181,13 +181,16 @@ namespace Quatania.CADFactoryMgd
             return 1;
         }
 
+        /// <summary>Each code gets the array of the attributes' values: 10 the insertion point, 2 the tag,
+        /// 1 the value, other codes (50 rotation, 7 style...) as the attribute definition of that tag holds them.</summary>
         public int GetAttributes(CADDatoArrayMgd dati)
         {
             foreach (CADDato d in dati)
             {
                 var arr = new CADDatoArrayMgd();
                 foreach (var a in Ent.Attribs)
-                    if (d.Tipo == 10) arr.Add(10, Ent.Points[0]); else arr.Add(d.Tipo, d.Tipo == 2 ? a.Key : a.Value);
+                    if (d.Tipo == 10) arr.Add(10, Ent.Points[0]); else arr.Add(new CADDatoArrayMgd.CADDato(d.Tipo, d.Tipo == 2 ? a.Key : d.Tipo == 1 ? a.Value : Host.Drawing.Blocks[Ent.Block].Entities
+                        .Where(x => x.Type == "ATTDEF" && a.Key.Equals(Value(x, 2) as string, StringComparison.OrdinalIgnoreCase)).Select(x => Value(x, d.Tipo)).FirstOrDefault()));
                 d.Set(arr);
             }
             return Ent.Attribs.Count;
