@@ -189,7 +189,9 @@ namespace Quatania.CADFactoryMgd
             {
                 var arr = new CADDatoArrayMgd();
                 foreach (var a in Ent.Attribs)
-                    if (d.Tipo == 10) arr.Add(10, Ent.Points[0]); else arr.Add(new CADDatoArrayMgd.CADDato(d.Tipo, d.Tipo == 2 ? a.Key : d.Tipo == 1 ? a.Value : Host.Drawing.Blocks[Ent.Block].Entities
+                    if (d.Tipo == 10) arr.Add(10, Ent.Points[0]);
+                    else if (d.Tipo == 1 || d.Tipo == 2) arr.Add(d.Tipo, d.Tipo == 2 ? a.Key : a.Value);
+                    else arr.Add(new CADDatoArrayMgd.CADDato(d.Tipo, Host.Drawing.Blocks[Ent.Block].Entities
                         .Where(x => x.Type == "ATTDEF" && a.Key.Equals(Value(x, 2) as string, StringComparison.OrdinalIgnoreCase)).Select(x => Value(x, d.Tipo)).FirstOrDefault()));
                 d.Set(arr);
             }
