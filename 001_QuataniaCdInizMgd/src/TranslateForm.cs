@@ -39,7 +39,7 @@ namespace Quatania.CdInizMgd
                 if (tsi is ToolStripDropDownButton)
                 {
                     ToolStripDropDownButton tsddb = (tsi as ToolStripDropDownButton);
-                    foreach (ToolStripDropDownItem tsddi in tsddb.DropDownItems)
+                    foreach (ToolStripItem tsddi in tsddb.DropDownItems)
                     {
                         tsddi.Text = diz.TrMsg(tsddi.Text);
                     }
