@@ -97,6 +97,10 @@ namespace Quatania.cdrilievo
                         {
                             radioButtonTipoLivellazione1.PerformClick();
                         }
+                        else
+                        {
+                            radioButtonTipoLivellazione0.PerformClick();
+                        }
                     }
                 }
             }
