@@ -6,6 +6,7 @@ using Quatania.GenericDatoMgd;
 using Quatania.GenericForms;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,7 +72,7 @@ namespace Quatania.cdrilievo
         private void EliminaFormato_Click(object sender, EventArgs e)
         {
             // Index 0 is the blank entry, which is not a saved format.
-            if (cb_formati.SelectedIndex != 0)
+            if (cb_formati.SelectedIndex > 0)
             {
                 DialogResult dr = MessageBox.Show(null, diz.TrMsg("Rimuovere il formato selezionato?"), "CIVIL Design", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.No)
@@ -147,7 +148,7 @@ namespace Quatania.cdrilievo
         {
             // A format can be saved only after a file has been loaded, because l_file then holds
             // its path.
-            if (!File.Exists(l_file.Text))
+            if (!File.Exists(l_file.Text) || campi.Count == 0)
             {
                 return;
             }
@@ -206,7 +207,7 @@ namespace Quatania.cdrilievo
             }
             // Name, longitude, latitude, elevation and antenna height are mandatory. Index 0 is
             // the blank "not mapped" item.
-            if (cb_nome.SelectedIndex == 0 || cb_long.SelectedIndex == 0 || cb_lat.SelectedIndex == 0 || cb_elev.SelectedIndex == 0 || cb_ha.SelectedIndex == 0)
+            if (cb_nome.SelectedIndex <= 0 || cb_long.SelectedIndex <= 0 || cb_lat.SelectedIndex <= 0 || cb_elev.SelectedIndex <= 0 || cb_ha.SelectedIndex <= 0)
             {
                 MessageBox.Show(null, diz.TrMsg("Impostare tutti i campi obbligatori!"), "CIVIL Design");
                 return;
@@ -552,13 +553,13 @@ namespace Quatania.cdrilievo
         }
 
         /// <summary>
-        /// Unparseable text gives 0.0. Parsing uses the current culture, so the decimal separator
-        /// follows system settings.
+        /// Unparseable text gives 0.0. Parsing uses the invariant culture, so the decimal separator
+        /// is always a dot.
         /// </summary>
         private double ConvToDouble(string str)
         {
             double num=0.0;
-            double.TryParse(str, out num);
+            double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out num);
             return num;
         }
     }
