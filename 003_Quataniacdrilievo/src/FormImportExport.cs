@@ -296,9 +296,11 @@ namespace Quatania.cdrilievo {
 					// For the native formats, _code keeps its previous value.
 					if (index == 0) {
 						b_settings.Enabled = false;
+						b_sfoglia.Enabled = true;
 						return;
 					} else if (index == 1) {
 						b_settings.Enabled = false;
+						b_sfoglia.Enabled = true;
 						return;
 					}
 					index -= 2;
