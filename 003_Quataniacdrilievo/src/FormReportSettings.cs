@@ -14,6 +14,7 @@ namespace Quatania.cdrilievo
         private IDizionarioMgd _diz1 = IDizionarioFactoryMgd.getFactory().getDizionario("cdrilievo.dll");
 
         private int tempInt;
+        private float tempFloat;
         private ReportRtf _report;
         private bool _isLandscape;
         internal ReportRtf Report
@@ -28,14 +29,14 @@ namespace Quatania.cdrilievo
         {
             get
             {
-                // Only whole numbers are accepted. Text that does not parse as an int, such as ""
-                // or "12.5", reads as 0, and "15" reads as 15.
-                return int.TryParse(tb_marginL.Text, out tempInt) ? int.Parse(tb_marginL.Text) : 0;
+                // Text is read with the current culture. Text that does not parse as a number,
+                // such as "", reads as 0, and "15" reads as 15.
+                return float.TryParse(tb_marginL.Text, out tempFloat) ? tempFloat : 0;
             }
             set
             {
                 // Convert.ToString uses the current culture, so a fractional value like 12.5 is
-                // written as text that the getter above reads back as 0.
+                // written as text that the getter above reads back with the same culture.
                 tb_marginL.Text = Convert.ToString(value);
             }
         }
@@ -43,7 +44,7 @@ namespace Quatania.cdrilievo
         {
             get
             {
-                return int.TryParse(tb_marginR.Text, out tempInt) ? int.Parse(tb_marginR.Text) : 0;
+                return float.TryParse(tb_marginR.Text, out tempFloat) ? tempFloat : 0;
             }
             set
             {
@@ -55,7 +56,7 @@ namespace Quatania.cdrilievo
         {
             get
             {
-                return int.TryParse(tb_marginT.Text, out tempInt) ? int.Parse(tb_marginT.Text) : 0;
+                return float.TryParse(tb_marginT.Text, out tempFloat) ? tempFloat : 0;
             }
             set
             {
@@ -67,7 +68,7 @@ namespace Quatania.cdrilievo
         {
             get
             {
-                return int.TryParse(tb_marginB.Text, out tempInt) ? int.Parse(tb_marginB.Text) : 0;
+                return float.TryParse(tb_marginB.Text, out tempFloat) ? tempFloat : 0;
             }
             set
             {
@@ -100,7 +101,8 @@ namespace Quatania.cdrilievo
         }
         /// <summary>
         /// This is not computed from PaperWidth and PaperHeight on read. It holds whatever the last
-        /// preset handler or InizializzaDati stored, and OK writes it to the report as is.
+        /// preset handler or InizializzaDati stored; for the custom option OK recomputes it from
+        /// the sizes before writing it to the report.
         /// </summary>
         public bool IsLandscape
         {
@@ -266,6 +268,10 @@ namespace Quatania.cdrilievo
             _report.MarginTop = MarginTop;
             _report.PageHeight = PaperHeight;
             _report.PageWidth = PaperWidth;
+            if (rb_Altro.Checked)
+            {
+                IsLandscape = PaperHeight < PaperWidth;
+            }
             _report.IsLandscape = IsLandscape;
 
             _report.Titolo = _titolo;
