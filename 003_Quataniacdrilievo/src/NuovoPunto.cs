@@ -173,7 +173,19 @@ namespace Quatania.cdrilievo
             }
             set
             {
-                stSelected = value;
+                if (treeViewStazAllStazGpsVisible == true)
+                {
+                    int i = 0;
+                    foreach (IDatiRecord obj in tableStazioni)
+                    {
+                        if (obj == value && i < treeViewStazAllStazGps.Nodes[0].Nodes.Count)
+                        {
+                            treeViewStazAllStazGps.SelectedNode = treeViewStazAllStazGps.Nodes[0].Nodes[i];
+                            break;
+                        }
+                        i++;
+                    }
+                }
             }
         }
 
@@ -207,7 +219,19 @@ namespace Quatania.cdrilievo
             }
             set
             {
-                stGpsSelected = value;
+                if (treeViewStazAllStazGpsVisible == true)
+                {
+                    int i = 0;
+                    foreach (IDatiRecord obj in tableStazioniGPS)
+                    {
+                        if (obj == value && i < treeViewStazAllStazGps.Nodes[2].Nodes.Count)
+                        {
+                            treeViewStazAllStazGps.SelectedNode = treeViewStazAllStazGps.Nodes[2].Nodes[i];
+                            break;
+                        }
+                        i++;
+                    }
+                }
             }
         }
 
@@ -637,8 +661,8 @@ namespace Quatania.cdrilievo
 
                             // Latitude, longitude and elevation are required only when three
                             // things hold: the point hangs under the stations root, it is added as
-                            // a GPS station, and tableStazioniGPS.isEmpty() returns 1.
-                            if (stPunto.Text == ElementiRilievo.stazioni && radioButtonStazioneGps.Checked && tableStazioniGPS.isEmpty() == 1)
+                            // a GPS station, and tableStazioniGPS.isEmpty() returns 0.
+                            if (stPunto.Text == ElementiRilievo.stazioni && radioButtonStazioneGps.Checked && tableStazioniGPS.isEmpty() == 0)
                             {
                                 if (!double.TryParse(textBoxLatitudine.Text, out nd))
                                 {
@@ -950,6 +974,11 @@ namespace Quatania.cdrilievo
                             // block is picked or the prompt is cancelled.
                             MessageBox.Show(_diz.TrMsg("Entità non valida!"));
                             flag = false;
+                            _EnableMainWindow(true);
+                            _SetActiveMainWindow();
+                            this.Visible = false;
+                            Form_chiamante.Visible = false;
+                            _SetFocusMainWindow();
                         }
                     }
                 }
