@@ -450,11 +450,13 @@ namespace Quatania.cdrilievo
 				FormGpsToStazLett dlg = new FormGpsToStazLett();
 				if (dlg.ShowDialog() == DialogResult.OK)
 				{
-					// With the current-station option, the grid's current record must be a GPS
-					// station group member, because it is cast without a check.
+					// With the current-station option, nothing is converted unless the grid's
+					// current record is a GPS station group member.
 					if (dlg.getSoloStazioneCorrente() == true)
 					{
-						ICDObjectMgd stazioneGps = ((CDFoundationMix.Group.IGroupMember)gridControl.CurrentRecord).getContenuto();
+						CDFoundationMix.Group.IGroupMember membroCorrente = gridControl.CurrentRecord as CDFoundationMix.Group.IGroupMember;
+						ICDObjectMgd stazioneGps = membroCorrente == null ? null : membroCorrente.getContenuto();
+						if (!(stazioneGps is ITO_StazioneGps)) return;
 						rilievo_corrente.rilievo.GPS_Gps_StLett((ITO_StazioneGps)stazioneGps, strumenti);
 						// The GPS source data is removed only after conversion, and only if the
 						// user did not choose to keep it.
