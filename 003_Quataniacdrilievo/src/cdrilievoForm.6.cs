@@ -139,6 +139,19 @@ namespace Quatania.cdrilievo
                         lll_result = ConversionProvider.ConvertRil2LLL((Form)this, SurveyText, FormatCode, bar_transfer_dir, "");
                         if (lll_result != null)
                         {
+                            if (lll_path == "")
+                            {
+                                using (SaveFileDialog dlgSalva = new SaveFileDialog())
+                                {
+                                    dlgSalva.Filter = "*.lll|*.lll";
+                                    dlgSalva.DefaultExt = "lll";
+                                    if (dlgSalva.ShowDialog() != DialogResult.OK)
+                                    {
+                                        return;
+                                    }
+                                    lll_path = dlgSalva.FileName;
+                                }
+                            }
                             StreamWriter fileLLL = new StreamWriter(lll_path);
                             fileLLL.Write(lll_result[0]);
                             fileLLL.Close();
