@@ -103,6 +103,7 @@ namespace Quatania.cdrilievo {
         private void orientaLettureStazioni_Click(object sender, EventArgs e) {
             // Only a single station can be oriented. With more than one selected the command
             // stops. With none, the loop does nothing.
+            SelectedRows.Clear();
             utility.getSelectedRows(gridControl.DataGridView1, ref SelectedRows);
             if (SelectedRows.Count>1) {
                 MessageBox.Show(_diz1.TrMsg("Selezionare una sola stazione"));
