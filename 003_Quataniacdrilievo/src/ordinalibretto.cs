@@ -187,8 +187,9 @@ namespace Quatania.cdrilievo {
 
             resDato = _datiDictParCalc.getDato((int)TiDato_Enum.TD_STATI_POSIZIONE_FISSA, dato);
 
-            // Only the false case changes controls here. The layer-code controls are disabled, as
+            // The box takes the stored value. In the false case the layer-code controls are disabled, as
             // they are when the box is cleared.
+            this.checkBoxPosStrati.Checked = dato.booleano;
             if (!dato.booleano)
             {
                 this.checkBoxPosStrati.Checked = false;
