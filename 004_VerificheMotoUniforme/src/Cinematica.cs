@@ -246,6 +246,7 @@ internal class ChannelSection : FlowModelBase {
         bool done;
         double ratio = parameters.Bias;
         UpdateGeometry();
+        ComputeFullFlow();
 
         target = discharge / FullDischarge;
         done = false;
