@@ -371,6 +371,8 @@ internal class HydraulicSection : TrapezoidalChannel
                 upperWidth = lowerWidth + rise * ShapeTerm;
                 WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) + LayoutHolder.DefaultLayout.Invoke(ShapeTerm, Module1.qi<double>(-894401848)));
                 Depth2 = J6b8rDj7sTyC7V25E68fcxw + (lowerWidth + upperWidth) * rise / Module1.qj<double>(1009572282);
+                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qj<double>(563851860));
+                mainFlow = mainCoefficient * Depth2;
             }
             else if (b <= Depth)
             {
@@ -392,8 +394,8 @@ internal class HydraulicSection : TrapezoidalChannel
             if (b <= endBound)
             {
                 ComputeCoefficientsForPair(Flow, b);
-                Y_iObN3iAHOGRPNiueGkhgY = bit * LayoutHolder.DefaultLayout.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qj<double>(118131438)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qh<double>(1494372084));
-                H9cLBn0QNq95vn6j9lHqXHU = Y_iObN3iAHOGRPNiueGkhgY * x0roO79IyBhC1tPyaVujQ5E;
+                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qj<double>(118131438)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qh<double>(1494372084));
+                mainFlow = mainCoefficient * x0roO79IyBhC1tPyaVujQ5E;
             }
             else if (b <= startBound)
             {
@@ -482,7 +484,7 @@ internal class HydraulicSection : TrapezoidalChannel
             // State must be refreshed before reading the flow for this level.
             UpdateSectionState(n);
             p.X = n;
-            p.Y = H9cLBn0QNq95vn6j9lHqXHU;
+            p.Y = P7EwDrTOY_CcQCyHfMWK5f0;
             tx.Add(p);
             // Repeated addition accumulates rounding, so the last level may fall slightly short of
             // or past a multiple of b; Depth itself is never included.
