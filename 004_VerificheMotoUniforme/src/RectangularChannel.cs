@@ -116,12 +116,13 @@ internal class RectangularChannel : FlowModelBase
 
     public override void BuildProfilePoints(double b, ParameterSet x)
     {
-        if (!(b >= Slope))
+        // A step of zero or below would never reach Slope, so like a step at or past Slope it
+        // leaves tx unchanged.
+        if (!(b >= Slope) && b > 0)
         {
             tx = new List<Idraulica.sp_coords>();
-            // A step of zero or below never reaches Slope, so b must be positive. Floating
-            // accumulation can add or drop the last point; e.g. b = 0.1 and Slope = 0.3 may give
-            // three points, not two.
+            // Floating accumulation can add or drop the last point; e.g. b = 0.1 and Slope = 0.3
+            // may give three points, not two.
             for (double num = b; num < Slope; num += b)
             {
                 Idraulica.sp_coords item = default(Idraulica.sp_coords);
