@@ -397,7 +397,7 @@ namespace VerificheMotoUniforme
       // FormScalaPortate
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
       this.ClientSize = new System.Drawing.Size(1086, 555);
       this.Controls.Add((System.Windows.Forms.Control) this.tableLayoutPanel1);
       this.Icon = (System.Drawing.Icon) resources.GetObject("$this.Icon");
