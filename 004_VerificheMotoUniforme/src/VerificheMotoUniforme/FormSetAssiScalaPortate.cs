@@ -128,14 +128,22 @@ InitializeComponent();
 
         private void OnButton2Click(object sender, EventArgs e)
         {
-            this._autoscale = 0;
             // Parsing uses the current culture, so text written by the set* methods round-trips; a
-            // blank or non-numeric entry throws here before DialogResult is set, leaving the
+            // blank or non-numeric entry is rejected here before DialogResult is set, leaving the
             // dialog open.
-            this._xmaj = Convert.ToDouble(this.my_x_maggiori.Text);
-            this._xmin = Convert.ToDouble(this.my_x_minori.Text);
-            this._ymaj = Convert.ToDouble(this.my_y_maggiori.Text);
-            this._ymin = Convert.ToDouble(this.my_y_minori.Text);
+            double xmaj, xmin, ymaj, ymin;
+            if (!double.TryParse(this.my_x_maggiori.Text, out xmaj)
+                || !double.TryParse(this.my_x_minori.Text, out xmin)
+                || !double.TryParse(this.my_y_maggiori.Text, out ymaj)
+                || !double.TryParse(this.my_y_minori.Text, out ymin))
+            {
+                return;
+            }
+            this._autoscale = 0;
+            this._xmaj = xmaj;
+            this._xmin = xmin;
+            this._ymaj = ymaj;
+            this._ymin = ymin;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
