@@ -143,7 +143,7 @@ namespace VerificheMotoUniforme
                         ownerRow[Module1.qj<string>(-1375860742)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerPendBox);
                         ownerRow[Module1.qi<string>(-2231185)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerQmaxBox);
                         ownerRow[Module1.qg<string>(-2023634783)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerVmaxBox);
-                        ownerRow[Module1.qf<string>(567566866)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderDescriptionBox);
+                        ownerRow[Module1.qf<string>(567566866)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerDescriptionBox);
                         ownerRow[Module1.qf<string>(-1121821177)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerDBox);
                         ownerRow[Module1.qi<string>(-872150308)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerYesBox);
                         ownerRow[Module1.qi<string>(-1383176118)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerQyesBox);
@@ -168,7 +168,7 @@ namespace VerificheMotoUniforme
                         fineRow[Module1.qj<string>(-644932346)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox);
                         fineRow[Module1.qg<string>(1054145562)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox);
                         fineRow[Module1.qf<string>(1961105800)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineVmaxBox);
-                        fineRow[Module1.qg<string>(-1667487413)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderDescriptionBox);
+                        fineRow[Module1.qg<string>(-1667487413)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineDescriptionBox);
                         fineRow[Module1.qi<string>(829291144)] = ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox);
                         fineRow[Module1.qh<string>(956134731)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineQmaxBox);
                         fineRow[Module1.qg<string>(1307762256)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox);
