@@ -32,7 +32,8 @@ namespace VerificheMotoUniforme {
                 }
                 //menù contestuale di albero dei dati locali
                 if (navigationTree.SelectedNode.Text != translator.TrMsg("Nodes.LocalDataTree.nodeWorkspace")
-                    && navigationTree.SelectedNode.Parent.Text != translator.TrMsg("Nodes.LocalDataTree.nodeWorkspace"))
+                    && (navigationTree.SelectedNode.Parent == null
+                        || navigationTree.SelectedNode.Parent.Text != translator.TrMsg("Nodes.LocalDataTree.nodeWorkspace")))
                     navigationTree.SelectedNode.ContextMenuStrip = nodeContextMenu;
             }
         }
