@@ -173,11 +173,16 @@ namespace VerificheMotoUniforme
 				pathRouter.BedSlope = GeneralPendBox.Text.ToDouble();
 				// Reads the grid rows into points in row order, stopping before the end of
 				// Rows.Count by the amount subtracted in the condition. Each cell is read with
-				// Value.ToString(), so an empty cell in a row that is read (null Value) throws
-				// before the calculation starts.
+				// Value.ToString(), so an empty cell in a row that is read (null Value) shows the
+				// invalid data message before the calculation starts.
 				for (int row = Module1.qi<int>(-1031757499); row < DataGrid.Rows.Count - Module1.qj<int>(280368362); row += Module1.qf<int>(-1065517595))
 				{
 					PathRouter.Point2D point = default(PathRouter.Point2D);
+					if (DataGrid[Module1.qh<int>(-1500551687), row].Value == null || DataGrid[Module1.qg<int>(-1813522258), row].Value == null)
+					{
+						MessageBox.Show(translator.TrMsg("Dati non validi"));
+						return;
+					}
 					point.X = DataGrid[Module1.qh<int>(-1500551687), row].Value.ToString().ToDouble();
 					point.Y = DataGrid[Module1.qg<int>(-1813522258), row].Value.ToString().ToDouble();
 					pathRouter.Points.Add(point);
