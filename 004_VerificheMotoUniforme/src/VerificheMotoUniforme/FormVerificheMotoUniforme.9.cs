@@ -172,7 +172,7 @@ namespace VerificheMotoUniforme
 
 				// The second table holds the rows for the results grid. This is the same call used
 				// later as the loop step and as the second column index.
-				dtable2 = y.Tables[Module1.qg<int>(-1813522258)];
+				dtable2 = y.Tables.Count > Module1.qg<int>(-1813522258) ? y.Tables[Module1.qg<int>(-1813522258)] : null;
 				if (dtable2 != null)
 				{
 					// Existing grid rows are trimmed first, so rows from an earlier load do not
