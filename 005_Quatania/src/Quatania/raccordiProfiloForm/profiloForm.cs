@@ -2455,7 +2455,7 @@ namespace Quatania.raccordiProfiloForm
 					string text3 = dg.Columns[i].Tag as string;
 					foreach (DataColumn column in dt.Columns)
 					{
-						if (!text3.Contains(column.ColumnName) || column.DataType == typeof(Guid) || column.DataType == typeof(byte[]))
+						if (text3 != column.ColumnName || column.DataType == typeof(Guid) || column.DataType == typeof(byte[]))
 						{
 							continue;
 						}
@@ -2992,7 +2992,19 @@ namespace Quatania.raccordiProfiloForm
 			{
 				DataRow dataRow = dataTableVertici.Rows[e.RowIndex];
 				string columnName = dataTableVertici.Columns[e.ColumnIndex].ColumnName;
-				double proposedValue = Convert.ToDouble(dataGridVertici[e.ColumnIndex, e.RowIndex].Value);
+				double proposedValue;
+				try
+				{
+					proposedValue = Convert.ToDouble(dataGridVertici[e.ColumnIndex, e.RowIndex].Value);
+				}
+				catch (FormatException)
+				{
+					// Text that is not a number is discarded and the row shows the table values again.
+					dgvPopulate = 1;
+					UpdateDataGridRowVertici(dataRow, e.RowIndex);
+					dgvPopulate = 0;
+					return;
+				}
 				if (dataTableVertici_ColumnChanged(proposedValue, dataRow, columnName) == -1)
 				{
 					// Repaints the row from the rolled-back table when the edit was undone.
@@ -3009,7 +3021,7 @@ namespace Quatania.raccordiProfiloForm
 
 		private void dataGridViewRaccordi_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (dataGridRaccordi[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)
+			if (e.RowIndex >= 0 && dataGridRaccordi[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)
 			{
 				_ = dataGridRaccordi[e.ColumnIndex, e.RowIndex];
 				Point loc = dataGridRaccordi.PointToScreen(dataGridRaccordi.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Location);
