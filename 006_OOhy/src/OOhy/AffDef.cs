@@ -356,6 +356,7 @@ namespace OOhy
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.Start();
+                process.StandardOutput.ReadToEnd();
                 // Blocks until hy.exe ends. Success is judged only by whether out.txt parses
                 // below.
                 process.WaitForExit();
