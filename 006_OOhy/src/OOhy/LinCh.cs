@@ -10,7 +10,7 @@ namespace OOhy
         /// </summary>
         public void determineIuh()
         {
-            // g rises linearly as t/TcLinCh and is kept only up to 1, so each UH step is
+            // g rises linearly as t/TcLinCh and is capped at 1, so each UH step is at most
             // 1/TcLinCh. Example: TcLinCh 1800 s with DeltaT 10 gives g = 1/3, 2/3, 1.
             double dt = DeltaT * 60;
             double value = 0;
@@ -23,6 +23,10 @@ namespace OOhy
                 if (value <= 1)
                 {
                     gFunc.Add(value);
+                }
+                else if (gFunc[gFunc.Count - 1] < 1)
+                {
+                    gFunc.Add(1);
                 }
             } while (value <= 1);
             UH.Add(0);
