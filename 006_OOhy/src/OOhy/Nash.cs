@@ -80,6 +80,10 @@ namespace OOhy
             {
                 gam = gam * (num + i);
             }
+            if (nnash < 1)
+            {
+                gam = gam / nnash;
+            }
             return gam;
         }
 
