@@ -92,10 +92,20 @@ namespace RensaFen
         {
             autoscale = 0;
 
-            xmaj = Convert.ToDouble(this.textBoxXmaj.Text);
-            xmin = Convert.ToDouble(this.textBoxXmin.Text);
-            ymaj = Convert.ToDouble(this.textBoxYmaj.Text);
-            ymin = Convert.ToDouble(this.textBoxYmin.Text);
+            double vXmaj, vXmin, vYmaj, vYmin;
+            if (!double.TryParse(this.textBoxXmaj.Text, out vXmaj) ||
+                !double.TryParse(this.textBoxXmin.Text, out vXmin) ||
+                !double.TryParse(this.textBoxYmaj.Text, out vYmaj) ||
+                !double.TryParse(this.textBoxYmin.Text, out vYmin))
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+
+            xmaj = vXmaj;
+            xmin = vXmin;
+            ymaj = vYmaj;
+            ymin = vYmin;
 
             this.DialogResult = DialogResult.OK;
             this.Close();
