@@ -314,7 +314,7 @@ namespace RensaFen
 			using (Graphics g = CreateGraphics())
 			{
 				//set layout
-				master.SetLayout(g, PaneLayout.ExplicitRow32);
+				master.SetLayout(g, PaneLayout.SingleColumn);
 
 				//set sizes
 				master.AxisChange(g);
