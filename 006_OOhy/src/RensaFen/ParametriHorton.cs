@@ -253,14 +253,14 @@ namespace RensaFen
             {
                 for (int i = 0; i < L_M.Count; i++)
                 {
-                    dataGridViewHorton[2, i].Value = L_M[i].ToString("F", provider);
+                    dataGridViewHorton[2, i].Value = L_M[i].ToString("F", CultureInfo.CurrentCulture);
                 }
             }
             if (S_M != null)
             {
                 for (int i = 0; i < S_M.Count; i++)
                 {
-                    dataGridViewHorton[3, i].Value = S_M[i].ToString("F", provider);
+                    dataGridViewHorton[3, i].Value = S_M[i].ToString("F", CultureInfo.CurrentCulture);
                 }
             }
 
@@ -398,7 +398,7 @@ namespace RensaFen
             {
                 for (int j = 0; j < 4; j++)
                 {
-                    if (dataGridViewHorton[j, i].Value == null || dataGridViewHorton[0, i].Value.ToString() == "")
+                    if (dataGridViewHorton[j, i].Value == null || dataGridViewHorton[j, i].Value.ToString() == "")
                     {
                         dataGridViewHorton[j, i].Value = "";
                         checkstring = true;
@@ -442,7 +442,7 @@ namespace RensaFen
                 double l = 0;
                 for (int i = 0; i < dataGridViewHorton.RowCount; i++)
                 {
-                    n = Convert.ToInt32(dataGridViewHorton[1,i].Value);
+                    n = Convert.ToInt32(Convert.ToDouble(dataGridViewHorton[1,i].Value));
                     N.Add(n);
                     l = Convert.ToDouble(dataGridViewHorton[2,i].Value);
                     L_M.Add(l);
