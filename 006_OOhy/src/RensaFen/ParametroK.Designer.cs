@@ -451,6 +451,7 @@ namespace RensaFen
             this.groupBox1.TabIndex = 2;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Desbordes (1975)";
+            this.groupBox1.Visible = false;
             // 
             // label1
             // 
