@@ -350,39 +350,39 @@ namespace RensaFen
             {
                 if (cb_MP.Checked)
                 {
-                    mP_tc = Convert.ToDouble(tb_tc.Text);
+                    mP_tc = Convert.ToDouble(tb_tc.Text, provider);
                 }
                 else if (cb_PPH.Checked)
                 {
-                    pPH_L = Convert.ToDouble(tb_L.Text);
-                    pPH_n = Convert.ToDouble(tb_n.Text);
-                    pPH_i = Convert.ToDouble(tb_i.Text);
-                    pPH_im = Convert.ToDouble(tb_im_PPH.Text);
+                    pPH_L = Convert.ToDouble(tb_L.Text, provider);
+                    pPH_n = Convert.ToDouble(tb_n.Text, provider);
+                    pPH_i = Convert.ToDouble(tb_i.Text, provider);
+                    pPH_im = Convert.ToDouble(tb_im_PPH.Text, provider);
                 }
                 else if (cb_D.Checked)
                 {
-                    d_S = Convert.ToDouble(tb_S_D.Text);
-                    d_Aimp = Convert.ToDouble(tb_Aimp_D.Text);
-                    // Aimp is a percentage, so it must lie in 0..100 inclusive. The check runs
+                    d_S = Convert.ToDouble(tb_S_D.Text, provider);
+                    d_Aimp = Convert.ToDouble(tb_Aimp_D.Text, provider);
+                    // Aimp is a percentage, so it must be above 0 and at most 100. The check runs
                     // before im is read, so later fields are not parsed on failure.
-                    if (d_Aimp < 0 || d_Aimp > 100)
+                    if (d_Aimp <= 0 || d_Aimp > 100)
                     {
                         MessageBox.Show(_diz.TrMsg("Valore errato di Aimp!"));
                         return false;
                     }
-                    d_im = Convert.ToDouble(tb_im_D.Text);
+                    d_im = Convert.ToDouble(tb_im_D.Text, provider);
                 }
                 else
                 {
-                    cP_S = Convert.ToDouble(tb_S_CP.Text);
-                    cP_Aimp = Convert.ToDouble(tb_Aimp_CP.Text);
-                    if (cP_Aimp < 0 || cP_Aimp > 100)
+                    cP_S = Convert.ToDouble(tb_S_CP.Text, provider);
+                    cP_Aimp = Convert.ToDouble(tb_Aimp_CP.Text, provider);
+                    if (cP_Aimp <= 0 || cP_Aimp > 100)
                     {
                         MessageBox.Show(_diz.TrMsg("Valore errato di Aimp!"));
                         return false;
                     }
-                    cP_Dr = Convert.ToDouble(tb_Dr.Text);
-                    cP_sr = Convert.ToDouble(tb_sr.Text);
+                    cP_Dr = Convert.ToDouble(tb_Dr.Text, provider);
+                    cP_sr = Convert.ToDouble(tb_sr.Text, provider);
                 }
             }
             catch (Exception ex)
@@ -414,7 +414,7 @@ namespace RensaFen
             // S is in ha and Aimp is a percentage. im is multiplied by 100, so the formula sees
             // the slope as a percent. The result is in minutes minus 0.21, then converted to
             // seconds. For example, S=10, Aimp=50, im=0.01 gives 8.36 / 5.81 - 0.21 = 1.23 min,
-            // about 74 s. Aimp=0 passes validation but makes the divisor zero.
+            // about 74 s. Aimp=0 would make the divisor zero, so validation rejects it.
             k = 60 * ((4.19 * Math.Pow(D_S, 0.3)) / (Math.Pow(D_Aimp, 0.45) * Math.Pow(100 * D_im, 0.38)) - 0.21);
         }/*CalcolaK_D()*/
 
@@ -422,7 +422,7 @@ namespace RensaFen
         {
             // S is in ha, Dr in m/ha, Aimp a percentage and sr a slope, and the result in minutes
             // is converted to seconds. For example, S=10, Dr=200, Aimp=50, sr=0.01 gives 7.47 /
-            // 0.498 = 15.0 min, about 901 s. Aimp=0 passes validation but makes the divisor zero.
+            // 0.498 = 15.0 min, about 901 s. Aimp=0 would make the divisor zero, so validation rejects it.
             k = 60 * (0.5 * Math.Pow(CP_S, 0.351) * Math.Pow(CP_Dr, 0.358)) / (Math.Pow(CP_Aimp, 0.163) * Math.Pow(CP_sr, 0.29));
         }/*CalcolaK_CP()*/
 
