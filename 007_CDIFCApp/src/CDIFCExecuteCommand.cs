@@ -394,7 +394,7 @@ namespace CDIFCApp
             this.waitForm.Show();
             this.waitForm.Update();
 
-            // Fills the model element by element. It returns false on cancel or when the last add
+            // Fills the model element by element. It returns false on cancel or when any add
             // call failed.
             bool isOkC3DWriteIFC = this.DoHeavyWork();
 
@@ -409,7 +409,15 @@ namespace CDIFCApp
                 isOkC3DWriteIFC &= CDIFCApp.unmanagedFreeModel();
 
                 // On success the form stays open showing "OK" until the user dismisses it.
-                this.HeavyWorkCompleted();
+                if (isOkC3DWriteIFC)
+                {
+                    this.HeavyWorkCompleted();
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show(null, this.diz.TrMsg("Errore"), "CIVIL Design", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    this.waitForm.Close();
+                }
             }
             else if (this.waitForm.isCancelledTask())
             {
@@ -461,6 +469,7 @@ namespace CDIFCApp
         internal bool DoHeavyWork()
         {
             bool RetCode = false;
+            bool isAllOk = true;
             int current, totalMacroElements;
             int currentSubElement, totalSubElement;
 
@@ -483,6 +492,7 @@ namespace CDIFCApp
                 {
                     this.waitForm.updateLabel2(this.diz.TrMsg("Oggetto 3D: ") + CdObjectsManager.GetObjectName(oggetto.ObjType));
                     RetCode = CDIFCApp.unmanagedAddElementToIFCModel((int)oggetto.ElementType, oggetto.Handle, this.settings, oggetto.LateralVerticalSpaceName);
+                    isAllOk &= RetCode;
 
                     // currentSubElement counts only elements marked for export, so it advances at
                     // the same pace as the section's export total. Example: 3 of 8 gives 37.
@@ -527,6 +537,7 @@ namespace CDIFCApp
                             // This replaces the section title with the current net's name.
                             this.waitForm.updateLabel1(this.diz.TrMsg("Rete: ") + net.NomeRete);
                             RetCode = CDIFCApp.unmanagedAddElementToIFCModel(9, net.NomeRete, this.settings, "");
+                            isAllOk &= RetCode;
                             addRete = false;
                         }
 
@@ -539,6 +550,7 @@ namespace CDIFCApp
                         id.GetAsciiHandle(ref handle);
                         this.waitForm.updateLabel2(this.diz.TrMsg("Oggetto 3D: ") + CdObjectsManager.GetObjectName(net.ObjType));
                         RetCode = CDIFCApp.unmanagedAddElementToIFCModel(type, handle, this.settings, net.LateralVerticalSpaceName);
+                        isAllOk &= RetCode;
 
                         double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                         this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -583,6 +595,7 @@ namespace CDIFCApp
                             // Sewer networks use container type 1 where technology nets use 9.
                             // Each one is finalized with the same number.
                             RetCode = CDIFCApp.unmanagedAddElementToIFCModel(1, rete.NomeRete, this.settings, "");
+                            isAllOk &= RetCode;
                             addReteFognaria = false;
                         }
 
@@ -593,6 +606,7 @@ namespace CDIFCApp
                         id.GetAsciiHandle(ref handle);
                         this.waitForm.updateLabel2(this.diz.TrMsg("Oggetto 3D: ") + CdObjectsManager.GetObjectName(rete.ObjType));
                         RetCode = CDIFCApp.unmanagedAddElementToIFCModel(type, handle, this.settings, rete.LateralVerticalSpaceName);
+                        isAllOk &= RetCode;
 
                         double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                         this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -627,6 +641,7 @@ namespace CDIFCApp
                 {
                     this.waitForm.updateLabel2(this.diz.TrMsg("Tombino idraulico: ") + culvert.Nome);
                     RetCode = CDIFCApp.unmanagedAddElementToIFCModel((int)culvert.ElementType, culvert.Handle, this.settings, culvert.LateralVerticalSpaceName);
+                    isAllOk &= RetCode;
 
                     double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                     this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -660,6 +675,7 @@ namespace CDIFCApp
                     // last exported point's value for the polyline calls that follow.
                     this.settings.isCDPunto = pointCad.IsCDPunto;
                     RetCode = CDIFCApp.unmanagedAddElementToIFCModel((int)pointCad.ElementType, pointCad.Handle, this.settings, "");
+                    isAllOk &= RetCode;
 
                     double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                     this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -692,6 +708,7 @@ namespace CDIFCApp
                 {
                     this.waitForm.updateLabel2(this.diz.TrMsg("Layer: ") + polyline2d.Layer);
                     RetCode = CDIFCApp.unmanagedAddElementToIFCModel((int)polyline2d.ElementType, polyline2d.Handle, this.settings, "");
+                    isAllOk &= RetCode;
 
                     double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                     this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -722,6 +739,7 @@ namespace CDIFCApp
                 {
                     this.waitForm.updateLabel2(this.diz.TrMsg("Layer: ") + polyline3d.Layer);
                     RetCode = CDIFCApp.unmanagedAddElementToIFCModel((int)polyline3d.ElementType, polyline3d.Handle, this.settings, "");
+                    isAllOk &= RetCode;
 
                     double surplusSubElementPercentage = (double)currentSubElement / (double)totalSubElement * 100.0;
                     this.waitForm.updateProgressBar2((int)surplusSubElementPercentage);
@@ -739,7 +757,7 @@ namespace CDIFCApp
             this.waitForm.updateLabel1(this.diz.TrMsg("Scrittura file IFC..."));
             this.waitForm.updateLabel2("");
 
-            return RetCode;
+            return RetCode && isAllOk;
         }
     }
 }
