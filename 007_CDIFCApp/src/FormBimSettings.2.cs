@@ -102,10 +102,15 @@ namespace CDIFCApp
 
             //progetto
             string[] sep = { "_" };
-            // Coordinates are stored as degrees_minutes_seconds. Only a value with exactly three
-            // parts fills the boxes, and any other count leaves all three blank.
+            // Coordinates are stored as degrees_minutes_seconds. Seconds with a decimal part give a
+            // fourth part, which is joined back to the seconds. Only a value with exactly three
+            // parts then fills the boxes, and any other count leaves all three blank.
             string[] lat = this.ifcGenData.SiteRefLatitude.Split(sep, StringSplitOptions.None);
             string[] lon = this.ifcGenData.SiteRefLongitude.Split(sep, StringSplitOptions.None);
+            if (lat.Length == 4)
+                lat = new string[] { lat[0], lat[1], lat[2] + "." + lat[3] };
+            if (lon.Length == 4)
+                lon = new string[] { lon[0], lon[1], lon[2] + "." + lon[3] };
 
             this.tb_projName.Text = this.ifcGenData.ProjectName;
             this.tb_projDesc.Text = this.ifcGenData.ProjectDescription;
@@ -341,12 +346,11 @@ namespace CDIFCApp
                 }
                 else if (this.cb_ids.SelectedIndex == 2)
                 {
-                    // The old file entry is removed before loading, so a successful load inserts
-                    // the new one and the list again holds exactly three entries.
-                    this.cb_ids.Items.RemoveAt(0);
+                    // A successful load replaces the old file entry, so the list again holds
+                    // exactly three entries. A cancelled load keeps the old file.
                     if (LoadIDS() > 0)
                     {
-                        this.cb_ids.Items.Insert(0, this.idsFile);
+                        this.cb_ids.Items[0] = this.idsFile;
                         this.b_IDSview.Visible =
                         this.l_IDScompatibility.Visible =
                         this.b_IDScompatibility.Visible = true;
