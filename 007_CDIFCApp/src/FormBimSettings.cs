@@ -96,10 +96,15 @@ namespace CDIFCApp
                 ck_bylay.Checked = settings.SplitLV_ByLayer;
             }
             string[] splitter = { "_" };
-            // The stored form is degrees_minutes_seconds. Any other part count leaves all three
+            // The stored form is degrees_minutes_seconds, with the decimals of the seconds as an
+            // optional fourth part. Any other part count leaves all three
             // boxes blank: "45_30_12" fills 45, 30, 12, but "45_30" fills nothing.
             string[] latitude = ifcGenData.SiteRefLatitude.Split(splitter, StringSplitOptions.None);
             string[] longitude = ifcGenData.SiteRefLongitude.Split(splitter, StringSplitOptions.None);
+            if (latitude.Length == 4)
+                latitude = new string[] { latitude[0], latitude[1], latitude[2] + "." + latitude[3] };
+            if (longitude.Length == 4)
+                longitude = new string[] { longitude[0], longitude[1], longitude[2] + "." + longitude[3] };
             tb_projName.Text = ifcGenData.ProjectName;
             tb_projDesc.Text = ifcGenData.ProjectDescription;
             tb_projLongName.Text = ifcGenData.ProjectObjectLongName;
@@ -364,7 +369,7 @@ namespace CDIFCApp
             // "\x005C" is a backslash. This gives the relative "CDBIM" for Default, or
             // "CDBIM\Scenarios\<name>" otherwise.
             scenarioPath = sm.CurrentScenario == "Default" ? "" + "CDBIM" : "CDBIM" + "\x005C" + "Scenarios" + "\\" + sm.CurrentScenario;
-            FormIDS f = new FormIDS(diz, settings, scenarioPath, ifcGenData.IfcVersion);
+            FormIDS f = new FormIDS(diz, settings, scenarioPath, cb_ver.Text);
             f.StartPosition = FormStartPosition.Manual;
             f.Location = new Point(this.Location.X + this.Width + 10, this.Location.Y);
             f.ShowDialog();
