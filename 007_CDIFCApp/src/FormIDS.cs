@@ -287,9 +287,9 @@ namespace CDIFCApp
                         {
                             partOf.Entity.QNameRestriction().Facets.ForEach(t =>
                             {
-                                if (!IDS_Aggregations.Contains(t.Name))
+                                if (!IDS_Aggregations.Contains(t.Value))
                                 {
-                                    IDS_Aggregations.Add(t.Name);
+                                    IDS_Aggregations.Add(t.Value);
                                 }
                             });
                         }
