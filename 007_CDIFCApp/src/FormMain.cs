@@ -415,7 +415,7 @@ namespace CDIFCApp
         /// Copies the list's checkboxes into IsToExport. Points and polylines are shown as one row
         /// per layer, and that row's Tag holds only the first element of the layer. So the checked
         /// state is spread to every element with the same Layer. For polylines the match is on
-        /// layer alone and covers 2D and 3D together.
+        /// layer and on the 2D or 3D kind of the row.
         /// </summary>
         private void LoadListViewEL_Data()
         {
@@ -427,7 +427,7 @@ namespace CDIFCApp
                 if (ele is POLYLINE_Single_Element)
                 {
                     var pse = (POLYLINE_Single_Element)ele;
-                    ifcMgd.POLYLINE_elements.Where(u => u.Layer == pse.Layer).ToList().
+                    ifcMgd.POLYLINE_elements.Where(u => u.Layer == pse.Layer && u.Is2D == pse.Is2D).ToList().
                         ForEach(t => t.IsToExport = lvi.Checked);
                 }
                 else if (ele is POINT_Single_Element)
@@ -883,6 +883,7 @@ namespace CDIFCApp
 
             // nome interno del tracciato corrispondente alla filterTrac 
             string niTrac = "";
+            bool freeOnly = CdObjectsManager.GetIFCVersion() == CdObjectsManager.IFC4X3;
 
             if (filterTrac != "")
             {
@@ -1060,11 +1061,11 @@ namespace CDIFCApp
                         // _clms is always assigned before ForEach runs.
                         if (filterTrac == "" && filter == "")
                         {
-                            _clms = ifcMgd.SEWER_Elements;
+                            _clms = ifcMgd.SEWER_Elements.Where(t => !freeOnly || (t.NomeInternoTrac == "" && t.OtherSpaceDecomposition == "")).ToList();
                         }
                         else if (filterTrac == "" && filter != "")  // nodo CDSewer "rete"
                         {
-                            _clms = ifcMgd.SEWER_Elements.Where(t => t.NomeRete == filter).ToList();
+                            _clms = ifcMgd.SEWER_Elements.Where(t => t.NomeRete == filter && (!freeOnly || (t.NomeInternoTrac == "" && t.OtherSpaceDecomposition == ""))).ToList();
                         }
                         else if (filterTrac != "" && filter == "")  // nodo CDSewer "tracciato"
                         {
@@ -1107,11 +1108,11 @@ namespace CDIFCApp
                         List<NET_Single_Element> _clms = null;
                         if (filterTrac == "" && filter == "")
                         {
-                            _clms = ifcMgd.NET_elements;
+                            _clms = ifcMgd.NET_elements.Where(t => !freeOnly || (t.NomeInternoTrac == "" && t.OtherSpaceDecomposition == "")).ToList();
                         }
                         else if (filterTrac == "" && filter != "")  // nodo NET "rete"
                         {
-                            _clms = ifcMgd.NET_elements.Where(t => t.NomeRete == filter).ToList();
+                            _clms = ifcMgd.NET_elements.Where(t => t.NomeRete == filter && (!freeOnly || (t.NomeInternoTrac == "" && t.OtherSpaceDecomposition == ""))).ToList();
                         }
                         else if (filterTrac != "" && filter == "")  // nodo NET "tracciato"
                         {
@@ -1144,10 +1145,11 @@ namespace CDIFCApp
                         });
                         break;
                     }
-                // Every culvert is listed here. filterTrac and filter are not applied in this
-                // scope.
+                // A non-empty filterTrac keeps the culverts of that alignment. Otherwise IFC 4x3
+                // lists only culverts with no alignment and no space. filter is not applied in
+                // this scope.
                 case TREE_ELEMENTS.CULVERT:
-                    ifcMgd.CULVERT_Elements.ForEach(t =>
+                    ifcMgd.CULVERT_Elements.Where(t => filterTrac != "" ? t.NomeInternoTrac == niTrac : (!freeOnly || (t.NomeInternoTrac == "" && t.OtherSpaceDecomposition == ""))).ToList().ForEach(t =>
                     {
                         ListViewItem lvi = new ListViewItem("", getImageIndex(t.ObjType));
                         lvi.SubItems.Add(t.Nome);
@@ -1162,11 +1164,12 @@ namespace CDIFCApp
                         var wf = ifcMgd.OBJ3D_Elements.Where(t => t.ObjType == filterObjId).ToList();
 
                         List<OBJ3D_Single_Element> wf1 = null;
-                        // An empty filterTrac means elements with no alignment, not every
-                        // alignment. That is why root-level type nodes list only free objects.
+                        // An empty filterTrac means elements with no alignment (and, for IFC 4x3,
+                        // in no space), not every alignment. That is why root-level type nodes
+                        // list only free objects.
                         if (filterTrac == "")
                         {
-                            wf1 = wf.Where(t => t.NomeInternoTrac == "").ToList();
+                            wf1 = wf.Where(t => t.NomeInternoTrac == "" && (!freeOnly || t.OtherSpaceDecomposition == "")).ToList();
                         }
                         else
                         {
