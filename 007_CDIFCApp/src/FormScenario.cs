@@ -140,8 +140,8 @@ namespace CDIFCApp
                 return;
             }
             var names = sm.Scenari.Select(t=>t.Name).ToList();
-            // This duplicate check compares names exactly, letter case included.
-            if (names.Contains(tb_nome.Text))
+            // This duplicate check compares names ignoring letter case, as folder names do.
+            if (names.Any(n => string.Equals(n, tb_nome.Text, StringComparison.OrdinalIgnoreCase)))
             {
                 MessageBox.Show(diz.TrMsg("Nome dello scenario già esistente!\nAssegnare un'altro nome"),"CIVIL Design");
                 return;
@@ -255,6 +255,7 @@ namespace CDIFCApp
                 string pathDestination = fd.FileName;
                 // The archive holds the folder's contents, not the folder itself. Import extracts
                 // into a folder named after the archive file.
+                File.Delete(pathDestination);
                 ZipFile.CreateFromDirectory(pathSource, pathDestination);
             }
         }
