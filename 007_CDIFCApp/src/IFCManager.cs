@@ -229,17 +229,16 @@ namespace CDIFCApp
 						{
 							LVSpace lvSpace = null;
 
-							// Without the layer split there is one space per key. With it, spaces
-							// are found by the "_" + layer ending of Name, but Name is only prefix
-							// plus counter and never carries that suffix, so the lookup finds
-							// nothing unless an earlier name happens to end that way.
+							// Without the layer split there is one space per key. With it, there
+							// is one space per key and layer, found by its Id, which carries the
+							// "_" + layer suffix after the name.
 							if (!spliLV_ByLayer)
 							{
 								lvSpace = lvSpaces.FirstOrDefault(t => t.SpaceType == key);
 							}
 							else
 							{
-								lvSpace = lvSpaces.FirstOrDefault(t => t.Name.EndsWith("_"+el.Layer));
+								lvSpace = lvSpaces.FirstOrDefault(t => t.SpaceType == key && t.Id == $"{ni_trac}|{longitudinalSpace}|{t.Name}_{el.Layer}");
 							}
 							
 							string suffix = spliLV_ByLayer ? "_" + el.Layer : "";
