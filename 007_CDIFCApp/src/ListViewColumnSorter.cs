@@ -267,7 +267,7 @@ namespace CDIFCApp
                 }
                 catch
                 {
-                    value = -1;
+                    value = base.Compare(x, y);
                 }
             }
             else
