@@ -90,6 +90,7 @@ namespace Quatania.GenericForms
             // Filtro dei soli dati di tipo bit
             if ((dato.cdBase & CDBaseConst.Bit) == CDBaseConst.Bit)
             {
+                campoDiBits.Clear();
                 // Only fields flagged Bit whose object implements IBitDato supply a flag list.
                 // Each entry carries a bit value in intero and a label in stringa.
                 if (dato.cdObj is IBitDato)
