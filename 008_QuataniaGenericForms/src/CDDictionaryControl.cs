@@ -582,6 +582,7 @@ namespace Quatania.GenericForms
         	if (e.Control is CDSliderEditingControl)
             {
                 CDSliderEditingControl control = e.Control as CDSliderEditingControl;
+                control.CDSliderEditingControlTextChanged -= new CDSliderEditingControl.DataGridViewCDSliderEditingControlEventHandler(this.sliderCtrl_CDSliderEditingControlTextChanged);
                 control.CDSliderEditingControlTextChanged += new CDSliderEditingControl.DataGridViewCDSliderEditingControlEventHandler(this.sliderCtrl_CDSliderEditingControlTextChanged);
             }
             else if (e.Control.GetType() == typeof(DataGridViewCDComboBoxEditingControl))
