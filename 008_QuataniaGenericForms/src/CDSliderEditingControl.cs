@@ -106,10 +106,13 @@ namespace Quatania.GenericForms
         /// <returns>true se vero</returns>
         public bool EditingControlWantsInputKey(Keys key, bool dataGridViewWantsInputKey)
         {
-            // Only vertical and page keys go to the grid. Left and Right stay here so the caret
+            // Vertical, page, Enter, Escape and Tab keys go to the grid. Left and Right stay here so the caret
             // can move in the text.
             switch (key & Keys.KeyCode)
             {
+                case Keys.Enter:
+                case Keys.Escape:
+                case Keys.Tab:
                 case Keys.PageUp:
                 case Keys.PageDown:
                 case Keys.Up:
