@@ -74,6 +74,16 @@ namespace Quatania.GenericForms
             // Attached on every edit and removed inside the handler once validation runs.
             ctl.Validating += new System.ComponentModel.CancelEventHandler(ctl_Validating);
         }
+        /// <summary>
+        /// Copia lo stile della combobox nelle celle clonate
+        /// </summary>
+        /// <returns>cella clonata</returns>
+        public override object Clone()
+        {
+            DataGridViewCDComboBoxCell cell = (DataGridViewCDComboBoxCell)base.Clone();
+            cell.DropDownStyle = this.DropDownStyle;
+            return cell;
+        }
         #endregion
         #region Gestori di eventi
         /// <summary>
