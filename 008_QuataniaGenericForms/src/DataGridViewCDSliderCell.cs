@@ -67,6 +67,17 @@ namespace Quatania.GenericForms
             : base()
         {
         }
+        /// <summary>
+        /// Copia anche i valori di range nella cella clonata
+        /// </summary>
+        public override object Clone()
+        {
+            DataGridViewCDSliderCell cell = (DataGridViewCDSliderCell)base.Clone();
+            cell._min = _min;
+            cell._max = _max;
+            cell._nStep = _nStep;
+            return cell;
+        }
         #endregion
         #region Metodi pubblici
         /// <summary>
@@ -79,8 +90,8 @@ namespace Quatania.GenericForms
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             CDSliderEditingControl ctl = this.DataGridView.EditingControl as CDSliderEditingControl;
-            // A direct cast, so the cell value must be a string or null. Any other type throws.
-            ctl.Value = (string)this.Value;
+            // The cell value is passed as text; null stays null.
+            ctl.Value = this.Value == null ? null : Convert.ToString(this.Value);
             ctl.Min = _min;
             ctl.Max = _max;
             ctl.NStep = _nStep;
@@ -97,6 +108,7 @@ namespace Quatania.GenericForms
 		/// <param name="e"></param>
         private void DataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            ((DataGridView)sender).CellEndEdit -= new DataGridViewCellEventHandler(DataGridView_CellEndEdit);
             // Resets to the template height, so any other height set on this row is lost.
             this.DataGridView.Rows[this.RowIndex].Height = this.DataGridView.RowTemplate.Height;
             // DeSeleziona la cella
