@@ -158,6 +158,7 @@ namespace Quatania.CDBIM_Classifications
 						// Only the cell text changes. UpdateFromListview later turns this name
 						// back into ObjectType.
 						subItem.Text = f.SelectedObject.Name;
+						isToSaveUserStyle = true;
 					}
 				}
 			}
@@ -369,8 +370,8 @@ namespace Quatania.CDBIM_Classifications
 					// aligned before the selection change fires.
 					int index = cb_stili.Items.Add(newtxt);
 					currentCls.AddUserStyle(newtxt);
-					currentStyle = currentCls.UserStyles.Last();
 					cb_stili.SelectedIndex = index;
+					currentStyle = currentCls.UserStyles.Last();
 				}
 				else
 					MessageBox.Show(this, diz.TrMsg("Nome stile già esistente!"), diz.TrMsg("Attenzione"));
@@ -428,7 +429,7 @@ namespace Quatania.CDBIM_Classifications
 				TreeNode tn = (TreeNode)e.Data.GetData(typeof(TreeNode));
 				ClassificationElement el = (ClassificationElement)tn.Tag;
 				
-				if(el != null && lv_stile.Items.Find(el.Code, false).Length == 0)
+				if(el != null && !lv_stile.Items.Cast<ListViewItem>().Any(i => i.Text == el.Code))
 				{
 					ListViewItem l = new ListViewItem(el.Code);
 					l.SubItems.Add(el.Description);
@@ -490,9 +491,9 @@ namespace Quatania.CDBIM_Classifications
 		{
 			foreach(ListViewItem lvi in lv_stile.SelectedItems)
 			{
-				// Elements are matched by code, so with duplicated codes the first element with
-				// that code is removed.
-				ClassificationElement el = currentStyle.Elements.FirstOrDefault(t => t.Code == lvi.SubItems[0].Text);
+				// The element removed is the one bound to the row, so rows with duplicated codes
+				// are told apart.
+				ClassificationElement el = lvi.Tag as ClassificationElement;
 				if(el != null)
 				{
 					currentStyle.Elements.Remove(el);
