@@ -26,7 +26,8 @@ namespace Quatania.PaletteCivil {
         public static Color FgColor = Color.White;
       
         /// <summary>
-        /// Shared by road and rail, so opening one replaces the set the other was shown in.
+        /// Shared by road and rail: both palettes are pages of the one set, so its visibility alone
+        /// does not tell whether either palette is still open.
         /// </summary>
         static CDPaletteSet _pltSet = null;
 
@@ -52,9 +53,9 @@ namespace Quatania.PaletteCivil {
         
         public static void StartRoad(int activationType)
         {
-            // A second start while the palette is showing does nothing; once the set is hidden a
-            // new palette is built.
-            if (_plt_Road != null && _pltSet.Visible) return;
+            // A second start while the palette is showing does nothing; once the palette is closed
+            // or the set is hidden a new palette is built.
+            if (_plt_Road != null && !_plt_Road.IsClosed && _pltSet.Visible) return;
 
             _cadHwnd = Process.GetCurrentProcess().MainWindowHandle;
             TranslationManager tm = new TranslationManager();
@@ -122,7 +123,7 @@ namespace Quatania.PaletteCivil {
 
         public static void UpdateRoad(IEntityIDMgd idMgd, int evento, string cmdStr)
         {
-            if (_pltSet == null || _plt_Road == null) return;
+            if (_pltSet == null || _plt_Road == null || _plt_Road.IsClosed) return;
             if (!_pltSet.Visible) return;
           
             // These two commands cannot run while the road toolbox is open, so the palette is

@@ -516,6 +516,13 @@ namespace Quatania.PaletteCivil
         {
             get { return nomePalette; }
         }
+        /// <summary>
+        /// True once Close has taken the palette out of its set.
+        /// </summary>
+        public bool IsClosed
+        {
+            get { return justClosed; }
+        }
         public CDPaletteSet PaletteSet
         {
             get
