@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -573,6 +574,7 @@ namespace Quatania.PaletteCivil
             }
 
             dwg = e.Document;
+            this.Enabled = true;
             if (_parent != null)
             {
                 _parent.Visible = true;
@@ -770,9 +772,10 @@ namespace Quatania.PaletteCivil
                         int tipoTraccAttuale = t.getTipoTracciato();
                         if ((tipoTraccAttuale == 2 && !rail) || (tipoTraccAttuale == 0 && rail))
                         {
-                            // Names must be unique. SortedDictionary.Add throws if two alignments
-                            // have the same name.
-                            tempoTracciati.Add(dd.stringa, t);
+                            // Names must be unique. An alignment whose name is already listed
+                            // is skipped.
+                            if (!tempoTracciati.ContainsKey(dd.stringa))
+                                tempoTracciati.Add(dd.stringa, t);
                         }
                     }
                     else if (numprec != 0 && (!isFull))
@@ -954,14 +957,19 @@ namespace Quatania.PaletteCivil
                 {
                     indexPreZoom = tscb_tracciati.SelectedIndex;
                     UpdatePalletteRoad();
-                    tscb_tracciati.SelectedIndex = indexPreZoom;
+                    if (indexPreZoom >= 0 && indexPreZoom < tscb_tracciati.Items.Count)
+                        tscb_tracciati.SelectedIndex = indexPreZoom;
                     tv_commands.SelectedNode = tn_generale;
-                    ZoomCurrentTr();
+                    if (currentTr == null || currentTrID == null || !currentTrID.IsValid())
+                        return;
+                    currentTrID.GetGeomExtents(out dwgmin, out dwgmax);
+                    if (dwgmin.x == 0 && dwgmin.y == 0 && dwgmax.x == 0 && dwgmax.y == 0)
+                        return;
                 }
                 IGeneralUtilsMgd globals = CADFactory.GetGeneralUtils();
                 String str = "_zoom\n_w\n";
-                str += dwgmin.x.ToString() + "," + dwgmin.y.ToString() + "\n";
-                str += dwgmax.x.ToString() + "," + dwgmax.y.ToString() + "\n";
+                str += dwgmin.x.ToString(CultureInfo.InvariantCulture) + "," + dwgmin.y.ToString(CultureInfo.InvariantCulture) + "\n";
+                str += dwgmax.x.ToString(CultureInfo.InvariantCulture) + "," + dwgmax.y.ToString(CultureInfo.InvariantCulture) + "\n";
                 globals.SendToExecute(str);
                 globals.LockCurDoc(true);
                 currentTrID.Select();
@@ -995,10 +1003,13 @@ namespace Quatania.PaletteCivil
             else if (ambiente == AMBIENTE.CD_SE)
             {
                 IEntityIDMgd id = GetFirstCartiglioSezione(nomeSezione);
-                currGest.caricaDaId(id);
-                currGest.Attiva();
-                currentAmbiente = AMBIENTE.CD_SE;
-                currGest.liberaPtr();
+                if (id != null)
+                {
+                    currGest.caricaDaId(id);
+                    currGest.Attiva();
+                    currentAmbiente = AMBIENTE.CD_SE;
+                    currGest.liberaPtr();
+                }
             }
             else if (ambiente == AMBIENTE.CD_RR)
             {
@@ -1098,8 +1109,8 @@ namespace Quatania.PaletteCivil
                 dwgmax.y = dwgmax.y + (0.1 * dy);
                 IGeneralUtilsMgd globals = CADFactory.GetGeneralUtils();
                 String str = "_zoom\n_w\n";
-                str += dwgmin.x.ToString() + "," + dwgmin.y.ToString() + "\n";
-                str += dwgmax.x.ToString() + "," + dwgmax.y.ToString() + "\n";
+                str += dwgmin.x.ToString(CultureInfo.InvariantCulture) + "," + dwgmin.y.ToString(CultureInfo.InvariantCulture) + "\n";
+                str += dwgmax.x.ToString(CultureInfo.InvariantCulture) + "," + dwgmax.y.ToString(CultureInfo.InvariantCulture) + "\n";
                 globals.SendToExecute(str);
             }
         }
