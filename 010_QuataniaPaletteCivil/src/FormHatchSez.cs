@@ -67,7 +67,7 @@ namespace Quatania.PaletteCivil
         {
             // Column 4 is the colour button. The colour is kept in the cell's BackColor, not its
             // Value, and SaveGrid reads it back from there.
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 ColorDialog dlg = new ColorDialog();
                 dlg.SolidColorOnly = true;
