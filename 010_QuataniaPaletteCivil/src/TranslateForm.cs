@@ -36,7 +36,7 @@ namespace Quatania.PaletteCivil
                 {
                     // Only one level of drop-down items is translated; deeper sub-items keep their
                     // text.
-                    foreach (ToolStripDropDownItem subitem in 
+                    foreach (ToolStripItem subitem in 
                         (item as ToolStripDropDownButton).DropDownItems)
                     {
                         subitem.Text = diz.TrMsg(subitem.Text);
