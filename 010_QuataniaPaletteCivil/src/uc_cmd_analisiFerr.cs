@@ -15,6 +15,7 @@ namespace Quatania.PaletteCivil
         {
             InitializeComponent();
             b_ancur.Click += B_ancur_Click;
+            b_pentam.Click += B_pentam_Click;
             b_cursc.Click += B_cursc_Click;
             b_cdrmconvert.Click += B_cdrmconvert_Click;
             b_corrtr.Click += B_corrtr_Click;
@@ -61,6 +62,11 @@ namespace Quatania.PaletteCivil
         private void B_cdviewtr_Click( object sender, EventArgs e )
         {
             this.LaunchCommandCallBack.Invoke( "cdviewtr\n" );
+        }
+
+        private void B_pentam_Click( object sender, EventArgs e )
+        {
+            this.LaunchCommandCallBack.Invoke( "pentam\n" );
         }
     }
 }
