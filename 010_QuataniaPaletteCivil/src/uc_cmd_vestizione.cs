@@ -130,7 +130,7 @@ public class uc_cmd_vestizione : UserControl
         tbl_cmd.Controls.Add(b_quotatr, 0, 0);
         tbl_cmd.Controls.Add(b_ettotr, 0, 1);
         tbl_cmd.Controls.Add(b_cdnsez, 0, 2);
-        tbl_cmd.Controls.Add(b_generalayout, 1, 3);
+        tbl_cmd.Controls.Add(b_generalayout, 2, 3);
         tbl_cmd.Controls.Add(b_creatav, 0, 3);
         tbl_cmd.Controls.Add(b_delettotr, 2, 1);
         tbl_cmd.Controls.Add(b_cdlabel, 2, 2);
