@@ -62,12 +62,15 @@ namespace Quatania.CDPlSez
 			// A zero return ends the command before any dialog is shown.
 			if (retcode == 0)
 			{
+				igu.LockCurDoc(false);
 				return;
 			}
 			String layerSez = CDUtilsMgd.getDefaultSettings("LAYER", "SEZIONI", CADFactory.GetGeneralUtils().GetCDPath());
 			retcode = CaricaSezioni(layerSez);
 			if (retcode == 0)
 			{
+				igu.LockCurDoc(false);
+				LiberaTracciato();
 				return;
 			}
 			int numSez = GetSezCount();
