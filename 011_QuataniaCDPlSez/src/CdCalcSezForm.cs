@@ -506,7 +506,7 @@ namespace Quatania.CDPlSez
 
 			if (sender == tb_qrif)
 			{
-				if (double.TryParse(tb_qrif.Text, out v))
+				if (double.TryParse(tb_qrif.Text, NumberStyles.Float | NumberStyles.AllowThousands, ci, out v))
 				{
 					if (csset.qrif == 1)
 						csset.cddisqr = v;
@@ -519,7 +519,7 @@ namespace Quatania.CDPlSez
 			// Box1
 			else if (sender == t_1)
 			{
-				if (double.TryParse(t_1.Text, out v))
+				if (double.TryParse(t_1.Text, NumberStyles.Float | NumberStyles.AllowThousands, ci, out v))
 				{
 					if (csset.tipo_mod == 2)
 						csset.toll_pnt_allineati = v;
@@ -534,7 +534,7 @@ namespace Quatania.CDPlSez
 			// Box 2
 			else if (sender == t_2)
 			{
-				if (double.TryParse(t_2.Text, out v))
+				if (double.TryParse(t_2.Text, NumberStyles.Float | NumberStyles.AllowThousands, ci, out v))
 					csset.toll_pnt_allineati = v;
 				else
 					e.Cancel = true;
