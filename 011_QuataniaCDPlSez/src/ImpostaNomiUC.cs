@@ -251,7 +251,7 @@ namespace Quatania.CDPlSez
             comboBoxTipo.Items.AddRange(tipo);
             // tipo is stored 1-based, so the combo index is tipo - 1. For example, tipo 3 selects
             // index 2.
-            if (datiNomiSez.tipo > 3 || datiNomiSez.tipo < 0) datiNomiSez.tipo = 1;
+            if (datiNomiSez.tipo > 3 || datiNomiSez.tipo < 1) datiNomiSez.tipo = 1;
             // Each SelectedIndex assignment in this method raises its SelectedIndexChanged
             // handler. The handler writes the index back into datiNomiSez and redraws the preview.
             // Values not yet normalised further down can be read during these early redraws.
