@@ -429,9 +429,8 @@ namespace Quatania.CDPlSez
         private void TextBoxValidating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             double val = 0;
-            // Parsing uses the current culture, while the box is filled with en-US "N3" text, so
-            // 10.000 may read back differently on a culture with a comma decimal separator.
-            if (Double.TryParse(tb_val.Text, out val) && val > 0)
+            // Parsing uses en-US, the same culture the box is filled with as "N3" text.
+            if (Double.TryParse(tb_val.Text, NumberStyles.Number, ci, out val) && val > 0)
             {
                 if (dati.modello == 1)
                 {
