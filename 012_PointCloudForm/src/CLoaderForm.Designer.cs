@@ -587,6 +587,7 @@ namespace PointCloudForm {
                 if (System.Windows.Forms.MessageBox.Show(ynMessage, ynTitle, ynButtons, System.Windows.Forms.MessageBoxIcon.Warning) ==
                     System.Windows.Forms.DialogResult.OK) {
                     try {
+                        bool reloadNeeded = false;
                         foreach (CManagedModel mdl in modelList) {
                             int auto_saved = mdl.AutomaticSavedBPC;
 
@@ -594,9 +595,11 @@ namespace PointCloudForm {
                                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                                 modelLoader.WriteBinaryMgd(mdl.Name);
                                 if (auto_saved == 0)
-                                    ReloadList();
+                                    reloadNeeded = true;
                             }
                         }
+                        if (reloadNeeded)
+                            ReloadList();
                     }
                     finally {
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
