@@ -242,9 +242,9 @@ namespace PointCloudForm
             else
             {
                 // This cast is reached only when the worker was not cancelled, since reading
-                // Result after a cancellation throws. An exception inside HeavyWorker would also
-                // make this line throw instead of reaching ERROR_CLOSE.
-                int result = (int)e.Result;
+                // Result after a cancellation throws. An exception inside HeavyWorker is checked
+                // first, so Result is not read and the form reaches ERROR_CLOSE.
+                int result = e.Error == null ? (int)e.Result : 0;
                 if (result == 1) // andato tutto bene
                 {
                     this.Terminating(FormCloseType.NORMAL_CLOSE);
