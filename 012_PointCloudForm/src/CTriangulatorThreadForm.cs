@@ -87,7 +87,7 @@ namespace PointCloudForm
 			// button_StopThread
 			// 
 			this.button_StopThread.BackColor = System.Drawing.SystemColors.Control;
-			this.button_StopThread.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.button_StopThread.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.button_StopThread.Location = new System.Drawing.Point(110, 96);
 			this.button_StopThread.Name = "button_StopThread";
 			this.button_StopThread.Size = new System.Drawing.Size(75, 23);
@@ -372,8 +372,14 @@ namespace PointCloudForm
             // from touching the form while it closes.
             this.progressBar_Timer.Tick -= new System.EventHandler(this.progressBar_TimerAdvance);
 
+            // The triangulation call threw on the worker thread
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, diz.TrMsg("Triangolazioni"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                this.CloseForm(this);
+            }
             // The process has been stopped in an abnormal way
-            if (Cancelled == true)
+            else if (Cancelled == true)
             {
                 this.Terminating(FormCloseType.ABORT_CLOSE);
             }
