@@ -223,8 +223,8 @@ namespace PointCloudForm
                 for (int i = 0; i < list.Count; i++)
                 {
                     String a = (String)list[i];
-                    // found becomes true for any non-empty extension once the list has entries,
-                    // even when nothing matches; formattype stays none then. An unreadable ini
+                    // found becomes true only when the extension matches a listed entry;
+                    // formattype stays none otherwise. An unreadable ini
                     // leaves the list empty, so this returns false.
                     if (a == extension && extension == "xyz")
                     {
@@ -262,16 +262,15 @@ namespace PointCloudForm
                     {
                         formattype = FormatType.tif;
                     }
-                    found = true;
+                    if (formattype != FormatType.none) found = true;
                 }
             }
             return found;
         }
 
         /// <summary>
-        /// Returns the extension with a leading dot only if it is listed in the ini. tif has no
-        /// case here. With no match, the last listed entry is returned without a dot, or "" if the
-        /// list is empty or the type is none.
+        /// Returns the extension with a leading dot only if it is listed in the ini. With no
+        /// match, "" is returned, as it is when the list is empty or the type is none.
         /// </summary>
         public static string GetFormatTypeStr(FormatType formattype)
         {
@@ -323,10 +322,15 @@ namespace PointCloudForm
                         format = "." + format;
                         return format;
                     }
+                    if (formattype == FormatType.tif && format == "tif")
+                    {
+                        format = "." + format;
+                        return format;
+                    }
 
                 }
             }
-            return format;
+            return "";
         }
 
 		/// <summary>
@@ -377,9 +381,13 @@ namespace PointCloudForm
 					// The first field is read but never stored; fields 2–4 go to slots 0–2.
 					string yVal = line.Substring(0,i); //number
 					
-					// If only one separator follows the first field, i is -1 here and the next
-					// Substring throws.
+					// If only one separator follows the first field, i is -1 here and the read
+					// stops.
 					i = line.IndexOfAny(separator,i+1);
+					if(i<0){
+						MessageBox.Show("Error in file format: not enough fields");
+						return found;
+					}
 					 
 					string xVal = line.Substring(start+1,i-(start+1));
 		
@@ -494,8 +502,8 @@ namespace PointCloudForm
                 }
 			}
 			else if (formattype == FormatType.fls){
-				tbl_Row = imgY;
-				tbl_Col = imgX;
+				tbl_Row = imgX;
+				tbl_Col = imgY;
 			}
 			else if (formattype == FormatType.e57){
 				tbl_Row = imgY;
@@ -587,6 +595,7 @@ namespace PointCloudForm
                     process.StartInfo.Arguments = argus;
                     Cursor.Current = Cursors.WaitCursor;
                     process.Start();
+                    process.BeginOutputReadLine();
                     string cls = "";
                     // Standard error is drained before WaitForExit so a full redirect buffer
                     // cannot block the child while this waits. Any text at all on it counts as
@@ -614,14 +623,18 @@ namespace PointCloudForm
                 else if (convert & !tri)
                 {
                     // This branch reuses the Process object set up for wbt, so the redirects stay
-                    // on. Neither stream is read here, and the result is 1 even if the converter
-                    // fails.
+                    // on. Standard output is discarded; any text on standard error, or a missing
+                    // output file, counts as failure.
                     process.StartInfo.FileName = convertExe;
                     process.StartInfo.Arguments = "-RCONVERT " + file + " " + xyzTmp;
                     Cursor.Current = Cursors.WaitCursor;
                     process.Start();
+                    process.BeginOutputReadLine();
+                    string err = process.StandardError.ReadToEnd();
                     process.WaitForExit();
                     Cursor.Current = Cursors.Default;
+                    if (err != "" || !File.Exists(xyzTmp.Replace("\"", "")))
+                        return 0;
                     return 1;
 
                 }
