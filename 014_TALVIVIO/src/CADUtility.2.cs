@@ -376,7 +376,7 @@ namespace TALVIVIO
             da.Add(10, new Point3DMgd(0, 0, 0));
             IBlockRefIDMgd br = null;
             stat = entUtils.DrawBlockRef(out br, dwgTurnout3D, da, null);
-            if (stat == 0)
+            if (stat <= 0)
             {
                 return stat;
             }
