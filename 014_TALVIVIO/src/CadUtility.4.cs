@@ -206,6 +206,12 @@ namespace TALVIVIO
                         {
                             steep = main_sp;
                             delta_t = main_sp / 2.0;
+                            // An end segment too short to advance the sampling is skipped.
+                            if (t + delta_t <= t)
+                            {
+                                t = t + steep + space_len;
+                                continue;
+                            }
                         }
                         else if (t>=len_sp) //fine
                         {
@@ -217,6 +223,8 @@ namespace TALVIVIO
                             steep = main_sp;
                             delta_t = main_sp / 2.0;
                             last = true;
+                            if (t + delta_t <= t)
+                                break;
                         }
 
                          // Each sample point on the axis is projected onto both edges, giving
