@@ -569,7 +569,7 @@ namespace TALVIVIO
             m[0, 2] = Math.Cos(a) * Math.Sin(b) * Math.Cos(c) + Math.Sin(a) * Math.Sin(c);
             m[1, 2] = Math.Cos(a) * Math.Sin(b) * Math.Sin(c) - Math.Sin(a) * Math.Cos(c);
             m[2, 2] = Math.Cos(a) * Math.Cos(b);
-            m[3, 2] = pt.z;
+            m[3, 2] = 0;
 
             m[0, 3] = pt.x;
             m[1, 3] = pt.y;
