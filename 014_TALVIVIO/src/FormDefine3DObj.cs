@@ -251,7 +251,7 @@ namespace TALVIVIO
                     }
                     else
                     {
-                        if (selected.ObjTypeEnum == "")
+                        if (selected == null || selected.ObjTypeEnum == "")
                         {
                             if (lstr.Contains("NOTDEFINED"))
                             {
@@ -469,19 +469,19 @@ namespace TALVIVIO
                     l_mat.Text = diz.TrMsg("Il layer contiene oggetti con materiali predefiniti.");
                     // Attualizzo le eventuali modifiche di oggetto
                     Obj3D selected = o3d.Objs3D.Where(t => t.Layer == e.Node.Text).FirstOrDefault();
-                    od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
-                    od.B_Obj.Tag = selected.ObjType;
-                    od.CB_objEnum.Items.Clear();
-                    od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
-                    od.CB_objEnum.Text = selected.ObjTypeEnum;
-                    od.TB_UserDef.Text = selected.ObjUserDefType;
-                    od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
-                    od.TB_Nome.Text = selected.Name;
-                    od.TB_Desc.Text = selected.Description;
-                    od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
-                    // FINE
                     if (selected != null)
                     {
+                        od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
+                        od.B_Obj.Tag = selected.ObjType;
+                        od.CB_objEnum.Items.Clear();
+                        od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
+                        od.CB_objEnum.Text = selected.ObjTypeEnum;
+                        od.TB_UserDef.Text = selected.ObjUserDefType;
+                        od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
+                        od.TB_Nome.Text = selected.Name;
+                        od.TB_Desc.Text = selected.Description;
+                        od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
+                        // FINE
                         SetFormClassification(selected);
                     }
                 } // Node Collettore
@@ -494,19 +494,19 @@ namespace TALVIVIO
                     l_mat.Text = diz.TrMsg("Il layer contiene oggetti con materiali predefiniti.");
                     // Attualizzo le eventuali modifiche di oggetto
                     Obj3D selected = o3d.Objs3D.Where(t => t.Layer == e.Node.Text).FirstOrDefault();
-                    od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
-                    od.B_Obj.Tag = selected.ObjType;
-                    od.CB_objEnum.Items.Clear();
-                    od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
-                    od.CB_objEnum.Text = selected.ObjTypeEnum;
-                    od.TB_UserDef.Text = selected.ObjUserDefType;
-                    od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
-                    od.TB_Nome.Text = selected.Name;
-                    od.TB_Desc.Text = selected.Description;
-                    od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
-                    // FINE
                     if (selected != null)
                     {
+                        od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
+                        od.B_Obj.Tag = selected.ObjType;
+                        od.CB_objEnum.Items.Clear();
+                        od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
+                        od.CB_objEnum.Text = selected.ObjTypeEnum;
+                        od.TB_UserDef.Text = selected.ObjUserDefType;
+                        od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
+                        od.TB_Nome.Text = selected.Name;
+                        od.TB_Desc.Text = selected.Description;
+                        od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
+                        // FINE
                         SetFormClassification(selected);
                     }
                 }// Node Giunto
@@ -519,19 +519,19 @@ namespace TALVIVIO
                     l_mat.Text = diz.TrMsg("Il layer contiene oggetti con materiali predefiniti.");
                     // Attualizzo le eventuali modifiche di oggetto
                     Obj3D selected = o3d.Objs3D.Where(t => t.Layer == e.Node.Text).FirstOrDefault();
-                    od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
-                    od.B_Obj.Tag = selected.ObjType;
-                    od.CB_objEnum.Items.Clear();
-                    od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
-                    od.CB_objEnum.Text = selected.ObjTypeEnum;
-                    od.TB_UserDef.Text = selected.ObjUserDefType;
-                    od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
-                    od.TB_Nome.Text = selected.Name;
-                    od.TB_Desc.Text = selected.Description;
-                    od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
-                    // FINE
                     if (selected != null)
                     {
+                        od.B_Obj.Text = CdObjectsManager.GetObjectName(selected.ObjType);
+                        od.B_Obj.Tag = selected.ObjType;
+                        od.CB_objEnum.Items.Clear();
+                        od.CB_objEnum.Items.AddRange(CdObjectsManager.GetObjectEnumTypes(selected.ObjType).ToArray());
+                        od.CB_objEnum.Text = selected.ObjTypeEnum;
+                        od.TB_UserDef.Text = selected.ObjUserDefType;
+                        od.TB_UserDef.Visible = selected.ObjTypeEnum == USERDEFINED ? true : false;
+                        od.TB_Nome.Text = selected.Name;
+                        od.TB_Desc.Text = selected.Description;
+                        od.L_Ifc_Class.Text = CdObjectsManager.GetObjectIfcClass(selected.ObjType);
+                        // FINE
                         SetFormClassification(selected);
                     }
                 }// Node Tombini
