@@ -848,7 +848,7 @@ namespace TALVIVIO
                 }
             }
 
-            Obj3D obj = defStyle.Elements.First(t => t.Layer == treeObjs.SelectedNode.Text);
+            Obj3D obj = defStyle.Elements.FirstOrDefault(t => t.Layer == treeObjs.SelectedNode.Text);
             if (obj != null)
             {
                 obj.ClassificationElement = ob.ClassificationElement;
