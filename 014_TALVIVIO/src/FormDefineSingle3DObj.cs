@@ -373,10 +373,10 @@ namespace TALVIVIO
 
 				int newObjType = CdObjectsManager.GetObjectType(selObj.Name);
 
-				// precType starts at -9999, meaning "no pick yet". The first pick only records its
-				// type, and from the second pick on, each pick that differs from the previous one
-				// is counted.
-				if (precType != -9999 && newObjType != precType) {
+				// precType starts at -9999, meaning "no pick yet". The first pick is compared with
+				// the object's original type, and from the second pick on, each pick that differs
+				// from the previous one is counted.
+				if (newObjType != (precType != -9999 ? precType : ob.ObjType)) {
 					numTypeChanges++;
 				}
 
