@@ -111,7 +111,7 @@ namespace TALVIVIO
 			// The current classification is copied only when one is set and its user style is not
 			// "default".
 			if (curCls != "" && curClsStyle != "default") {
-				UserStyle usePredefinedStyle = clasMgr.Classifications.FirstOrDefault(t => t.Name == curCls).UserStyles.FirstOrDefault(t => t.Name == curClsStyle);
+				UserStyle usePredefinedStyle = clasMgr.Classifications.FirstOrDefault(t => t.Name == curCls)?.UserStyles.FirstOrDefault(t => t.Name == curClsStyle);
 				foreach (Obj3D el in ds.Elements) {
 					if (usePredefinedStyle != null) {
 						el.ClassificationName = curCls;
