@@ -1305,6 +1305,11 @@ namespace TALVIVIO
                         nodeTr = tr_rail_long.Nodes.Add(cdf.NomeTrac, cdf.NomeTrac, -1, -1);
                     }
 
+                    if (nodeTr == null)
+                    {
+                        continue;
+                    }
+
                     nodeTr.Tag = cdf;
                     cdf.LongitudinalSpaces.ForEach(t => {
                         TreeNode node = nodeTr.Nodes.Add(t.Name, GetLongitudinalTreeName(t), -1, -1);
