@@ -76,6 +76,10 @@ namespace TALVIVIO
                 string subFolderName = Path.GetFileNameWithoutExtension(subFolderPath);
                 subFolders.Add(subFolderName);
             }
+            if (!Directory.Exists(specialPointObjectsFolder))
+            {
+                Directory.CreateDirectory(specialPointObjectsFolder);
+            }
             foreach (var subFolderPath in Directory.GetDirectories(specialPointObjectsFolder))
             {
                 specialSubFolders.Add(Path.GetFileNameWithoutExtension(subFolderPath));
