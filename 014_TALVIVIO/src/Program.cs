@@ -111,8 +111,8 @@ namespace TALVIVIO
             {
                 DialogResult resDelObj3d = MessageBox.Show(null, dizResources.TrMsg("Cancellare gli Ogetti 3D selezionati?"),
                                         "CIVIL Design", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                // Only "No" stops deletion; "Cancel" still falls through to the delete loop.
-                if (resDelObj3d == DialogResult.No) { return; }
+                // Only "Yes" goes on to the delete loop; "No" and "Cancel" stop deletion.
+                if (resDelObj3d != DialogResult.Yes) { return; }
                 foreach (var item in frmProject.BIMObj_Checked)
                 {
                     CadUtility.DeleteObj3D(item.Key, item.Value);
@@ -1301,8 +1301,8 @@ namespace TALVIVIO
                     {
                         string themeLayerName = "";
                         // Each set's layer and display properties come from its first section. An
-                        // empty set (a chosen layer with no selected sections) would have no item
-                        // 0 here.
+                        // empty set (a chosen layer with no selected sections) is skipped.
+                        if (item.GetCount() == 0) { continue; }
                         IEntityIDMgd slId = item[0].GetEntityID();
 
                         slId.GetLayer(ref themeLayerName);
@@ -1416,6 +1416,7 @@ namespace TALVIVIO
             if (checkView != 3)
             {
                 MessageBox.Show(null, dizResources.TrMsg("Impostare la vista piana per utilizzare il comando!"), "CIVIL Design", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                genUtils.LockCurDoc(false);
                 return;
             }
 
@@ -1435,6 +1436,7 @@ namespace TALVIVIO
                 (int)IEntityUtilsMgd.EdittingMode.ALL_LAYOUT | (int)IEntityUtilsMgd.EdittingMode.CROSSING_WINDOW);
             if (resSel <= 0)
             {
+                genUtils.LockCurDoc(false);
                 return;
             }
             int cnt = 0;
@@ -1770,13 +1772,13 @@ namespace TALVIVIO
         }
 
         /// <summary>
-        /// Called on document changes. Both command instances must exist before anything is
-        /// checked; if either was never started, nothing is closed.
+        /// Called on document changes. Each command instance is checked on its own; a command
+        /// that was never started is skipped.
         /// </summary>
         public static void UpdateCDSpaces(int action)
         {
-            if (_bimSpacesCommand == null || _bimAggCommand == null) { return; }
-            if (_bimSpacesCommand._bimSpacesForm == null && _bimAggCommand._bimFormAggregations == null) { return; }
+            if (_bimSpacesCommand == null && _bimAggCommand == null) { return; }
+            if (_bimSpacesCommand?._bimSpacesForm == null && _bimAggCommand?._bimFormAggregations == null) { return; }
             // A form bound to a document (non-empty GetCurDoc) is force-closed because these
             // commands work on one drawing only. Actions 0 and 2 also warn the user first; other
             // actions close silently.
@@ -1907,7 +1909,7 @@ namespace TALVIVIO
             filterObjsSel.Add((int)IEntityIDMgd.CdDbCADCostanti.ENTITYTYPECODE, "INSERT");
             genUtils.LockCurDoc(true);
             // If nothing is selected, the whole body is skipped and the document lock taken above
-            // is kept.
+            // is released in the else branch.
             if (entUtils.SSGetEntity(dataSelect, null, null, null, filterObjsSel, (int)IEntityUtilsMgd.EdittingMode.CROSSING_WINDOW) > 0)
             {
                 foreach (var item in dataSelect)
@@ -1920,11 +1922,11 @@ namespace TALVIVIO
                     }
                 }
                 if (ggsez.Count == 0)
-                { MessageBox.Show(null, dizResources.TrMsg("Nessun cartiglio sezione selezionato!"), "CIVIL Design"); return; }
+                { genUtils.LockCurDoc(false); MessageBox.Show(null, dizResources.TrMsg("Nessun cartiglio sezione selezionato!"), "CIVIL Design"); return; }
 
                 //Tracciato
                 ITracciato tr = ggsez[0].getTracciatoAssociato();
-                if (tr == null) { MessageBox.Show(null, dizResources.TrMsg("Nessuna tracciato associato alle sezioni!"), "CIVIL Design"); return; }
+                if (tr == null) { genUtils.LockCurDoc(false); MessageBox.Show(null, dizResources.TrMsg("Nessuna tracciato associato alle sezioni!"), "CIVIL Design"); return; }
                 //Section Manager
                 ISezioniMgd sezioni = (ISezioniMgd)CDEngineeringFactory.allocaICDObject(2535/*sezioni_DDS*/);
                 sezioni.Inizializza((int)ISezioniMgd.InizializzaType.BIMBUTILS);
@@ -1958,6 +1960,7 @@ namespace TALVIVIO
                 {
                     tr.liberaPtr();
                     sezioni.liberaPtr();
+                    genUtils.LockCurDoc(false);
                     return;
                 }
                 // Order ggs for progressive
@@ -2145,12 +2148,12 @@ namespace TALVIVIO
                             // Sections stay in one run while indexes are consecutive; a gap closes
                             // the run so a loft is not stretched over missing sections. Example:
                             // indexes 0,1,2,5,6 give runs [0,1,2] and [5,6]. A side group with a
-                            // single section reaches indexSect[i - 1] at i = 0.
+                            // single section goes to the break case.
                             if ((i != polyIds.Count() - 1 && indexSect[i] == indexSect[i + 1] - 1))
                             {
                                 polyPtTmp.Add(pt); polyTmp.Add(id);
                             }
-                            else if ((i == polyIds.Count() - 1 && indexSect[i] == indexSect[i - 1] + 1))
+                            else if ((i == polyIds.Count() - 1 && i > 0 && indexSect[i] == indexSect[i - 1] + 1))
                             {
                                 polyPtTmp.Add(pt); polyTmp.Add(id);
                             }
@@ -2201,10 +2204,14 @@ namespace TALVIVIO
 
                 tr.liberaPtr();
                 sezioni.liberaPtr();
-                // The document lock and cursor are reset only here, at the end of the successful
-                // path; the early returns above do not reset them.
+                // The document lock and cursor are reset here, at the end of the successful
+                // path; the early returns above release the lock themselves.
                 genUtils.LockCurDoc(false);
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
+            }
+            else
+            {
+                genUtils.LockCurDoc(false);
             }
         }
 
