@@ -630,6 +630,7 @@ namespace TALVIVIO
             }
 
             CadUtility.DrawSignVertical(insPtPalo, paloLen, this.LayerDTM_V, pathSignBlk, signHeight, signHzPct, textMesh, this.VerticalSupport, story, preavviso, pathPreavviso, insPtSign);
+            res = 1;
 
             return res;
         }
