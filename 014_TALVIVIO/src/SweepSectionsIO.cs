@@ -406,7 +406,7 @@ namespace TALVIVIO
                     });
 
                     // Passar os caracteristicas do objeto escolhido
-                    var any = GetCurrentFirstValidSection();
+                    var any = GetCurrentFirstValidSection() ?? new SubSection();
                     sw.WriteLine(objTypeKey);
                     sw.WriteLine(any.ObjType);
 
