@@ -821,6 +821,7 @@ namespace Quatania.CDLabelsAPP
 					righeRiga = righeRiga.TrimEnd();
 					if (righeRiga == "")
 						continue;
+					datiVarianti = new string[numDatiDaImportare];
 
 					string[] differentiViariPesati;
 					if (separatore[0].Length == 0)
