@@ -561,8 +561,8 @@ namespace Quatania.CDLabelsAPP
         }
 
         /// <summary>
-        /// Returns false when the file is missing or deserializes to null. In that case appSettings
-        /// keeps the defaults only when the file is missing.
+        /// Returns false when the file is missing, unreadable or deserializes to null. In that case
+        /// appSettings keeps the defaults unless the file deserialized to null.
         /// </summary>
         private bool readSettings()
         {
@@ -582,7 +582,14 @@ namespace Quatania.CDLabelsAPP
                 // external content.
                 xmlSettings.DtdProcessing = DtdProcessing.Prohibit;
                 xmlSettings.XmlResolver = null;
-                this.appSettings = serializer.Deserialize(XmlReader.Create(reader, xmlSettings)) as CDLabelsDialogSettings;
+                try
+                {
+                    this.appSettings = serializer.Deserialize(XmlReader.Create(reader, xmlSettings)) as CDLabelsDialogSettings;
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
                 if (this.appSettings == null)
                 {
                     return false;
