@@ -158,7 +158,7 @@ namespace Quatania.CDBIM_PQ_Set
                           "Ora rappresentata nel formato hh:mm::ss" + "\n"
                         + "Altri formati devono rispettare lo standard ISO 8601");
                     if (this.onlyManage) break;
-                    this.Height = 170;
+                    this.Height = 200;
                     this.pDate.Visible = this.pTime.Visible = true;
                     this.pTime.Enabled = true;
                     this.pDate.Enabled = false;
@@ -168,7 +168,7 @@ namespace Quatania.CDBIM_PQ_Set
                           "Data e ora rappresentati nel formato YYYY-MM-DDThh:mm:ss (T = separatore)" + "\n"
                         + "Altri formati devono rispettare lo standard ISO 8601");
                     if (this.onlyManage) break;
-                    this.Height = 170;
+                    this.Height = 200;
                     this.pDate.Visible = this.pTime.Visible = true;
                     this.pDate.Enabled = this.pTime.Enabled = true;
                     break;
