@@ -47,6 +47,7 @@ namespace ReportVolumiViewer
 			
 			dataGridView1.AutoGenerateColumns = true;
 			dataGridView1.DataSource = dv;
+			edited = false;
 			
 			this.dataGridView1.AllowUserToResizeColumns = true;
 			this.dataGridView1.AllowUserToResizeRows = true;
@@ -60,7 +61,7 @@ namespace ReportVolumiViewer
 		}
 		private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			// The flag lets only the first completed cell edit enable the two buttons.
+			// The flag lets only the first completed cell edit after the grid is loaded enable the two buttons.
 			if (edited) {
 				return;
 			}
