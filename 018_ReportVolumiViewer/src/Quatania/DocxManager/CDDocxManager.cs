@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
@@ -189,7 +190,7 @@ namespace Quatania.DocxManager
                          },
                          new DW.DocProperties()
                          {
-                             Id = (UInt32Value)1U,
+                             Id = (UInt32Value)(body.Descendants<DW.DocProperties>().Select(d => d.Id?.Value ?? 0U).DefaultIfEmpty(0U).Max() + 1U),
                              Name = iName
                          },
                          new DW.NonVisualGraphicFrameDrawingProperties(
