@@ -171,8 +171,8 @@ namespace ReportVolumiViewer
             managerIntestazioni.load();
             this.rows = rows;
             string[] sep = new string[] { ";" };
-            // Measured before expansion, so a line that expands into wider sub-rows than any
-            // original line can have more fields than there are columns.
+            // Measured before expansion; columns are added below when an expanded sub-row is
+            // wider than any original line.
             int maxCols = 1;
             foreach (var el in rows)
             {
@@ -209,6 +209,10 @@ namespace ReportVolumiViewer
                     foreach (var r in newrows)
                     {
                         string[] elem = r.Split(sep, StringSplitOptions.None);
+                        while (table.Columns.Count < elem.Length)
+                        {
+                            table.Columns.Add(new DataColumn());
+                        }
                         DataRow dr = table.NewRow();
                         for (int i = 0; i < elem.Length; i++)
                         {
@@ -633,13 +637,13 @@ namespace ReportVolumiViewer
 					{	
 						str_value=tableXLSX.Rows[row][column].ToString();
 						val_value=0;
-						// Numeric-looking text is stored as a number, all else as text; TryParse
-						// follows the current culture, so "1,5" counts as a number under an
-						// Italian locale.
-						if(Double.TryParse(str_value,out val_value  ))
+						// Numeric-looking text is stored as a number, all else as text. Text that
+						// reads as an invariant number keeps that value; otherwise TryParse follows
+						// the current culture, so "1,5" counts as 1.5 under an Italian locale.
+						if(Double.TryParse(str_value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out val_value) || Double.TryParse(str_value,out val_value  ))
 						{
 							// SpreadsheetLight is 1-based, so grid cell (0,0) goes to A1.
-							sl.SetCellValueNumeric(row+1, column+1,str_value );
+							sl.SetCellValue(row+1, column+1, val_value);
 						}
 						else
 						{

@@ -86,6 +86,8 @@ namespace SpreadsheetLight
 			return true;
 		}
 
+		public bool SetCellValue(int row, int col, double data) => SetCellValueNumeric(row, col, data.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+
 		public bool SetCellValueNumeric(int row, int col, string data)
 		{
 			if (row < 1 || col < 1) return false;
