@@ -100,9 +100,9 @@ namespace Quatania.CDBIM_Objects
         /// </summary>
         public new string Name
         {
-            // Through a BimProject reference the name is always "Progetto", whatever the language;
-            // the localized name is only on the base property.
-            get { return name; }
+            // The localized name set in the constructor is held on the base property
+            // and is returned here.
+            get { return base.Name; }
         }
         /// <summary>
         /// IFC class
