@@ -386,6 +386,7 @@ namespace Quatania.CDBIM_Objects
         public static void ReadIFCGeneralData()
         {
             IfcGenData = new IfcGeneralData();
+            ifcVer = IFC4X3;
             IEntityUtilsMgd entUtils = CADFactory.GetEntityUtils();
             CADDatoArrayMgd filter1 = new CADDatoArrayMgd();
             filter1.Add(1001, BIM_REGAPPS_MGD.BimRegApps.CD_BIM_IFC);
