@@ -302,7 +302,7 @@ namespace Quatania.CDBIM_Objects
             t =>
             {//RIMOZIONE IDX-0 (Not Defined)
                 var idx = CdObjectsManager.GetObjectType(t.Name);
-                if ((idx != 0 || !hideND))
+                if (idx != 0)
                 {
                     //CATEGORY AGGIUNTA
                     if (t.IsSpaceObj == true && viewSpace)
