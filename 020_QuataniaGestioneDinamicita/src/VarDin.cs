@@ -60,7 +60,10 @@ namespace Quatania.GestioneDinamicita
             char[] delimiterChars = { '<', '>' };
             while ((line1 = file.ReadLine()) != null)
             {
-                string parentVar = line1.Split(delimiterChars)[1];
+                string[] header = line1.Split(delimiterChars);
+                if (header.Length < 2)
+                    return 0;
+                string parentVar = header[1];
                 
                 if ((line = file.ReadLine()) == null)
                     return 0;
