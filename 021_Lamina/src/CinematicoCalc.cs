@@ -196,12 +196,14 @@ namespace Lamina
             }
             else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
             {
-                // In this time unit, the branch adds only one point, at Thetaw. The other branches
-                // add two points.
+                // In this time unit, as in the other branches, two points are added: one at start
+                // and one at Thetaw.
                 if ((int)Impostazioni.UIvolume == 0)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.ou<int>(-1833624479))
                     pointPair.Y = flow * Module1.ou<double>(-1835754577);
+                pointPair.X = start / Module1.os<double>(-219882861);
+                App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
                 pointPair.X = Thetaw / Module1.os<double>(-219882861);
                 App.Singletons.CurveAppender.AddPoint.Invoke(IdrogrammaLaminato, pointPair);
             }
