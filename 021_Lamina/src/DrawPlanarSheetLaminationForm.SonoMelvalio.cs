@@ -162,14 +162,11 @@ namespace Lamina
                 var lines = Clipboard.GetText().Split(new[] { '\n' });
                 int currentRow = dataGrid.CurrentCell.RowIndex;
                 int currentColumn = dataGrid.CurrentCell.ColumnIndex;
-                // When the paste has more lines than the grid has rows, all existing rows are
-                // discarded and replaced by empty ones. Writing still starts at the current row
-                // index, so with 3 rows, 5 lines and a start at row 1, rows 1 to 4 are filled and
-                // row 0 stays empty.
-                if (lines.Length > dataGrid.Rows.Count)
+                // When the paste runs past the last row, empty rows are added at the end so every
+                // line from the current row index on has a row. Existing rows are kept.
+                if (currentRow + lines.Length > dataGrid.Rows.Count)
                 {
-                    dataGrid.Rows.Clear();
-                    dataGrid.Rows.Add(lines.Length);
+                    dataGrid.Rows.Add(currentRow + lines.Length - dataGrid.Rows.Count);
                 }
                 foreach (var line in lines)
                 {
