@@ -25,12 +25,13 @@ namespace Lamina
 			{
 				for (int row = Module1.op<int>(-265236942); row < dataGrid.Rows.Count - Module1.ou<int>(-1833624479); row += Module1.ou<int>(-1833624479))
 				{
-					// A blank cell is reported through the status message, and it skips the
-					// numeric checks for that cell.
+					// A blank cell is reported through the status message, and the check fails
+					// there.
 					if (dataGrid[column, row].Value == null || string.Equals(Convert.ToString(dataGrid[column, row].Value), Module1.ot<string>(1100221091)))
 					{
 						App.Singletons.MessageRecord.StatusMessage.Invoke(App.Singletons.fl.aid.Invoke(dataGrid), row);
 						hasEmptyCell = Module1.ot<int>(-1785701617) != 0;
+						return Module1.ou<int>(906525532);
 					}
 					if (!hasEmptyCell)
 					{
@@ -83,9 +84,9 @@ namespace Lamina
 						MessageBox.Show(translator.TrMsg(Module1.ou<string>(-625295439)));
 						return Module1.oq<int>(1943859111);
 					}
-					// The ratio is truncated to get the whole number of steps. How far the ratio
+					// The ratio is rounded to get the whole number of steps. How far the ratio
 					// is from that number decides whether the gap is accepted.
-					int steps = (int)ratio;
+					int steps = (int)Math.Round(ratio);
 					if (steps == 0)
 					{
 						ratio = Module1.os<double>(-1385610037) - ratio;
