@@ -31,6 +31,7 @@ namespace Quatania.SezioniParametriche
             // Index 1 is "%". Setting it raises TextChanged, so OnLeggeChanged runs while
             // LeggeChanged has no subscriber yet.
             this.comboBoxPendenzaUnita.SelectedIndex = 1;
+            this.comboBoxPendenzaUnita2.SelectedIndex = 1;
             List<string> listaParametricheEVariabiliCustom = LeggiParametricheControl.getVariabiliCustom();
             this.comboBoxPendenza.Items.AddRange(listaParametricheEVariabiliCustom.ToArray());
             this.comboBoxPendenza2.Items.AddRange(listaParametricheEVariabiliCustom.ToArray());
