@@ -138,7 +138,7 @@ namespace SwmmEngine
 
             // Max - Min timeserie and projection
             double supVal = (cu.CURVE.Coords.Max(e => e.Y)) * 1.3;
-            double infVal = (cu.CURVE.Coords.Min(e => e.Y)) * 1.3;
+            double infVal = (cu.CURVE.Coords.Min(e => e.Y)) - Math.Abs(cu.CURVE.Coords.Min(e => e.Y)) * 0.3;
             LinearAxis axisY = curveChart.CreateLinearAxis(0, "", yLable, supVal, infVal);
             LinearAxis axisX = curveChart.CreateLinearAxis(1, "", xLabel);
             OxyColor projColor = OxyColor.FromRgb((byte)ChartSettings.ProjectColorRGB[0], (byte)ChartSettings.ProjectColorRGB[1], (byte)ChartSettings.ProjectColorRGB[2]);
