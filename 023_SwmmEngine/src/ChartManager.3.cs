@@ -121,7 +121,7 @@ namespace SwmmEngine
             // Spans over one hour switch the label to the date format, overriding the hour format
             // set above.
             if (durationX.TotalHours > 1)
-                timeFormat = @"Data [dd-mm-yy]";
+                timeFormat = @"'Data' [dd-MM-yy]";
 
             //map the datetime to double to use in chart
             var x0X = xdateX.ToOADate();
