@@ -253,12 +253,13 @@ namespace SwmmEngine
                 plotModel.Annotations.Add(linkLine);
 
                 // Type 0 gets no marker; its name is placed at the midpoint of the two end nodes.
-                // This step and the marker placement below read both end nodes directly, so they
-                // rely on both having been found.
+                // This step and the marker placement below use the end nodes only when they were
+                // found.
                 if (lc == 0)
                 {
                     linkLine.Text = swmmLink.Name;
-                    linkLine.TextPosition = new DataPoint((origin.Position.Xcoord + destination.Position.Xcoord) / 2, (origin.Position.Ycoord + destination.Position.Ycoord) / 2);
+                    if (origin != null && destination != null)
+                        linkLine.TextPosition = new DataPoint((origin.Position.Xcoord + destination.Position.Xcoord) / 2, (origin.Position.Ycoord + destination.Position.Ycoord) / 2);
                     linkLine.TextColor = OxyColors.DarkGray;
                 }
                 else
@@ -276,7 +277,7 @@ namespace SwmmEngine
                         // points from the origin node towards it.
                         linkLabel.X = swmmLink.Vertices.Coordinates[0].X;
                         linkLabel.Y = swmmLink.Vertices.Coordinates[0].Y;
-                        angle = Math.Atan2(linkLabel.Y - origin.Position.Ycoord, linkLabel.X - origin.Position.Xcoord);
+                        angle = origin != null ? Math.Atan2(linkLabel.Y - origin.Position.Ycoord, linkLabel.X - origin.Position.Xcoord) : 0;
 
                         var rotated = new List<ScreenPoint>();
                         vertexP = linkLabel.CustomOutline;
@@ -296,7 +297,7 @@ namespace SwmmEngine
 
                         linkLabel.CustomOutline = rotated.ToArray();
                     }
-                    else
+                    else if (origin != null && destination != null)
                     {
                         // With no intermediate vertices, the marker sits at the midpoint of the
                         // straight link and follows its direction.
@@ -328,7 +329,8 @@ namespace SwmmEngine
 
                     // Only typed links add a marker annotation; the line itself was already added
                     // above.
-                    plotModel.Annotations.Add(linkLabel);
+                    if (swmmLink.Vertices.Coordinates.Count != 0 || (origin != null && destination != null))
+                        plotModel.Annotations.Add(linkLabel);
                 }
             }
 
