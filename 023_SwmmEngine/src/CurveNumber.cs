@@ -19,9 +19,9 @@ namespace SwmmEngine
             // owns.
             return new List<DataColumn> {
                 new DataColumn("SWITCH", typeof(string)),
-                new DataColumn("BASE INFLOW(CMS)", typeof(double)),
-                new DataColumn("TIME SERIES", typeof(double)),
-                new DataColumn("SCALE FACTOR", typeof(double))
+                new DataColumn("CURVE_NUMBER", typeof(double)),
+                new DataColumn("HYD_CON", typeof(double)),
+                new DataColumn("DRY_TIME", typeof(double))
             }.ToArray();
         }
 
