@@ -20,9 +20,9 @@ namespace SwmmEngine
             // one DataTable.
             return new List<DataColumn> {
                 new DataColumn("SWITCH", typeof(string)),
-                new DataColumn("BASE INFLOW(CMS)", typeof(double)),
-                new DataColumn("TIME SERIES", typeof(double)),
-                new DataColumn("SCALE FACTOR", typeof(double))
+                new DataColumn("SUCTION", typeof(double)),
+                new DataColumn("HYD_CON", typeof(double)),
+                new DataColumn("INIT_DEFICIT", typeof(double))
             }.ToArray();
         }
         /// <summary>
