@@ -108,6 +108,7 @@ public class InfoForm : Form
 				updateLinkLabel.Visible = Module1.aad<int>(86341554) != 0;
 				string linkText = string.Concat(Module1.aac<string>(1838057963), latestVersion, Module1.aad<string>(-249030735));
 				updateLinkLabel.Text = linkText;
+				updateLinkLabel.Links.Clear();
 				updateLinkLabel.Links.Add(Module1.aaf<int>(1679857412), linkText.Length, string.Format(Module1.aaf<string>(933863273), downloadFileName));
 			}
 			else
