@@ -78,7 +78,6 @@ namespace SwmmEngine
 
         public static DataTable GetDataTable(DataTable dt = null)
         {
-            bool bAppend = dt != null;
             if (dt == null) dt = new DataTable();
             // Each add is wrapped so that a caller-supplied table already holding a column of that
             // name keeps it and the rest are still added. An existing column of a different type
@@ -107,10 +106,9 @@ namespace SwmmEngine
             try { dt.Columns.Add("Seepage", typeof(double)); } catch { }
             try { dt.Columns.Add("Flap", typeof(string)); } catch { }
 
-            // Result columns are added only when the caller passes in a table; a fresh table gets
-            // the input columns only. SetDataRow always calls SetDataRowResult, so a row from a
-            // table built with no argument throws ArgumentException at the first result column.
-            if (bAppend) { AppendDataColumnRes(dt); }
+            // Result columns are added to every table, fresh or passed in, because SetDataRow
+            // always calls SetDataRowResult.
+            AppendDataColumnRes(dt);
 
             return dt;
         }
@@ -204,7 +202,6 @@ namespace SwmmEngine
 
         public static DataTable GetDataTable(DataTable dt = null)
         {
-            bool bAppend = dt != null;
             if (dt == null) dt = new DataTable();
             try { dt.Columns.Add("Id", typeof(string)); } catch { }
             try { dt.Columns.Add("NodeIN", typeof(string)); } catch { }
@@ -216,7 +213,7 @@ namespace SwmmEngine
             try { dt.Columns.Add("StUp", typeof(double)); } catch { }
             try { dt.Columns.Add("ShOff", typeof(double)); } catch { }
 
-            if (bAppend) { AppendDataColumnRes(dt); }
+            AppendDataColumnRes(dt);
 
             return dt;
         }
@@ -260,8 +257,7 @@ namespace SwmmEngine
             dr["InitState"] = this.InitState;
             dr["StUp"] = this.StUp;
             dr["ShOff"] = this.ShOff;
-            // A table needs the result columns, so it must be built by passing an existing table
-            // to GetDataTable.
+            // A table needs the result columns; GetDataTable adds them.
             SetDataRowResult(dr);
             dr.EndEdit();
         }
