@@ -11,8 +11,11 @@ namespace SwmmEngine
     {
         private void UpdateScenarioMenus()
         {
-            // Items are only added here and never cleared, so calling this twice lists each
-            // scenario twice.
+            // The run and delete menus are cleared first, so each call lists every scenario once.
+            // The third menu also holds the project's own entry, which OpenProject adds after
+            // clearing it and before this call, so it is not cleared here.
+            runSplitButton.DropDownItems.Clear();
+            newScenarioMenu.DropDownItems.Clear();
             if (swmmManager.Scenarios.Count > 0)
             {
                 runSplitButton.Visible = true;
