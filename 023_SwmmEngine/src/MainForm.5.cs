@@ -35,6 +35,8 @@ namespace SwmmEngine
                 // ProjectNode through timeSeriesNode. Only the direct children of each group are
                 // tested, and comparing upper-cased copies makes the prefix match ignore case.
                 MatchedNodes = new List<TreeNode>();
+                SearchText = SearchBox.Text;
+                MatchIndex = Module1.aad<int>(-2145739673);
                 foreach (TreeNode node in ProjectNode.Nodes)
                     if (node.Text.ToUpper().StartsWith(SearchBox.Text.ToUpper()))
                         MatchedNodes.Add(node);
