@@ -54,6 +54,12 @@ namespace SwmmEngine
             { dt.Columns.Add(Link.Label.Description.ToString(), typeof(String)); } catch { }
             try
             { dt.Columns.Add(Outlet.Label.Flap.ToString(), typeof(String)); } catch { }
+            try
+            { dt.Columns.Add(Link.Label.Tag.ToString(), typeof(String)); } catch { }
+            try
+            { dt.Columns.Add(Outlet.Label.RatingCurve.ToString(), typeof(String)); } catch { }
+            // SetDataRow always calls SetDataRowResult, so the result columns are added too.
+            AppendDataColumnRes(dt);
 
             return dt;
         }
@@ -72,8 +78,6 @@ namespace SwmmEngine
                 model.NodeOUT = Convert.ToString(dr[Link.Label.To.ToString()]);
                 model.OffsetIN = (double)dr[Link.Label.OffsetUp.ToString()];
                 model.OffsetOUT = (double)dr[Link.Label.OffsetDown.ToString()];
-                // Reads a RatingCurve column and a Tag column that GetDataTable never adds, so a
-                // table built only by that method makes this method return null.
                 model.RatingCurve = Convert.ToString(dr[Outlet.Label.RatingCurve.ToString()]);
                 model.Acoef = Convert.ToString(dr[Outlet.Label.Acoef.ToString()]);
                 model.Bexponent = Convert.ToString(dr[Outlet.Label.Bexponent.ToString()]);
@@ -97,10 +101,12 @@ namespace SwmmEngine
             dr[Link.Label.Id.ToString()] = Id;
             dr[Link.Label.From.ToString()] = NodeIN;
             dr[Link.Label.To.ToString()] = NodeOUT;
-            // The rating curve goes into the Invert column, since GetDataTable adds no column of
-            // its own for it.
+            // The rating curve goes into the Invert column and into its own column, which
+            // FromDataRow reads.
             dr[Link.Label.Invert.ToString()] = RatingCurve;
+            dr[Outlet.Label.RatingCurve.ToString()] = RatingCurve;
             dr[Link.Label.OffsetUp.ToString()] = OffsetIN;
+            dr[Link.Label.OffsetDown.ToString()] = OffsetOUT;
             // Acoef and Bexponent are strings written into double columns, so the table converts
             // them on assignment and throws if the text is not a number.
             dr[Outlet.Label.Acoef.ToString()] = Acoef;
