@@ -96,7 +96,7 @@ namespace SwmmEngine
                     // The crown leaving Node2 is the next conduit's invert offset plus its full
                     // depth, measured from Node2's elevation; non-conduit links fall back to the
                     // node top.
-                    if (s.Link.LinkTypeInt == 0)
+                    if (Segments[i + 1].Link.LinkTypeInt == 0)
                         topLink.Add(new Coord(s.GetProgN2Right(), s.Node2.Elev + Segments[i + 1].Link.FullDepth + Segments[i + 1].Link.OffsetIN));
                     else
                         topLink.Add(new Coord(s.GetProgN2Right(), s.Node2.Elev + s.Node2.MaxDepth));
