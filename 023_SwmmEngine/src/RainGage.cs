@@ -83,8 +83,9 @@ namespace SwmmEngine
         }
 
         /// <summary>
-        /// The casts require every cell to hold the exact type. A DBNull or missing column in any
-        /// of the seven fails the whole read and returns null.
+        /// The casts require every cell to hold the exact type, except RainType, where a DBNull
+        /// reads as null. A DBNull in any other cell, or a missing column, fails the whole read
+        /// and returns null.
         /// </summary>
         public static RainGage FromDatatRow(DataRow dr)
         {
@@ -94,7 +95,7 @@ namespace SwmmEngine
                 rainInput.Id = (string)dr["Id"];
                 rainInput.Description = (string)dr["Description"];
                 rainInput.Tag = (string)dr["Tag"];
-                rainInput.RainType = (string)dr["RainType"];
+                rainInput.RainType = dr["RainType"] as string;
                 rainInput.Freq = (string)dr["Freq"];
                 rainInput.SnowFact = (double)dr["SnowFact"];
                 rainInput.DataSource = (string)dr["DataSource"];
