@@ -446,10 +446,20 @@ namespace SwmmEngine
                             {
                                 // Quote characters are treated as separators, so a profile name in
                                 // quotes becomes one token as long as it has no spaces in it. A
-                                // quoted name with spaces is split, and only its first word is
-                                // used as the key.
+                                // quoted name at the start of the line is taken whole, spaces
+                                // included, as the key.
                                 var userRaw = line.Split(new string[] { "\"", "\t", " " }, StringSplitOptions.RemoveEmptyEntries);
                                 var profileName = userRaw[0].Trim('"');
+                                int open = line.IndexOf('"');
+                                int close = open >= 0 ? line.IndexOf('"', open + 1) : -1;
+                                if (open >= 0 && close > open && line.Substring(0, open).Trim() == "")
+                                {
+                                    profileName = line.Substring(open + 1, close - open - 1);
+                                    var links = line.Substring(close + 1).Split(new string[] { "\"", "\t", " " }, StringSplitOptions.RemoveEmptyEntries);
+                                    userRaw = new string[links.Length + 1];
+                                    userRaw[0] = profileName;
+                                    Array.Copy(links, 0, userRaw, 1, links.Length);
+                                }
                                 // Profile lines that share a name add to the same list, so a long
                                 // profile can be spread over several lines. Link IDs keep the
                                 // order they appear in the file.
