@@ -148,8 +148,8 @@ namespace SwmmEngine
             if (loss == null) return (1);
 
             // A loss record is kept when any of exit, average, entry or seepage is non-zero. When
-            // all four are zero, it is kept only if Flap is not exactly "Yes" (case-sensitive), so
-            // an all-zero row with Flap "Yes" adds nothing to Losses.
+            // all four are zero, it is kept only if Flap is "Yes" in any case (SWMM writes YES), so
+            // an all-zero row without a flap gate adds nothing to Losses.
             if (loss.Exit != 0.0)
             {
                 loss.LinkId = conduit.Id;
@@ -168,7 +168,7 @@ namespace SwmmEngine
                 Losses.Add(loss);
             } else
             {
-                if (!loss.Flap.Equals("Yes"))
+                if (loss.Flap.Equals("Yes", StringComparison.OrdinalIgnoreCase))
                 {
                     loss.LinkId = conduit.Id;
                     Losses.Add(loss);
