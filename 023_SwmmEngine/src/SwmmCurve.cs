@@ -24,25 +24,25 @@ namespace SwmmEngine
             CURVE = curve;
         }
         /// <summary>
-        /// Returns Empty whenever the type text is not exactly one of the seven keywords, including
-        /// any text with extra words.
+        /// Returns Empty whenever the type text does not contain exactly one of the seven keywords,
+        /// or names no recognised sub-kind.
         /// </summary>
         public CURVE_TYPE GetCurveType()
         {
-            // Each keyword sets its own bit, so a recognised type yields exactly one of 1, 2, 4,
-            // 8, 16, 32 or 64 and the switch dispatches on it.
+            // Each keyword sets its own bit, so text naming one keyword yields exactly one of 1, 2,
+            // 4, 8, 16, 32 or 64 and the switch dispatches on it.
             int count = 0;
             char msg = '\0';
             // The comparisons below are case-insensitive because the text is upper-cased first; a
             // null Type throws here.
             string cc = CURVE.Type.ToUpper();
-            if (cc == "STORAGE") count += 1;
-            if (cc == "SHAPE") count += 2;
-            if (cc == "DIVERSION") count += 4;
-            if (cc == "TIDAL") count += 8;
-            if (cc == "RATING") count += 16;
-            if (cc == "CONTROL") count += 32;
-            if (cc == "TIMESERIES") count += 64;
+            if (cc.Contains("STORAGE")) count += 1;
+            if (cc.Contains("SHAPE")) count += 2;
+            if (cc.Contains("DIVERSION")) count += 4;
+            if (cc.Contains("TIDAL")) count += 8;
+            if (cc.Contains("RATING")) count += 16;
+            if (cc.Contains("CONTROL")) count += 32;
+            if (cc.Contains("TIMESERIES")) count += 64;
             // Only the first character of Messages is used, as a fallback hint when the type text
             // names no sub-kind.
             if (CURVE.Desc != null && CURVE.Desc.Length > 0) msg = CURVE.Desc[0];
@@ -57,8 +57,8 @@ namespace SwmmEngine
                     if (msg == Module1.aad<char>(1314086933)) return CURVE_TYPE.Power;
                     if (msg == Module1.aae<char>(569614746)) return CURVE_TYPE.Parabolic;
                     return CURVE_TYPE.Empty;
-                // Because count is only 2 when the text equals "SHAPE" exactly, these Contains
-                // tests cannot match and the case always ends in Empty.
+                // These Contains tests pick the shape form named alongside "SHAPE", and the case
+                // ends in Empty when none is named.
                 case 2:
                     if (cc.Contains("TRIANGULAR" )) return CURVE_TYPE.Triangle;
                     if (cc.Contains("RECTANGULAR")) return CURVE_TYPE.Rectangular;
