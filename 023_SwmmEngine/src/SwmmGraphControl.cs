@@ -90,7 +90,7 @@ namespace SwmmEngine
             // size.
             plotContainer.SuspendLayout();
 
-            // Only ResetGraph clears the selections, so the first non-null one in this order
+            // Each Plot method clears the other selections, so the one non-null selection
             // decides which chart opens.
             if (selectedNode != null)
             {
@@ -295,7 +295,9 @@ namespace SwmmEngine
                     this.nodeInflowFreqMenuItem,
                     this.nodeLateralInflowMenuItem,
                     this.nodeFloodingMenuItem,
-                    this.nodeHeadMenuItem});
+                    this.nodeHeadMenuItem,
+                    this.nodeVolumeMenuItem,
+                    this.nodePollutantMenuItem});
             this.nodesDropDown.Image = ImageKeys.Image16;
             this.nodesDropDown.ImageTransparentColor = Color.Magenta;
             this.nodesDropDown.Name = "nodesDropDown";
@@ -305,11 +307,12 @@ namespace SwmmEngine
             // linksDropDown
             // 
             this.linksDropDown.DropDownItems.AddRange(new ToolStripItem[] {
-                    this.nodeVolumeMenuItem,
-                    this.nodePollutantMenuItem,
                     this.linkFlowMenuItem,
                     this.linkDepthMenuItem,
-                    this.linkVelocityMenuItem});
+                    this.linkVelocityMenuItem,
+                    this.linkFroudeMenuItem,
+                    this.linkCapacityMenuItem,
+                    this.linkPollutantMenuItem});
             this.linksDropDown.Image = ImageKeys.Image11;
             this.linksDropDown.ImageTransparentColor = Color.Magenta;
             this.linksDropDown.Name = "linksDropDown";
@@ -322,10 +325,7 @@ namespace SwmmEngine
                     this.subcRunoffMenuItem,
                     this.subcInfilCapMenuItem,
                     this.subcInfilVolMenuItem,
-                    this.linkSubcMenuItem,
-                    this.linkFroudeMenuItem,
-                    this.linkCapacityMenuItem,
-                    this.linkPollutantMenuItem});
+                    this.linkSubcMenuItem});
             this.subcsDropDown.Image = ImageKeys.Image33;
             this.subcsDropDown.ImageTransparentColor = Color.Magenta;
             this.subcsDropDown.Name = "subcsDropDown";
@@ -559,6 +559,8 @@ namespace SwmmEngine
         public void PlotNodeGraph(string title, SwmmNode node)
         {
             selectedNode = node;
+            selectedLink = null;
+            selectedSubc = null;
 
             chartManager.SetTitle(title, "title");
 
@@ -583,6 +585,8 @@ namespace SwmmEngine
         public void PlotLinkGraph(string title, SwmmLink link)
         {
             selectedLink = link;
+            selectedNode = null;
+            selectedSubc = null;
 
             chartManager.SetTitle(title, "title");
 
@@ -603,6 +607,8 @@ namespace SwmmEngine
         public void PlotSubcGraph(string title, SwmmSubc subc)
         {
             selectedSubc = subc;
+            selectedNode = null;
+            selectedLink = null;
 
             chartManager.SetTitle(title, "title");
 
