@@ -250,11 +250,17 @@ namespace SwmmEngine
                         items.Add(Language.LINE_GRID_TRC_CURVE_LABEL, XSECTION.Geom2, Language.H1_CARATTERISTICHE_IDRAULICHE, false, Language.TRC_CURVE_DESCRIPTION, "\u2026", true);   //if present transect    
                    
                     // The last property added is the transect curve when Geom2 is non-null and the
-                    // shape curve otherwise, so exactly one of the two rows gets the pump click
-                    // handler and the PGridButtonEvent tag.
+                    // shape curve otherwise; each curve row gets the click handler and the
+                    // PGridButtonEvent tag.
                     CustomProperty psc = items[items.Count - 1];
                     psc.Tag = PGridButtonEvent;
                     psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonPump);
+                    if (XSECTION.Geom2 != null)
+                    {
+                        psc = items[items.Count - 2];
+                        psc.Tag = PGridButtonEvent;
+                        psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonPump);
+                    }
                 }
                 
                 // Only weirs, orifices and unknown types add the section's own rows; conduits,
@@ -389,7 +395,8 @@ namespace SwmmEngine
         
         /// <summary>
         /// Handles the curve button on pump and outlet rows. The default tag is PUMP_CURVE, and a
-        /// row named after the curve-link header switches it to OUTL_CURVE.
+        /// row named after the curve-link header switches it to OUTL_CURVE. Custom-shape and
+        /// transect rows send their GRID_BUTTON_EVENTS codes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object EventHandleClickButtonPump(object sender, EventArgs e)
@@ -399,6 +406,10 @@ namespace SwmmEngine
 
             if (cb.Name.Equals(ConstStrings.H2_CURVE_LINK)) //Outlet
                 tag = (int)PROPERTY_TAGS.OUTL_CURVE;
+            if (cb.Name.Equals(Language.LINE_GRID_CS_CURVE_LABEL))
+                tag = (int)GRID_BUTTON_EVENTS.CUSTOM_CURVE;
+            else if (cb.Name.Equals(Language.LINE_GRID_TRC_CURVE_LABEL))
+                tag = (int)GRID_BUTTON_EVENTS.TRANSECT_CURVE;
 
             if (tag >= 0)
             {
