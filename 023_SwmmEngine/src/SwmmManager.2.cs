@@ -222,8 +222,8 @@ namespace SwmmEngine
         public Int32 UpdateFromCD(String _inp)
         {
             InpFile = _inp;
-            RptFile = _inp.Substring(0, _inp.Length - 4) + ".prt";
-            OutFile = _inp.Substring(0, _inp.Length - 4) + ".hrd";
+            RptFile = _inp.Substring(0, _inp.Length - 4) + ".rpt";
+            OutFile = _inp.Substring(0, _inp.Length - 4) + ".out";
 
             ManageTemporaryFiles(FILE_ACTION.INIT);
             Int32 _rg = LoadSwmmStructure(false);
