@@ -205,7 +205,7 @@ namespace SwmmEngine
 				{
 					if (hasCompareFiles && keepTempFiles)
 					{
-						File.Copy(compareBackupPath, outFilePath, true);
+						File.Copy(compareBackupPath, RptFilePath, true);
 					}
 					File.Delete(compareBackupPath);
 				}
