@@ -123,9 +123,14 @@ namespace SwmmEngine
                         profSegment2.Node1.Elev = node1.Elev;
                         profSegment2.Node2.Elev = node2.Elev;
                         // Link is link2, which is null when the comparison model lacks this link
-                        // name.
-                        profSegment2.Link.OffsetIN = link.OffsetIN;
-                        profSegment2.Link.OffsetOUT = link.OffsetOUT;
+                        // name; the segment then takes the base link, whose offsets it would get.
+                        if (profSegment2.Link != null)
+                        {
+                            profSegment2.Link.OffsetIN = link.OffsetIN;
+                            profSegment2.Link.OffsetOUT = link.OffsetOUT;
+                        }
+                        else
+                            profSegment2.Link = link;
                     }
 
                     if (numProf == 1)
