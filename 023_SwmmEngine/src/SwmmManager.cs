@@ -743,7 +743,7 @@ namespace SwmmEngine{
         /// <param name="name">Name of the object to consider.</param>
         /// <returns></returns>
         [DllImport("swmm5.dll")]
-        public static extern int swmm_getIndex([MarshalAs(UnmanagedType.I4)] int objType, [MarshalAs(UnmanagedType.LPTStr)] string name);
+        public static extern int swmm_getIndex([MarshalAs(UnmanagedType.I4)] int objType, [MarshalAs(UnmanagedType.LPStr)] string name);
 
         //--------------------------
         //     time entry points
