@@ -89,7 +89,7 @@ namespace SwmmEngine
                     items.Add($"S-Imperv [{u_rain}]", ref Mfloat, "Roughness-adjusted shrinkage", true, "Right", $"Surface depth of impervious sub-area where no runoff begins [{u_rain}]", true);
                     items.Add($"S-Perv [{u_rain}]", ref Mfloat, "Depth of depression storage", true, "Right", $"Surface depth of pervious sub-area where runoff begins [{u_rain}]", true);
                     items.Add("PctZero", ref Mfloat, "Percent zero impervious", true, "Right", "Percent of impervious area with no depression storage", true);
-                    items.Add("RouteTo", ref Mfloat, "Percent runon routed", true, "Right", "Guide for routing runoff from the pervious sub-area onto the impervious sub-area [IMPERV/PERV/OUTLET]", true);
+                    items.Add("RouteTo", ref Mfloat, "Routing to", true, "Right", "Guide for routing runoff from the pervious sub-area onto the impervious sub-area [IMPERV/PERV/OUTLET]", true);
                     items.Add("%Routed", ref Mfloat, "Percent runon routed", true, "Right", "Percent of runoff from the pervious sub-area routed onto the impervious sub-area [%]", true);
 
                     // InfilMethod is matched exactly, including the leading dash, against three
