@@ -60,38 +60,43 @@ namespace SwmmEngine
         private void OnChartMenuItemClick(object sender, EventArgs e)
         {
             // The single context menu is shared by all five charts and the detached windows, so
-            // the chart is found from where the menu opened, not from the sender.
+            // the chart is found from the control the menu opened on, not from the sender.
             ToolStripMenuItem item = sender as ToolStripMenuItem;
-            Point menuLocation = item.Owner.Location;
+            Control sourceControl = contextMenuStrip1.SourceControl;
             PlotView plotView = null;
             CHART_TYPE type = CHART_TYPE.FLOW;
 
-            // The tests use this control's chart bounds in screen coordinates. A menu opened
-            // anywhere else, such as over a detached window, may match a chart here or none.
-            if (RectangleToScreen(plotView01.Bounds).Contains(menuLocation))
+            // The tests compare the menu's source control with each chart. A detached window
+            // carries its chart type in the view's Tag.
+            if (sourceControl == plotView01)
             {
                 plotView = plotView01;
                 type = CHART_TYPE.FLOW;
             }
-            else if (RectangleToScreen(plotView02.Bounds).Contains(menuLocation))
+            else if (sourceControl == plotView02)
             {
                 plotView = plotView02;
                 type = CHART_TYPE.DEPTH;
             }
-            else if (RectangleToScreen(plotView03.Bounds).Contains(menuLocation))
+            else if (sourceControl == plotView03)
             {
                 plotView = plotView03;
                 type = CHART_TYPE.VELOCITY;
             }
-            else if (RectangleToScreen(plotView04.Bounds).Contains(menuLocation))
+            else if (sourceControl == plotView04)
             {
                 plotView = plotView04;
                 type = CHART_TYPE.VOLUME;
             }
-            else if (RectangleToScreen(plotView05.Bounds).Contains(menuLocation))
+            else if (sourceControl == plotView05)
             {
                 plotView = plotView05;
                 type = CHART_TYPE.CAPACITY;
+            }
+            else if (sourceControl is PlotView && sourceControl.Tag is CHART_TYPE)
+            {
+                plotView = (PlotView)sourceControl;
+                type = (CHART_TYPE)sourceControl.Tag;
             }
 
             // If the menu opened outside every chart, no item does anything.
@@ -134,6 +139,7 @@ namespace SwmmEngine
                 // The detached chart reuses the shared menu, so copy, save and table work on it
                 // too.
                 plotView2.ContextMenuStrip = contextMenuStrip1;
+                plotView2.Tag = type;
                 // Index 0 is the open-window item only because the constructor adds it first.
                 // Reordering those Add calls breaks this toggle.
                 contextMenuStrip1.Items[0].Enabled = false;
