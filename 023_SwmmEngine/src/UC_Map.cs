@@ -249,7 +249,9 @@ namespace SwmmEngine
             worldExt = ext.Substring(0, 2) + ext.Substring(3, 1) + "w";
             // Strips exactly four characters (dot plus three letters) from the image path, so the
             // world file must sit beside the image with the same base name.
-            lineValues = File.ReadAllLines(path.Substring(0, path.Length - 4) + worldExt).ToList();
+            string worldPath = path.Substring(0, path.Length - 4) + worldExt;
+            if (!File.Exists(worldPath)) return;
+            lineValues = File.ReadAllLines(worldPath).ToList();
             if (lineValues.Count < 6)
             {
                 MessageBox.Show(null, "İşaretli süreçler devam ederken bir hata oluştu!", "Hata");
