@@ -124,6 +124,14 @@ namespace SwmmEngine
                 plot = plotOverflow;
                 chartType = (CHART_TYPE) Module1.aad<int>(-550896019);
             }
+            // A chart in its own window carries its chart type in Tag, so it is taken from the
+            // control that opened the menu.
+            PlotView sourceView = contextMenu.SourceControl as PlotView;
+            if (sourceView != null && sourceView.Tag is CHART_TYPE)
+            {
+                plot = sourceView;
+                chartType = (CHART_TYPE) sourceView.Tag;
+            }
 
             // The new window's view reuses the shared menu. One item is hidden while the modal
             // dialog is open and shown again after it closes, so the menu stays the same for the
@@ -138,6 +146,7 @@ namespace SwmmEngine
                 // This builds a fresh model instead of moving the embedded plot's model into the
                 // new view.
                 view.Model = chartManager.GetNodeChart((int) chartType, node, udmStrings, compareNode);
+                view.Tag = chartType;
                 view.Dock = (DockStyle) Module1.aab<int>(2110708744);
                 view.ResumeLayout();
                 form.Controls.Add(view);
