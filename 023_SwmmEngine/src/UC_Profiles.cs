@@ -20,7 +20,7 @@ namespace SwmmEngine
 
         private ChartManager chart;
 
-        private Dictionary<int, DateTime> timeDictionary;
+        private Dictionary<int, DateTime> timeDictionary = new Dictionary<int, DateTime>();
 
         private bool playAnimation = false;
 
@@ -246,10 +246,6 @@ namespace SwmmEngine
             tb.Maximum = timeDictionary.Keys.Count - 1;
             tb.Value = 0;
 
-            // Draws the profile for the first time step right after the slider is reset, so the
-            // label and plot match position 0.
-            TbOnScroll(tb, EventArgs.Empty);
-
             // With one tile, the second row is collapsed to 0 percent and the first row keeps its
             // percent share of the space above the fixed 64 px control row.
             if (numProfilePlots == 1)
@@ -297,6 +293,10 @@ namespace SwmmEngine
                 profilePlot1.Model.MouseDown += ProfilePlot1_MouseDown;
             }
 
+            // Draws the profile for the first time step once the first plot model exists, so the
+            // label and plot match position 0.
+            TbOnScroll(tb, EventArgs.Empty);
+
             // The second plot is rebuilt on every call when two tiles are set and a second profile
             // was given. Its data is loaded into slot 2 so it does not overwrite profile 1.
             if (numProfilePlots != 2)
@@ -336,6 +336,11 @@ namespace SwmmEngine
             {
                 OnProfilePlotMouseDown(2, e);
             };
+
+            if (timeDictionary.ContainsKey(tb.Value))
+            {
+                chart.PlotWseProfile(swmm, 2, profilePlot2.Model, false, timeDictionary[tb.Value]);
+            }
         }
 
         private void Node_MouseDown(object o, OxyMouseDownEventArgs e)
