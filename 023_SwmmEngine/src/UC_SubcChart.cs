@@ -67,13 +67,20 @@ namespace SwmmEngine
 		private void OnChartMenuItemClick(object sender, EventArgs e)
 		{
 			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
-			// The chart is chosen by whether the menu strip's top-left screen corner lies inside a
-			// plot of this panel. The first plot in this order that matches wins. If no plot
+			// A chart shown in its own graph window is used when the menu was opened on it.
+			// Otherwise the chart is chosen by whether the menu strip's top-left screen corner lies
+			// inside a plot of this panel. The first plot in this order that matches wins. If no plot
 			// matches, the click does nothing.
 			Point menuLocation = menuItem.Owner.Location;
 			PlotView boxPlot = null;
 			CHART_TYPE chartType = default(CHART_TYPE);
-			if (RectangleToScreen(plotRunoff.Bounds).Contains(menuLocation))
+			PlotView sourcePlot = contextMenuStrip1.SourceControl as PlotView;
+			if (sourcePlot != null && sourcePlot.Tag is CHART_TYPE)
+			{
+				boxPlot = sourcePlot;
+				chartType = (CHART_TYPE)sourcePlot.Tag;
+			}
+			else if (RectangleToScreen(plotRunoff.Bounds).Contains(menuLocation))
 			{
 				boxPlot = plotRunoff;
 				chartType = CHART_TYPE.CHART_RUNOFF;
@@ -141,6 +148,7 @@ namespace SwmmEngine
 				PlotView plotView = new PlotView();
 				plotView.SuspendLayout();
 				plotView.ContextMenuStrip = contextMenuStrip1;
+				plotView.Tag = chartType;
 				// Item 0 is disabled while the modal window is open, so the window's own menu
 				// cannot open a nested copy. It is re-enabled once ShowDialog returns.
 				contextMenuStrip1.Items[0].Enabled = false;
