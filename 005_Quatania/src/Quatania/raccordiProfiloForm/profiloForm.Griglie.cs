@@ -56,7 +56,17 @@ namespace Quatania.raccordiProfiloForm
 			}
 			DataRow dataRow = dataTableRaccordi.Rows[e.RowIndex];
 			DataColumn colonna = dataTableRaccordi.Columns[e.ColumnIndex];
-			object proposedValue = colonna.DataType == typeof(double) ? Convert.ToDouble(cella.Value) : colonna.DataType == typeof(bool) ? Convert.ToBoolean(cella.Value) : cella.Value;
+			object proposedValue;
+			try
+			{
+				proposedValue = colonna.DataType == typeof(double) ? Convert.ToDouble(cella.Value) : colonna.DataType == typeof(bool) ? Convert.ToBoolean(cella.Value) : cella.Value;
+			}
+			catch (FormatException)
+			{
+				// Text that is not a number is discarded and the row shows the table values again.
+				UpdateDataGridRowRaccordi(dataRow, e.RowIndex);
+				return;
+			}
 			if (dataTableRaccordi_ColumnChanged(proposedValue, dataRow, colonna.ColumnName) == -1)
 			{
 				UpdateDataGridRowRaccordi(dataRow, e.RowIndex);
