@@ -146,10 +146,12 @@ namespace Quatania.Tests
 			using (var s = new Sessione())
 			{
 				s.Calcola();
-				using (new Risposte(Premi<FormReport>("b_settings"), Premi<FormReportSettings>("b_OK", f => ((RadioButton)F(f, "rb_A3")).Checked = true),
+				using (new Risposte(Premi<FormReport>("b_settings"), Premi<FormReportSettings>("b_OK", f => { ((RadioButton)F(f, "rb_A3")).Checked = true; ((TextBox)F(f, "tb_marginL")).Text = "12.5"; }),
 					Premi<FormReport>("b_OK", f => ((CheckBox)F(f, "ck_PuntiNoti")).Checked = false)))
 					Click(s.Form, "reportToolStripMenuItem_Click");
 				Assert.Equal("420", XDocument.Load(Path.Combine(Cd, "RilievoReport.xml")).Root.Element("PageHeight").Value);
+				// A decimal margin is kept, not read back as 0.
+				Assert.Equal("12.5", XDocument.Load(Path.Combine(Cd, "RilievoReport.xml")).Root.Element("MarginLeft").Value);
 				string rtf = File.ReadAllText(Path.ChangeExtension(s.Ril.fileName, ".rtf"));
 				Assert.StartsWith("{\\rtf1", rtf);
 				Assert.Contains("\\paperw16839\\paperh23814", rtf);
