@@ -184,6 +184,29 @@ namespace Quatania.Tests
 			}
 		}
 
+		/// <summary>gps.csv's dot decimals read the same where the culture's decimal separator is a comma.</summary>
+		[Fact]
+		public void GpsDaCsv_CommaDecimalCulture_CoordinatesKept()
+		{
+			CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+			try
+			{
+				using (var s = new Sessione())
+				{
+					using (new Risposte(Premi(typeof(FormImportAsciiGPS), f => { ((ComboBox)F(f, "cb_formati")).SelectedIndex = 1; return (Control)F(f, "b_file"); }),
+						FileScelto(Path.Combine(Dati, "gps.csv")), Premi(typeof(FormImportAsciiGPS), f => (Control)F(f, "b_importa")), Chiudi<FormArchivioGPS>(DialogResult.Cancel)))
+						Click(s.Form, "creaLibrettoGPSDaPuntiGeograficiToolStripMenuItem_Click");
+					IGroup gps = ((ITO_TabelleGlobali)F(s.Form, "tabelleGlobali")).getListaGPS_latlon();
+					Assert.Equal(new[] { 37.5, 37.5 }, Membri(gps).Select(m => N(m, 26135)));
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+			}
+		}
+
 		[Fact]
 		public void PuntiNotiDaTAF_ChosenRow_BecomesKnownPoint()
 		{
