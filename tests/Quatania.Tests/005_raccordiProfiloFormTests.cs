@@ -177,8 +177,13 @@ namespace Quatania.Tests
                     Assert.Equal((150.0, 116.0, 4.0), (C(v, 1, 1), C(v, 2, 1), C(v, 5, 1)));
                     v[2, 1].Value = 117.0;
                     Assert.Equal(4.6667, C(v, 5, 1));
+                    // Text that is no number is dropped, in both grids.
+                    v[2, 1].Value = "x";
+                    Assert.Equal(117.0, C(v, 2, 1));
                     // A curve too long for its grades is refused; 1500 fits, below the least radius 11551 for 100 km/h.
                     r[2, 0].Value = 5000.0;
+                    Assert.Equal(0.0, C(r, 2, 0));
+                    r[2, 0].Value = "x";
                     Assert.Equal(0.0, C(r, 2, 0));
                     r[2, 0].Value = 1500.0;
                     Assert.Equal(("Par", 1500.0, 81.25, 218.75, 11551.4154), (C(r, 1, 0), C(r, 2, 0), C(r, 5, 0), C(r, 6, 0), C(r, 11, 0)));
@@ -215,6 +220,8 @@ namespace Quatania.Tests
             Assert.Equal("Profilo selezionato non valido", testi[0]);
             Assert.Equal(new[] { "Raggio minimo 1500 >= 11551" }, verifiche);
             Assert.Contains("150\t117", copia);
+            // One field a copied column.
+            Assert.Equal(9, copia.TrimEnd().Split('\t').Length);
             Assert.True(File.Exists(xlsx));
             // The profile polyline: the vertices' data in its CD-POLRR data, the curve drawn point by point.
             Entity p1 = d.Find("P1");
