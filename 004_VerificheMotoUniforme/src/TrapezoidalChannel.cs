@@ -189,7 +189,8 @@ internal class TrapezoidalChannel : FlowModelBase
 
     public override void BuildProfilePoints(double b, ParameterSet x)
     {
-        if (!(b >= Depth))
+        // A step of zero or below would never reach Depth, so it leaves tx unchanged.
+        if (!(b >= Depth) && b > 0)
         {
             tx = new List<Idraulica.sp_coords>();
             for (double num = b; !(num >= Depth); num += b)
