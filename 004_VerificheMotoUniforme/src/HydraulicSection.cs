@@ -464,14 +464,13 @@ internal class HydraulicSection : TrapezoidalChannel
 
     /// <summary>
     /// Builds level–flow points from b up to just below Depth, using b both as the first level and
-    /// as the step. b must be positive or the loop never ends. When b is at or above Depth, tx is
-    /// left unchanged.
+    /// as the step. When b is zero or below, or at or above Depth, tx is left unchanged.
     /// </summary>
     public override void BuildProfilePoints(double b, ParameterSet x)
     {
         double n;
         Idraulica.sp_coords p;
-        if (b >= Depth)
+        if (b >= Depth || b <= 0)
         {
             return;
         }
