@@ -176,8 +176,9 @@ using App.Core;
         /// </summary>
         public override void BuildProfilePoints(double b, ParameterSet parameters)
         {
-            // When b is at or past Width, tx is not replaced and keeps its earlier contents.
-            if (!(b >= Width))
+            // When b is at or past Width, or zero or below, tx is not replaced and keeps its earlier
+            // contents.
+            if (!(b >= Width) && b > 0)
             {
                 tx = new System.Collections.Generic.List<Idraulica.sp_coords>();
                 double dmd = b;
@@ -194,8 +195,6 @@ using App.Core;
                     }
                     else
                         break;
-                    // b must be positive. Zero or a negative step never reaches Width, and the
-                    // loop keeps adding points without end.
                     dmd = dmd + b;
                 }
             }
