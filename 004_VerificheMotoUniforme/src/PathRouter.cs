@@ -245,8 +245,9 @@ internal class PathRouter : FlowModelBase
     {
         double minimum = FindMinimumY(points);
         double range = FindMaximumY(points) - minimum;
-        // If the step cannot fit inside the height range, the method returns without replacing tx.
-        if (step >= range)
+        // If the step cannot fit inside the height range, or is zero or below, the method returns
+        // without replacing tx.
+        if (step >= range || step <= 0)
         {
             return;
         }
