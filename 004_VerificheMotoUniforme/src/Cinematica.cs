@@ -75,13 +75,13 @@ internal class FlowReach : FlowModelBase {
     }
 
     /// <summary>
-    /// Does nothing, and leaves Points as they were, when step is not smaller than Position.
-    /// Otherwise it samples depths step, 2*step, and so on, strictly below Position. For example,
-    /// Position 1 and step 0.25 give 0.25, 0.5 and 0.75, though rounding in the repeated addition
-    /// can add or drop the last point.
+    /// Does nothing, and leaves Points as they were, when step is not smaller than Position or is
+    /// zero or below. Otherwise it samples depths step, 2*step, and so on, strictly below Position.
+    /// For example, Position 1 and step 0.25 give 0.25, 0.5 and 0.75, though rounding in the
+    /// repeated addition can add or drop the last point.
     /// </summary>
     public override void BuildProfilePoints(double step, ParameterSet parameters) {
-        if (step >= Position) {
+        if (step >= Position || step <= 0) {
             return;
         }
 
@@ -283,12 +283,12 @@ internal class ChannelSection : FlowModelBase {
     }
 
     /// <summary>
-    /// Returns without touching Points when step is at least 0.1*Slope. Otherwise it samples depths
-    /// step, 2*step, and so on, strictly below 0.3*Slope. For example, Slope 10 and step 0.5 give
-    /// 0.5 through 2.5, five points.
+    /// Returns without touching Points when step is at least 0.1*Slope or is zero or below.
+    /// Otherwise it samples depths step, 2*step, and so on, strictly below 0.3*Slope. For example,
+    /// Slope 10 and step 0.5 give 0.5 through 2.5, five points.
     /// </summary>
     public override void BuildProfilePoints(double step, ParameterSet parameters) {
-        if (step >= 0.1 * Slope) {
+        if (step >= 0.1 * Slope || step <= 0) {
             return;
         }
 
