@@ -24,6 +24,11 @@ namespace VerificheMotoUniforme
 			for (int num2 = Module1.qi<int>(-1031757499); num2 < ItemHolderKR.DefaultItemKRA(this.DataGrid) - Module1.qf<int>(-1065517595); num2 += Module1.qh<int>(188276390))
 			{
 				sp_coords sp_coords2 = default(sp_coords);
+				if (ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qj<int>(-469330733), num2)) == null || ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qg<int>(-1813522258), num2)) == null)
+				{
+					MessageBox.Show(this.translator.TrMsg("Dati non validi"));
+					return;
+				}
 				sp_coords2.X = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qj<int>(-469330733), num2))));
 				sp_coords2.Y = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qg<int>(-1813522258), num2))));
 				list2.Add(sp_coords2);
