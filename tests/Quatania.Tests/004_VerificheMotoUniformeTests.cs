@@ -61,6 +61,39 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void CompoundChannelRatingCurveCarriesTheFlowAtEachLevel()
+        {
+            // B = 2, H = 3, banks m = 1, berms G = 1.5 with upper banks mg = 2, Ks = 70, i = 0.001;
+            // the berm levels H1 and H2 given both ways round. Each point of the curve must carry
+            // the flow that the section gives at that level.
+            Func<double, double, object> make = (h1, h2) =>
+            {
+                object c = Activator.CreateInstance(Asm.GetType("HydraulicSection"), true);
+                foreach (var kv in new Dictionary<string, double> { { "Flow", 2 }, { "Depth", 3 }, { "SlopeTerm", 1 }, { "ShapeTerm", 1 }, { "BaseLevel", 1.5 }, { "StartLevel", 1.5 }, { "StartSlope", 2 }, { "EndSlope", 2 }, { "StartBound", h1 }, { "EndBound", h2 }, { "Roughness", 70 }, { "BedSlope", 0.001 } })
+                    for (Type t = c.GetType(); t != null; t = t.BaseType)
+                    {
+                        PropertyInfo p = t.GetProperty(kv.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                        if (p != null) { p.SetValue(c, kv.Value); break; }
+                    }
+                return c;
+            };
+            foreach (double[] bounds in new[] { new[] { 1.0, 2.0 }, new[] { 2.0, 1.0 } })
+            {
+                object c = make(bounds[0], bounds[1]);
+                c.GetType().GetMethod("BuildProfilePoints").Invoke(c, new object[] { 0.5, null });
+                var points = (List<sp_coords>)c.GetType().GetProperty("Results").GetValue(c);
+                Assert.Equal(5, points.Count);
+                Assert.True(points[0].Y > 0, "flow at 0.5: " + points[0].Y);
+                foreach (sp_coords p in points)
+                {
+                    object at = make(bounds[0], bounds[1]);
+                    at.GetType().GetMethod("UpdateSectionState").Invoke(at, new object[] { p.X });
+                    Assert.Equal((double)at.GetType().GetProperty("ResultFlow").GetValue(at), p.Y);
+                }
+            }
+        }
+
+        [Fact]
         public void MainFormShowsItsTabsAndTheirInputs()
         {
             using (var f = new FormVerificheMotoUniforme())
