@@ -172,7 +172,7 @@ namespace Quatania.Tests
 			var pop = F<POPControl>(c, "_popCtrl");
 			Legge(v[2], 5, () => { pop.comboBoxVertice1.Text = "SX"; pop.comboBoxVertice2.Text = "DX"; pop.comboBoxDistanza.Text = "0.3"; pop.comboBoxVertice3.Text = "DX"; pop.comboBoxPendenza.Text = "-100"; }, "POP(SX;DX;0.3;DX;-100%)", (3.8, -0.3875));
 			var et = F<ETControl>(c, "_etCtrl");
-			Legge(v[2], 6, () => { et.comboBoxVertice.Text = "DX"; et.comboBoxPendenza.Text = "50"; et.comboBoxPendenza2.Text = "50"; }, "ET(DX;50%;50)", (5.325, -1.0));
+			Legge(v[2], 6, () => { et.comboBoxVertice.Text = "DX"; et.comboBoxPendenza.Text = "50"; et.comboBoxPendenza2.Text = "50"; }, "ET(DX;50%;50%)", (5.325, -1.0));
 			var ponp = F<PONPControl>(c, "_ponpCtrl");
 			Legge(v[2], 7, () =>
 			{
