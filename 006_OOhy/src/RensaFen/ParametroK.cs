@@ -308,7 +308,7 @@ namespace RensaFen
                 // divided by 100. For example, 250 ha is matched against 2.50. The 1e-6 tolerance
                 // ignores rounding noise. passedSup is parsed outside GetDatiForm's try block, so
                 // it must hold a number before OK is pressed with this method.
-                if (Math.Abs(Convert.ToDouble(passedSup) - D_S / 100) > 1e-6)
+                if (Math.Abs(Convert.ToDouble(passedSup, provider) - D_S / 100) > 1e-6)
                 {
                     DialogResult dialogResult = MessageBox.Show(_diz.TrMsg("Il valore della superficie è stato modificato e verrà aggiornato.\nContinuare?"),
                         _diz.TrMsg("Attenzione!"), MessageBoxButtons.YesNo);
@@ -329,7 +329,7 @@ namespace RensaFen
                 tipoCalcK = 4;
 
                 // This is the same area check as the Desbordes branch, using CP_S.
-                if (Math.Abs(Convert.ToDouble(passedSup) - CP_S / 100) > 1e-6)
+                if (Math.Abs(Convert.ToDouble(passedSup, provider) - CP_S / 100) > 1e-6)
                 {
                     DialogResult dialogResult = MessageBox.Show(_diz.TrMsg("Il valore della superficie è stato modificato e verrà aggiornato.\nContinuare?"),
                         _diz.TrMsg("Attenzione!"), MessageBoxButtons.YesNo);
