@@ -126,7 +126,7 @@ namespace RensaFen
 						// Bars sit at interval midpoints: with deltaT = 10 the centres are 5, 15,
 						// 25 minutes.
 						point.X = deltaT * (k + 1) - deltaT / 2;
-						double d = Convert.ToDouble(str);
+						double d = Convert.ToDouble(str, System.Globalization.CultureInfo.InvariantCulture);
 						point.Y = d;
 						point.Z = d;
 						list1.Add(point);
@@ -195,7 +195,7 @@ namespace RensaFen
 							PointPair point = new PointPair();
 							string str = dataGridViewRain[0, k].Value.ToString();
 							point.X = deltaTHours * (k + 1) - deltaTHours / 2;
-							double d = Convert.ToDouble(str);
+							double d = Convert.ToDouble(str, System.Globalization.CultureInfo.InvariantCulture);
 							// Measured depths are turned into intensity here. Inet below is
 							// plotted unchanged, so it must already be in mm/h.
 							point.Y = d / deltaTHours;
