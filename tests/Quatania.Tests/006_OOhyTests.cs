@@ -63,6 +63,23 @@ namespace Quatania.Tests
                 Assert.Equal(new[] { 0, 2.2222, 4.4444, 4.4444, 2.2222, 0 }, f.affDef.Qval.Select(q => Math.Round(q, 4)));
                 Assert.Equal(12000, f.affDef.Volume, 6);
             }
+            // tc 2000 s is not a whole number of 900 s steps: g still reaches 1, so no volume is lost.
+            using (RensaFenForm f = Studio(3, ("tcCh", "2000")))
+            {
+                f.cb_syntetic.Checked = false;
+                f.dataGridViewRain.Rows.Add("6");
+                Assert.Null(f.Calcola());
+                Assert.Equal(6000, f.affDef.Volume, 6);
+            }
+        }
+
+        [Fact]
+        public void Nash_ShapeBelowOne_ScalesByGammaOfTheShape()
+        {
+            // Gamma(0.5) = sqrt(pi) and Gamma(3) = 2.
+            MethodInfo gamma = typeof(Nash).GetMethod("gamma", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(Math.Sqrt(Math.PI), (double)gamma.Invoke(new Nash(), new object[] { 0.5 }), 5);
+            Assert.Equal(2, (double)gamma.Invoke(new Nash(), new object[] { 3.0 }), 5);
         }
 
         [Theory]
