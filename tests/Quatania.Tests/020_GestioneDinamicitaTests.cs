@@ -35,6 +35,15 @@ namespace Quatania.Tests
                 testi = Strada.Dialoghi(() => GestDin.InitVarDin());
             Assert.Equal(new[] { "File non trovato: " + vuota + "VARDINCD.SET", "Errore durante l'aggiornamento delle variabili" }, testi);
             Assert.Empty(d.Symbols);
+
+            // A file ending with a blank line: the read stops with a warning, the entries before it count.
+            d = Strada.Apri();
+            string cartella = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cdpath020b")).FullName + Path.DirectorySeparatorChar;
+            File.WriteAllText(cartella + "VARDINCD.SET", "<CDDINPROFILO>\n<Aggiornamento dinamico del profilo>\n1,1,0\n\n");
+            using (new CDPathSetting(cartella))
+                testi = Strada.Dialoghi(() => GestDin.InitVarDin());
+            Assert.Equal(new[] { "Errore durante la lettura del file " + cartella + "VARDINCD.SET" }, testi);
+            Assert.Equal(1, Sym(d, "CDDINPROFILO"));
         }
 
         [Fact]
