@@ -222,7 +222,7 @@ namespace Quatania.Tests
                     ["uc_generale"] = "cdturnoutedit cdturnout cd3dsa cdplsez cdplsez1 calcrot 3dsezaut cdcalcsez cdcalcprof cdmpoly cdsetroad trsel _zoom _w 0,0 200,100 trselpoly",
                     ["uc_vestizone"] = "cdqtr ettotr cdnsez generalayout creatav delettotr cdlabel delquotatr",
                     ["uc_analisi"] = "vertr cdviewtr cursc",
-                    ["uc_analisiFerr"] = "ancur cursc corrtr cdrmconvert cdviewtr",
+                    ["uc_analisiFerr"] = "ancur pentam cursc corrtr cdrmconvert cdviewtr",
                     ["uc_SezDisegno"] = "sezaut aggsezaut cdsezpedit scotico infosezaut selezobj",
                     ["uc_SezVestizione"] = "cdsesize compse qs1 atdispen diffqsez",
                     ["uc_SezAreeVolumi"] = "dart areaglob elsimid calcvol areasez lineasez",
