@@ -283,12 +283,12 @@ namespace Quatania.CDPlSez
             if (datiNomiSez.posizione > 1 || datiNomiSez.posizione < 0) datiNomiSez.posizione = 0;
             comboBoxPosNomeProg.SelectedIndex = datiNomiSez.posizione;
 
-            // "N2" in en-US gives a point decimal and comma grouping. For example, 1234.5 becomes
-            // "1,234.50" and 2.5 becomes "2.50".
-            textBoxHtesto.Text = datiNomiSez.h_testo.ToString("N2", new System.Globalization.CultureInfo("en-US"));
-            textBoxScostamento.Text = datiNomiSez.sco.ToString("N2", new System.Globalization.CultureInfo("en-US"));
-            textBoxLung.Text = datiNomiSez.lunglinea.ToString("N2", new System.Globalization.CultureInfo("en-US"));
-            textBoxSpess.Text = datiNomiSez.speslinea.ToString("N2", new System.Globalization.CultureInfo("en-US"));
+            // "N2" in the current culture, the one the forms parse these boxes with. For example, in
+            // en-US 1234.5 becomes "1,234.50" and 2.5 becomes "2.50".
+            textBoxHtesto.Text = datiNomiSez.h_testo.ToString("N2");
+            textBoxScostamento.Text = datiNomiSez.sco.ToString("N2");
+            textBoxLung.Text = datiNomiSez.lunglinea.ToString("N2");
+            textBoxSpess.Text = datiNomiSez.speslinea.ToString("N2");
 
             if (datiNomiSez.dislinea != 0)
                 checkBoxDisLinea.Checked = true;
