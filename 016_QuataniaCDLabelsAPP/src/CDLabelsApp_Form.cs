@@ -1059,8 +1059,8 @@ namespace Quatania.CDLabelsAPP
 		}
 
 		/// <summary>
-		/// Returns false when the settings file is missing or deserializes to null. On success
-		/// appSettings is replaced by the loaded instance.
+		/// Returns false when the settings file is missing, unreadable or deserializes to null. On
+		/// success appSettings is replaced by the loaded instance.
 		/// </summary>
 		private bool readSettings()
 		{
@@ -1077,7 +1077,14 @@ namespace Quatania.CDLabelsAPP
 
 			using (TextReader textReader = new StreamReader(fileName))
 			{
-				appSettings = serializer.Deserialize(textReader) as CDLabelsDialogSettings;
+				try
+				{
+					appSettings = serializer.Deserialize(textReader) as CDLabelsDialogSettings;
+				}
+				catch (InvalidOperationException)
+				{
+					return false;
+				}
 				if (appSettings == null)
 				{
 					return false;
