@@ -1285,8 +1285,8 @@ namespace Quatania.CDLabelsAPP
 
 		private bool readSettings()
 		{
-			// Returns false when the settings file is missing, so the constructor keeps the
-			// default size.
+			// Returns false when the settings file is missing or unreadable, so the constructor
+			// keeps the default size.
 			bool retVal = true;
 
 			XmlSerializer s = new XmlSerializer(appSettings.GetType());
@@ -1299,7 +1299,14 @@ namespace Quatania.CDLabelsAPP
 
 			using(TextReader t = new StreamReader(path))
 			{
-				appSettings = s.Deserialize(t) as CDLabelsDialogSettings;
+				try
+				{
+					appSettings = s.Deserialize(t) as CDLabelsDialogSettings;
+				}
+				catch (InvalidOperationException)
+				{
+					return false;
+				}
 				if (appSettings == null)
 				{
 					return false;
