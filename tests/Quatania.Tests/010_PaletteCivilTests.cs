@@ -127,6 +127,11 @@ namespace Quatania.Tests
                     Click(F<Button>(generale, "b_cdsetroad"));
                     Click(F<Button>(generale, "b_calcrot"));
                     Assert.Equal(new[] { "cdsetrail", "calcelev" }, Queued());
+                    // The road palette closed while the rail one stays open: the road command opens it again.
+                    Click(F<ToolStripButton>(road, "tsb_exit"));
+                    CDPaletteCommand.StartRoad(0);
+                    Assert.NotSame(road, Static<CDPaletteRoad>("_plt_Road"));
+                    Assert.Equal(2, set.Count);
 
                     // Reduced mode: every alignment, the last one shown by name, no combo.
                     set.Visible = false;
@@ -183,6 +188,8 @@ namespace Quatania.Tests
                 CDPaletteSet set = CDPaletteSetInitializer.CreateCDPaletteSet(plt);
                 set.Visible = true;
                 NuovaStrada("VIA C");
+                // A second road named VIA A is left out, the others still load.
+                NuovaStrada("VIA A");
                 Click(F<ToolStripButton>(plt, "tsb_update"));
                 Assert.Equal(new[] { "VIA A", "VIA B", "VIA C" }, F<ToolStripComboBox>(plt, "tscb_tracciati").Items.Cast<string>());
                 Queued();
