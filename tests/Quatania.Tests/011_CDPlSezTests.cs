@@ -459,6 +459,11 @@ namespace Quatania.Tests
             Dialoghi(() => calc = new CdCalcProf(diz, 0), (typeof(CdCalcProfForm), f =>
             {
                 Assert.Contains("SEZIONI", F<ComboBox>(f, "cb_laysez").Items.Cast<string>());
+                // The arc step, shown as en-US "10.000", reads back as 10 on a comma-decimal locale too.
+                var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+                try { f.GetType().GetMethod("TextBoxValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { F<TextBox>(f, "tb_val"), new System.ComponentModel.CancelEventArgs() }); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
                 F<CheckBox>(f, "ck_profsez").Checked = true;
                 F<Button>(f, "button1").PerformClick();
             }));
