@@ -190,6 +190,25 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void CorruptDialogSettings_TheDialogsOpenAtTheirDefaultSize()
+        {
+            string sup = Apri();
+            using (new CDPathSetting(sup))
+            {
+                foreach (string nome in new[] { "MainDialog", "SmallDialog", "StylesDialog" })
+                    File.WriteAllText(sup + "CDLabels/CDLabels_" + nome + ".xml", "<CDLabelsDialogSettings><DialogSize>");
+                CDLabelsApp_Form f = CDLabelsCommand.Crea(ICDLabels.ALBERO_PROGETTO);
+                Assert.Equal(new System.Drawing.Size(850, 540), f.Size);
+                f.Show();
+                var dimensioni = new List<System.Drawing.Size>();
+                Dialoghi(() => Click(f, "button_Passa_A_Disegno_Click"), (typeof(Small_App), s => { dimensioni.Add(s.Size); s.DialogResult = DialogResult.Cancel; }));
+                Dialoghi(() => Click(f, "buttonSTILI_Click"), (typeof(GestioneStili_Form), g => { dimensioni.Add(g.Size); g.DialogResult = DialogResult.Cancel; }));
+                Assert.Equal(new[] { new System.Drawing.Size(262, 290), new System.Drawing.Size(792, 415) }, dimensioni);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void PassaADisegno_InsertsByOneAndTwoPoints_Annulla_ErasesWhatItDrew()
         {
             using (new CDPathSetting(Apri()))
