@@ -196,7 +196,7 @@ namespace Quatania.Tests
                 Assert.Equal(new[] { "Calcolo Volumi 1", "Calcolo Volumi 2" }, sheets.Select(s => s.Name.Value));
                 var cells = ((WorksheetPart)wb.GetPartById(sheets[1].Id)).Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToList();
                 Assert.Equal("Volume sterro", cells.First(c => c.CellReference == "C2").InnerText);
-                Assert.Equal("225.0", cells.First(c => c.CellReference == "C4").CellValue.Text);
+                Assert.Equal("225", cells.First(c => c.CellReference == "C4").CellValue.Text);
                 Assert.Equal("m³", cells.First(c => c.CellReference == "D3").InnerText);
             }
         }
