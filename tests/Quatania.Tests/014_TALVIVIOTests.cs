@@ -271,6 +271,10 @@ namespace Quatania.Tests
             Assert.Equal("3DSOLID 38", kerb.Type + " " + kerb.XData["CD-BIM"][0].GetStringa());
             Assert.Equal(20.05, (double)kerb.XData["CD-BIM"][1].Valore, 2);
             Assert.Equal(new[] { "49.25 100", "48.95 100", "48.95 100.25", "49.25 100.25" }, kerb.Points.Select(p => Math.Round(p.y, 2) + " " + Math.Round(p.z, 2)));
+            // A section file holding only holes is still saved whole.
+            var io = new SweepSectionsIO();
+            io.CurrentHoleSections.Add(new SubSection());
+            Assert.Equal(1, io.SaveSection(Path.Combine(cd, "holes.txt")));
         }
 
         /// <summary>CDInsert3DObj up to its dialog: the mode and the object chosen.</summary>
@@ -314,6 +318,9 @@ namespace Quatania.Tests
             Entity sc = Live("BIM_SCAMBI").Single();
             Assert.Equal("40 49 114", $"{Pt(sc).x:0.##} {Pt(sc).y:0.##} {Pt(sc).z:0.##}");
             Assert.Equal(114 + 30 * Math.Sin(Math.Atan(0.1)), sc.Points[1].z, 3);
+            // The matrix moves to a point with z, its bottom row stays 0 0 0 1.
+            double[,] m = CadUtility.Get3DMatrix(0, 0.1, 1, new Point3DMgd(40, 49, 114));
+            Assert.Equal(new double[] { 0, 0, 0, 1 }, Enumerable.Range(0, 4).Select(j => m[3, j]));
         }
 
         [Fact]
