@@ -201,6 +201,33 @@ namespace Quatania.Tests
             }
         }
 
+        [Fact]
+        public void HeaderWiderThanTheLines_AndItalianNumbersInExcel()
+        {
+            // The header expands into four fields while every line has one.
+            Assert.Empty(Answer(() => ReportViewerInvoker.startViewer(new ArrayList { "Pagina 1", "#INTVOL#" }, 0)));
+            Assert.Equal(new[] { "Pagina 1|||", "Da sezione|A sezione|Volume sterro|Volume riporto", "||m³|m³" },
+                Texts(Find<DataGridView>(Application.OpenForms.OfType<ReportWindow>().Last(), "dataGridView1")));
+
+            // Under an Italian locale a decimal comma and a decimal point both give the number meant.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string path = Path.GetTempPath() + "\\" + "calcvol" + ".xlsx";
+            File.Delete(path);
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+                ReportViewerInvoker.CreateReport(true, 0);
+                ReportViewerInvoker.startViewer(new ArrayList { "S1;1,5;225.0" }, 1);
+                Answer(() => ReportViewerInvoker.CreateReport(false, (int)TIPO_EXPORT.EXCEL_CALCVOL));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            using (var doc = SpreadsheetDocument.Open(path, false))
+            {
+                var cells = doc.WorkbookPart.WorksheetParts.Single().Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToList();
+                Assert.Equal(new[] { "1.5", "225" }, new[] { "B1", "C1" }.Select(r => cells.First(c => c.CellReference == r).CellValue.Text));
+            }
+        }
+
         [Theory]
         [InlineData(TIPO_EXPORT.WORD_CALCVOL, "CalcVolReport.txt", "calcvol.docx", "Sez 1|2  100.5")]
         [InlineData(TIPO_EXPORT.WORD_SRMOD, "SRModReport.txt", "srmod.docx", "│ 2 │ ──1.5 ────")]
