@@ -85,10 +85,6 @@ namespace SwmmEngine
         /// <returns>DataTable)</returns>
         public static System.Data.DataTable GetDataTable(System.Data.DataTable dt = null)
         {
-            // Remember whether the caller passed a table, because only then are the result columns
-            // from AppendDataColumnRes added as well.
-            var res = (dt != null);
-
             if (dt == null) dt = new System.Data.DataTable();
 
             // Each Add sits in its own empty catch, so a column that already exists is skipped and
@@ -111,12 +107,9 @@ namespace SwmmEngine
             try { dt.Columns.Add(nameof(RoadSurf), typeof(string)); } catch { }
             try { dt.Columns.Add(nameof(CoefCurve), typeof(string)); } catch { }
 
-            // A new table gets only the input columns. The result columns are appended only when
-            // the caller passed in a table of their own.
-            if (res == true)
-            {
-                AppendDataColumnRes(dt);
-            }
+            // Result columns are added to every table, fresh or passed in, because SetDataRow
+            // always calls SetDataRowResult.
+            AppendDataColumnRes(dt);
 
             return dt;
         }
