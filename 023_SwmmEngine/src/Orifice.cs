@@ -63,10 +63,6 @@ namespace SwmmEngine
         /// <returns>DataTable)</returns>
         public static System.Data.DataTable GetDataTable(System.Data.DataTable dt = null)
         {
-            // As in Weir, a table passed in by the caller also receives the result columns, while
-            // a new table gets only the input columns.
-            var res = (dt != null);
-
             if (dt == null) dt = new System.Data.DataTable();
 
             // A duplicate column name throws inside Add, and the empty catch skips it. This lets
@@ -86,10 +82,9 @@ namespace SwmmEngine
             try { dt.Columns.Add(nameof(Flap), typeof(string)); } catch { }
             try { dt.Columns.Add(nameof(TimeToClose), typeof(double)); } catch { }
 
-            if (res == true)
-            {
-                AppendDataColumnRes(dt);
-            }
+            // As in Weir, result columns are added to every table, fresh or passed in, because
+            // SetDataRow always calls SetDataRowResult.
+            AppendDataColumnRes(dt);
 
             return dt;
         }
