@@ -19,7 +19,6 @@ namespace SwmmEngine
         public string FixedStage { get { return fixedstage; } set { fixedstage = value; } }
         public static DataTable GetDataTable(DataTable dt = null)
         {
-            var hasdt = dt != null;
             if (dt == null)
             {
                 dt = new System.Data.DataTable();
@@ -37,15 +36,13 @@ namespace SwmmEngine
             try { dt.Columns.Add("Gate", typeof(string)); } catch { }
 
 
-            // Unlike the junction table, result columns are added only when the caller supplies a
-            // table; a freshly created table gets only the property columns.
-            if (hasdt)
+            // As for the divider, dt is never null here, so every table gets the node result
+            // columns and the three outfall result columns that SetDataRow writes.
+            if (dt != null)
             {
                 AppendDataColumnRes(dt);
                 var cols = GetDC_Res();
-                // Starting at 4 skips the first four entries, but GetDC_Res returns only three, so
-                // with the current list this loop adds nothing.
-                for (var i = 4; i < cols.Length; i++)
+                for (var i = 0; i < cols.Length; i++)
                 {
                     var col = cols[i];
                     try
