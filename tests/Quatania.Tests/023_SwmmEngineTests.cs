@@ -221,6 +221,26 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void RowsOfGetDataTableTables_TakeSetDataRowAndReadBack()
+        {
+            var outlet = Outlet.GetDataTable().NewRow();
+            new Outlet { Id = "U1", NodeIN = "J1", NodeOUT = "O1", OffsetOUT = 0.25, RatingCurve = "FUNCTIONAL/DEPTH", Acoef = "1", Bexponent = "0.5", Tag = "T" }.SetDataRow(outlet);
+            Outlet back = Outlet.FromDataRow(outlet);
+            Assert.Equal(new object[] { "FUNCTIONAL/DEPTH", 0.25, "T" }, new object[] { back.RatingCurve, back.OffsetOUT, back.Tag });
+            // result columns: SetDataRow writes them into rows of fresh tables too
+            new Pump { Id = "P1" }.SetDataRow(Pump.GetDataTable().NewRow());
+            new Weir { Id = "W1" }.SetDataRow(Weir.GetDataTable().NewRow());
+            // a gage whose rain type was never set
+            var gage = RainGage.GetDataTable().NewRow();
+            new RainGage().SetDataRow(gage);
+            Assert.Equal("PLUVIO_RAIN_GAGE", RainGage.FromDatatRow(gage).Id);
+            var infiltration = new DataTable();
+            infiltration.Columns.AddRange(GreenAmpt.GetDataColumns());
+            var ga = infiltration.Rows.Add("GREEN_AMPT", 3.5, 0.5, 0.25);
+            Assert.Equal(3.5, GreenAmpt.FromDataRow(ga).Suction);
+        }
+
+        [Fact]
         public void LinkPropertyGrid_ShowsSectionResultsAndConduitRows()
         {
             var udm = new UdmStrings();
