@@ -129,12 +129,18 @@ namespace SwmmEngine
                         items.Add(Language.LINE_GRID_TRC_CURVE_LABEL, XSECTION.Geom2, Language.H5_DATA_SEC, false, Language.TRC_CURVE_DESCRIPTION,"\u2026", true);              //Transect curve
                     items.Add(Language.LINE_GRID_SHP_CURVE_LABEL, XSECTION.Geom1, Language.H5_DATA_SEC, false, Language.SHP_CURVE_DESCRIPTION, "\u2026", true);                     //Shape curve
                     
-                    // Picks up the property added last, which here is always the shape curve, so
-                    // only the shape curve row gets the callback and click handler; the transect
-                    // row above does not.
+                    // Picks up the property added last, which here is always the shape curve, and
+                    // the transect row above it when there is one; each gets the callback and
+                    // click handler.
                     CustomProperty psc = items[items.Count - 1];
                     psc.Tag = clickEvent;
                     psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonSectionCurve);
+                    if (XSECTION.Geom2 != null)
+                    {
+                        psc = items[items.Count - 2];
+                        psc.Tag = clickEvent;
+                        psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonSectionCurve);
+                    }
                 }
                 
                 else
