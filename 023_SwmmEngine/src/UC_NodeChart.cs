@@ -82,9 +82,10 @@ namespace SwmmEngine
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             PlotView plot = null;
             CHART_TYPE chartType = (CHART_TYPE) Module1.aac<int>(-1080427285);
-            // This is the menu's screen position, so each plot's bounds are converted to screen
-            // coordinates before testing.
-            Point location = item.Owner.Location;
+            // This is the screen corner of the plot the menu opened on (the menu itself may be
+            // shifted away near a screen edge), so each plot's bounds are converted to screen
+            // coordinates before testing. With no such plot, the menu's position is used.
+            Point location = contextMenu.SourceControl != null ? RectangleToScreen(contextMenu.SourceControl.Bounds).Location : item.Owner.Location;
 
             Rectangle bounds = RectangleToScreen(plotDepth.Bounds);
             // The checks run in row order and the first match wins. Each later check is skipped
