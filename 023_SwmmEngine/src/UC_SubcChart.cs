@@ -68,10 +68,11 @@ namespace SwmmEngine
 		{
 			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
 			// A chart shown in its own graph window is used when the menu was opened on it.
-			// Otherwise the chart is chosen by whether the menu strip's top-left screen corner lies
-			// inside a plot of this panel. The first plot in this order that matches wins. If no plot
-			// matches, the click does nothing.
-			Point menuLocation = menuItem.Owner.Location;
+			// Otherwise the chart is chosen by whether the top-left screen corner of the plot the
+			// menu opened on (or, with none, of the menu strip, which may be shifted near a screen
+			// edge) lies inside a plot of this panel. The first plot in this order that matches
+			// wins. If no plot matches, the click does nothing.
+			Point menuLocation = contextMenuStrip1.SourceControl != null ? RectangleToScreen(contextMenuStrip1.SourceControl.Bounds).Location : menuItem.Owner.Location;
 			PlotView boxPlot = null;
 			CHART_TYPE chartType = default(CHART_TYPE);
 			PlotView sourcePlot = contextMenuStrip1.SourceControl as PlotView;
