@@ -189,6 +189,64 @@ namespace Quatania.Tests
             finally { form.Close(); }
         }
 
+        // The comparison model lacks the profile's link: the profile is still built and both water surfaces are drawn.
+        [Fact]
+        public void CDPlotProfile_ComparisonModelLacksTheLink_DrawsBothWaterSurfaces()
+        {
+            var manager = Started(out _);
+            var comp = Started(out _);
+            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
+            conduit.SetLinkType(0);
+            manager.Links["L1"] = conduit;
+            foreach (string id in new[] { "J1", "J2" })
+            {
+                manager.CompNodes[id] = comp.Nodes[id];
+                for (int i = 0; i < 2; i++)
+                {
+                    manager.Nodes[id].Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(manager.Nodes[id].Elev + 0.5) });
+                    comp.Nodes[id].Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(comp.Nodes[id].Elev + 1) });
+                }
+            }
+            manager.CompareScenario = manager.IsInpCompSimulated = true;
+
+            manager.CDPlotProfile("P1", new List<string> { "L1" });
+            var form = Application.OpenForms.OfType<FormGraph>().Last();
+            try
+            {
+                var model = All(form).OfType<PlotView>().First().Model;
+                // Slider step 1 is the first result time.
+                All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
+                Assert.Equal(100.5, Ys(model, "Project Scenario")[0]);
+                Assert.Equal(101.0, Ys(model, "Comp Scenario")[0]);
+            }
+            finally { form.Close(); }
+        }
+
+        // Closing the comparison with kept files puts its report back beside the scenario and leaves the project's output alone.
+        [Fact]
+        public void Reset_ComparisonWithKeptFiles_RestoresTheScenarioReportNotTheProjectOutput()
+        {
+            var manager = Started(out string inp);
+            File.WriteAllText(Path.ChangeExtension(inp, ".out"), "project results");
+            string scenario = Inp(Net, "alt.inp");
+            File.WriteAllText(Path.ChangeExtension(scenario, ".rpt"), "scenario report");
+            manager.LoadScenario(scenario);
+            manager.IsInpCompSimulated = manager.IsSimulationRun = true;
+
+            manager.Reset(false, true, false);
+            Assert.Equal("project results", File.ReadAllText(Path.ChangeExtension(inp, ".out")));
+            Assert.Equal("scenario report", File.ReadAllText(Path.ChangeExtension(scenario, ".rpt")));
+        }
+
+        [Fact]
+        public void ReadInp_QuotedProfileNameWithSpaces_KeepsTheNameAndItsLinks()
+        {
+            var model = new Swmm();
+            Assert.Equal(0, model.ReadInp(Inp(Net + "\n[PROFILES]\n\"Main Line\" L1 L2\n\"Main Line\" L3\n")));
+            Assert.Equal(new[] { "Main Line" }, model.Profiles.Keys);
+            Assert.Equal(new[] { "L1", "L2", "L3" }, model.Profiles["Main Line"]);
+        }
+
         [Fact]
         public void AddFromDataRows_BuildTheNetworkThatWriteInpWrites()
         {
