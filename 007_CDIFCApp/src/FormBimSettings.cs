@@ -310,12 +310,11 @@ namespace CDIFCApp
                 }
                 else if (cb_ids.SelectedIndex == 2)
                 {
-                    // The old file entry is removed before the file dialog opens, so a newly
-                    // picked name takes slot 0.
-                    cb_ids.Items.RemoveAt(0);
+                    // A newly picked name replaces the old file entry in slot 0. A cancelled
+                    // load keeps the old file.
                     if (LoadIDS() > 0)
                     {
-                        cb_ids.Items.Insert(0, idsFile);
+                        cb_ids.Items[0] = idsFile;
                         l_IDScompatibility.Visible = b_IDScompatibility.Visible = b_IDSview.Visible = true;
                     }
                     cb_ids.SelectedIndex = 0;
