@@ -410,7 +410,7 @@ namespace CDIFCApp
             // GetCDPath.
             string dir = this.sm.CurrentScenario == "Default" ? "CDBIM" : "CDBIM\\Scenarios\\" + this.sm.CurrentScenario;
 
-            FormIDS idsForm = new FormIDS(this.diz, this.settings, dir, this.ifcGenData.IfcVersion);
+            FormIDS idsForm = new FormIDS(this.diz, this.settings, dir, this.cb_ver.Text);
 
             idsForm.StartPosition = FormStartPosition.Manual;
             idsForm.Location = new System.Drawing.Point(this.Location.X + this.Width + 10, this.Location.Y);
