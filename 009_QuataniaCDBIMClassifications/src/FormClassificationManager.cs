@@ -468,7 +468,7 @@ namespace Quatania.CDBIM_Classifications
 			if(tn != null)
 			{
 				ClassificationElement el = tn.Tag as ClassificationElement;					
-				if(el != null && lv_stile.Items.Find(el.Code, false).Length == 0)
+				if(el != null && !lv_stile.Items.Cast<ListViewItem>().Any(i => i.Text == el.Code))
 				{
 					ListViewItem l = new ListViewItem(el.Code);
 					l.SubItems.Add(el.Description);
