@@ -231,6 +231,14 @@ namespace Quatania.Tests
                 CdObjectsManager.Init(true);
                 Assert.Equal("Variante SS1", CdObjectsManager.IfcGenData.ProjectName);
                 Assert.Equal("45_30_12_5", CdObjectsManager.IfcGenData.SiteRefLatitude);
+                // Reopened, the seconds show their decimals again and OK keeps the stored coordinate.
+                Dialogs(() => typeof(CDIFCApp.CDIFCApp).GetMethod("BIMSetEsegui", Any).Invoke(null, null), f =>
+                {
+                    Assert.Equal("12.5", F<TextBox>(f, "tb_siteLat3").Text);
+                    F<Button>(f, "b_ok").PerformClick();
+                });
+                CdObjectsManager.Init(true);
+                Assert.Equal("45_30_12_5", CdObjectsManager.IfcGenData.SiteRefLatitude);
                 var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
                 Assert.Equal("Rossi", saved.FamilyName);
                 Assert.Equal(2, saved.SpaceDecomposition);
@@ -239,6 +247,23 @@ namespace Quatania.Tests
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Fact]
+        public void LateralSpaces_SplitByLayer_ElementsOfOneKeyAndLayerShareOneSpace()
+        {
+            using (Cd(out string cd))
+            {
+                var lat = new CDSecondarySpaces();
+                lat.Laterals.RoadSpaces["CARRIAGEWAY"].ObjIds.Add(8);
+                lat.Laterals.RoadSpaces["CARRIAGEWAY"].Layers.Add("BIM_MURI");
+                CdSpacesManager.WriteSecondarySpaces(lat);
+                var mgr = new IFCManagerMgd();
+                for (int i = 0; i < 2; i++)
+                    mgr.OBJ3D_Elements.Add(new OBJ3D_Single_Element("BIM_MURI") { ObjType = 8, IsToExport = true, LongitudinalSpaceName = "LS_1" });
+                Assert.Equal(new[] { "T1|LS_1|LT_1_BIM_MURI" }, mgr.GetLVSpaces(2, 0, "T1", "LS_1", true).Select(t => t.Id));
+                Assert.All(mgr.OBJ3D_Elements, t => Assert.Equal("LS_1|LT_1_BIM_MURI", t.LateralVerticalSpaceName));
             }
         }
 
@@ -261,6 +286,8 @@ namespace Quatania.Tests
                 Assert.True(File.Exists(dir + "Ponte/cdifcobj43.set") && File.Exists(dir + "Ponte/PropertySet/IfcProject.pset"));
                 tv.SelectedNode = tv.Nodes[0].Nodes["Ponte"];
                 Click(f, "B_current_Click");
+                Dialogs(() => Click(f, "B_archive_Click"), FileName(cd + "Viadotto.sczip"));
+                // Archiving again to the same file overwrites it.
                 Dialogs(() => Click(f, "B_archive_Click"), FileName(cd + "Viadotto.sczip"));
                 Dialogs(() => Click(f, "B_importa_Click"), FileName(cd + "Viadotto.sczip"));
                 Assert.True(File.Exists(dir + "Viadotto/cdifcobj43.set"));
