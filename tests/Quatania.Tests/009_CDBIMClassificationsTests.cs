@@ -77,6 +77,37 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void StyleChange_SavesAPickedType_AndDeletingACopyKeepsTheOriginal()
+        {
+            string cd = CDBIMObjectsTests.CopyScenario();
+            using (new CDPathSetting(cd))
+            {
+                var mgr = new CdClassificationManager("CDBIM");
+                mgr.LoadClassifications(true);
+                var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
+                f.Show();
+                Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+                var lv = Get<CustomListView.ListViewEx>(f, "lv_stile");
+                string style = Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Base.clss");
+                var saved = new[] { "10.10.01|Strato di usura|8|BIM_USURA", "20.10|Tubazioni|3|BIM_FOGNA" };
+                System.Drawing.Rectangle r = lv.Items[0].SubItems[2].Bounds;
+                Answer<FormTreeObj>(t => t.Tree.NodeClickCallBack(CdObjectsManager.GetObjects()[8], null));
+                Call(f, "Lv_stile_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0));
+                Answer<FormNew>(n => { n.tb_name.Text = "Ponti"; n.b_ok.PerformClick(); });
+                Call(f, "tsb_add_Click", null, EventArgs.Empty);
+                Assert.Equal(saved, File.ReadAllLines(style));
+
+                Get<ComboBox>(f, "cb_stili").SelectedIndex = 0;
+                lv.Items[1].Selected = true;
+                Call(f, "cms_lv_duplica_Click", null, EventArgs.Empty);
+                lv.Items.Cast<ListViewItem>().ToList().ForEach(t => t.Selected = t.Text == "20.10" && t.SubItems[3].Text != "BIM_FOGNA");
+                Call(f, "cms_lv_elimina_Click", null, EventArgs.Empty);
+                Call(f, "tsb_exit_Click", null, EventArgs.Empty);
+                Assert.Equal(saved, File.ReadAllLines(style));
+            }
+        }
+
+        [Fact]
         public void Save_IsRefused_WhenTwoRowsHaveTheSameTypeAndLayer()
         {
             string cd = CDBIMObjectsTests.CopyScenario();
