@@ -49,6 +49,15 @@ namespace Quatania.Tests
                 Assert.DoesNotContain("IfcCourse", CdObjectsManager.LoadIfcClasses(CdObjectsManager.IFC4));
                 Assert.DoesNotContain("IfcBridge", CdObjectsManager.LoadIfcClasses(CdObjectsManager.IFC4X3));
                 Assert.Contains("IfcBridge", CdObjectsManager.LoadIfcClasses(CdObjectsManager.IFC4X3, true));
+
+                // A drawing without settings after one set to IFC4 is back on the default version.
+                CadHost.Host.Open(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
+                CdObjectsManager.IfcGenData.IfcVersion = CdObjectsManager.IFC4;
+                CdObjectsManager.WriteIFCGeneralData();
+                Assert.Equal(CdObjectsManager.IFC4, CdObjectsManager.GetIFCVersion());
+                CadHost.Host.Open(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml"));
+                CdObjectsManager.ReadIFCGeneralData();
+                Assert.Equal(CdObjectsManager.IFC4X3, CdObjectsManager.GetIFCVersion());
             }
         }
 
