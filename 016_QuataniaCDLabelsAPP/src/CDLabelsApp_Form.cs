@@ -821,6 +821,7 @@ namespace Quatania.CDLabelsAPP
 					righeRiga = righeRiga.TrimEnd();
 					if (righeRiga == "")
 						continue;
+					datiVarianti = new string[numDatiDaImportare];
 
 					string[] differentiViariPesati;
 					if (separatore[0].Length == 0)
@@ -1058,8 +1059,8 @@ namespace Quatania.CDLabelsAPP
 		}
 
 		/// <summary>
-		/// Returns false when the settings file is missing or deserializes to null. On success
-		/// appSettings is replaced by the loaded instance.
+		/// Returns false when the settings file is missing, unreadable or deserializes to null. On
+		/// success appSettings is replaced by the loaded instance.
 		/// </summary>
 		private bool readSettings()
 		{
@@ -1076,7 +1077,14 @@ namespace Quatania.CDLabelsAPP
 
 			using (TextReader textReader = new StreamReader(fileName))
 			{
-				appSettings = serializer.Deserialize(textReader) as CDLabelsDialogSettings;
+				try
+				{
+					appSettings = serializer.Deserialize(textReader) as CDLabelsDialogSettings;
+				}
+				catch (InvalidOperationException)
+				{
+					return false;
+				}
 				if (appSettings == null)
 				{
 					return false;

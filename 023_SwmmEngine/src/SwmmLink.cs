@@ -129,12 +129,18 @@ namespace SwmmEngine
                         items.Add(Language.LINE_GRID_TRC_CURVE_LABEL, XSECTION.Geom2, Language.H5_DATA_SEC, false, Language.TRC_CURVE_DESCRIPTION,"\u2026", true);              //Transect curve
                     items.Add(Language.LINE_GRID_SHP_CURVE_LABEL, XSECTION.Geom1, Language.H5_DATA_SEC, false, Language.SHP_CURVE_DESCRIPTION, "\u2026", true);                     //Shape curve
                     
-                    // Picks up the property added last, which here is always the shape curve, so
-                    // only the shape curve row gets the callback and click handler; the transect
-                    // row above does not.
+                    // Picks up the property added last, which here is always the shape curve, and
+                    // the transect row above it when there is one; each gets the callback and
+                    // click handler.
                     CustomProperty psc = items[items.Count - 1];
                     psc.Tag = clickEvent;
                     psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonSectionCurve);
+                    if (XSECTION.Geom2 != null)
+                    {
+                        psc = items[items.Count - 2];
+                        psc.Tag = clickEvent;
+                        psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonSectionCurve);
+                    }
                 }
                 
                 else
@@ -250,11 +256,17 @@ namespace SwmmEngine
                         items.Add(Language.LINE_GRID_TRC_CURVE_LABEL, XSECTION.Geom2, Language.H1_CARATTERISTICHE_IDRAULICHE, false, Language.TRC_CURVE_DESCRIPTION, "\u2026", true);   //if present transect    
                    
                     // The last property added is the transect curve when Geom2 is non-null and the
-                    // shape curve otherwise, so exactly one of the two rows gets the pump click
-                    // handler and the PGridButtonEvent tag.
+                    // shape curve otherwise; each curve row gets the click handler and the
+                    // PGridButtonEvent tag.
                     CustomProperty psc = items[items.Count - 1];
                     psc.Tag = PGridButtonEvent;
                     psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonPump);
+                    if (XSECTION.Geom2 != null)
+                    {
+                        psc = items[items.Count - 2];
+                        psc.Tag = PGridButtonEvent;
+                        psc.OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonPump);
+                    }
                 }
                 
                 // Only weirs, orifices and unknown types add the section's own rows; conduits,
@@ -389,7 +401,8 @@ namespace SwmmEngine
         
         /// <summary>
         /// Handles the curve button on pump and outlet rows. The default tag is PUMP_CURVE, and a
-        /// row named after the curve-link header switches it to OUTL_CURVE.
+        /// row named after the curve-link header switches it to OUTL_CURVE. Custom-shape and
+        /// transect rows send their GRID_BUTTON_EVENTS codes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private object EventHandleClickButtonPump(object sender, EventArgs e)
@@ -399,6 +412,10 @@ namespace SwmmEngine
 
             if (cb.Name.Equals(ConstStrings.H2_CURVE_LINK)) //Outlet
                 tag = (int)PROPERTY_TAGS.OUTL_CURVE;
+            if (cb.Name.Equals(Language.LINE_GRID_CS_CURVE_LABEL))
+                tag = (int)GRID_BUTTON_EVENTS.CUSTOM_CURVE;
+            else if (cb.Name.Equals(Language.LINE_GRID_TRC_CURVE_LABEL))
+                tag = (int)GRID_BUTTON_EVENTS.TRANSECT_CURVE;
 
             if (tag >= 0)
             {

@@ -82,9 +82,10 @@ namespace SwmmEngine
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             PlotView plot = null;
             CHART_TYPE chartType = (CHART_TYPE) Module1.aac<int>(-1080427285);
-            // This is the menu's screen position, so each plot's bounds are converted to screen
-            // coordinates before testing.
-            Point location = item.Owner.Location;
+            // This is the screen corner of the plot the menu opened on (the menu itself may be
+            // shifted away near a screen edge), so each plot's bounds are converted to screen
+            // coordinates before testing. With no such plot, the menu's position is used.
+            Point location = contextMenu.SourceControl != null ? RectangleToScreen(contextMenu.SourceControl.Bounds).Location : item.Owner.Location;
 
             Rectangle bounds = RectangleToScreen(plotDepth.Bounds);
             // The checks run in row order and the first match wins. Each later check is skipped
@@ -124,6 +125,14 @@ namespace SwmmEngine
                 plot = plotOverflow;
                 chartType = (CHART_TYPE) Module1.aad<int>(-550896019);
             }
+            // A chart in its own window carries its chart type in Tag, so it is taken from the
+            // control that opened the menu.
+            PlotView sourceView = contextMenu.SourceControl as PlotView;
+            if (sourceView != null && sourceView.Tag is CHART_TYPE)
+            {
+                plot = sourceView;
+                chartType = (CHART_TYPE) sourceView.Tag;
+            }
 
             // The new window's view reuses the shared menu. One item is hidden while the modal
             // dialog is open and shown again after it closes, so the menu stays the same for the
@@ -138,6 +147,7 @@ namespace SwmmEngine
                 // This builds a fresh model instead of moving the embedded plot's model into the
                 // new view.
                 view.Model = chartManager.GetNodeChart((int) chartType, node, udmStrings, compareNode);
+                view.Tag = chartType;
                 view.Dock = (DockStyle) Module1.aab<int>(2110708744);
                 view.ResumeLayout();
                 form.Controls.Add(view);
