@@ -478,7 +478,7 @@ namespace ReportVolumiViewer
                 return;
             }
             // Throws if the grid has no current row.
-            int currentRow = (int)dataGridView1.CurrentRow.Index;
+            int currentRow = dataGridView1.CurrentRow.Index;
             // Any negative start value means no section was found after the current row.
             int nextSection = -27;
             foreach (int i in sections)
@@ -561,7 +561,7 @@ namespace ReportVolumiViewer
             {
                 return;
             }
-            int currentRow = (int)dataGridView1.CurrentRow.Index;
+            int currentRow = dataGridView1.CurrentRow.Index;
             int nextSection = -27;
             foreach (int i in sections)
             {
