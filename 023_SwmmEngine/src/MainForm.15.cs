@@ -142,9 +142,9 @@ namespace SwmmEngine
 				// A scenario matches when its stored path compares equal to the path taken from
 				// the open dialog, so the dialog must already hold a selection when this runs.
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -153,9 +153,9 @@ namespace SwmmEngine
 						scenario.Path)),
 						Services
 						.
-						MapIota
+						DialogFileNameReader
 						.
-						Instance
+						Get
 						.
 						Invoke
 						(
@@ -188,9 +188,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -227,9 +227,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -266,9 +266,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -314,9 +314,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -338,9 +338,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -362,9 +362,9 @@ namespace SwmmEngine
 				pair)
 			{
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -403,9 +403,9 @@ namespace SwmmEngine
 				// Unlike the other matchers, this tests the link's own Name rather than the
 				// dictionary key, so it still works if a link was stored under a different key.
 				return
-					ImportRegistry
+					StringTests
 						.
-						FirstKey
+						AreEqual
 						.
 						Invoke
 						(
@@ -450,9 +450,9 @@ namespace SwmmEngine
 			{
 				Services
 					.
-					XmlWriteAction
+					XmlSerializing
 					.
-					Instance
+					Serialize
 					.
 					Invoke
 					(
@@ -499,14 +499,14 @@ namespace SwmmEngine
 				}
 				// Failures are shown to the user instead of being thrown, so a caller gets no
 				// signal that the file was not written.
-				Services.LinkIota
+				Services.OwnedMessageBox
 					.
-					Instance
+					Show
 					.
 					Invoke
 					(
 					null,
-					Services.ValueIota.First
+					Services.ExceptionMessageReader.Get
 						.
 						Invoke
 						(
@@ -544,9 +544,9 @@ namespace SwmmEngine
 					(!
 						Services
 						.
-						CounterDelta
+						FileExistence
 						.
-						Instance
+						Exists
 						.
 						Invoke
 						(
@@ -558,9 +558,9 @@ namespace SwmmEngine
 				result =
 					Services
 						.
-						MapPsi
+						XmlSerializing
 						.
-						Instance.Invoke
+						Deserialize.Invoke
 						(
 						Services.SerializerFactory.CreateSerializer
 							.
@@ -581,7 +581,7 @@ namespace SwmmEngine
 							path)));
 				// The reader is closed on success here and on failure in the catch block, which
 				// means it is closed exactly once on either path.
-				Services.BufferTau.Instance
+				Services.ReaderCloser.CloseReader
 					.
 					Invoke
 					(
@@ -598,7 +598,7 @@ namespace SwmmEngine
 					!=
 					null)
 				{
-					Services.BufferTau.Instance
+					Services.ReaderCloser.CloseReader
 						.
 						Invoke
 						(

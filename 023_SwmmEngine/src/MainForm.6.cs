@@ -14,36 +14,36 @@ namespace SwmmEngine
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenHelpPage(object b, EventArgs e)
 		{
-			Services.StreamChi.First(leftSplitter, Module1.aad<int>(-1821347129));
-			Services.StreamChi.First(contentSplitter, Module1.aac<int>(-1043585205));
+			Services.SplitterDistanceSetter.Set(leftSplitter, Module1.aad<int>(-1821347129));
+			Services.SplitterDistanceSetter.Set(contentSplitter, Module1.aac<int>(-1043585205));
 			// Each result menu item is ticked from the matching static flag for node, link or
 			// subcatchment results.
-			Services.db.bmt(newMenuItem, SwmmNodeResult.showDepth);
-			Services.db.bmt(nodeHeadMenuItem, SwmmNodeResult.showHead);
-			Services.db.bmt(closeMenuItem, SwmmNodeResult.showVolume);
-			Services.db.bmt(nodeLateralFlowMenuItem, SwmmNodeResult.showLatFlow);
-			Services.db.bmt(nodeTotalFlowMenuItem, SwmmNodeResult.showTotFlow);
-			Services.db.bmt(nodeOverflowMenuItem, SwmmNodeResult.showOverFlow);
-			Services.db.bmt(linkFlowMenuItem, SwmmLinkResult.showFlow);
-			Services.db.bmt(cutMenuItem, SwmmLinkResult.showDepth);
-			Services.db.bmt(deleteMenuItem, SwmmLinkResult.showVelocity);
-			Services.db.bmt(linkVolumeMenuItem, SwmmLinkResult.showVolume);
-			Services.db.bmt(duplicateMenuItem, SwmmLinkResult.showCapacity);
-			Services.db.bmt(selectAllMenuItem, SwmmSubcResult.showRainfall);
-			Services.db.bmt(findMenuItem, SwmmSubcResult.showInfil);
-			Services.db.bmt(replaceMenuItem, SwmmSubcResult.showEvap);
-			Services.db.bmt(runMenuItem, SwmmSubcResult.showRunoff);
-			Services.db.bmt(showSnowMenuItem, SwmmSubcResult.showSnow);
-			Services.db.bmt(showGWFlowMenuItem, SwmmSubcResult.showGWFlow);
-			Services.db.bmt(fitMenuItem, SwmmSubcResult.showGWTable);
-			Services.du.bnv(runSplitButton, Module1.aab<int>(1010301174) != 0);
-			Services.du.bnv(toolbarSeparator, Module1.aaf<int>(1679857412) != 0);
+			Services.MenuItemCheckedSetter.Set(newMenuItem, SwmmNodeResult.showDepth);
+			Services.MenuItemCheckedSetter.Set(nodeHeadMenuItem, SwmmNodeResult.showHead);
+			Services.MenuItemCheckedSetter.Set(closeMenuItem, SwmmNodeResult.showVolume);
+			Services.MenuItemCheckedSetter.Set(nodeLateralFlowMenuItem, SwmmNodeResult.showLatFlow);
+			Services.MenuItemCheckedSetter.Set(nodeTotalFlowMenuItem, SwmmNodeResult.showTotFlow);
+			Services.MenuItemCheckedSetter.Set(nodeOverflowMenuItem, SwmmNodeResult.showOverFlow);
+			Services.MenuItemCheckedSetter.Set(linkFlowMenuItem, SwmmLinkResult.showFlow);
+			Services.MenuItemCheckedSetter.Set(cutMenuItem, SwmmLinkResult.showDepth);
+			Services.MenuItemCheckedSetter.Set(deleteMenuItem, SwmmLinkResult.showVelocity);
+			Services.MenuItemCheckedSetter.Set(linkVolumeMenuItem, SwmmLinkResult.showVolume);
+			Services.MenuItemCheckedSetter.Set(duplicateMenuItem, SwmmLinkResult.showCapacity);
+			Services.MenuItemCheckedSetter.Set(selectAllMenuItem, SwmmSubcResult.showRainfall);
+			Services.MenuItemCheckedSetter.Set(findMenuItem, SwmmSubcResult.showInfil);
+			Services.MenuItemCheckedSetter.Set(replaceMenuItem, SwmmSubcResult.showEvap);
+			Services.MenuItemCheckedSetter.Set(runMenuItem, SwmmSubcResult.showRunoff);
+			Services.MenuItemCheckedSetter.Set(showSnowMenuItem, SwmmSubcResult.showSnow);
+			Services.MenuItemCheckedSetter.Set(showGWFlowMenuItem, SwmmSubcResult.showGWFlow);
+			Services.MenuItemCheckedSetter.Set(fitMenuItem, SwmmSubcResult.showGWTable);
+			Services.ToolStripItemStateSetters.SetVisible(runSplitButton, Module1.aab<int>(1010301174) != 0);
+			Services.ToolStripItemStateSetters.SetVisible(toolbarSeparator, Module1.aaf<int>(1679857412) != 0);
 			// In this start mode the method returns here, so neither the project opening/tree
 			// building below nor LoadInputFile runs and the status label is left as it was.
 			if ((int)swmmManager.StartType == Module1.aaf<int>(-958808601))
 			{
-				Services.fh.brl(mainSplitter, Module1.aab<int>(-1437548473) != 0);
-				Services.LabelControls.bps(this, Module1.aad<string>(237033488));
+				Services.Panel2CollapsedSetter.Set(mainSplitter, Module1.aab<int>(-1437548473) != 0);
+				Services.NameAndTextSetters.SetText(this, Module1.aad<string>(237033488));
 				ApplyViewState((CONTEXT)Module1.aad<int>(629970644));
 				return;
 			}
@@ -55,7 +55,7 @@ namespace SwmmEngine
 				// right after, so handlers reacting to control changes during the open can tell
 				// they were triggered by loading.
 				cancelled = Module1.aac<int>(1437590068) != 0;
-				OpenProject(swmmManager.InpFile, Services.mz.cej());
+				OpenProject(swmmManager.InpFile, Services.EmptyEventArgsReader.Get());
 				cancelled = Module1.aad<int>(-2145739673) != 0;
 			}
 			else if ((int)swmmManager.StartType != 0)
@@ -69,33 +69,33 @@ namespace SwmmEngine
 			}
 			else
 			{
-				Services.du.bnv(dataButton, Module1.aab<int>(1010301174) != 0);
-				Services.du.bnv(exportButton, Module1.aac<int>(-1080427285) != 0);
-				Services.du.bnv(mapButton, Module1.aae<int>(1663788148) != 0);
-				Services.du.bnv(helpButton, Module1.aae<int>(1663788148) != 0);
-				Services.du.bnv(printButton, Module1.aac<int>(-1080427285) != 0);
-				Services.du.bnv(helpDropDown2, Module1.aac<int>(-1080427285) != 0);
-				Services.du.bnv(helpDropDown, Module1.aab<int>(1010301174) != 0);
-				Services.du.bnv(exportDropDown, Module1.aab<int>(1010301174) != 0);
-				Services.du.bnv(statusLabel, Module1.aac<int>(-1080427285) != 0);
-				Services.du.bnv(helpSeparator, Module1.aad<int>(-2145739673) != 0);
-				Services.du.bnv(toolbarSeparator, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(dataButton, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(exportButton, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(mapButton, Module1.aae<int>(1663788148) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(helpButton, Module1.aae<int>(1663788148) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(printButton, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(helpDropDown2, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(helpDropDown, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(exportDropDown, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(statusLabel, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(helpSeparator, Module1.aad<int>(-2145739673) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(toolbarSeparator, Module1.aab<int>(1010301174) != 0);
 				bool showDropDowns = Module1.aae<int>(1663788148) != 0;
-				Services.du.bny(graphDropDown, showDropDowns);
-				Services.du.bny(legendDropDown, showDropDowns);
-				Services.du.bny(layerDropDown, showDropDowns);
-				Services.du.bny(toolsDropDown2, showDropDowns);
-				Services.MapTau.First(mainToolStrip, Module1.aae<int>(1663788148) != 0);
-				Services.fh.brl(contentSplitter, Module1.aaf<int>(-958808601) != 0);
+				Services.ToolStripItemStateSetters.SetEnabled(graphDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(legendDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(layerDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(toolsDropDown2, showDropDowns);
+				Services.LayoutResumer.ResumeLayout(mainToolStrip, Module1.aae<int>(1663788148) != 0);
+				Services.Panel2CollapsedSetter.Set(contentSplitter, Module1.aaf<int>(-958808601) != 0);
 				// Map layer menu items are only ticked when a map view exists; each tick mirrors
 				// the matching layer value stored in the manager.
 				if (mapView != null)
 				{
-					Services.db.bmt(bucketsMenuItem, swmmManager.MapLayGages == Module1.aad<int>(86341554));
-					Services.db.bmt(gagesMenuItem, swmmManager.MapLayNodes == Module1.aac<int>(1437590068));
-					Services.db.bmt(filterMenuItem, swmmManager.MapLayLinks == Module1.aae<int>(20252753));
-					Services.db.bmt(groupMenuItem, swmmManager.MapLaySubcs == Module1.aae<int>(20252753));
-					Services.db.bmt(backdropLayerMenuItem, swmmManager.MapLayBks == Module1.aab<int>(-1437548473));
+					Services.MenuItemCheckedSetter.Set(bucketsMenuItem, swmmManager.MapLayGages == Module1.aad<int>(86341554));
+					Services.MenuItemCheckedSetter.Set(gagesMenuItem, swmmManager.MapLayNodes == Module1.aac<int>(1437590068));
+					Services.MenuItemCheckedSetter.Set(filterMenuItem, swmmManager.MapLayLinks == Module1.aae<int>(20252753));
+					Services.MenuItemCheckedSetter.Set(groupMenuItem, swmmManager.MapLaySubcs == Module1.aae<int>(20252753));
+					Services.MenuItemCheckedSetter.Set(backdropLayerMenuItem, swmmManager.MapLayBks == Module1.aab<int>(-1437548473));
 				}
 			}
 			LoadInputFile();
@@ -108,13 +108,13 @@ namespace SwmmEngine
 			// been simulated.
 			if (swmmManager.IsInpSimulated)
 			{
-				Services.eg.bpc(statusLabel, Services.RecordTau.Instance(Module1.aaf<int>(-944075092), Module1.aaf<int>(1679857412), Module1.aae<int>(-333683181), Module1.aae<int>(1663788148)));
-				Services.NodeXi.First(statusLabel, Module1.aaf<string>(1580186645));
+				Services.ToolStripItemColorSetters.SetBackColor(statusLabel, Services.ArgbColorFactory.FromArgb(Module1.aaf<int>(-944075092), Module1.aaf<int>(1679857412), Module1.aae<int>(-333683181), Module1.aae<int>(1663788148)));
+				Services.ToolStripItemTextSetter.Set(statusLabel, Module1.aaf<string>(1580186645));
 			}
 			else
 			{
-				Services.eg.bpc(statusLabel, Services.RecordTau.Instance(Module1.aab<int>(1201200910), Module1.aae<int>(-333683181), Module1.aab<int>(1010301174), Module1.aac<int>(-1080427285)));
-				Services.NodeXi.First(statusLabel, Module1.aab<string>(-676752808));
+				Services.ToolStripItemColorSetters.SetBackColor(statusLabel, Services.ArgbColorFactory.FromArgb(Module1.aab<int>(1201200910), Module1.aae<int>(-333683181), Module1.aab<int>(1010301174), Module1.aac<int>(-1080427285)));
+				Services.ToolStripItemTextSetter.Set(statusLabel, Module1.aab<string>(-676752808));
 			}
 		}
 	}

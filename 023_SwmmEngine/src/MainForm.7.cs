@@ -21,34 +21,34 @@ namespace SwmmEngine
 
             if ((int)context == Module1.aab<int>(-1785639406))
             {
-                Services.fh.brl.Invoke(mainSplit, Module1.aab<int>(1010301174) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(dataButton, Module1.aad<int>(86341554) != 0);
                 SetButtonState(exportButton, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(mapButton, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(helpButton, Module1.aaf<int>(1679857412) != 0);
                 SetButtonState(printButton, Module1.aaf<int>(1679857412) != 0);
-                Services.NodeXi.First.Invoke(propertyLabel, Module1.aac<string>(1401016196));
+                Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aac<string>(1401016196));
 
                 // One value drives all five chart and map controls here, so they always switch
                 // together.
                 bool menuState = Module1.aaf<int>(-958808601) != 0;
-                Services.du.bny(fitButton, menuState);
-                Services.du.bny(chartDropDown, menuState);
-                Services.du.bny(gridButton, menuState);
-                Services.du.bny(mapDropDown, menuState);
-                Services.du.bny(helpMenuDropDown, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(fitButton, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(chartDropDown, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(gridButton, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(mapDropDown, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(helpMenuDropDown, menuState);
 
                 // Both compare controls share one state, so the drop-down never differs from its
                 // button.
                 bool compareState = Module1.aae<int>(1663788148) != 0;
-                Services.du.bny(compareDropDown, compareState);
-                Services.du.bny(compareButton, compareState);
+                Services.ToolStripItemStateSetters.SetEnabled(compareDropDown, compareState);
+                Services.ToolStripItemStateSetters.SetEnabled(compareButton, compareState);
 
-                Services.fh.brl.Invoke(contentSplitter, Module1.aab<int>(-1437548473) != 0);
-                Services.fh.brl.Invoke(leftSplitter, Module1.aad<int>(-2145739673) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(contentSplitter, Module1.aab<int>(-1437548473) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aad<int>(-2145739673) != 0);
                 // This runs on the same target that views are added to in the other branches, so
                 // it comes before any view is placed.
-                Services.BufferEpsilon.Instance.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)));
+                Services.ChildControlClearer.Clear.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)));
                 // The plot handler is called with no sender or data. Only the action value is
                 // passed.
                 EventFromPlot(null, null, null, (PLOT_ACTION)Module1.aae<int>(1663788148), null);
@@ -58,37 +58,37 @@ namespace SwmmEngine
 
             if ((int)context == Module1.aac<int>(1437590068))
             {
-                Services.fh.brl.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
                 SetButtonState(dataButton, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(exportButton, Module1.aab<int>(-1437548473) != 0);
                 SetButtonState(mapButton, Module1.aaf<int>(1679857412) != 0);
                 SetButtonState(helpButton, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
-                Services.NodeXi.First.Invoke(propertyLabel, Module1.aab<string>(-87303117));
-                Services.fh.brl.Invoke(contentSplitter, Module1.aaf<int>(1679857412) != 0);
-                Services.fh.brl.Invoke(leftSplitter, Module1.aae<int>(1663788148) != 0);
-                Services.BufferEpsilon.Instance.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)));
+                Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aab<string>(-87303117));
+                Services.Panel2CollapsedSetter.Set.Invoke(contentSplitter, Module1.aaf<int>(1679857412) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aae<int>(1663788148) != 0);
+                Services.ChildControlClearer.Clear.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)));
 
                 // No tree selection means no chart is added. The target cleared above stays as it
                 // is.
-                if (Services.MapZeta.Instance.Invoke(navigationTree) != null)
+                if (Services.SelectedNodeReader.Get.Invoke(navigationTree) != null)
                 {
-                    if (Services.od.cfw.Invoke(Services.MapZeta.Instance.Invoke(navigationTree)) == Module1.aab<int>(561153815))
+                    if (Services.NodeLevelReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree)) == Module1.aab<int>(561153815))
                     {
                         // The chart is chosen by the selected node's grandparent. If that is
                         // neither the network nor the curves node, no chart is added.
-                        if (Services.TablePi.First.Invoke(Services.TablePi.First.Invoke(Services.MapZeta.Instance.Invoke(navigationTree))) == networkNode)
+                        if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == networkNode)
                         {
-                            Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), nodeChart);
+                            Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), nodeChart);
                         }
-                        else if (Services.TablePi.First.Invoke(Services.TablePi.First.Invoke(Services.MapZeta.Instance.Invoke(navigationTree))) == curvesNode2)
+                        else if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == curvesNode2)
                         {
-                            Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), linkChart);
+                            Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), linkChart);
                         }
                     }
-                    else if (Services.TablePi.First.Invoke(Services.MapZeta.Instance.Invoke(navigationTree)) == timeSeriesNode)
+                    else if (Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree)) == timeSeriesNode)
                     {
-                        Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), subcChart);
+                        Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), subcChart);
                     }
                 }
 
@@ -98,37 +98,37 @@ namespace SwmmEngine
 
             if ((int)context == Module1.aae<int>(-515495007))
             {
-                Services.fh.brl.Invoke(mainSplit, Module1.aae<int>(1663788148) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aae<int>(1663788148) != 0);
                 SetButtonState(dataButton, Module1.aaf<int>(1679857412) != 0);
                 SetButtonState(exportButton, Module1.aac<int>(-1080427285) != 0);
                 SetButtonState(mapButton, Module1.aaf<int>(-958808601) != 0);
                 SetButtonState(helpButton, Module1.aab<int>(1010301174) != 0);
                 SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
-                Services.NodeXi.First.Invoke(propertyLabel, Module1.aae<string>(-2027691017));
+                Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aae<string>(-2027691017));
 
                 // In this view the grid, chart and compare controls move together, apart from the
                 // map group below.
                 bool chartState = Module1.aaf<int>(-958808601) != 0;
-                Services.du.bny(gridButton, chartState);
-                Services.du.bny(chartDropDown, chartState);
-                Services.du.bny(compareDropDown, chartState);
-                Services.du.bny(compareButton, chartState);
+                Services.ToolStripItemStateSetters.SetEnabled(gridButton, chartState);
+                Services.ToolStripItemStateSetters.SetEnabled(chartDropDown, chartState);
+                Services.ToolStripItemStateSetters.SetEnabled(compareDropDown, chartState);
+                Services.ToolStripItemStateSetters.SetEnabled(compareButton, chartState);
 
                 bool mapState = Module1.aac<int>(-1080427285) != 0;
-                Services.du.bny(fitButton, mapState);
-                Services.du.bny(mapDropDown, mapState);
-                Services.du.bny(helpMenuDropDown, mapState);
+                Services.ToolStripItemStateSetters.SetEnabled(fitButton, mapState);
+                Services.ToolStripItemStateSetters.SetEnabled(mapDropDown, mapState);
+                Services.ToolStripItemStateSetters.SetEnabled(helpMenuDropDown, mapState);
 
-                Services.fh.brl.Invoke(contentSplitter, Module1.aad<int>(86341554) != 0);
-                Services.fh.brl.Invoke(leftSplitter, Module1.aab<int>(1010301174) != 0);
-                Services.BufferEpsilon.Instance.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)));
+                Services.Panel2CollapsedSetter.Set.Invoke(contentSplitter, Module1.aad<int>(86341554) != 0);
+                Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aab<int>(1010301174) != 0);
+                Services.ChildControlClearer.Clear.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)));
 
                 // Without a profile view nothing is added and UpdateView is not called.
                 if (profilesView != null)
                 {
                     // The profile is attached before UpdateView, so the update runs while it is in
                     // the panel.
-                    Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), profilesView);
+                    Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), profilesView);
                     profilesView.UpdateView();
                 }
 
@@ -143,7 +143,7 @@ namespace SwmmEngine
 
             // The two remaining views share this layout. They differ only in the help and print
             // buttons and in which report, if any, is shown.
-            Services.fh.brl.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
+            Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
             SetButtonState(dataButton, Module1.aab<int>(1010301174) != 0);
             SetButtonState(exportButton, Module1.aab<int>(1010301174) != 0);
             SetButtonState(mapButton, Module1.aab<int>(1010301174) != 0);
@@ -160,50 +160,50 @@ namespace SwmmEngine
                 SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
             }
 
-            Services.fh.brl.Invoke(leftSplitter, Module1.aad<int>(86341554) != 0);
-            Services.BufferEpsilon.Instance.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)));
+            Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aad<int>(86341554) != 0);
+            Services.ChildControlClearer.Clear.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)));
 
             // The result report is shown only when this check on the result text passes. If it
             // fails, nothing is added after the call above, and the method ends.
-            if ((int)context == Module1.aaf<int>(-922901747) && ImportRegistry.SecondKey.Invoke(swmmManager.Txt_RPT, Module1.aab<string>(-87303117)))
+            if ((int)context == Module1.aaf<int>(-922901747) && StringTests.AreDifferent.Invoke(swmmManager.Txt_RPT, Module1.aab<string>(-87303117)))
             {
                 // The report control is built once and then reused. Later calls keep the view and
                 // text it was built with and only dock and re-initialise it.
                 if (mainReport == null)
                     mainReport = new UC_Report(context, swmmManager.Txt_RPT);
-                Services.ct.bmh.Invoke(mainReport, (DockStyle)Module1.aae<int>(-1223718126));
+                Services.DockSetter.Set.Invoke(mainReport, (DockStyle)Module1.aae<int>(-1223718126));
                 mainReport.Init();
-                Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), mainReport);
+                Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), mainReport);
                 return;
             }
 
             // The input file view follows the same rule as the result report but checks the input
             // text.
-            if ((int)context == Module1.aaf<int>(769306390) && ImportRegistry.SecondKey.Invoke(swmmManager.Txt_INP, Module1.aaf<string>(1825094787)))
+            if ((int)context == Module1.aaf<int>(769306390) && StringTests.AreDifferent.Invoke(swmmManager.Txt_INP, Module1.aaf<string>(1825094787)))
             {
                 if (inpReport == null)
                     inpReport = new UC_Report(context, swmmManager.Txt_INP);
-                Services.ct.bmh.Invoke(inpReport, (DockStyle)Module1.aab<int>(2110708744));
+                Services.DockSetter.Set.Invoke(inpReport, (DockStyle)Module1.aab<int>(2110708744));
                 // The manager is assigned before Init on every call, so Init always sees it, even
                 // on a reused control.
                 inpReport.SwmmPtr = swmmManager;
                 inpReport.Init();
-                Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(mainSplit)), inpReport);
+                Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), inpReport);
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetButtonState(ToolStripButton b, bool e)
         {
-            Services.BufferXi.First.Invoke(b, e);
+            Services.ToolStripButtonCheckedSetter.Set.Invoke(b, e);
             // Each state has its own size and style, so switching back and forth always swaps the
             // whole look.
-            Color font = e ? Services.pf.cha.Invoke(Module1.aac<int>(-2107099298), Services.ClockReader.bqq.Invoke()) : Services.pf.cha.Invoke(Module1.aaf<int>(526252085), Services.ClockReader.bqj.Invoke());
-            Services.eg.bpd(b, font);
+            Color font = e ? Services.AlphaColorFactory.FromAlpha.Invoke(Module1.aac<int>(-2107099298), Services.SystemColorReader.ControlDark.Invoke()) : Services.AlphaColorFactory.FromAlpha.Invoke(Module1.aaf<int>(526252085), Services.SystemColorReader.Window.Invoke());
+            Services.ToolStripItemColorSetters.SetBackColor(b, font);
 
-            Services.pj.chf(b, e ? Services.pi.chd.Invoke(Services.ph.chc.Invoke(Services.ValuePsi.Instance.Invoke(this)), Module1.aab<float>(-224802170), (System.Drawing.FontStyle)Module1.aae<int>(20252753)) : Services.pi.chd.Invoke(Services.ph.chc.Invoke(Services.ValuePsi.Instance.Invoke(this)), Module1.aac<float>(-893299356), (System.Drawing.FontStyle)Module1.aab<int>(1010301174)));
+            Services.ToolStripItemFontSetter.Set(b, e ? Services.FamilyFontFactory.Create.Invoke(Services.FontFamilyReader.Get.Invoke(Services.FontReader.Get.Invoke(this)), Module1.aab<float>(-224802170), (System.Drawing.FontStyle)Module1.aae<int>(20252753)) : Services.FamilyFontFactory.Create.Invoke(Services.FontFamilyReader.Get.Invoke(Services.FontReader.Get.Invoke(this)), Module1.aac<float>(-893299356), (System.Drawing.FontStyle)Module1.aab<int>(1010301174)));
 
-            Services.eg.bpe(b, e ? Services.ClockReader.bqx() : Services.ClockReader.bqm.Invoke());
+            Services.ToolStripItemColorSetters.SetForeColor(b, e ? Services.SystemColorReader.HighlightText() : Services.SystemColorReader.ControlText.Invoke());
         }
     }
 }

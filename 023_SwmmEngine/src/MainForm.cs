@@ -278,32 +278,32 @@ namespace SwmmEngine
 			// The calls from here to the property-grid setup only adjust appearance and layout,
 			// and they run before any handler is attached, so no handler fires while the form is
 			// still being configured.
-			LabelSizing.bqi.Invoke(this, Module1.aac<int>(1469826888));
-			LabelSizing.bqh.Invoke(this, Module1.aab<int>(763335858));
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(leftSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(leftSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(contentSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(contentSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplit), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplit), ClockReader.bqj.Invoke());
+			ControlMetricsSetters.SetWidth.Invoke(this, Module1.aac<int>(1469826888));
+			ControlMetricsSetters.SetHeight.Invoke(this, Module1.aab<int>(763335858));
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(mainSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(mainSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(leftSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(leftSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(contentSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(contentSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(mainSplit), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(mainSplit), SystemColorReader.Window.Invoke());
 			// This setting on mainSplit is applied again further down with a different value; the
 			// later call is the one that stands.
-			MapTau.Fifth.Invoke(mainSplit, Module1.aae<int>(20252753) != 0);
-			MapTau.First.Invoke(propertyGrid, Module1.aab<int>(-1437548473) != 0);
+			LayoutResumer.ResumeLayout.Invoke(mainSplit, Module1.aae<int>(20252753) != 0);
+			LayoutResumer.ResumeLayout.Invoke(propertyGrid, Module1.aab<int>(-1437548473) != 0);
 			propertyGrid.Dock = (DockStyle)Module1.aac<int>(1142774945);
-			LabelTextSetters.cdq.Invoke(propertyGrid, ClockReader.bqj.Invoke());
-			mn.cdr.Invoke(propertyGrid, ClockReader.bqm.Invoke());
-			mn.cds.Invoke(propertyGrid, ClockReader.bqn.Invoke());
-			mn.cdt.Invoke(propertyGrid, ClockReader.bqj.Invoke());
+			BackColorSetter.Set.Invoke(propertyGrid, SystemColorReader.Window.Invoke());
+			PropertyGridColorSetters.SetViewForeColor.Invoke(propertyGrid, SystemColorReader.ControlText.Invoke());
+			PropertyGridColorSetters.SetLineColor.Invoke(propertyGrid, SystemColorReader.Control.Invoke());
+			PropertyGridColorSetters.SetViewBackColor.Invoke(propertyGrid, SystemColorReader.Window.Invoke());
 			// This reaches into the property grid's inner parts, so it only works after the grid
 			// has been created and docked above.
-			du.bnv.Invoke(QueuePi.Instance.Invoke(ey.bqz.Invoke(mo.cdw.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
-			FormEvents.cdy.Invoke(this, new EventHandler(OpenHelpPage));
+			ToolStripItemStateSetters.SetVisible.Invoke(ToolStripItemAt.Get.Invoke(ToolStripItemsReader.Get.Invoke(PropertyGridToolStripReader.Get.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
+			LoadEvent.Add.Invoke(this, new EventHandler(OpenHelpPage));
 			FormClosing += HandleFormClosing;
-			ValuePi.Instance.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
-			StreamZeta.Instance.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
+			AfterSelectEvent.Add.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
+			NodeMouseClickEvent.Add.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
 			// Each handler below is attached once, here, and nowhere else in this file. Attaching
 			// one again elsewhere would make it run twice per click.
 			copyMenuItem.Click += UpdateFavoriteState;
@@ -317,7 +317,7 @@ namespace SwmmEngine
 			cascadeMenuItem.Click += CleanupTempFiles;
 			arrangeMenuItem.Click += ShowAboutBox;
 			exportMenuItem.Click += AddScenario;
-			StreamEpsilon.Instance.Invoke(runSplitButton, new EventHandler(RefreshUi));
+			ClickEvent.Add.Invoke(runSplitButton, new EventHandler(RefreshUi));
 			toolsDropDown2.Click += ShowPlotSettings;
 			dataButton.Paint += OnToolStripItemPaint;
 			exportButton.Paint += OnToolStripItemPaint;
@@ -330,7 +330,7 @@ namespace SwmmEngine
 			helpButton.Click += OnToolbarClick;
 			printButton.Click += OnToolbarClick;
 			statusLabel.Paint += OnToolStripItemPaint;
-			mv.cee.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
+			KeyDownEvent.Add.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
 			favoritesButton.DropDownItemClicked += SelectNodeFromMenu;
 			// Several menu items share one handler per result type (node, link, subcatchment), so
 			// each handler must tell the items apart by its sender rather than assume which item
@@ -356,11 +356,11 @@ namespace SwmmEngine
 			compareButton.Click += PlotWseProfileIfAny;
 			// All five layer items go to one visibility handler, which likewise has to read the
 			// sender to know which layer to toggle.
-			mx.ceg.Invoke(gagesMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(filterMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(groupMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(bucketsMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(gagesMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(filterMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(groupMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(bucketsMenuItem, new EventHandler(OnLayerVisibilityClick));
 			labelsMenuItem.Click += ChooseMapBackdrop;
 			settingsMenuItem.Click += ResetMapLayers;
 			gridButton.Click += PlotButton_Click;
@@ -373,9 +373,9 @@ namespace SwmmEngine
 			// This repeats the earlier setting on mainSplit and overrides it. It sits directly
 			// before the drag handlers, so mainSplit is configured before drag enter and drop are
 			// attached.
-			MapTau.Fifth.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
-			TableKappa.First.Invoke(mainSplit, new DragEventHandler(OnFileDragEnter));
-			TableKappa.Second.Invoke(mainSplit, new DragEventHandler(HandleFileDrop));
+			LayoutResumer.ResumeLayout.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
+			DragEvents.AddDragEnter.Invoke(mainSplit, new DragEventHandler(OnFileDragEnter));
+			DragEvents.AddDragDrop.Invoke(mainSplit, new DragEventHandler(HandleFileDrop));
 		}
 
 		/// <summary>
@@ -392,11 +392,11 @@ namespace SwmmEngine
 				// to how ExportPlotImage reads its sender changes what this method does.
 				if (save)
 				{
-					ExportPlotImage(imageExportMenuItem, mz.cej.Invoke());
+					ExportPlotImage(imageExportMenuItem, EmptyEventArgsReader.Get.Invoke());
 				}
 				else
 				{
-					ExportPlotImage(pngExportMenuItem, mz.cej.Invoke());
+					ExportPlotImage(pngExportMenuItem, EmptyEventArgsReader.Get.Invoke());
 				}
 			}
 		}

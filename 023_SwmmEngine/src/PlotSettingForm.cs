@@ -305,7 +305,7 @@ namespace SwmmEngine
 			// 
 			// panelMain
 			// 
-			panelMain.BackColor = ClockReader.bqj.Invoke();
+			panelMain.BackColor = SystemColorReader.Window.Invoke();
 			panelMain.BorderStyle = (BorderStyle)Module1.aaf<int>(-958808601);
 			panelMain.Controls.Add(groupBoxChart);
 			panelMain.Controls.Add(groupBoxMap);
@@ -491,7 +491,7 @@ namespace SwmmEngine
 			// 
 			// buttonBackColor
 			// 
-			buttonBackColor.BackColor = ClockReader.bqj.Invoke();
+			buttonBackColor.BackColor = SystemColorReader.Window.Invoke();
 			buttonBackColor.FlatStyle = (FlatStyle)Module1.aab<int>(1010301174);
 			buttonBackColor.Location = new Point(Module1.aab<int>(533121025), Module1.aae<int>(1952720064));
 			buttonBackColor.Name = Module1.aac<string>(-1207418626);
@@ -501,7 +501,7 @@ namespace SwmmEngine
 			// 
 			// buttonProjectColor
 			// 
-			buttonProjectColor.BackColor = ClockReader.bql.Invoke();
+			buttonProjectColor.BackColor = SystemColorReader.Control.Invoke();
 			buttonProjectColor.FlatStyle = (FlatStyle)Module1.aab<int>(1010301174);
 			buttonProjectColor.Location = new Point(Module1.aac<int>(-1438028317), Module1.aac<int>(2039884779));
 			buttonProjectColor.Name = Module1.aac<string>(274716194);
@@ -799,7 +799,7 @@ namespace SwmmEngine
 			ClientSize = new Size(Module1.aad<int>(-978346189), Module1.aad<int>(-2141191044));
 			Controls.Add(panelMain);
 			FormBorderStyle = (FormBorderStyle)Module1.aad<int>(-2145739673);
-			FormState.byr.Invoke(this, Module1.aab<int>(1010301174) != 0);
+			MinimizeBoxSetter.Set.Invoke(this, Module1.aab<int>(1010301174) != 0);
 			Name = Module1.aaf<string>(-326487104);
 			StartPosition = (FormStartPosition)Module1.aad<int>(-2145739673);
 			Text = Module1.aac<string>(1760304959);

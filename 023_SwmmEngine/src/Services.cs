@@ -13,110 +13,110 @@ namespace Services
     public delegate void AddBoundProperty(CustomPropertyCollection items, string name, ref object source, string member, bool readOnly, string category, string description, bool visible);
 
     // Controls: create, lay out, show.
-    public static class en { public static Func<SplitContainer> bpl = () => new SplitContainer(); }
-    public static class ValueSigma { public static Func<TreeView> Instance = () => new TreeView(); }
-    public static class yk { public static Func<RichTextBox> csy = () => new RichTextBox(); }
-    public static class wr { public static Func<ContextMenuStrip> cqz = () => new ContextMenuStrip(); }
-    public static class ep { public static Func<SplitContainer, SplitterPanel> bpo = s => s.Panel1, bpp = s => s.Panel2; }
-    public static class ControlParentReader { public static Func<Control, Control.ControlCollection> bmi = c => c.Controls, bmj = c => c.Controls; }
-    public static class NodeKappa { public static Action<Control.ControlCollection, Control> First = (cc, c) => cc.Add(c); }
-    public static class BufferEpsilon { public static Action<Control.ControlCollection> Instance = cc => cc.Clear(); }
-    public static class LinkEta { public static Action<ISupportInitialize> First = c => c.BeginInit(), Second = c => c.EndInit(); }
-    public static class TablePhi { public static Action<Control> Gamma = c => c.SuspendLayout(), Delta = c => c.SuspendLayout(); }
-    public static class MapTau { public static Action<Control, bool> First = (c, b) => c.ResumeLayout(b), Second = (c, b) => c.ResumeLayout(b), Third = (c, b) => c.ResumeLayout(b), Fifth = (c, b) => c.ResumeLayout(b); }
-    public static class LabelTextSetters { public static Action<Control, Color> cdq = (c, v) => c.BackColor = v; }
-    public static class StreamGamma { public static Action<Control, DockStyle> Instance = (c, v) => c.Dock = v; }
-    public static class ct { public static Action<Control, DockStyle> bmh = (c, v) => c.Dock = v; }
-    public static class ValueUpsilon { public static Action<SplitContainer, FixedPanel> Instance = (c, v) => c.FixedPanel = v; }
-    public static class LedgerMu { public static Action<Control, Point> Instance = (c, v) => c.Location = v; }
-    public static class LedgerIota { public static Action<Control, Size> First = (c, v) => c.Size = v, Second = (c, v) => c.Size = v; }
-    public static class LedgerNu { public static Func<Control, Padding> Instance = c => c.Padding; }
-    public static class LedgerUpsilon { public static Action<Control, Padding> Second = (c, v) => c.Padding = v; }
-    public static class LabelControls { public static Action<Control, string> bpr = (c, v) => c.Name = v, bps = (c, v) => c.Text = v, bpt = (c, v) => c.Name = v; }
-    public static class LabelSizing { public static Action<Control, int> bqg = (c, v) => c.TabIndex = v, bqh = (c, v) => c.Height = v, bqi = (c, v) => c.Width = v; }
-    public static class StreamChi { public static Action<SplitContainer, int> First = (c, v) => c.SplitterDistance = v; }
-    public static class fh { public static Action<SplitContainer, bool> brl = (c, v) => c.Panel2Collapsed = v; }
-    public static class MapEta { public static Action<Control, Font> Instance = (c, v) => c.Font = v; }
-    public static class BufferPi { public static Func<string, float, FontStyle, GraphicsUnit, byte, Font> Instance = (n, s, st, u, cs) => new Font(n, s, st, u, cs); }
-    public static class ValuePsi { public static Func<Control, Font> Instance = c => c.Font; }
-    public static class ph { public static Func<Font, FontFamily> chc = f => f.FontFamily; }
-    public static class pi { public static Func<FontFamily, float, FontStyle, Font> chd = (f, s, st) => new Font(f, s, st); }
-    public static class pj { public static Action<ToolStripItem, Font> chf = (b, f) => b.Font = f; }
-    public static class pf { public static Func<int, Color, Color> cha = (a, c) => Color.FromArgb(a, c); }
-    public static class eg { public static Action<ToolStripItem, Color> bpc = (b, c) => b.BackColor = c, bpd = (b, c) => b.BackColor = c, bpe = (b, c) => b.ForeColor = c; }
-    public static class RecordTau { public static Func<int, int, int, int, Color> Instance = Color.FromArgb; }
-    public static class ClockReader
+    public static class SplitContainerFactory { public static Func<SplitContainer> Create = () => new SplitContainer(); }
+    public static class TreeViewFactory { public static Func<TreeView> Create = () => new TreeView(); }
+    public static class RichTextBoxFactory { public static Func<RichTextBox> Create = () => new RichTextBox(); }
+    public static class ContextMenuStripFactory { public static Func<ContextMenuStrip> Create = () => new ContextMenuStrip(); }
+    public static class SplitterPanels { public static Func<SplitContainer, SplitterPanel> Panel1 = s => s.Panel1, Panel2 = s => s.Panel2; }
+    public static class ChildControls { public static Func<Control, Control.ControlCollection> Get = c => c.Controls; }
+    public static class ChildControlAdder { public static Action<Control.ControlCollection, Control> Add = (cc, c) => cc.Add(c); }
+    public static class ChildControlClearer { public static Action<Control.ControlCollection> Clear = cc => cc.Clear(); }
+    public static class ComponentInitializer { public static Action<ISupportInitialize> BeginInit = c => c.BeginInit(), EndInit = c => c.EndInit(); }
+    public static class LayoutSuspender { public static Action<Control> SuspendLayout = c => c.SuspendLayout(); }
+    public static class LayoutResumer { public static Action<Control, bool> ResumeLayout = (c, b) => c.ResumeLayout(b); }
+    public static class BackColorSetter { public static Action<Control, Color> Set = (c, v) => c.BackColor = v; }
+    public static class DockSetter { public static Action<Control, DockStyle> Set = (c, v) => c.Dock = v; }
+    public static class FixedPanelSetter { public static Action<SplitContainer, FixedPanel> Set = (c, v) => c.FixedPanel = v; }
+    public static class LocationSetter { public static Action<Control, Point> Set = (c, v) => c.Location = v; }
+    public static class SizeSetter { public static Action<Control, Size> Set = (c, v) => c.Size = v; }
+    public static class PaddingReader { public static Func<Control, Padding> Get = c => c.Padding; }
+    public static class PaddingSetter { public static Action<Control, Padding> Set = (c, v) => c.Padding = v; }
+    public static class NameAndTextSetters { public static Action<Control, string> SetName = (c, v) => c.Name = v, SetText = (c, v) => c.Text = v; }
+    public static class ControlMetricsSetters { public static Action<Control, int> SetTabIndex = (c, v) => c.TabIndex = v, SetHeight = (c, v) => c.Height = v, SetWidth = (c, v) => c.Width = v; }
+    public static class SplitterDistanceSetter { public static Action<SplitContainer, int> Set = (c, v) => c.SplitterDistance = v; }
+    public static class Panel2CollapsedSetter { public static Action<SplitContainer, bool> Set = (c, v) => c.Panel2Collapsed = v; }
+    public static class FontSetter { public static Action<Control, Font> Set = (c, v) => c.Font = v; }
+    public static class FontFactory { public static Func<string, float, FontStyle, GraphicsUnit, byte, Font> Create = (n, s, st, u, cs) => new Font(n, s, st, u, cs); }
+    public static class FontReader { public static Func<Control, Font> Get = c => c.Font; }
+    public static class FontFamilyReader { public static Func<Font, FontFamily> Get = f => f.FontFamily; }
+    public static class FamilyFontFactory { public static Func<FontFamily, float, FontStyle, Font> Create = (f, s, st) => new Font(f, s, st); }
+    public static class ToolStripItemFontSetter { public static Action<ToolStripItem, Font> Set = (b, f) => b.Font = f; }
+    public static class AlphaColorFactory { public static Func<int, Color, Color> FromAlpha = (a, c) => Color.FromArgb(a, c); }
+    public static class ToolStripItemColorSetters { public static Action<ToolStripItem, Color> SetBackColor = (b, c) => b.BackColor = c, SetForeColor = (b, c) => b.ForeColor = c; }
+    public static class ArgbColorFactory { public static Func<int, int, int, int, Color> FromArgb = Color.FromArgb; }
+    public static class SystemColorReader
     {
-        public static Func<Color> bqj = () => SystemColors.Window, bqq = () => SystemColors.ControlDark, bqm = () => SystemColors.ControlText, bqn = () => SystemColors.Control, bqx = () => SystemColors.HighlightText, bql = () => SystemColors.Control;
+        public static Func<Color> Window = () => SystemColors.Window, ControlDark = () => SystemColors.ControlDark, ControlText = () => SystemColors.ControlText, Control = () => SystemColors.Control, HighlightText = () => SystemColors.HighlightText;
     }
-    public static class mn { public static Action<PropertyGrid, Color> cdr = (g, c) => g.ViewForeColor = c, cds = (g, c) => g.LineColor = c, cdt = (g, c) => g.ViewBackColor = c; }
-    public static class mo { public static Func<global::PropertyGridEx.PropertyGridEx, ToolStrip> cdw = g => g.ToolStrip; }
-    public static class ey { public static Func<ToolStrip, ToolStripItemCollection> bqz = t => t.Items; }
-    public static class QueuePi { public static Func<ToolStripItemCollection, int, ToolStripItem> Instance = (c, i) => c[i]; }
-    public static class CounterGamma { public static Func<ToolStripItemCollection, string, Image, EventHandler, ToolStripItem> Instance = (c, t, i, h) => c.Add(t, i, h); }
-    public static class ok { public static Action<Control, ContextMenuStrip> cgf = (c, m) => c.ContextMenuStrip = m; }
-    public static class du { public static Action<ToolStripItem, bool> bnv = (c, v) => c.Visible = v, bny = (c, v) => c.Enabled = v; }
-    public static class db { public static Action<ToolStripMenuItem, bool> bmt = (c, v) => c.Checked = v; }
-    public static class BufferXi { public static Action<ToolStripButton, bool> First = (c, v) => c.Checked = v; }
-    public static class NodeXi { public static Action<ToolStripItem, string> First = (c, v) => c.Text = v; }
-    public static class mz { public static Func<EventArgs> cej = () => EventArgs.Empty; }
-    public static class FormScaling { public static Action<ContainerControl, SizeF> brq = (c, v) => c.AutoScaleDimensions = v; }
-    public static class TableEta { public static Action<ContainerControl, AutoScaleMode> Instance = (c, v) => c.AutoScaleMode = v; }
-    public static class FormState { public static Action<Form, bool> byr = (f, v) => f.MinimizeBox = v; }
-    public static class QueueTau { public static Action<IContainer> Instance = c => c.Dispose(); }
-    public static class CycleRegistry { public static Func<Control, IntPtr> Current = c => c.Handle; }
-    public static class FormRefresher { public static void CloseForm(Form f) => f.Close(); }
+    public static class PropertyGridColorSetters { public static Action<PropertyGrid, Color> SetViewForeColor = (g, c) => g.ViewForeColor = c, SetLineColor = (g, c) => g.LineColor = c, SetViewBackColor = (g, c) => g.ViewBackColor = c; }
+    public static class PropertyGridToolStripReader { public static Func<global::PropertyGridEx.PropertyGridEx, ToolStrip> Get = g => g.ToolStrip; }
+    public static class ToolStripItemsReader { public static Func<ToolStrip, ToolStripItemCollection> Get = t => t.Items; }
+    public static class ToolStripItemAt { public static Func<ToolStripItemCollection, int, ToolStripItem> Get = (c, i) => c[i]; }
+    public static class ToolStripItemAdder { public static Func<ToolStripItemCollection, string, Image, EventHandler, ToolStripItem> Add = (c, t, i, h) => c.Add(t, i, h); }
+    public static class ContextMenuStripSetter { public static Action<Control, ContextMenuStrip> Set = (c, m) => c.ContextMenuStrip = m; }
+    public static class ToolStripItemStateSetters { public static Action<ToolStripItem, bool> SetVisible = (c, v) => c.Visible = v, SetEnabled = (c, v) => c.Enabled = v; }
+    public static class MenuItemCheckedSetter { public static Action<ToolStripMenuItem, bool> Set = (c, v) => c.Checked = v; }
+    public static class ToolStripButtonCheckedSetter { public static Action<ToolStripButton, bool> Set = (c, v) => c.Checked = v; }
+    public static class ToolStripItemTextSetter { public static Action<ToolStripItem, string> Set = (c, v) => c.Text = v; }
+    public static class EmptyEventArgsReader { public static Func<EventArgs> Get = () => EventArgs.Empty; }
+    public static class AutoScaleDimensionsSetter { public static Action<ContainerControl, SizeF> Set = (c, v) => c.AutoScaleDimensions = v; }
+    public static class AutoScaleModeSetter { public static Action<ContainerControl, AutoScaleMode> Set = (c, v) => c.AutoScaleMode = v; }
+    public static class MinimizeBoxSetter { public static Action<Form, bool> Set = (f, v) => f.MinimizeBox = v; }
+    public static class ContainerDisposer { public static Action<IContainer> Dispose = c => c.Dispose(); }
+    public static class HandleReader { public static Func<Control, IntPtr> Get = c => c.Handle; }
+    public static class FormCloser { public static void Close(Form f) => f.Close(); }
 
     // Events.
-    public static class FormEvents { public static Action<Form, EventHandler> cdy = (f, h) => f.Load += h; }
-    public static class ValuePi { public static Action<TreeView, TreeViewEventHandler> Instance = (t, h) => t.AfterSelect += h; }
-    public static class StreamZeta { public static Action<TreeView, TreeNodeMouseClickEventHandler> Instance = (t, h) => t.NodeMouseClick += h; }
-    public static class StreamEpsilon { public static Action<ToolStripItem, EventHandler> Instance = (c, h) => c.Click += h; }
-    public static class mx { public static Action<ToolStripItem, EventHandler> ceg = (c, h) => c.Click += h; }
-    public static class mv { public static Action<ToolStripTextBox, KeyEventHandler> cee = (c, h) => c.KeyDown += h; }
-    public static class TableKappa { public static Action<Control, DragEventHandler> First = (c, h) => c.DragEnter += h, Second = (c, h) => c.DragDrop += h; }
+    public static class LoadEvent { public static Action<Form, EventHandler> Add = (f, h) => f.Load += h; }
+    public static class AfterSelectEvent { public static Action<TreeView, TreeViewEventHandler> Add = (t, h) => t.AfterSelect += h; }
+    public static class NodeMouseClickEvent { public static Action<TreeView, TreeNodeMouseClickEventHandler> Add = (t, h) => t.NodeMouseClick += h; }
+    public static class ClickEvent { public static Action<ToolStripItem, EventHandler> Add = (c, h) => c.Click += h; }
+    public static class KeyDownEvent { public static Action<ToolStripTextBox, KeyEventHandler> Add = (c, h) => c.KeyDown += h; }
+    public static class DragEvents { public static Action<Control, DragEventHandler> AddDragEnter = (c, h) => c.DragEnter += h, AddDragDrop = (c, h) => c.DragDrop += h; }
 
     // Tree and text views.
-    public static class MapZeta { public static Func<TreeView, TreeNode> Instance = t => t.SelectedNode; }
-    public static class od { public static Func<TreeNode, int> cfw = n => n.Level; }
-    public static class TablePi { public static Func<TreeNode, TreeNode> First = n => n.Parent; }
-    public static class NodeTau { public static Func<TreeView, TreeNodeCollection> Instance = t => t.Nodes; }
-    public static class TablePsi { public static Action<TreeNodeCollection> Instance = c => c.Clear(); }
-    public static class pt { public static Func<TreeNodeCollection, string, string, int, int, TreeNode> chp = (c, k, t, i, s) => c.Add(k, t, i, s); }
-    public static class RecordMu
+    public static class SelectedNodeReader { public static Func<TreeView, TreeNode> Get = t => t.SelectedNode; }
+    public static class NodeLevelReader { public static Func<TreeNode, int> Get = n => n.Level; }
+    public static class NodeParentReader { public static Func<TreeNode, TreeNode> Get = n => n.Parent; }
+    public static class TreeNodesReader { public static Func<TreeView, TreeNodeCollection> Get = t => t.Nodes; }
+    public static class TreeNodesClearer { public static Action<TreeNodeCollection> Clear = c => c.Clear(); }
+    public static class TreeNodeAdder { public static Func<TreeNodeCollection, string, string, int, int, TreeNode> Add = (c, k, t, i, s) => c.Add(k, t, i, s); }
+    public static class TreeViewFlagSetters
     {
-        public static Action<TreeView, bool> First = (t, v) => t.FullRowSelect = v, Third = (t, v) => t.HideSelection = v, Fourth = (t, v) => t.ShowLines = v, Fifth = (t, v) => t.ShowRootLines = v;
+        public static Action<TreeView, bool> SetFullRowSelect = (t, v) => t.FullRowSelect = v, SetHideSelection = (t, v) => t.HideSelection = v, SetShowLines = (t, v) => t.ShowLines = v, SetShowRootLines = (t, v) => t.ShowRootLines = v;
     }
-    public static class ListIota { public static Action<TreeView, int> Fourth = (t, v) => t.Indent = v; }
-    public static class TableZeta { public static Func<TreeViewEventArgs, TreeNode> Instance = e => e.Node; }
-    public static class NodeEpsilon { public static Func<TreeNode, string> Instance = n => n.Text; }
-    public static class RecordOmicron { public static Action<RichTextBox> Primary = r => r.Clear(), css = r => r.ScrollToCaret(); }
-    public static class yf { public static Action<RichTextBox, string> cst = (r, v) => r.Text = v; }
-    public static class yi { public static Action<RichTextBox, int> csw = (r, v) => r.SelectionStart = v; }
-    public static class StreamRho { public static Func<RichTextBox, string, RichTextBoxFinds, int> csv = (r, s, o) => r.Find(s, o); }
-    public static class QueueChi { public static Func<RichTextBox, int, int> Instance = (r, i) => r.GetLineFromCharIndex(i); }
-    public static class ym { public static Action<RichTextBox, BorderStyle> csz = (r, v) => r.BorderStyle = v; }
-    public static class yn { public static Action<RichTextBox, bool> cta = (r, v) => r.ReadOnly = v, ctb = (r, v) => r.WordWrap = v; }
+    public static class TreeViewIndentSetter { public static Action<TreeView, int> Set = (t, v) => t.Indent = v; }
+    public static class EventNodeReader { public static Func<TreeViewEventArgs, TreeNode> Get = e => e.Node; }
+    public static class NodeTextReader { public static Func<TreeNode, string> Get = n => n.Text; }
+    public static class RichTextBoxActions { public static Action<RichTextBox> Clear = r => r.Clear(), ScrollToCaret = r => r.ScrollToCaret(); }
+    public static class RichTextBoxTextSetter { public static Action<RichTextBox, string> Set = (r, v) => r.Text = v; }
+    public static class SelectionStartSetter { public static Action<RichTextBox, int> Set = (r, v) => r.SelectionStart = v; }
+    public static class RichTextBoxFinder { public static Func<RichTextBox, string, RichTextBoxFinds, int> Find = (r, s, o) => r.Find(s, o); }
+    public static class LineFromCharIndexReader { public static Func<RichTextBox, int, int> Get = (r, i) => r.GetLineFromCharIndex(i); }
+    public static class BorderStyleSetter { public static Action<RichTextBox, BorderStyle> Set = (r, v) => r.BorderStyle = v; }
+    public static class RichTextBoxFlagSetters { public static Action<RichTextBox, bool> SetReadOnly = (r, v) => r.ReadOnly = v, SetWordWrap = (r, v) => r.WordWrap = v; }
 
     // Text.
-    public static class ImportRegistry
+    public static class StringTests
     {
-        public static Func<string, string, bool> FirstKey = (a, b) => a == b, SecondKey = (a, b) => a != b, ThirdKey = (a, b) => a == b,
-            FourthKey = (a, b) => a.StartsWith(b), FifthKey = (a, b) => a.Contains(b);
+        public static Func<string, string, bool> AreEqual = (a, b) => a == b, AreDifferent = (a, b) => a != b,
+            StartsWith = (a, b) => a.StartsWith(b), Contains = (a, b) => a.Contains(b);
     }
-    public static class FileChecker { public static bool byj(string a, string b) => a == b; }
-    public static class Converters { public static Func<string, string> ccp = s => s.Trim(), ccs = s => s.Trim(); }
-    public static class MapEpsilon { public static Func<string, string[], StringSplitOptions, string[]> Instance = (s, sep, o) => s.Split(sep, o); }
-    public static class MapMu { public static string cay(object o) => Convert.ToString(o); public static Func<object, string> Instance = Convert.ToString; }
+    public static class Trimmer { public static Func<string, string> Trim = s => s.Trim(); }
+    public static class StringSplitter { public static Func<string, string[], StringSplitOptions, string[]> Split = (s, sep, o) => s.Split(sep, o); }
+    public static class ObjectToText { public static Func<object, string> From = Convert.ToString; }
     public static class TextOps { public static string Replace(string s, string a, string b) => s.Replace(a, b); }
-    public static class StringFormatter { public static string bnz(string a, string b) => string.Concat(a, b); }
+    public static class StringConcatenator { public static string Concat(string a, string b) => string.Concat(a, b); }
     public static class ReportJoiner { public static string JoinReportLines(string[] parts) => string.Concat(parts); }
-    public static class TableEpsilon { public static string cmw(IFormatProvider p, string f, object[] a) => string.Format(p, f, a); }
-    public static class tq { public static string cmu(IFormatProvider p, string f, object a, object b, object c) => string.Format(p, f, a, b, c); }
-    public static class CounterZeta { public static Func<string, object, object, object, string> Instance = (f, a, b, c) => string.Format(f, a, b, c); }
-    public static class tm { public static void cmm(TextWriter w, string s) => w.WriteLine(s); public static void cmo(TextWriter w, string s) => w.Write(s); }
-    public static class ValueIota { public static Func<Exception, string> First = e => e.Message; }
-    public static class LinkIota { public static Func<IWin32Window, string, string, DialogResult> Instance = (o, t, c) => MessageBox.Show(o, t, c); }
+    public static class TextFormatter
+    {
+        public static string WithProvider(IFormatProvider p, string f, object[] a) => string.Format(p, f, a);
+        public static string WithProvider(IFormatProvider p, string f, object a, object b, object c) => string.Format(p, f, a, b, c);
+        public static Func<string, object, object, object, string> WithoutProvider = (f, a, b, c) => string.Format(f, a, b, c);
+    }
+    public static class TextWriting { public static void WriteLine(TextWriter w, string s) => w.WriteLine(s); public static void Write(TextWriter w, string s) => w.Write(s); }
+    public static class ExceptionMessageReader { public static Func<Exception, string> Get = e => e.Message; }
+    public static class OwnedMessageBox { public static Func<IWin32Window, string, string, DialogResult> Show = (o, t, c) => MessageBox.Show(o, t, c); }
 
     // Files.
     public static class SerializerFactory { public static Func<Type, XmlSerializer> CreateSerializer = t => new XmlSerializer(t); }
@@ -124,30 +124,27 @@ namespace Services
     public static class FileWriterFactory { public static Func<string, StreamWriter> CreateWriter = p => new StreamWriter(p); }
     public static class WriterCloser { public static Action<TextWriter> CloseWriter = w => w.Close(); }
     public static class FileReaderFactory { public static Func<string, StreamReader> CreateReader = p => new StreamReader(p); }
-    public static class XmlWriteAction { public static Action<XmlSerializer, TextWriter, object> Instance = (s, w, o) => s.Serialize(w, o); }
-    public static class MapPsi { public static Func<XmlSerializer, TextReader, object> Instance = (s, r) => s.Deserialize(r); }
-    public static class CounterDelta { public static Func<string, bool> Instance = File.Exists; }
-    public static class MapIota { public static Func<FileDialog, string> Instance = d => d.FileName; }
-    public static class BufferTau { public static Action<TextReader> Instance = r => r.Close(); }
+    public static class XmlSerializing { public static Action<XmlSerializer, TextWriter, object> Serialize = (s, w, o) => s.Serialize(w, o); public static Func<XmlSerializer, TextReader, object> Deserialize = (s, r) => s.Deserialize(r); }
+    public static class FileExistence { public static Func<string, bool> Exists = File.Exists; }
+    public static class DialogFileNameReader { public static Func<FileDialog, string> Get = d => d.FileName; }
+    public static class ReaderCloser { public static Action<TextReader> CloseReader = r => r.Close(); }
 
     // Property grid rows.
-    public static class NodeUpsilon
+    public static class BoundPropertyAdder
     {
-        public static AddBoundProperty Instance = (CustomPropertyCollection items, string n, ref object s, string m, bool ro, string c, string d, bool v) => items.Add(new CustomProperty(n, ref s, m, ro, c, d, v));
+        public static AddBoundProperty Add = (CustomPropertyCollection items, string n, ref object s, string m, bool ro, string c, string d, bool v) => items.Add(new CustomProperty(n, ref s, m, ro, c, d, v));
     }
-    public static class StreamUpsilon
+    public static class ValuePropertyAdder
     {
-        public static Action<CustomPropertyCollection, string, object, bool, string, string, bool> Instance = (items, n, val, ro, c, d, v) => items.Add(new CustomProperty(n, val, ro, c, d, v));
+        public static Action<CustomPropertyCollection, string, object, bool, string, string, bool> Add = (items, n, val, ro, c, d, v) => items.Add(new CustomProperty(n, val, ro, c, d, v));
     }
-    public static class tx { public static Func<CustomPropertyCollection, int> cna = i => i.Count; }
-    public static class ty { public static Func<CustomPropertyCollection, int, CustomProperty> cnb = (i, k) => i[k]; }
-    public static class ua { public static Action<CustomProperty, object> cne = (p, t) => p.Tag = t; }
-    public static class ub { public static UICustomEventEditor.OnClick cng(CustomProperty p) => p.OnClick; }
-    public static class RecordSigma { public static Delegate cni(Delegate a, Delegate b) => Delegate.Combine(a, b); }
-    public static class TableOmega { public static void cnk(CustomProperty p, UICustomEventEditor.OnClick h) => p.OnClick = h; }
-    public static class uf { public static Action<CustomProperty, CustomChoices> cnn = (p, c) => p.Choices = c; public static void cno(CustomProperty p, CustomChoices c) => p.Choices = c; }
-    public static class QueueLambda { public static Func<string[], CustomChoices> Instance = a => new CustomChoices(a); public static CustomChoices cnm(string[] a) => new CustomChoices(a); }
-    public static class ug { public static object cnp(CustomProperty.CustomPropertyDescriptor d) => d.CustomProperty; }
-    public static class LinkTau { public static object cnu(CustomProperty p) => p.Value; public static object cnv(CustomProperty p) => p.Tag; }
-    public static class BufferPsi { public static string cnr(CustomProperty p) => p.Name; }
+    public static class PropertyCountReader { public static Func<CustomPropertyCollection, int> Get = i => i.Count; }
+    public static class PropertyAtReader { public static Func<CustomPropertyCollection, int, CustomProperty> Get = (i, k) => i[k]; }
+    public static class PropertyTagSetter { public static Action<CustomProperty, object> Set = (p, t) => p.Tag = t; }
+    public static class PropertyOnClickAccess { public static UICustomEventEditor.OnClick Get(CustomProperty p) => p.OnClick; public static void Set(CustomProperty p, UICustomEventEditor.OnClick h) => p.OnClick = h; }
+    public static class DelegateCombiner { public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b); }
+    public static class PropertyChoicesSetter { public static Action<CustomProperty, CustomChoices> Set = (p, c) => p.Choices = c; }
+    public static class ChoicesFactory { public static Func<string[], CustomChoices> Create = a => new CustomChoices(a); }
+    public static class DescriptorPropertyReader { public static object Get(CustomProperty.CustomPropertyDescriptor d) => d.CustomProperty; }
+    public static class PropertyReader { public static object GetValue(CustomProperty p) => p.Value; public static object GetTag(CustomProperty p) => p.Tag; public static string GetName(CustomProperty p) => p.Name; }
 }

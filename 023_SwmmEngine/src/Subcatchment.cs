@@ -360,12 +360,12 @@ namespace SwmmEngine
             Subcatchment subcatchment = new Subcatchment();
             try
             {
-                // The text fields are converted through MapMu rather than cast.
-                subcatchment.Id = MapMu.Instance.Invoke(dr[aad<string>(-1573022676)]);
-                subcatchment.Description = MapMu.Instance.Invoke(dr[aaf<string>(-450795012)]);
-                subcatchment.Tag = MapMu.Instance.Invoke(dr[aab<string>(-272734677)]);
-                subcatchment.RGage = MapMu.Instance.Invoke(dr[aad<string>(1641160733)]);
-                subcatchment.Outlet = MapMu.Instance.Invoke(dr[aab<string>(-620756419)]);
+                // The text fields are converted through ObjectToText rather than cast.
+                subcatchment.Id = ObjectToText.From.Invoke(dr[aad<string>(-1573022676)]);
+                subcatchment.Description = ObjectToText.From.Invoke(dr[aaf<string>(-450795012)]);
+                subcatchment.Tag = ObjectToText.From.Invoke(dr[aab<string>(-272734677)]);
+                subcatchment.RGage = ObjectToText.From.Invoke(dr[aad<string>(1641160733)]);
+                subcatchment.Outlet = ObjectToText.From.Invoke(dr[aab<string>(-620756419)]);
                 // Unboxing requires the stored value to be exactly a double. A boxed int or
                 // decimal here throws and the whole read returns null.
                 subcatchment.Area = (double)dr[aaf<string>(-423181831)];
@@ -373,7 +373,7 @@ namespace SwmmEngine
                 subcatchment.Width = (double)dr[aae<string>(930994483)];
                 subcatchment.PctSlope = (double)dr[aab<string>(928798510)];
                 subcatchment.CurbLen = (double)dr[aac<string>(-1919703161)];
-                subcatchment.SnowPack = MapMu.Instance.Invoke(dr[aad<string>(-1415375033)]);
+                subcatchment.SnowPack = ObjectToText.From.Invoke(dr[aad<string>(-1415375033)]);
                 return subcatchment;
             }
             catch

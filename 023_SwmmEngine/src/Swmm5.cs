@@ -20,7 +20,7 @@ namespace SwmmEngine
                 // Each element becomes one row: the values in this array are written in this order
                 // as columns, so reordering or removing an entry shifts every later column in the
                 // input file.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Subc,
                     b.CN,
@@ -37,9 +37,9 @@ namespace SwmmEngine
                 // A description is written only when this check on it passes, and it goes on its
                 // own line ahead of the junction's row, so the description always precedes the
                 // element it belongs to.
-                if (ImportRegistry.SecondKey(b.Description, Module1.aae<string>(960057637)))
+                if (StringTests.AreDifferent(b.Description, Module1.aae<string>(960057637)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aae<string>(231405329), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aae<string>(231405329), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -47,7 +47,7 @@ namespace SwmmEngine
 
                 // The six values are written as one row in the fixed order identifier, invert
                 // elevation, maximum depth, initial depth, surcharge depth and ponded area.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.InvElev,
@@ -63,9 +63,9 @@ namespace SwmmEngine
             {
                 // As with junctions, any description is written on its own line before the data
                 // row, so it stays attached to the outfall that follows it.
-                if (ImportRegistry.SecondKey(b.Description, Module1.aaf<string>(1825094787)))
+                if (StringTests.AreDifferent(b.Description, Module1.aaf<string>(1825094787)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aae<string>(231405329), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aae<string>(231405329), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -73,7 +73,7 @@ namespace SwmmEngine
 
                 // The final column is a constant rather than a field of the outfall, so every
                 // outfall row ends with the same value.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.InvElev,
@@ -87,14 +87,14 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteDivider(Divider b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aab<string>(-87303117)))
+                if (StringTests.AreDifferent(b.Description, Module1.aab<string>(-87303117)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aab<string>(372988167), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aab<string>(372988167), b.Description));
                 }
                 // The divider's type picks the column layout, since each type carries different
                 // parameters. A type matching none of the three branches writes no data row,
                 // though its description line may already have been written.
-                if (ImportRegistry.FirstKey(b.Type, Module1.aae<string>(1384119044)))
+                if (StringTests.AreEqual(b.Type, Module1.aae<string>(1384119044)))
                 {
                     StreamWriter writer = this.Writer;
                     CultureInfo culture = this.Culture;
@@ -102,7 +102,7 @@ namespace SwmmEngine
 
                     // In this layout the cutoff and weir fields are not written, and the three
                     // trailing constants fill the columns after the ponded area.
-                    Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                    Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                     {
                         b.Id,
                         b.InvElev,
@@ -117,7 +117,7 @@ namespace SwmmEngine
                         Module1.aac<string>(-1301826456)
                     }));
                 }
-                else if (ImportRegistry.FirstKey(b.Type, Module1.aae<string>(-931347355)))
+                else if (StringTests.AreEqual(b.Type, Module1.aae<string>(-931347355)))
                 {
                     StreamWriter writer = this.Writer;
                     CultureInfo culture = this.Culture;
@@ -125,7 +125,7 @@ namespace SwmmEngine
 
                     // Here the cutoff value sits between the type and the maximum depth, so the
                     // depth columns move one place to the right compared with the first layout.
-                    Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                    Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                     {
                         b.Id,
                         b.InvElev,
@@ -140,7 +140,7 @@ namespace SwmmEngine
                         Module1.aaf<string>(1825094787)
                     }));
                 }
-                else if (ImportRegistry.FirstKey(b.Type, Module1.aad<string>(1015470675)))
+                else if (StringTests.AreEqual(b.Type, Module1.aad<string>(1015470675)))
                 {
                     StreamWriter writer = this.Writer;
                     CultureInfo culture = this.Culture;
@@ -148,7 +148,7 @@ namespace SwmmEngine
 
                     // This layout places the three weir parameters (minimum flow, height and
                     // coefficient) before the depth columns, and adds no trailing constants.
-                    Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                    Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                     {
                         b.Id,
                         b.InvElev,
@@ -168,13 +168,13 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteStorage(Storage b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aac<string>(-1301826456)))
+                if (StringTests.AreDifferent(b.Description, Module1.aac<string>(-1301826456)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aaf<string>(-1771054937), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aaf<string>(-1771054937), b.Description));
                 }
                 // One storage type writes its shape as coefficients, and every other type writes a
                 // curve reference, so the two rows differ in column count and meaning.
-                if (ImportRegistry.FirstKey(b.Type, Module1.aab<string>(1698004012)))
+                if (StringTests.AreEqual(b.Type, Module1.aab<string>(1698004012)))
                 {
                     StreamWriter writer = this.Writer;
                     CultureInfo culture = this.Culture;
@@ -183,7 +183,7 @@ namespace SwmmEngine
                     // The coefficients and the ponded area are joined into one field with constant
                     // separators between them, so this row has six columns instead of the seven in
                     // the curve form.
-                    Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                    Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                     {
                         b.Id,
                         b.InvElev,
@@ -210,7 +210,7 @@ namespace SwmmEngine
 
                     // For any type other than the one checked above, the curve identifier takes
                     // the shape column, and the coefficients are never written.
-                    Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                    Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                     {
                         b.Id,
                         b.InvElev,
@@ -226,9 +226,9 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteConduit(Conduit b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aad<string>(812682158)))
+                if (StringTests.AreDifferent(b.Description, Module1.aad<string>(812682158)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aad<string>(996924274), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aad<string>(996924274), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -237,7 +237,7 @@ namespace SwmmEngine
                 // The conduit row holds identifier, inlet node, outlet node, length, roughness,
                 // the two offsets, initial flow and maximum flow, and the row is read by column
                 // position.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.NodeIN,
@@ -254,9 +254,9 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WritePump(Pump b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aad<string>(812682158)))
+                if (StringTests.AreDifferent(b.Description, Module1.aad<string>(812682158)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aab<string>(372988167), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aab<string>(372988167), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -264,7 +264,7 @@ namespace SwmmEngine
 
                 // The pump curve identifier comes before the initial state and the startup and
                 // shutoff values, so these columns must stay in this order.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.NodeIN,
@@ -279,9 +279,9 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteOrifice(Orifice b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aae<string>(960057637)))
+                if (StringTests.AreDifferent(b.Description, Module1.aae<string>(960057637)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aaf<string>(-1771054937), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aaf<string>(-1771054937), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -289,7 +289,7 @@ namespace SwmmEngine
 
                 // This is the orifice row: the type precedes the inlet offset, and the time to
                 // close comes last after the flap setting.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.NodeIN,
@@ -305,9 +305,9 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteWeir(Weir b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aac<string>(-1301826456)))
+                if (StringTests.AreDifferent(b.Description, Module1.aac<string>(-1301826456)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aab<string>(372988167), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aab<string>(372988167), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -316,7 +316,7 @@ namespace SwmmEngine
                 // The weir row has thirteen columns. The road and coefficient-curve fields come
                 // after the surcharge flag, so fields that are not used still take up their
                 // positions.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.NodeIN,
@@ -337,9 +337,9 @@ namespace SwmmEngine
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal void WriteOutlet(Outlet b)
             {
-                if (ImportRegistry.SecondKey(b.Description, Module1.aad<string>(812682158)))
+                if (StringTests.AreDifferent(b.Description, Module1.aad<string>(812682158)))
                 {
-                    Services.tm.cmm(this.Writer, Services.StringFormatter.bnz(Module1.aac<string>(318466164), b.Description));
+                    Services.TextWriting.WriteLine(this.Writer, Services.StringConcatenator.Concat(Module1.aac<string>(318466164), b.Description));
                 }
                 StreamWriter writer = this.Writer;
                 CultureInfo culture = this.Culture;
@@ -347,7 +347,7 @@ namespace SwmmEngine
 
                 // In the outlet row, the rating curve and the coefficient and exponent are written
                 // next to each other after the inlet offset, ending with the flap setting.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.NodeIN,
@@ -369,7 +369,7 @@ namespace SwmmEngine
 
                 // The four geometry values are always written, whatever the shape, followed by the
                 // barrel count and the culvert code.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.Id,
                     b.Shape,
@@ -390,7 +390,7 @@ namespace SwmmEngine
                 String format = this.Format;
 
                 // Entry, exit and average losses come before the flap and seepage columns.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     b.LinkId,
                     b.Entry,
@@ -405,19 +405,19 @@ namespace SwmmEngine
             {
                 // A tag line has the element type, the identifier and the text, and is written
                 // through its own formatter rather than the table formatter.
-                Services.tm.cmm(this.Writer, Services.CounterZeta.Instance(this.Format, b.ElementType, b.Id, b.Text));
+                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithoutProvider(this.Format, b.ElementType, b.Id, b.Text));
             }
 
             internal void WriteNodeCoordinate(NodeCoordinate b)
             {
                 // Node coordinates and rain gage symbols use the same identifier, X, Y line
                 // format.
-                Services.tm.cmm(this.Writer, Services.tq.cmu(this.Culture, this.Format, b.Id, (Object)b.Xcoord, (Object)b.Ycoord));
+                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Id, (Object)b.Xcoord, (Object)b.Ycoord));
             }
 
             internal void WriteSymbolsPoint(SymbolsPoint b)
             {
-                Services.tm.cmm(this.Writer, Services.tq.cmu(this.Culture, this.Format, b.Gage, (Object)b.Xcoord, (Object)b.Ycoord));
+                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Gage, (Object)b.Xcoord, (Object)b.Ycoord));
             }
         }
 
@@ -439,7 +439,7 @@ namespace SwmmEngine
 
                 // Every value row repeats the series identifier, so a series with no values
                 // produces no lines at all.
-                Services.tm.cmo(writer, Services.TableEpsilon.cmw(culture, format, new Object[]
+                Services.TextWriting.Write(writer, Services.TextFormatter.WithProvider(culture, format, new Object[]
                 {
                     this.Series.Value.Id,
                     b.Data,
@@ -460,7 +460,7 @@ namespace SwmmEngine
 
             internal void WriteLinkCoord(Coord b)
             {
-                Services.tm.cmm(this.Parent.Writer, Services.tq.cmu(this.Parent.Culture, this.Parent.Format, this.LinkEntry.Key, (Object)b.X, (Object)b.Y));
+                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.LinkEntry.Key, (Object)b.X, (Object)b.Y));
             }
         }
 
@@ -475,7 +475,7 @@ namespace SwmmEngine
 
             internal void WriteSubcCoord(Coord b)
             {
-                Services.tm.cmm(this.Parent.Writer, Services.tq.cmu(this.Parent.Culture, this.Parent.Format, this.SubcEntry.Key, (Object)b.X, (Object)b.Y));
+                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.SubcEntry.Key, (Object)b.X, (Object)b.Y));
             }
         }
 

@@ -611,10 +611,10 @@ namespace SwmmEngine{
         /// </summary>
         public void CloseMainWindow() {
             // The form reference is only present once a window has been attached, so closing is
-            // skipped when none exists; the close itself goes through FormRefresher rather than
+            // skipped when none exists; the close itself goes through FormCloser rather than
             // calling the form directly.
             if (mainForm != null) {
-                Services.FormRefresher.CloseForm(mainForm);
+                Services.FormCloser.Close(mainForm);
             }
         }
         // ###########################################################################################

@@ -25,7 +25,7 @@ internal class FocusTrackBar : TrackBar
         // handle.
         base.OnGotFocus(e);
 
-        SendMessage(CycleRegistry.Current.Invoke(this), (uint)Module1.aaf<int>(-553880071), MakeLong(Module1.aab<int>(-1437548473), Module1.aaf<int>(-958808601)), Module1.aac<int>(-1080427285));
+        SendMessage(HandleReader.Get.Invoke(this), (uint)Module1.aaf<int>(-553880071), MakeLong(Module1.aab<int>(-1437548473), Module1.aaf<int>(-958808601)), Module1.aac<int>(-1080427285));
     }
 }
 
@@ -79,18 +79,18 @@ namespace SwmmEngine
             _allLines = new System.Collections.Generic.List<string>();
             _sectionNames = new System.Collections.Generic.List<string>();
             _matchedLines = new System.Collections.Generic.List<string>();
-            _contextMenu = Services.wr.cqz.Invoke();
+            _contextMenu = Services.ContextMenuStripFactory.Create.Invoke();
             // InitializeComponent creates splitContainer, treeView and richTextBox, so the layout
             // calls and the handler wiring below must come after it.
             InitializeComponent();
             // These overwrite the placeholder values set above with the arguments passed in.
             _context = context;
             _reportText = reportText;
-            Services.StreamChi.First.Invoke(splitContainer, Module1.aaf<int>(-931195420));
-            System.Windows.Forms.Padding padding = Services.LedgerNu.Instance.Invoke(Services.ep.bpp.Invoke(splitContainer));
+            Services.SplitterDistanceSetter.Set.Invoke(splitContainer, Module1.aaf<int>(-931195420));
+            System.Windows.Forms.Padding padding = Services.PaddingReader.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(splitContainer));
             padding.All = Module1.aaf<int>(1515056651);
-            Services.LedgerUpsilon.Second.Invoke(Services.ep.bpp.Invoke(splitContainer), padding);
-            Services.ValuePi.Instance.Invoke(treeView, new TreeViewEventHandler(TreeView_AfterSelect));
+            Services.PaddingSetter.Set.Invoke(Services.SplitterPanels.Panel2.Invoke(splitContainer), padding);
+            Services.AfterSelectEvent.Add.Invoke(treeView, new TreeViewEventHandler(TreeView_AfterSelect));
             // Parsing happens once, here; Init only fills the tree from the lists built at this
             // point.
             ParseReport();
@@ -108,17 +108,17 @@ namespace SwmmEngine
             // section name, and two of those names are replaced by fixed labels.
             if ((int)_context == Module1.aab<int>(-1836167619))
             {
-                _reportLines = Services.MapEpsilon.Instance.Invoke(_reportText, separators, (StringSplitOptions)Module1.aac<int>(1437590068)).ToList();
+                _reportLines = Services.StringSplitter.Split.Invoke(_reportText, separators, (StringSplitOptions)Module1.aac<int>(1437590068)).ToList();
                 index = Module1.aaf<int>(1679857412);
                 while (index < _reportLines.Count)
                 {
-                    if (ImportRegistry.FourthKey.Invoke(Services.Converters.ccs.Invoke(_reportLines[index]), Module1.aae<string>(-50852818)))
+                    if (StringTests.StartsWith.Invoke(Services.Trimmer.Trim.Invoke(_reportLines[index]), Module1.aae<string>(-50852818)))
                     {
-                        if (ImportRegistry.ThirdKey.Invoke(Services.Converters.ccp.Invoke(_reportLines[index + Module1.aac<int>(1437590068)]), Module1.aad<string>(132229375)))
+                        if (StringTests.AreEqual.Invoke(Services.Trimmer.Trim.Invoke(_reportLines[index + Module1.aac<int>(1437590068)]), Module1.aad<string>(132229375)))
                         {
                             _sectionNames.Add(Module1.aad<string>(-580594873));
                         }
-                        else if (ImportRegistry.ThirdKey.Invoke(Services.Converters.ccp.Invoke(_reportLines[index + Module1.aac<int>(1437590068)]), Module1.aaf<string>(1046950972)))
+                        else if (StringTests.AreEqual.Invoke(Services.Trimmer.Trim.Invoke(_reportLines[index + Module1.aac<int>(1437590068)]), Module1.aaf<string>(1046950972)))
                         {
                             _sectionNames.Add(Module1.aaf<string>(810336503));
                         }
@@ -137,10 +137,10 @@ namespace SwmmEngine
             }
 
             // In the other context, only lines that pass both text tests are listed in the tree.
-            _allLines = Services.MapEpsilon.Instance.Invoke(_reportText, separators, (StringSplitOptions)Module1.aad<int>(86341554)).ToList();
+            _allLines = Services.StringSplitter.Split.Invoke(_reportText, separators, (StringSplitOptions)Module1.aad<int>(86341554)).ToList();
             foreach (string line in _allLines)
             {
-                if (ImportRegistry.FourthKey.Invoke(line, Module1.aaf<string>(-573249083)) && ImportRegistry.FifthKey.Invoke(line, Module1.aae<string>(1030534361)))
+                if (StringTests.StartsWith.Invoke(line, Module1.aaf<string>(-573249083)) && StringTests.Contains.Invoke(line, Module1.aae<string>(1030534361)))
                 {
                     _matchedLines.Add(line);
                 }
@@ -151,26 +151,26 @@ namespace SwmmEngine
         {
             // The nodes and the text are cleared first, so calling Init again rebuilds the view
             // instead of adding duplicate entries.
-            Services.TablePsi.Instance.Invoke(Services.NodeTau.Instance.Invoke(treeView));
-            Services.RecordOmicron.Primary.Invoke(richTextBox);
+            Services.TreeNodesClearer.Clear.Invoke(Services.TreeNodesReader.Get.Invoke(treeView));
+            Services.RichTextBoxActions.Clear.Invoke(richTextBox);
 
             if ((int)_context == Module1.aad<int>(629970644))
             {
                 _sectionNames.ForEach(AddSectionNode);
-                Services.yf.cst.Invoke(richTextBox, _reportText);
+                Services.RichTextBoxTextSetter.Set.Invoke(richTextBox, _reportText);
                 return;
             }
 
             // The editor menu entry and the context menu are added only when a manager is present
             // and its Notepad_Path passes this check.
-            if (SwmmPtr != null && ImportRegistry.SecondKey.Invoke(SwmmPtr.Notepad_Path, Module1.aae<string>(960057637)))
+            if (SwmmPtr != null && StringTests.AreDifferent.Invoke(SwmmPtr.Notepad_Path, Module1.aae<string>(960057637)))
             {
-                Services.CounterGamma.Instance.Invoke(Services.ey.bqz.Invoke(_contextMenu), Module1.aae<string>(248820569), null, new EventHandler(OpenInNotepad_Click));
-                Services.ok.cgf.Invoke(treeView, _contextMenu);
+                Services.ToolStripItemAdder.Add.Invoke(Services.ToolStripItemsReader.Get.Invoke(_contextMenu), Module1.aae<string>(248820569), null, new EventHandler(OpenInNotepad_Click));
+                Services.ContextMenuStripSetter.Set.Invoke(treeView, _contextMenu);
             }
 
             _matchedLines.ForEach(AddLineNode);
-            Services.yf.cst.Invoke(richTextBox, _reportText);
+            Services.RichTextBoxTextSetter.Set.Invoke(richTextBox, _reportText);
         }
 
         /// <summary>
@@ -180,19 +180,19 @@ namespace SwmmEngine
         private void TreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
             int position = default;
-            if (Services.TableZeta.Instance.Invoke(e) != null)
+            if (Services.EventNodeReader.Get.Invoke(e) != null)
             {
-                position = Services.StreamRho.csv.Invoke(richTextBox, Services.NodeEpsilon.Instance.Invoke(Services.TableZeta.Instance.Invoke(e)), (RichTextBoxFinds)Module1.aac<int>(-1080427285));
+                position = Services.RichTextBoxFinder.Find.Invoke(richTextBox, Services.NodeTextReader.Get.Invoke(Services.EventNodeReader.Get.Invoke(e)), (RichTextBoxFinds)Module1.aac<int>(-1080427285));
                 // A failed search leaves the caret, the scroll position and _selectedLine exactly
                 // as they were.
                 if (position > Module1.aac<int>(-1080427285))
                 {
                     // The caret is moved before scrolling, because scrolling follows the caret.
-                    Services.yi.csw.Invoke(richTextBox, position);
-                    Services.RecordOmicron.css.Invoke(richTextBox);
+                    Services.SelectionStartSetter.Set.Invoke(richTextBox, position);
+                    Services.RichTextBoxActions.ScrollToCaret.Invoke(richTextBox);
                     // This keeps the line number derived from the match position, which is what
                     // gets passed on to the external editor.
-                    _selectedLine = Services.QueueChi.Instance.Invoke(richTextBox, position);
+                    _selectedLine = Services.LineFromCharIndexReader.Get.Invoke(richTextBox, position);
                 }
             }
         }
@@ -219,81 +219,81 @@ namespace SwmmEngine
         {
             if (disposing && components != null)
             {
-                Services.QueueTau.Instance.Invoke(components);
+                Services.ContainerDisposer.Dispose.Invoke(components);
             }
             base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            splitContainer = Services.en.bpl.Invoke();
-            treeView = Services.ValueSigma.Instance.Invoke();
-            richTextBox = Services.yk.csy.Invoke();
-            Services.LinkEta.First.Invoke(splitContainer);
-            Services.TablePhi.Gamma.Invoke(Services.ep.bpo.Invoke(splitContainer));
-            Services.TablePhi.Gamma.Invoke(Services.ep.bpp.Invoke(splitContainer));
-            Services.TablePhi.Gamma.Invoke(splitContainer);
-            Services.TablePhi.Delta.Invoke(this);
+            splitContainer = Services.SplitContainerFactory.Create.Invoke();
+            treeView = Services.TreeViewFactory.Create.Invoke();
+            richTextBox = Services.RichTextBoxFactory.Create.Invoke();
+            Services.ComponentInitializer.BeginInit.Invoke(splitContainer);
+            Services.LayoutSuspender.SuspendLayout.Invoke(Services.SplitterPanels.Panel1.Invoke(splitContainer));
+            Services.LayoutSuspender.SuspendLayout.Invoke(Services.SplitterPanels.Panel2.Invoke(splitContainer));
+            Services.LayoutSuspender.SuspendLayout.Invoke(splitContainer);
+            Services.LayoutSuspender.SuspendLayout.Invoke(this);
 
-            Services.LabelTextSetters.cdq.Invoke(splitContainer, Services.ClockReader.bqj.Invoke());
-            Services.StreamGamma.Instance.Invoke(splitContainer, (System.Windows.Forms.DockStyle)Module1.aac<int>(1142774945));
-            Services.ValueUpsilon.Instance.Invoke(splitContainer, (System.Windows.Forms.FixedPanel)Module1.aae<int>(20252753));
-            Services.LedgerMu.Instance.Invoke(splitContainer, new System.Drawing.Point(Module1.aaf<int>(1679857412), Module1.aac<int>(-1080427285)));
-            Services.LabelControls.bpr.Invoke(splitContainer, Module1.aae<string>(59983723));
-            Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpo.Invoke(splitContainer)), treeView);
-            Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmi.Invoke(Services.ep.bpp.Invoke(splitContainer)), richTextBox);
-            Services.LedgerIota.First.Invoke(splitContainer, new System.Drawing.Size(Module1.aad<int>(435582084), Module1.aad<int>(-370850647)));
-            Services.StreamChi.First.Invoke(splitContainer, Module1.aaf<int>(-1154930217));
-            Services.LabelSizing.bqg.Invoke(splitContainer, Module1.aad<int>(-2145739673));
+            Services.BackColorSetter.Set.Invoke(splitContainer, Services.SystemColorReader.Window.Invoke());
+            Services.DockSetter.Set.Invoke(splitContainer, (System.Windows.Forms.DockStyle)Module1.aac<int>(1142774945));
+            Services.FixedPanelSetter.Set.Invoke(splitContainer, (System.Windows.Forms.FixedPanel)Module1.aae<int>(20252753));
+            Services.LocationSetter.Set.Invoke(splitContainer, new System.Drawing.Point(Module1.aaf<int>(1679857412), Module1.aac<int>(-1080427285)));
+            Services.NameAndTextSetters.SetName.Invoke(splitContainer, Module1.aae<string>(59983723));
+            Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel1.Invoke(splitContainer)), treeView);
+            Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(splitContainer)), richTextBox);
+            Services.SizeSetter.Set.Invoke(splitContainer, new System.Drawing.Size(Module1.aad<int>(435582084), Module1.aad<int>(-370850647)));
+            Services.SplitterDistanceSetter.Set.Invoke(splitContainer, Module1.aaf<int>(-1154930217));
+            Services.ControlMetricsSetters.SetTabIndex.Invoke(splitContainer, Module1.aad<int>(-2145739673));
 
-            Services.LabelTextSetters.cdq.Invoke(treeView, Services.ClockReader.bqj.Invoke());
-            Services.ct.bmh.Invoke(treeView, (System.Windows.Forms.DockStyle)Module1.aad<int>(-550896019));
-            Services.MapEta.Instance.Invoke(treeView, Services.BufferPi.Instance.Invoke(Module1.aac<string>(699093496), Module1.aab<float>(-224802170), (System.Drawing.FontStyle)Module1.aae<int>(1663788148), (System.Drawing.GraphicsUnit)Module1.aac<int>(-783309532), (byte)Module1.aab<int>(1010301174)));
-            Services.RecordMu.First.Invoke(treeView, Module1.aaf<int>(1679857412) != 0);
-            Services.RecordMu.Third.Invoke(treeView, Module1.aae<int>(20252753) != 0);
-            Services.RecordMu.Fourth.Invoke(treeView, Module1.aac<int>(-1080427285) != 0);
-            Services.RecordMu.Fifth.Invoke(treeView, Module1.aac<int>(-1080427285) != 0);
-            Services.ListIota.Fourth.Invoke(treeView, Module1.aac<int>(404010165));
-            Services.LedgerMu.Instance.Invoke(treeView, new System.Drawing.Point(Module1.aad<int>(-2145739673), Module1.aac<int>(-1080427285)));
-            Services.LabelControls.bpr.Invoke(treeView, Module1.aaf<string>(1541353255));
-            Services.LedgerIota.First.Invoke(treeView, new System.Drawing.Size(Module1.aad<int>(1259684738), Module1.aaf<int>(-1916486686)));
-            Services.LabelSizing.bqg.Invoke(treeView, Module1.aac<int>(-1080427285));
+            Services.BackColorSetter.Set.Invoke(treeView, Services.SystemColorReader.Window.Invoke());
+            Services.DockSetter.Set.Invoke(treeView, (System.Windows.Forms.DockStyle)Module1.aad<int>(-550896019));
+            Services.FontSetter.Set.Invoke(treeView, Services.FontFactory.Create.Invoke(Module1.aac<string>(699093496), Module1.aab<float>(-224802170), (System.Drawing.FontStyle)Module1.aae<int>(1663788148), (System.Drawing.GraphicsUnit)Module1.aac<int>(-783309532), (byte)Module1.aab<int>(1010301174)));
+            Services.TreeViewFlagSetters.SetFullRowSelect.Invoke(treeView, Module1.aaf<int>(1679857412) != 0);
+            Services.TreeViewFlagSetters.SetHideSelection.Invoke(treeView, Module1.aae<int>(20252753) != 0);
+            Services.TreeViewFlagSetters.SetShowLines.Invoke(treeView, Module1.aac<int>(-1080427285) != 0);
+            Services.TreeViewFlagSetters.SetShowRootLines.Invoke(treeView, Module1.aac<int>(-1080427285) != 0);
+            Services.TreeViewIndentSetter.Set.Invoke(treeView, Module1.aac<int>(404010165));
+            Services.LocationSetter.Set.Invoke(treeView, new System.Drawing.Point(Module1.aad<int>(-2145739673), Module1.aac<int>(-1080427285)));
+            Services.NameAndTextSetters.SetName.Invoke(treeView, Module1.aaf<string>(1541353255));
+            Services.SizeSetter.Set.Invoke(treeView, new System.Drawing.Size(Module1.aad<int>(1259684738), Module1.aaf<int>(-1916486686)));
+            Services.ControlMetricsSetters.SetTabIndex.Invoke(treeView, Module1.aac<int>(-1080427285));
 
-            Services.LabelTextSetters.cdq.Invoke(richTextBox, Services.ClockReader.bqj.Invoke());
-            Services.ym.csz.Invoke(richTextBox, (System.Windows.Forms.BorderStyle)Module1.aae<int>(1663788148));
-            Services.ct.bmh.Invoke(richTextBox, (System.Windows.Forms.DockStyle)Module1.aae<int>(-1223718126));
-            Services.MapEta.Instance.Invoke(richTextBox, Services.BufferPi.Instance.Invoke(Module1.aac<string>(-440328904), Module1.aae<float>(-489241861), (System.Drawing.FontStyle)Module1.aae<int>(1663788148), (System.Drawing.GraphicsUnit)Module1.aac<int>(-783309532), (byte)Module1.aac<int>(-1080427285)));
-            Services.LedgerMu.Instance.Invoke(richTextBox, new System.Drawing.Point(Module1.aae<int>(1663788148), Module1.aad<int>(-2145739673)));
-            Services.LabelControls.bpr.Invoke(richTextBox, Module1.aaf<string>(-351562497));
-            Services.yn.cta.Invoke(richTextBox, Module1.aab<int>(-1437548473) != 0);
-            Services.yn.ctb.Invoke(richTextBox, Module1.aaf<int>(1679857412) != 0);
-            Services.LedgerIota.First.Invoke(richTextBox, new System.Drawing.Size(Module1.aae<int>(-482216841), Module1.aac<int>(1559171525)));
-            Services.LabelSizing.bqg.Invoke(richTextBox, Module1.aad<int>(-2145739673));
-            Services.LabelControls.bps.Invoke(richTextBox, Module1.aad<string>(812682158));
+            Services.BackColorSetter.Set.Invoke(richTextBox, Services.SystemColorReader.Window.Invoke());
+            Services.BorderStyleSetter.Set.Invoke(richTextBox, (System.Windows.Forms.BorderStyle)Module1.aae<int>(1663788148));
+            Services.DockSetter.Set.Invoke(richTextBox, (System.Windows.Forms.DockStyle)Module1.aae<int>(-1223718126));
+            Services.FontSetter.Set.Invoke(richTextBox, Services.FontFactory.Create.Invoke(Module1.aac<string>(-440328904), Module1.aae<float>(-489241861), (System.Drawing.FontStyle)Module1.aae<int>(1663788148), (System.Drawing.GraphicsUnit)Module1.aac<int>(-783309532), (byte)Module1.aac<int>(-1080427285)));
+            Services.LocationSetter.Set.Invoke(richTextBox, new System.Drawing.Point(Module1.aae<int>(1663788148), Module1.aad<int>(-2145739673)));
+            Services.NameAndTextSetters.SetName.Invoke(richTextBox, Module1.aaf<string>(-351562497));
+            Services.RichTextBoxFlagSetters.SetReadOnly.Invoke(richTextBox, Module1.aab<int>(-1437548473) != 0);
+            Services.RichTextBoxFlagSetters.SetWordWrap.Invoke(richTextBox, Module1.aaf<int>(1679857412) != 0);
+            Services.SizeSetter.Set.Invoke(richTextBox, new System.Drawing.Size(Module1.aae<int>(-482216841), Module1.aac<int>(1559171525)));
+            Services.ControlMetricsSetters.SetTabIndex.Invoke(richTextBox, Module1.aad<int>(-2145739673));
+            Services.NameAndTextSetters.SetText.Invoke(richTextBox, Module1.aad<string>(812682158));
 
-            Services.FormScaling.brq.Invoke(this, new System.Drawing.SizeF(Module1.aaf<float>(919373642), Module1.aab<float>(-522434081)));
-            Services.TableEta.Instance.Invoke(this, (System.Windows.Forms.AutoScaleMode)Module1.aad<int>(86341554));
-            Services.NodeKappa.First.Invoke(Services.ControlParentReader.bmj.Invoke(this), splitContainer);
-            Services.LabelControls.bpt.Invoke(this, Module1.aac<string>(-143211151));
-            Services.LedgerIota.Second.Invoke(this, new System.Drawing.Size(Module1.aae<int>(-1154147845), Module1.aaf<int>(-1916486686)));
+            Services.AutoScaleDimensionsSetter.Set.Invoke(this, new System.Drawing.SizeF(Module1.aaf<float>(919373642), Module1.aab<float>(-522434081)));
+            Services.AutoScaleModeSetter.Set.Invoke(this, (System.Windows.Forms.AutoScaleMode)Module1.aad<int>(86341554));
+            Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(this), splitContainer);
+            Services.NameAndTextSetters.SetName.Invoke(this, Module1.aac<string>(-143211151));
+            Services.SizeSetter.Set.Invoke(this, new System.Drawing.Size(Module1.aae<int>(-1154147845), Module1.aaf<int>(-1916486686)));
 
-            Services.MapTau.Second.Invoke(Services.ep.bpo.Invoke(splitContainer), Module1.aae<int>(1663788148) != 0);
-            Services.MapTau.Second.Invoke(Services.ep.bpp.Invoke(splitContainer), Module1.aae<int>(1663788148) != 0);
-            Services.LinkEta.Second.Invoke(splitContainer);
-            Services.MapTau.Second.Invoke(splitContainer, Module1.aab<int>(1010301174) != 0);
-            Services.MapTau.Third.Invoke(this, Module1.aad<int>(-2145739673) != 0);
+            Services.LayoutResumer.ResumeLayout.Invoke(Services.SplitterPanels.Panel1.Invoke(splitContainer), Module1.aae<int>(1663788148) != 0);
+            Services.LayoutResumer.ResumeLayout.Invoke(Services.SplitterPanels.Panel2.Invoke(splitContainer), Module1.aae<int>(1663788148) != 0);
+            Services.ComponentInitializer.EndInit.Invoke(splitContainer);
+            Services.LayoutResumer.ResumeLayout.Invoke(splitContainer, Module1.aab<int>(1010301174) != 0);
+            Services.LayoutResumer.ResumeLayout.Invoke(this, Module1.aad<int>(-2145739673) != 0);
         }
 
         private void AddSectionNode(string text)
         {
             // The line text is used as both the node key and the node label, and duplicate keys
             // are allowed.
-            Services.pt.chp.Invoke(Services.NodeTau.Instance.Invoke(treeView), text, text, Module1.aaf<int>(1952378735), Module1.aaf<int>(1952378735));
+            Services.TreeNodeAdder.Add.Invoke(Services.TreeNodesReader.Get.Invoke(treeView), text, text, Module1.aaf<int>(1952378735), Module1.aaf<int>(1952378735));
         }
 
         private void AddLineNode(string text)
         {
-            Services.pt.chp.Invoke(Services.NodeTau.Instance.Invoke(treeView), text, text, Module1.aad<int>(-2052131190), Module1.aad<int>(-2052131190));
+            Services.TreeNodeAdder.Add.Invoke(Services.TreeNodesReader.Get.Invoke(treeView), text, text, Module1.aad<int>(-2052131190), Module1.aad<int>(-2052131190));
         }
     }
 }
