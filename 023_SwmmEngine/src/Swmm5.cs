@@ -412,12 +412,12 @@ namespace SwmmEngine
             {
                 // Node coordinates and rain gage symbols use the same identifier, X, Y line
                 // format.
-                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Id, (Object)b.Xcoord, (Object)b.Ycoord));
+                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Id, b.Xcoord, b.Ycoord));
             }
 
             internal void WriteSymbolsPoint(SymbolsPoint b)
             {
-                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Gage, (Object)b.Xcoord, (Object)b.Ycoord));
+                Services.TextWriting.WriteLine(this.Writer, Services.TextFormatter.WithProvider(this.Culture, this.Format, b.Gage, b.Xcoord, b.Ycoord));
             }
         }
 
@@ -460,7 +460,7 @@ namespace SwmmEngine
 
             internal void WriteLinkCoord(Coord b)
             {
-                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.LinkEntry.Key, (Object)b.X, (Object)b.Y));
+                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.LinkEntry.Key, b.X, b.Y));
             }
         }
 
@@ -475,7 +475,7 @@ namespace SwmmEngine
 
             internal void WriteSubcCoord(Coord b)
             {
-                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.SubcEntry.Key, (Object)b.X, (Object)b.Y));
+                Services.TextWriting.WriteLine(this.Parent.Writer, Services.TextFormatter.WithProvider(this.Parent.Culture, this.Parent.Format, this.SubcEntry.Key, b.X, b.Y));
             }
         }
 
