@@ -15,7 +15,7 @@ namespace SwmmEngine
             // The third menu also holds the project's own entry, which OpenProject adds after
             // clearing it and before this call, so it is not cleared here.
             runSplitButton.DropDownItems.Clear();
-            newScenarioMenu.DropDownItems.Clear();
+            deleteScenarioMenu.DropDownItems.Clear();
             if (swmmManager.Scenarios.Count > 0)
             {
                 runSplitButton.Visible = true;
@@ -30,7 +30,7 @@ namespace SwmmEngine
                     s.MenuItem.Click += ScenarioItemClicked;
 
                     s.MenuItem.Tag = s;
-                    newScenarioMenu.DropDownItems.Add(s.Name, null, DeleteScenario).Tag = s;
+                    deleteScenarioMenu.DropDownItems.Add(s.Name, null, DeleteScenario).Tag = s;
                     // This item's Tag holds the scenario path rather than the scenario object,
                     // unlike the two items above.
                     helpDropDown.DropDownItems.Add(s.Name, null, RunSimulation).Tag = s.Path;
@@ -40,7 +40,7 @@ namespace SwmmEngine
 
         private void Generic_Object_ToolClick(object sender, EventArgs e)
         {
-            if (sender == Oounh60kLIBvs5wpjx7EfA8VOrDfQJAKzYioftnVj28P)
+            if (sender == swmmPathMenuItem)
             {
                 OpenFileDialog v = new OpenFileDialog();
                 v.Filter = "";
@@ -50,7 +50,7 @@ namespace SwmmEngine
                 }
                 return;
             }
-            if (sender == helpMenuItem)
+            if (sender == editorPathMenuItem)
             {
                 OpenFileDialog v = new OpenFileDialog();
                 v.Filter = "";
@@ -60,7 +60,7 @@ namespace SwmmEngine
                 }
                 return;
             }
-            if (sender != aboutMenuItem && sender != checkUpdatesMenuItem)
+            if (sender != runAndEditMenuItem && sender != openEditorMenuItem)
             {
                 return;
             }
@@ -70,14 +70,14 @@ namespace SwmmEngine
             {
                 return;
             }
-            // The about item starts a full run, so it needs the simulation executable; the update
-            // item only needs the editor path.
-            if (sender == aboutMenuItem && swmmManager.SWMM_Path == "")
+            // The run-and-edit item starts a full run, so it needs the simulation executable; the
+            // open-editor item only needs the editor path.
+            if (sender == runAndEditMenuItem && swmmManager.SWMM_Path == "")
             {
                 MessageBox.Show("", "");
                 return;
             }
-            if (sender == checkUpdatesMenuItem && swmmManager.Notepad_Path == "")
+            if (sender == openEditorMenuItem && swmmManager.Notepad_Path == "")
             {
                 MessageBox.Show("", "");
                 return;
@@ -88,9 +88,9 @@ namespace SwmmEngine
                 MessageBox.Show("", "");
                 return;
             }
-            // About item: run the simulation and then open the editor. Update item: open the
+            // Run-and-edit item: run the simulation and then open the editor. Open-editor item: open the
             // editor only, without running.
-            if (sender == aboutMenuItem)
+            if (sender == runAndEditMenuItem)
             {
                 swmmManager.CallSWMM = true;
                 swmmManager.CallNotepad = true;
@@ -125,13 +125,13 @@ namespace SwmmEngine
         private void RebuildProfileMenus()
         {
             compareDropDown.DropDownItems.Clear();
-            F5EDwi5LWxGjkph3tE8stGBpopISTxldps5xzKtffL1v.DropDownItems.Clear();
+            removeProfileDropDown.DropDownItems.Clear();
             foreach (string profile in swmmManager.Profiles.Keys)
             {
                 ((ToolStripMenuItem)compareDropDown.DropDownItems.Add(profile)).Click += AddProfileControl;
                 if (swmmManager.AddedProfiles.Contains(profile))
                 {
-                    ((ToolStripMenuItem)F5EDwi5LWxGjkph3tE8stGBpopISTxldps5xzKtffL1v.DropDownItems.Add(profile)).Click += DeleteProfile_Click;
+                    ((ToolStripMenuItem)removeProfileDropDown.DropDownItems.Add(profile)).Click += DeleteProfile_Click;
                 }
             }
         }

@@ -188,17 +188,17 @@ namespace SwmmEngine
             if (File.Exists(swmmManager.MapBackdropPath))
             {
                 OnLayerVisibilityClick(backdropLayerMenuItem, EventArgs.Empty);
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = true;
 
-                OnLayerVisibilityClick(bucketsMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(filterMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(groupMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(gagesMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(gagesLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(linksLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(subcatchmentsLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(nodesLayerMenuItem, EventArgs.Empty);
             }
             else
             {
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = true;
             }
         }
@@ -234,7 +234,7 @@ namespace SwmmEngine
                         // The path is stored only after the image has been inserted, so a rejected
                         // file leaves the previous setting.
                         swmmManager.MapBackdropPath = dialog.FileName;
-                        labelsMenuItem.Text = "";
+                        backdropMenuItem.Text = "";
                         isInitialized = true;
                     }
                     else
@@ -248,7 +248,7 @@ namespace SwmmEngine
                 mapView.RemoveImage(true);
                 // Clearing the path means ShowMapPanel no longer finds a backdrop file on refresh.
                 swmmManager.MapBackdropPath = "";
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = false;
             }
         }

@@ -18,28 +18,28 @@ namespace SwmmEngine
         {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
 
-            if (item == gagesMenuItem)
+            if (item == nodesLayerMenuItem)
             {
                 mapView.LayerView(swmm_Object.swmm_NODE, item.Checked);
                 swmmManager.MapLayNodes = item.Checked ? 1 : 0;
                 return;
             }
 
-            if (item == filterMenuItem)
+            if (item == linksLayerMenuItem)
             {
                 mapView.LayerView(swmm_Object.swmm_LINK, item.Checked);
                 swmmManager.MapLayLinks = item.Checked ? 1 : 0;
                 return;
             }
 
-            if (item == groupMenuItem)
+            if (item == subcatchmentsLayerMenuItem)
             {
                 mapView.LayerView(swmm_Object.swmm_SUBCATCH, item.Checked);
                 swmmManager.MapLaySubcs = item.Checked ? 1 : 0;
                 return;
             }
 
-            if (item == bucketsMenuItem)
+            if (item == gagesLayerMenuItem)
             {
                 mapView.LayerView(swmm_Object.swmm_GAGE, item.Checked);
                 swmmManager.MapLayGages = item.Checked ? 1 : 0;
@@ -56,10 +56,10 @@ namespace SwmmEngine
         private void PlotButton_Click(object sender, EventArgs e)
         {
             PlotSettingForm plotForm = new PlotSettingForm(context);
-            // The dialog opens just under gridButton: its toolbar-relative top-left corner is
+            // The dialog opens just under plotSettingsButton: its toolbar-relative top-left corner is
             // moved down by the button's height and then converted to screen coordinates.
-            Point location = gridButton.Bounds.Location;
-            location.Y += gridButton.Bounds.Height;
+            Point location = plotSettingsButton.Bounds.Location;
+            location.Y += plotSettingsButton.Bounds.Height;
             plotForm.Location = mainToolStrip.PointToScreen(location);
 
             // Only the view for the current context is refreshed, and only when the dialog closes
@@ -77,15 +77,15 @@ namespace SwmmEngine
         {
             // Checked is read after the click has toggled it, so the flooded-node overlay and the
             // button colour follow the button's new state.
-            if (fitButton.Checked)
+            if (floodingButton.Checked)
             {
                 mapView.ShowFloodingNodes(true);
-                fitButton.Image = ImageKeys.Image01;
+                floodingButton.Image = ImageKeys.Image01;
             }
             else
             {
                 mapView.ShowFloodingNodes(false);
-                fitButton.Image = ImageKeys.Image34;
+                floodingButton.Image = ImageKeys.Image34;
             }
         }
 

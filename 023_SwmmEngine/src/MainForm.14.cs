@@ -14,46 +14,46 @@ namespace SwmmEngine
             this.mainSplitter = new SplitContainer();
             this.secondaryToolStrip = new ToolStrip();
             this.toolsDropDown = new ToolStripDropDownButton();
-            this.tileMenuItem = new ToolStripMenuItem();
-            this.minimizeMenuItem = new ToolStripMenuItem();
+            this.openProjectMenuItem = new ToolStripMenuItem();
+            this.closeProjectMenuItem = new ToolStripMenuItem();
             this.separatorFour = new ToolStripSeparator();
-            this.cascadeMenuItem = new ToolStripMenuItem();
-            this.arrangeMenuItem = new ToolStripMenuItem();
+            this.cleanupTempFilesMenuItem = new ToolStripMenuItem();
+            this.aboutBoxMenuItem = new ToolStripMenuItem();
             this.helpDropDown2 = new ToolStripDropDownButton();
             this.helpTopicsMenuItem = new ToolStripMenuItem();
-            this.helpMenuItem = new ToolStripMenuItem();
+            this.editorPathMenuItem = new ToolStripMenuItem();
             this.separatorTwo = new ToolStripSeparator();
-            this.aboutMenuItem = new ToolStripMenuItem();
-            this.checkUpdatesMenuItem = new ToolStripMenuItem();
+            this.runAndEditMenuItem = new ToolStripMenuItem();
+            this.openEditorMenuItem = new ToolStripMenuItem();
             this.helpDropDown = new ToolStripDropDownButton();
             this.statusLabel = new ToolStripLabel();
             this.helpSeparator = new ToolStripSeparator();
             this.toolsDropDown2 = new ToolStripDropDownButton();
-            this.layerDropDown = new ToolStripDropDownButton();
-            this.newMenuItem = new ToolStripMenuItem();
+            this.nodeResultsDropDown = new ToolStripDropDownButton();
+            this.nodeDepthMenuItem = new ToolStripMenuItem();
             this.nodeHeadMenuItem = new ToolStripMenuItem();
             this.nodeTotalFlowMenuItem = new ToolStripMenuItem();
             this.nodeLateralFlowMenuItem = new ToolStripMenuItem();
-            this.closeMenuItem = new ToolStripMenuItem();
+            this.nodeVolumeMenuItem = new ToolStripMenuItem();
             this.nodeOverflowMenuItem = new ToolStripMenuItem();
-            this.legendDropDown = new ToolStripDropDownButton();
+            this.linkResultsDropDown = new ToolStripDropDownButton();
             this.linkFlowMenuItem = new ToolStripMenuItem();
-            this.cutMenuItem = new ToolStripMenuItem();
-            this.deleteMenuItem = new ToolStripMenuItem();
+            this.linkDepthMenuItem = new ToolStripMenuItem();
+            this.linkVelocityMenuItem = new ToolStripMenuItem();
             this.linkVolumeMenuItem = new ToolStripMenuItem();
-            this.duplicateMenuItem = new ToolStripMenuItem();
-            this.graphDropDown = new ToolStripDropDownButton();
-            this.selectAllMenuItem = new ToolStripMenuItem();
-            this.findMenuItem = new ToolStripMenuItem();
-            this.replaceMenuItem = new ToolStripMenuItem();
-            this.runMenuItem = new ToolStripMenuItem();
+            this.linkCapacityMenuItem = new ToolStripMenuItem();
+            this.subcResultsDropDown = new ToolStripDropDownButton();
+            this.showRainfallMenuItem = new ToolStripMenuItem();
+            this.showInfiltrationMenuItem = new ToolStripMenuItem();
+            this.showEvaporationMenuItem = new ToolStripMenuItem();
+            this.showRunoffMenuItem = new ToolStripMenuItem();
             this.showSnowMenuItem = new ToolStripMenuItem();
             this.showGWFlowMenuItem = new ToolStripMenuItem();
-            this.fitMenuItem = new ToolStripMenuItem();
+            this.showGWTableMenuItem = new ToolStripMenuItem();
             this.toolbarSeparator = new ToolStripSeparator();
-            this.exportDropDown = new ToolStripDropDownButton();
-            this.exportMenuItem = new ToolStripMenuItem();
-            this.newScenarioMenu = new ToolStripMenuItem();
+            this.scenariosDropDown = new ToolStripDropDownButton();
+            this.addScenarioMenuItem = new ToolStripMenuItem();
+            this.deleteScenarioMenu = new ToolStripMenuItem();
             this.runSplitButton = new ToolStripSplitButton();
             this.printButton = new ToolStripButton();
             this.helpButton = new ToolStripButton();
@@ -72,28 +72,28 @@ namespace SwmmEngine
             this.mainSplit = new SplitContainer();
             this.mainToolStrip = new ToolStrip();
             this.mapDropDown = new ToolStripDropDownButton();
-            this.labelsMenuItem = new ToolStripMenuItem();
-            this.settingsMenuItem = new ToolStripMenuItem();
+            this.backdropMenuItem = new ToolStripMenuItem();
+            this.resetMapLayersMenuItem = new ToolStripMenuItem();
             this.windowSeparator = new ToolStripSeparator();
-            this.restoreMenuItem = new ToolStripMenuItem();
+            this.defineProfileMenuItem = new ToolStripMenuItem();
             this.windowListMenuItem = new ToolStripMenuItem();
-            this.helpMenuDropDown = new ToolStripDropDownButton();
-            this.bucketsMenuItem = new ToolStripMenuItem();
-            this.gagesMenuItem = new ToolStripMenuItem();
-            this.filterMenuItem = new ToolStripMenuItem();
-            this.groupMenuItem = new ToolStripMenuItem();
+            this.mapLayersDropDown = new ToolStripDropDownButton();
+            this.gagesLayerMenuItem = new ToolStripMenuItem();
+            this.nodesLayerMenuItem = new ToolStripMenuItem();
+            this.linksLayerMenuItem = new ToolStripMenuItem();
+            this.subcatchmentsLayerMenuItem = new ToolStripMenuItem();
             this.backdropLayerMenuItem = new ToolStripMenuItem();
-            this.gridButton = new ToolStripButton();
+            this.plotSettingsButton = new ToolStripButton();
             this.chartDropDown = new ToolStripDropDownButton();
             this.pngExportMenuItem = new ToolStripMenuItem();
             this.imageExportMenuItem = new ToolStripMenuItem();
             this.compareDropDown = new ToolStripDropDownButton();
             this.compareButton = new ToolStripButton();
-            this.fitButton = new ToolStripButton();
+            this.floodingButton = new ToolStripButton();
             this.propertyLabel = new ToolStripLabel();
             this.treeContextMenu = new ContextMenuStrip(this.components);
-            this.copyMenuItem = new ToolStripMenuItem();
-            this.favoritesMenuItem = new ToolStripMenuItem();
+            this.addFavoriteMenuItem = new ToolStripMenuItem();
+            this.removeFavoriteMenuItem = new ToolStripMenuItem();
             ((ISupportInitialize)(this.mainSplitter)).BeginInit();
             this.mainSplitter.Panel1.SuspendLayout();
             this.mainSplitter.Panel2.SuspendLayout();
@@ -139,11 +139,11 @@ namespace SwmmEngine
                 this.statusLabel,
                 this.helpSeparator,
                 this.toolsDropDown2,
-                this.layerDropDown,
-                this.legendDropDown,
-                this.graphDropDown,
+                this.nodeResultsDropDown,
+                this.linkResultsDropDown,
+                this.subcResultsDropDown,
                 this.toolbarSeparator,
-                this.exportDropDown,
+                this.scenariosDropDown,
                 this.runSplitButton,
                 this.printButton,
                 this.helpButton,
@@ -158,33 +158,33 @@ namespace SwmmEngine
             // 
             this.toolsDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.tileMenuItem,
-                this.minimizeMenuItem,
+                this.openProjectMenuItem,
+                this.closeProjectMenuItem,
                 this.separatorFour,
-                this.cascadeMenuItem,
-                this.arrangeMenuItem
+                this.cleanupTempFilesMenuItem,
+                this.aboutBoxMenuItem
             });
             this.toolsDropDown.Image = ImageKeys.Image13;
             this.toolsDropDown.ImageScaling = ToolStripItemImageScaling.None;
             this.toolsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // tileMenuItem
+            // openProjectMenuItem
             // 
-            this.tileMenuItem.Image = ImageKeys.Image17;
+            this.openProjectMenuItem.Image = ImageKeys.Image17;
             // 
-            // minimizeMenuItem
+            // closeProjectMenuItem
             // 
-            this.minimizeMenuItem.Image = ImageKeys.Image02;
+            this.closeProjectMenuItem.Image = ImageKeys.Image02;
             // 
             // helpDropDown2
             // 
             this.helpDropDown2.DropDownItems.AddRange(new ToolStripItem[]
             {
                 this.helpTopicsMenuItem,
-                this.helpMenuItem,
+                this.editorPathMenuItem,
                 this.separatorTwo,
-                this.aboutMenuItem,
-                this.checkUpdatesMenuItem
+                this.runAndEditMenuItem,
+                this.openEditorMenuItem
             });
             this.helpDropDown2.Image = ImageKeys.Image05;
             this.helpDropDown2.ImageScaling = ToolStripItemImageScaling.None;
@@ -208,26 +208,26 @@ namespace SwmmEngine
             this.toolsDropDown2.ImageScaling = ToolStripItemImageScaling.None;
             this.toolsDropDown2.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // layerDropDown
+            // nodeResultsDropDown
             // 
-            this.layerDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            this.nodeResultsDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.newMenuItem,
+                this.nodeDepthMenuItem,
                 this.nodeHeadMenuItem,
                 this.nodeTotalFlowMenuItem,
                 this.nodeLateralFlowMenuItem,
-                this.closeMenuItem,
+                this.nodeVolumeMenuItem,
                 this.nodeOverflowMenuItem
             });
-            this.layerDropDown.Image = ImageKeys.Image15;
-            this.layerDropDown.ImageScaling = ToolStripItemImageScaling.None;
-            this.layerDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.nodeResultsDropDown.Image = ImageKeys.Image15;
+            this.nodeResultsDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.nodeResultsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // newMenuItem
+            // nodeDepthMenuItem
             // 
-            this.newMenuItem.Checked = true;
-            this.newMenuItem.CheckOnClick = true;
-            this.newMenuItem.CheckState = CheckState.Checked;
+            this.nodeDepthMenuItem.Checked = true;
+            this.nodeDepthMenuItem.CheckOnClick = true;
+            this.nodeDepthMenuItem.CheckState = CheckState.Checked;
             // 
             // nodeHeadMenuItem
             // 
@@ -247,11 +247,11 @@ namespace SwmmEngine
             this.nodeLateralFlowMenuItem.CheckOnClick = true;
             this.nodeLateralFlowMenuItem.CheckState = CheckState.Checked;
             // 
-            // closeMenuItem
+            // nodeVolumeMenuItem
             // 
-            this.closeMenuItem.Checked = true;
-            this.closeMenuItem.CheckOnClick = true;
-            this.closeMenuItem.CheckState = CheckState.Checked;
+            this.nodeVolumeMenuItem.Checked = true;
+            this.nodeVolumeMenuItem.CheckOnClick = true;
+            this.nodeVolumeMenuItem.CheckState = CheckState.Checked;
             // 
             // nodeOverflowMenuItem
             // 
@@ -259,19 +259,19 @@ namespace SwmmEngine
             this.nodeOverflowMenuItem.CheckOnClick = true;
             this.nodeOverflowMenuItem.CheckState = CheckState.Checked;
             // 
-            // legendDropDown
+            // linkResultsDropDown
             // 
-            this.legendDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            this.linkResultsDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
                 this.linkFlowMenuItem,
-                this.cutMenuItem,
-                this.deleteMenuItem,
+                this.linkDepthMenuItem,
+                this.linkVelocityMenuItem,
                 this.linkVolumeMenuItem,
-                this.duplicateMenuItem
+                this.linkCapacityMenuItem
             });
-            this.legendDropDown.Image = ImageKeys.Image10;
-            this.legendDropDown.ImageScaling = ToolStripItemImageScaling.None;
-            this.legendDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.linkResultsDropDown.Image = ImageKeys.Image10;
+            this.linkResultsDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.linkResultsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
             // linkFlowMenuItem
             // 
@@ -279,17 +279,17 @@ namespace SwmmEngine
             this.linkFlowMenuItem.CheckOnClick = true;
             this.linkFlowMenuItem.CheckState = CheckState.Checked;
             // 
-            // cutMenuItem
+            // linkDepthMenuItem
             // 
-            this.cutMenuItem.Checked = true;
-            this.cutMenuItem.CheckOnClick = true;
-            this.cutMenuItem.CheckState = CheckState.Checked;
+            this.linkDepthMenuItem.Checked = true;
+            this.linkDepthMenuItem.CheckOnClick = true;
+            this.linkDepthMenuItem.CheckState = CheckState.Checked;
             // 
-            // deleteMenuItem
+            // linkVelocityMenuItem
             // 
-            this.deleteMenuItem.Checked = true;
-            this.deleteMenuItem.CheckOnClick = true;
-            this.deleteMenuItem.CheckState = CheckState.Checked;
+            this.linkVelocityMenuItem.Checked = true;
+            this.linkVelocityMenuItem.CheckOnClick = true;
+            this.linkVelocityMenuItem.CheckState = CheckState.Checked;
             // 
             // linkVolumeMenuItem
             // 
@@ -297,51 +297,51 @@ namespace SwmmEngine
             this.linkVolumeMenuItem.CheckOnClick = true;
             this.linkVolumeMenuItem.CheckState = CheckState.Checked;
             // 
-            // duplicateMenuItem
+            // linkCapacityMenuItem
             // 
-            this.duplicateMenuItem.Checked = true;
-            this.duplicateMenuItem.CheckOnClick = true;
-            this.duplicateMenuItem.CheckState = CheckState.Checked;
+            this.linkCapacityMenuItem.Checked = true;
+            this.linkCapacityMenuItem.CheckOnClick = true;
+            this.linkCapacityMenuItem.CheckState = CheckState.Checked;
             // 
-            // graphDropDown
+            // subcResultsDropDown
             // 
-            this.graphDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            this.subcResultsDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.selectAllMenuItem,
-                this.findMenuItem,
-                this.replaceMenuItem,
-                this.runMenuItem,
+                this.showRainfallMenuItem,
+                this.showInfiltrationMenuItem,
+                this.showEvaporationMenuItem,
+                this.showRunoffMenuItem,
                 this.showSnowMenuItem,
                 this.showGWFlowMenuItem,
-                this.fitMenuItem
+                this.showGWTableMenuItem
             });
-            this.graphDropDown.Image = ImageKeys.Image32;
-            this.graphDropDown.ImageScaling = ToolStripItemImageScaling.None;
-            this.graphDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.subcResultsDropDown.Image = ImageKeys.Image32;
+            this.subcResultsDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.subcResultsDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // selectAllMenuItem
+            // showRainfallMenuItem
             // 
-            this.selectAllMenuItem.Checked = true;
-            this.selectAllMenuItem.CheckOnClick = true;
-            this.selectAllMenuItem.CheckState = CheckState.Checked;
+            this.showRainfallMenuItem.Checked = true;
+            this.showRainfallMenuItem.CheckOnClick = true;
+            this.showRainfallMenuItem.CheckState = CheckState.Checked;
             // 
-            // findMenuItem
+            // showInfiltrationMenuItem
             // 
-            this.findMenuItem.Checked = true;
-            this.findMenuItem.CheckOnClick = true;
-            this.findMenuItem.CheckState = CheckState.Checked;
+            this.showInfiltrationMenuItem.Checked = true;
+            this.showInfiltrationMenuItem.CheckOnClick = true;
+            this.showInfiltrationMenuItem.CheckState = CheckState.Checked;
             // 
-            // replaceMenuItem
+            // showEvaporationMenuItem
             // 
-            this.replaceMenuItem.Checked = true;
-            this.replaceMenuItem.CheckOnClick = true;
-            this.replaceMenuItem.CheckState = CheckState.Checked;
+            this.showEvaporationMenuItem.Checked = true;
+            this.showEvaporationMenuItem.CheckOnClick = true;
+            this.showEvaporationMenuItem.CheckState = CheckState.Checked;
             // 
-            // runMenuItem
+            // showRunoffMenuItem
             // 
-            this.runMenuItem.Checked = true;
-            this.runMenuItem.CheckOnClick = true;
-            this.runMenuItem.CheckState = CheckState.Checked;
+            this.showRunoffMenuItem.Checked = true;
+            this.showRunoffMenuItem.CheckOnClick = true;
+            this.showRunoffMenuItem.CheckState = CheckState.Checked;
             // 
             // showSnowMenuItem
             // 
@@ -355,22 +355,22 @@ namespace SwmmEngine
             this.showGWFlowMenuItem.CheckOnClick = true;
             this.showGWFlowMenuItem.CheckState = CheckState.Checked;
             // 
-            // fitMenuItem
+            // showGWTableMenuItem
             // 
-            this.fitMenuItem.Checked = true;
-            this.fitMenuItem.CheckOnClick = true;
-            this.fitMenuItem.CheckState = CheckState.Checked;
+            this.showGWTableMenuItem.Checked = true;
+            this.showGWTableMenuItem.CheckOnClick = true;
+            this.showGWTableMenuItem.CheckState = CheckState.Checked;
             // 
-            // exportDropDown
+            // scenariosDropDown
             // 
-            this.exportDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            this.scenariosDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.exportMenuItem,
-                this.newScenarioMenu
+                this.addScenarioMenuItem,
+                this.deleteScenarioMenu
             });
-            this.exportDropDown.Image = ImageKeys.Image30;
-            this.exportDropDown.ImageScaling = ToolStripItemImageScaling.None;
-            this.exportDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.scenariosDropDown.Image = ImageKeys.Image30;
+            this.scenariosDropDown.ImageScaling = ToolStripItemImageScaling.None;
+            this.scenariosDropDown.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
             // runSplitButton
             // 
@@ -503,12 +503,12 @@ namespace SwmmEngine
             this.mainToolStrip.Items.AddRange(new ToolStripItem[]
             {
                 this.mapDropDown,
-                this.helpMenuDropDown,
-                this.gridButton,
+                this.mapLayersDropDown,
+                this.plotSettingsButton,
                 this.chartDropDown,
                 this.compareDropDown,
                 this.compareButton,
-                this.fitButton,
+                this.floodingButton,
                 this.propertyLabel
             });
             this.mainToolStrip.Location = new System.Drawing.Point(0, 0);
@@ -518,49 +518,49 @@ namespace SwmmEngine
             // 
             this.mapDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.labelsMenuItem,
-                this.settingsMenuItem,
+                this.backdropMenuItem,
+                this.resetMapLayersMenuItem,
                 this.windowSeparator,
-                this.restoreMenuItem,
+                this.defineProfileMenuItem,
                 this.windowListMenuItem
             });
             this.mapDropDown.Image = ImageKeys.Image35;
             // 
-            // helpMenuDropDown
+            // mapLayersDropDown
             // 
-            this.helpMenuDropDown.DropDownItems.AddRange(new ToolStripItem[]
+            this.mapLayersDropDown.DropDownItems.AddRange(new ToolStripItem[]
             {
-                this.bucketsMenuItem,
-                this.gagesMenuItem,
-                this.filterMenuItem,
-                this.groupMenuItem,
+                this.gagesLayerMenuItem,
+                this.nodesLayerMenuItem,
+                this.linksLayerMenuItem,
+                this.subcatchmentsLayerMenuItem,
                 this.backdropLayerMenuItem
             });
-            this.helpMenuDropDown.Image = ImageKeys.Image09;
+            this.mapLayersDropDown.Image = ImageKeys.Image09;
             // 
-            // bucketsMenuItem
+            // gagesLayerMenuItem
             // 
-            this.bucketsMenuItem.Checked = true;
-            this.bucketsMenuItem.CheckOnClick = true;
-            this.bucketsMenuItem.CheckState = CheckState.Checked;
+            this.gagesLayerMenuItem.Checked = true;
+            this.gagesLayerMenuItem.CheckOnClick = true;
+            this.gagesLayerMenuItem.CheckState = CheckState.Checked;
             // 
-            // gagesMenuItem
+            // nodesLayerMenuItem
             // 
-            this.gagesMenuItem.Checked = true;
-            this.gagesMenuItem.CheckOnClick = true;
-            this.gagesMenuItem.CheckState = CheckState.Checked;
+            this.nodesLayerMenuItem.Checked = true;
+            this.nodesLayerMenuItem.CheckOnClick = true;
+            this.nodesLayerMenuItem.CheckState = CheckState.Checked;
             // 
-            // filterMenuItem
+            // linksLayerMenuItem
             // 
-            this.filterMenuItem.Checked = true;
-            this.filterMenuItem.CheckOnClick = true;
-            this.filterMenuItem.CheckState = CheckState.Checked;
+            this.linksLayerMenuItem.Checked = true;
+            this.linksLayerMenuItem.CheckOnClick = true;
+            this.linksLayerMenuItem.CheckState = CheckState.Checked;
             // 
-            // groupMenuItem
+            // subcatchmentsLayerMenuItem
             // 
-            this.groupMenuItem.Checked = true;
-            this.groupMenuItem.CheckOnClick = true;
-            this.groupMenuItem.CheckState = CheckState.Checked;
+            this.subcatchmentsLayerMenuItem.Checked = true;
+            this.subcatchmentsLayerMenuItem.CheckOnClick = true;
+            this.subcatchmentsLayerMenuItem.CheckState = CheckState.Checked;
             // 
             // backdropLayerMenuItem
             // 
@@ -568,9 +568,9 @@ namespace SwmmEngine
             this.backdropLayerMenuItem.CheckOnClick = true;
             this.backdropLayerMenuItem.CheckState = CheckState.Checked;
             // 
-            // gridButton
+            // plotSettingsButton
             // 
-            this.gridButton.Image = ImageKeys.Image18;
+            this.plotSettingsButton.Image = ImageKeys.Image18;
             // 
             // chartDropDown
             // 
@@ -591,9 +591,9 @@ namespace SwmmEngine
             this.compareButton.Image = ImageKeys.Image21;
             this.compareButton.ImageScaling = ToolStripItemImageScaling.None;
             // 
-            // fitButton
+            // floodingButton
             // 
-            this.fitButton.Image = ImageKeys.Image34;
+            this.floodingButton.Image = ImageKeys.Image34;
             // 
             // propertyLabel
             // 
@@ -603,8 +603,8 @@ namespace SwmmEngine
             // 
             this.treeContextMenu.Items.AddRange(new ToolStripItem[]
             {
-                this.copyMenuItem,
-                this.favoritesMenuItem
+                this.addFavoriteMenuItem,
+                this.removeFavoriteMenuItem
             });
             this.treeContextMenu.ShowImageMargin = false;
             // 

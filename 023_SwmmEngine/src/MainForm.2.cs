@@ -23,13 +23,13 @@ namespace SwmmEngine
 
             // The menu check marks and the MapLay flags are set one by one here and are not
             // derived from each other.
-            bucketsMenuItem.Checked = true;
+            gagesLayerMenuItem.Checked = true;
             swmmManager.MapLayGages = 0;
-            gagesMenuItem.Checked = true;
+            nodesLayerMenuItem.Checked = true;
             swmmManager.MapLayNodes = 1;
-            filterMenuItem.Checked = false;
+            linksLayerMenuItem.Checked = false;
             swmmManager.MapLayLinks = 1;
-            groupMenuItem.Checked = true;
+            subcatchmentsLayerMenuItem.Checked = true;
             swmmManager.MapLaySubcs = 1;
             backdropLayerMenuItem.Checked = true;
             swmmManager.MapLayBks = 1;

@@ -23,16 +23,16 @@ namespace SwmmEngine
                 return;
             }
 
-            copyMenuItem.Visible = true;
-            favoritesMenuItem.Visible = false;
+            addFavoriteMenuItem.Visible = true;
+            removeFavoriteMenuItem.Visible = false;
 
             // Tags are compared by reference, so an item counts as a favourite only when it holds
             // the same object as the tree node.
             foreach (ToolStripItem node in favoritesButton.DropDownItems)
                 if (e.Node.Tag == node.Tag)
                 {
-                    copyMenuItem.Visible = false;
-                    favoritesMenuItem.Visible = true;
+                    addFavoriteMenuItem.Visible = false;
+                    removeFavoriteMenuItem.Visible = true;
                     break;
                 }
 
@@ -73,7 +73,7 @@ namespace SwmmEngine
             }
         }
 
-        void RefreshFavorites(object sender, EventArgs e)
+        void RemoveFavorite(object sender, EventArgs e)
         {
             // Starts at -1 so that an empty favourites list removes nothing.
             int index = -1;
@@ -194,7 +194,7 @@ namespace SwmmEngine
 
         #region Single controls events
 
-        void UpdateFavoriteState(object sender, System.EventArgs e)
+        void AddFavorite(object sender, System.EventArgs e)
         {
             TreeNode selected = navigationTree.SelectedNode;
 

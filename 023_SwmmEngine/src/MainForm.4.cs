@@ -122,7 +122,7 @@ namespace SwmmEngine
                     }
                 }
 
-                newScenarioMenu.DropDownItems.Remove(item);
+                deleteScenarioMenu.DropDownItems.Remove(item);
 
                 swmmManager.Scenarios.Remove(scenario);
             }
@@ -194,7 +194,7 @@ namespace SwmmEngine
             }
 
             // The delete entry carries the Scenario in its Tag, which DeleteScenario reads back.
-            newScenarioMenu.DropDownItems.Add(
+            deleteScenarioMenu.DropDownItems.Add(
                 scenario.Name,
                 null,
                 new EventHandler(DeleteScenario)

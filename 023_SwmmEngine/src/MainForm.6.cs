@@ -12,30 +12,30 @@ namespace SwmmEngine
 	public partial class MainForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OpenHelpPage(object b, EventArgs e)
+		private void ResetToStartState(object b, EventArgs e)
 		{
 			Services.SplitterDistanceSetter.Set(leftSplitter, Module1.aad<int>(-1821347129));
 			Services.SplitterDistanceSetter.Set(contentSplitter, Module1.aac<int>(-1043585205));
 			// Each result menu item is ticked from the matching static flag for node, link or
 			// subcatchment results.
-			Services.MenuItemCheckedSetter.Set(newMenuItem, SwmmNodeResult.showDepth);
+			Services.MenuItemCheckedSetter.Set(nodeDepthMenuItem, SwmmNodeResult.showDepth);
 			Services.MenuItemCheckedSetter.Set(nodeHeadMenuItem, SwmmNodeResult.showHead);
-			Services.MenuItemCheckedSetter.Set(closeMenuItem, SwmmNodeResult.showVolume);
+			Services.MenuItemCheckedSetter.Set(nodeVolumeMenuItem, SwmmNodeResult.showVolume);
 			Services.MenuItemCheckedSetter.Set(nodeLateralFlowMenuItem, SwmmNodeResult.showLatFlow);
 			Services.MenuItemCheckedSetter.Set(nodeTotalFlowMenuItem, SwmmNodeResult.showTotFlow);
 			Services.MenuItemCheckedSetter.Set(nodeOverflowMenuItem, SwmmNodeResult.showOverFlow);
 			Services.MenuItemCheckedSetter.Set(linkFlowMenuItem, SwmmLinkResult.showFlow);
-			Services.MenuItemCheckedSetter.Set(cutMenuItem, SwmmLinkResult.showDepth);
-			Services.MenuItemCheckedSetter.Set(deleteMenuItem, SwmmLinkResult.showVelocity);
+			Services.MenuItemCheckedSetter.Set(linkDepthMenuItem, SwmmLinkResult.showDepth);
+			Services.MenuItemCheckedSetter.Set(linkVelocityMenuItem, SwmmLinkResult.showVelocity);
 			Services.MenuItemCheckedSetter.Set(linkVolumeMenuItem, SwmmLinkResult.showVolume);
-			Services.MenuItemCheckedSetter.Set(duplicateMenuItem, SwmmLinkResult.showCapacity);
-			Services.MenuItemCheckedSetter.Set(selectAllMenuItem, SwmmSubcResult.showRainfall);
-			Services.MenuItemCheckedSetter.Set(findMenuItem, SwmmSubcResult.showInfil);
-			Services.MenuItemCheckedSetter.Set(replaceMenuItem, SwmmSubcResult.showEvap);
-			Services.MenuItemCheckedSetter.Set(runMenuItem, SwmmSubcResult.showRunoff);
+			Services.MenuItemCheckedSetter.Set(linkCapacityMenuItem, SwmmLinkResult.showCapacity);
+			Services.MenuItemCheckedSetter.Set(showRainfallMenuItem, SwmmSubcResult.showRainfall);
+			Services.MenuItemCheckedSetter.Set(showInfiltrationMenuItem, SwmmSubcResult.showInfil);
+			Services.MenuItemCheckedSetter.Set(showEvaporationMenuItem, SwmmSubcResult.showEvap);
+			Services.MenuItemCheckedSetter.Set(showRunoffMenuItem, SwmmSubcResult.showRunoff);
 			Services.MenuItemCheckedSetter.Set(showSnowMenuItem, SwmmSubcResult.showSnow);
 			Services.MenuItemCheckedSetter.Set(showGWFlowMenuItem, SwmmSubcResult.showGWFlow);
-			Services.MenuItemCheckedSetter.Set(fitMenuItem, SwmmSubcResult.showGWTable);
+			Services.MenuItemCheckedSetter.Set(showGWTableMenuItem, SwmmSubcResult.showGWTable);
 			Services.ToolStripItemStateSetters.SetVisible(runSplitButton, Module1.aab<int>(1010301174) != 0);
 			Services.ToolStripItemStateSetters.SetVisible(toolbarSeparator, Module1.aaf<int>(1679857412) != 0);
 			// In this start mode the method returns here, so neither the project opening/tree
@@ -76,14 +76,14 @@ namespace SwmmEngine
 				Services.ToolStripItemStateSetters.SetVisible(printButton, Module1.aac<int>(-1080427285) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(helpDropDown2, Module1.aac<int>(-1080427285) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(helpDropDown, Module1.aab<int>(1010301174) != 0);
-				Services.ToolStripItemStateSetters.SetVisible(exportDropDown, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(scenariosDropDown, Module1.aab<int>(1010301174) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(statusLabel, Module1.aac<int>(-1080427285) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(helpSeparator, Module1.aad<int>(-2145739673) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(toolbarSeparator, Module1.aab<int>(1010301174) != 0);
 				bool showDropDowns = Module1.aae<int>(1663788148) != 0;
-				Services.ToolStripItemStateSetters.SetEnabled(graphDropDown, showDropDowns);
-				Services.ToolStripItemStateSetters.SetEnabled(legendDropDown, showDropDowns);
-				Services.ToolStripItemStateSetters.SetEnabled(layerDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(subcResultsDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(linkResultsDropDown, showDropDowns);
+				Services.ToolStripItemStateSetters.SetEnabled(nodeResultsDropDown, showDropDowns);
 				Services.ToolStripItemStateSetters.SetEnabled(toolsDropDown2, showDropDowns);
 				Services.LayoutResumer.ResumeLayout(mainToolStrip, Module1.aae<int>(1663788148) != 0);
 				Services.Panel2CollapsedSetter.Set(contentSplitter, Module1.aaf<int>(-958808601) != 0);
@@ -91,10 +91,10 @@ namespace SwmmEngine
 				// the matching layer value stored in the manager.
 				if (mapView != null)
 				{
-					Services.MenuItemCheckedSetter.Set(bucketsMenuItem, swmmManager.MapLayGages == Module1.aad<int>(86341554));
-					Services.MenuItemCheckedSetter.Set(gagesMenuItem, swmmManager.MapLayNodes == Module1.aac<int>(1437590068));
-					Services.MenuItemCheckedSetter.Set(filterMenuItem, swmmManager.MapLayLinks == Module1.aae<int>(20252753));
-					Services.MenuItemCheckedSetter.Set(groupMenuItem, swmmManager.MapLaySubcs == Module1.aae<int>(20252753));
+					Services.MenuItemCheckedSetter.Set(gagesLayerMenuItem, swmmManager.MapLayGages == Module1.aad<int>(86341554));
+					Services.MenuItemCheckedSetter.Set(nodesLayerMenuItem, swmmManager.MapLayNodes == Module1.aac<int>(1437590068));
+					Services.MenuItemCheckedSetter.Set(linksLayerMenuItem, swmmManager.MapLayLinks == Module1.aae<int>(20252753));
+					Services.MenuItemCheckedSetter.Set(subcatchmentsLayerMenuItem, swmmManager.MapLaySubcs == Module1.aae<int>(20252753));
 					Services.MenuItemCheckedSetter.Set(backdropLayerMenuItem, swmmManager.MapLayBks == Module1.aab<int>(-1437548473));
 				}
 			}

@@ -10,8 +10,8 @@ namespace SwmmEngine
 {
     public partial class MainForm : Form
     {
-        private ToolStripMenuItem Oounh60kLIBvs5wpjx7EfA8VOrDfQJAKzYioftnVj28P;
-        private ToolStripDropDownButton F5EDwi5LWxGjkph3tE8stGBpopISTxldps5xzKtffL1v = new ToolStripDropDownButton();
+        private ToolStripMenuItem swmmPathMenuItem;
+        private ToolStripDropDownButton removeProfileDropDown = new ToolStripDropDownButton();
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyViewState(CONTEXT context)
         {
@@ -32,11 +32,11 @@ namespace SwmmEngine
                 // One value drives all five chart and map controls here, so they always switch
                 // together.
                 bool menuState = Module1.aaf<int>(-958808601) != 0;
-                Services.ToolStripItemStateSetters.SetEnabled(fitButton, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(floodingButton, menuState);
                 Services.ToolStripItemStateSetters.SetEnabled(chartDropDown, menuState);
-                Services.ToolStripItemStateSetters.SetEnabled(gridButton, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(plotSettingsButton, menuState);
                 Services.ToolStripItemStateSetters.SetEnabled(mapDropDown, menuState);
-                Services.ToolStripItemStateSetters.SetEnabled(helpMenuDropDown, menuState);
+                Services.ToolStripItemStateSetters.SetEnabled(mapLayersDropDown, menuState);
 
                 // Both compare controls share one state, so the drop-down never differs from its
                 // button.
@@ -109,15 +109,15 @@ namespace SwmmEngine
                 // In this view the grid, chart and compare controls move together, apart from the
                 // map group below.
                 bool chartState = Module1.aaf<int>(-958808601) != 0;
-                Services.ToolStripItemStateSetters.SetEnabled(gridButton, chartState);
+                Services.ToolStripItemStateSetters.SetEnabled(plotSettingsButton, chartState);
                 Services.ToolStripItemStateSetters.SetEnabled(chartDropDown, chartState);
                 Services.ToolStripItemStateSetters.SetEnabled(compareDropDown, chartState);
                 Services.ToolStripItemStateSetters.SetEnabled(compareButton, chartState);
 
                 bool mapState = Module1.aac<int>(-1080427285) != 0;
-                Services.ToolStripItemStateSetters.SetEnabled(fitButton, mapState);
+                Services.ToolStripItemStateSetters.SetEnabled(floodingButton, mapState);
                 Services.ToolStripItemStateSetters.SetEnabled(mapDropDown, mapState);
-                Services.ToolStripItemStateSetters.SetEnabled(helpMenuDropDown, mapState);
+                Services.ToolStripItemStateSetters.SetEnabled(mapLayersDropDown, mapState);
 
                 Services.Panel2CollapsedSetter.Set.Invoke(contentSplitter, Module1.aad<int>(86341554) != 0);
                 Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aab<int>(1010301174) != 0);

@@ -53,11 +53,11 @@ namespace SwmmEngine
             printButton.Visible = true;
             helpDropDown.Visible = true;
             helpDropDown2.Visible = true;
-            exportDropDown.Visible = true;
+            scenariosDropDown.Visible = true;
             statusLabel.Visible = true;
             helpSeparator.Visible = true;
             toolbarSeparator.Visible = true;
-            toolsDropDown2.Visible = layerDropDown.Visible = legendDropDown.Visible = graphDropDown.Visible = true;
+            toolsDropDown2.Visible = nodeResultsDropDown.Visible = linkResultsDropDown.Visible = subcResultsDropDown.Visible = true;
             this.Text = string.Format("SwmmEngine  [{0}]", swmmManager.InpFile);
             mainToolStrip.Visible = true;
             mainReport = null;
@@ -65,22 +65,22 @@ namespace SwmmEngine
 
             // Show map layers
             ApplyViewState(CONTEXT.MAP);
-            bucketsMenuItem.Checked = swmmManager.MapLayGages == 1;
-            gagesMenuItem.Checked = swmmManager.MapLayNodes == 1;
-            filterMenuItem.Checked = swmmManager.MapLayLinks == 1;
-            groupMenuItem.Checked = swmmManager.MapLaySubcs == 1;
+            gagesLayerMenuItem.Checked = swmmManager.MapLayGages == 1;
+            nodesLayerMenuItem.Checked = swmmManager.MapLayNodes == 1;
+            linksLayerMenuItem.Checked = swmmManager.MapLayLinks == 1;
+            subcatchmentsLayerMenuItem.Checked = swmmManager.MapLaySubcs == 1;
             backdropLayerMenuItem.Checked = swmmManager.MapLayBks == 1;
             UpdateScenarioMenus();
             ShowMapPanel(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveMapState(object sender, System.EventArgs e)
+        private void CloseProject(object sender, System.EventArgs e)
         {
             // Save general project information
             swmmManager.SaveSWA();
             swmmManager.Reset(true, true, false);
-            fitButton.Checked = false;
+            floodingButton.Checked = false;
 
             // Save map extents
             if (mapView != null)
@@ -101,40 +101,40 @@ namespace SwmmEngine
             EventFromPlot(null, null, null, PLOT_ACTION.STATUS_SHOWN, null);
             profilesView = null;
 
-            OpenHelpPage(this, EventArgs.Empty);
+            ResetToStartState(this, EventArgs.Empty);
             this.Text = "SwmmEngine";
         }
 
         private void ApplyNodeResultOptions(object sender, System.EventArgs e)
         {
-            SwmmNodeResult.showDepth = newMenuItem.Checked;
+            SwmmNodeResult.showDepth = nodeDepthMenuItem.Checked;
             SwmmNodeResult.showHead = nodeHeadMenuItem.Checked;
             SwmmNodeResult.showTotFlow = nodeTotalFlowMenuItem.Checked;
             SwmmNodeResult.showLatFlow = nodeLateralFlowMenuItem.Checked;
             SwmmNodeResult.showOverFlow = nodeOverflowMenuItem.Checked;
-            SwmmNodeResult.showVolume = closeMenuItem.Checked;
+            SwmmNodeResult.showVolume = nodeVolumeMenuItem.Checked;
             nodeChart?.UpdateView();
         }
 
         private void ApplyLinkResultOptions(object sender, System.EventArgs e)
         {
             SwmmLinkResult.showFlow = linkFlowMenuItem.Checked;
-            SwmmLinkResult.showDepth = cutMenuItem.Checked;
-            SwmmLinkResult.showVelocity = deleteMenuItem.Checked;
+            SwmmLinkResult.showDepth = linkDepthMenuItem.Checked;
+            SwmmLinkResult.showVelocity = linkVelocityMenuItem.Checked;
             SwmmLinkResult.showVolume = linkVolumeMenuItem.Checked;
-            SwmmLinkResult.showCapacity = duplicateMenuItem.Checked;
+            SwmmLinkResult.showCapacity = linkCapacityMenuItem.Checked;
             if (linkChart != null) linkChart.UpdateView();
         }
 
         private void ApplySubcResultOptions(object sender, System.EventArgs e)
         {
-            SwmmSubcResult.showRunoff = runMenuItem.Checked;
-            SwmmSubcResult.showRainfall = selectAllMenuItem.Checked;
-            SwmmSubcResult.showEvap = replaceMenuItem.Checked;
+            SwmmSubcResult.showRunoff = showRunoffMenuItem.Checked;
+            SwmmSubcResult.showRainfall = showRainfallMenuItem.Checked;
+            SwmmSubcResult.showEvap = showEvaporationMenuItem.Checked;
             SwmmSubcResult.showSnow = showSnowMenuItem.Checked;
-            SwmmSubcResult.showInfil = findMenuItem.Checked;
+            SwmmSubcResult.showInfil = showInfiltrationMenuItem.Checked;
             SwmmSubcResult.showGWFlow = showGWFlowMenuItem.Checked;
-            SwmmSubcResult.showGWTable = fitMenuItem.Checked;
+            SwmmSubcResult.showGWTable = showGWTableMenuItem.Checked;
             subcChart?.UpdateView();
         }
     }

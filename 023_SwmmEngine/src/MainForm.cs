@@ -120,19 +120,19 @@ namespace SwmmEngine
 
 		private ToolStripSplitButton runSplitButton;
 
-		private ToolStripDropDownButton exportDropDown;
+		private ToolStripDropDownButton scenariosDropDown;
 
-		private ToolStripMenuItem exportMenuItem;
+		private ToolStripMenuItem addScenarioMenuItem;
 
-		private ToolStripMenuItem newScenarioMenu;
+		private ToolStripMenuItem deleteScenarioMenu;
 
 		private ContextMenuStrip treeContextMenu;
 
-		private ToolStripMenuItem copyMenuItem;
+		private ToolStripMenuItem addFavoriteMenuItem;
 
 		private ToolStripDropDownButton favoritesButton;
 
-		private ToolStripMenuItem favoritesMenuItem;
+		private ToolStripMenuItem removeFavoriteMenuItem;
 
 		private ToolStripDropDownButton toolsDropDown2;
 
@@ -144,13 +144,13 @@ namespace SwmmEngine
 
 		private ToolStripDropDownButton compareDropDown;
 
-		private ToolStripDropDownButton layerDropDown;
+		private ToolStripDropDownButton nodeResultsDropDown;
 
-		private ToolStripDropDownButton legendDropDown;
+		private ToolStripDropDownButton linkResultsDropDown;
 
-		private ToolStripDropDownButton graphDropDown;
+		private ToolStripDropDownButton subcResultsDropDown;
 
-		private ToolStripMenuItem newMenuItem;
+		private ToolStripMenuItem nodeDepthMenuItem;
 
 		private ToolStripMenuItem nodeHeadMenuItem;
 
@@ -158,33 +158,33 @@ namespace SwmmEngine
 
 		private ToolStripMenuItem nodeLateralFlowMenuItem;
 
-		private ToolStripMenuItem closeMenuItem;
+		private ToolStripMenuItem nodeVolumeMenuItem;
 
 		private ToolStripMenuItem nodeOverflowMenuItem;
 
 		private ToolStripMenuItem linkFlowMenuItem;
 
-		private ToolStripMenuItem cutMenuItem;
+		private ToolStripMenuItem linkDepthMenuItem;
 
-		private ToolStripMenuItem deleteMenuItem;
+		private ToolStripMenuItem linkVelocityMenuItem;
 
 		private ToolStripMenuItem linkVolumeMenuItem;
 
-		private ToolStripMenuItem duplicateMenuItem;
+		private ToolStripMenuItem linkCapacityMenuItem;
 
-		private ToolStripMenuItem selectAllMenuItem;
+		private ToolStripMenuItem showRainfallMenuItem;
 
-		private ToolStripMenuItem findMenuItem;
+		private ToolStripMenuItem showInfiltrationMenuItem;
 
-		private ToolStripMenuItem replaceMenuItem;
+		private ToolStripMenuItem showEvaporationMenuItem;
 
-		private ToolStripMenuItem runMenuItem;
+		private ToolStripMenuItem showRunoffMenuItem;
 
 		private ToolStripMenuItem showSnowMenuItem;
 
 		private ToolStripMenuItem showGWFlowMenuItem;
 
-		private ToolStripMenuItem fitMenuItem;
+		private ToolStripMenuItem showGWTableMenuItem;
 
 		private ToolStripButton dataButton;
 
@@ -196,25 +196,25 @@ namespace SwmmEngine
 
 		private ToolStrip mainToolStrip;
 
-		private ToolStripDropDownButton helpMenuDropDown;
+		private ToolStripDropDownButton mapLayersDropDown;
 
-		private ToolStripMenuItem gagesMenuItem;
+		private ToolStripMenuItem nodesLayerMenuItem;
 
-		private ToolStripMenuItem filterMenuItem;
+		private ToolStripMenuItem linksLayerMenuItem;
 
-		private ToolStripMenuItem groupMenuItem;
+		private ToolStripMenuItem subcatchmentsLayerMenuItem;
 
 		private ToolStripMenuItem backdropLayerMenuItem;
 
 		private ToolStripDropDownButton mapDropDown;
 
-		private ToolStripMenuItem labelsMenuItem;
+		private ToolStripMenuItem backdropMenuItem;
 
-		private ToolStripButton gridButton;
+		private ToolStripButton plotSettingsButton;
 
-		private ToolStripMenuItem bucketsMenuItem;
+		private ToolStripMenuItem gagesLayerMenuItem;
 
-		private ToolStripButton fitButton;
+		private ToolStripButton floodingButton;
 
 		private ToolStripButton printButton;
 
@@ -230,7 +230,7 @@ namespace SwmmEngine
 
 		private PropertyGridEx.PropertyGridEx propertyGrid;
 
-		private ToolStripMenuItem settingsMenuItem;
+		private ToolStripMenuItem resetMapLayersMenuItem;
 
 		private ToolStripLabel propertyLabel;
 
@@ -238,29 +238,29 @@ namespace SwmmEngine
 
 		private ToolStripMenuItem helpTopicsMenuItem;
 
-		private ToolStripMenuItem aboutMenuItem;
+		private ToolStripMenuItem runAndEditMenuItem;
 
-		private ToolStripMenuItem helpMenuItem;
+		private ToolStripMenuItem editorPathMenuItem;
 
 		private ToolStripSeparator separatorTwo;
 
-		private ToolStripMenuItem checkUpdatesMenuItem;
+		private ToolStripMenuItem openEditorMenuItem;
 
 		private ToolStripSeparator helpSeparator;
 
 		private ToolStripDropDownButton toolsDropDown;
 
-		private ToolStripMenuItem tileMenuItem;
+		private ToolStripMenuItem openProjectMenuItem;
 
 		private ToolStripSeparator separatorFour;
 
-		private ToolStripMenuItem cascadeMenuItem;
+		private ToolStripMenuItem cleanupTempFilesMenuItem;
 
-		private ToolStripMenuItem arrangeMenuItem;
+		private ToolStripMenuItem aboutBoxMenuItem;
 
-		private ToolStripMenuItem minimizeMenuItem;
+		private ToolStripMenuItem closeProjectMenuItem;
 
-		private ToolStripMenuItem restoreMenuItem;
+		private ToolStripMenuItem defineProfileMenuItem;
 
 		private ToolStripMenuItem windowListMenuItem;
 
@@ -300,23 +300,23 @@ namespace SwmmEngine
 			// This reaches into the property grid's inner parts, so it only works after the grid
 			// has been created and docked above.
 			ToolStripItemStateSetters.SetVisible.Invoke(ToolStripItemAt.Get.Invoke(ToolStripItemsReader.Get.Invoke(PropertyGridToolStripReader.Get.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
-			LoadEvent.Add.Invoke(this, new EventHandler(OpenHelpPage));
+			LoadEvent.Add.Invoke(this, new EventHandler(ResetToStartState));
 			FormClosing += HandleFormClosing;
 			AfterSelectEvent.Add.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
 			NodeMouseClickEvent.Add.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
 			// Each handler below is attached once, here, and nowhere else in this file. Attaching
 			// one again elsewhere would make it run twice per click.
-			copyMenuItem.Click += UpdateFavoriteState;
-			favoritesMenuItem.Click += RefreshFavorites;
-			aboutMenuItem.Click += Generic_Object_ToolClick;
+			addFavoriteMenuItem.Click += AddFavorite;
+			removeFavoriteMenuItem.Click += RemoveFavorite;
+			runAndEditMenuItem.Click += Generic_Object_ToolClick;
 			helpTopicsMenuItem.Click += Generic_Object_ToolClick;
-			helpMenuItem.Click += Generic_Object_ToolClick;
-			checkUpdatesMenuItem.Click += Generic_Object_ToolClick;
-			tileMenuItem.Click += OpenProject;
-			minimizeMenuItem.Click += SaveMapState;
-			cascadeMenuItem.Click += CleanupTempFiles;
-			arrangeMenuItem.Click += ShowAboutBox;
-			exportMenuItem.Click += AddScenario;
+			editorPathMenuItem.Click += Generic_Object_ToolClick;
+			openEditorMenuItem.Click += Generic_Object_ToolClick;
+			openProjectMenuItem.Click += OpenProject;
+			closeProjectMenuItem.Click += CloseProject;
+			cleanupTempFilesMenuItem.Click += CleanupTempFiles;
+			aboutBoxMenuItem.Click += ShowAboutBox;
+			addScenarioMenuItem.Click += AddScenario;
 			ClickEvent.Add.Invoke(runSplitButton, new EventHandler(RefreshUi));
 			toolsDropDown2.Click += ShowPlotSettings;
 			dataButton.Paint += OnToolStripItemPaint;
@@ -335,41 +335,41 @@ namespace SwmmEngine
 			// Several menu items share one handler per result type (node, link, subcatchment), so
 			// each handler must tell the items apart by its sender rather than assume which item
 			// fired.
-			newMenuItem.Click += ApplyNodeResultOptions;
+			nodeDepthMenuItem.Click += ApplyNodeResultOptions;
 			nodeHeadMenuItem.Click += ApplyNodeResultOptions;
 			nodeTotalFlowMenuItem.Click += ApplyNodeResultOptions;
 			nodeLateralFlowMenuItem.Click += ApplyNodeResultOptions;
-			closeMenuItem.Click += ApplyNodeResultOptions;
+			nodeVolumeMenuItem.Click += ApplyNodeResultOptions;
 			nodeOverflowMenuItem.Click += ApplyNodeResultOptions;
 			linkFlowMenuItem.Click += ApplyLinkResultOptions;
-			cutMenuItem.Click += ApplyLinkResultOptions;
-			deleteMenuItem.Click += ApplyLinkResultOptions;
+			linkDepthMenuItem.Click += ApplyLinkResultOptions;
+			linkVelocityMenuItem.Click += ApplyLinkResultOptions;
 			linkVolumeMenuItem.Click += ApplyLinkResultOptions;
-			duplicateMenuItem.Click += ApplyLinkResultOptions;
-			selectAllMenuItem.Click += ApplySubcResultOptions;
-			findMenuItem.Click += ApplySubcResultOptions;
-			replaceMenuItem.Click += ApplySubcResultOptions;
-			runMenuItem.Click += ApplySubcResultOptions;
+			linkCapacityMenuItem.Click += ApplyLinkResultOptions;
+			showRainfallMenuItem.Click += ApplySubcResultOptions;
+			showInfiltrationMenuItem.Click += ApplySubcResultOptions;
+			showEvaporationMenuItem.Click += ApplySubcResultOptions;
+			showRunoffMenuItem.Click += ApplySubcResultOptions;
 			showSnowMenuItem.Click += ApplySubcResultOptions;
 			showGWFlowMenuItem.Click += ApplySubcResultOptions;
-			fitMenuItem.Click += ApplySubcResultOptions;
+			showGWTableMenuItem.Click += ApplySubcResultOptions;
 			compareButton.Click += PlotWseProfileIfAny;
 			// All five layer items go to one visibility handler, which likewise has to read the
 			// sender to know which layer to toggle.
-			ClickEvent.Add.Invoke(gagesMenuItem, new EventHandler(OnLayerVisibilityClick));
-			ClickEvent.Add.Invoke(filterMenuItem, new EventHandler(OnLayerVisibilityClick));
-			ClickEvent.Add.Invoke(groupMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(nodesLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(linksLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(subcatchmentsLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
 			ClickEvent.Add.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
-			ClickEvent.Add.Invoke(bucketsMenuItem, new EventHandler(OnLayerVisibilityClick));
-			labelsMenuItem.Click += ChooseMapBackdrop;
-			settingsMenuItem.Click += ResetMapLayers;
-			gridButton.Click += PlotButton_Click;
-			fitButton.Click += FloodingButton_Click;
+			ClickEvent.Add.Invoke(gagesLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			backdropMenuItem.Click += ChooseMapBackdrop;
+			resetMapLayersMenuItem.Click += ResetMapLayers;
+			plotSettingsButton.Click += PlotButton_Click;
+			floodingButton.Click += FloodingButton_Click;
 			// Both export items share ExportPlotImage; the item passed as sender decides the
 			// export path, and ScreenShotGraph relies on that.
 			pngExportMenuItem.Click += ExportPlotImage;
 			imageExportMenuItem.Click += ExportPlotImage;
-			restoreMenuItem.Click += OpenDefineProfile;
+			defineProfileMenuItem.Click += OpenDefineProfile;
 			// This repeats the earlier setting on mainSplit and overrides it. It sits directly
 			// before the drag handlers, so mainSplit is configured before drag enter and drop are
 			// attached.
