@@ -20,22 +20,22 @@ namespace SwmmEngine
             // selected), all taken from Module1 lookups.
             rootNode = navigationTree.Nodes.Add(Module1.aac<string>(-211832118), swmmManager.GetProject(Module1.aad<int>(86341554) != 0), Module1.aaf<int>(1679857412), Module1.aab<int>(1010301174));
             rootNode.ToolTipText = swmmManager.GetProject(Module1.aaf<int>(1679857412) != 0);
-            // The network group holds four child groups, one per node type handled in the first
+            // The nodes group holds four child groups, one per node type handled in the first
             // loop.
-            networkNode = rootNode.Nodes.Add(Module1.aab<string>(-1664821645), Module1.aaf<string>(-63234966), Module1.aac<int>(1437590068), Module1.aad<int>(86341554));
-            ProjectNode = networkNode.Nodes.Add(Module1.aac<string>(-1395697870), Module1.aab<string>(-665470501), Module1.aaf<int>(-922901747), Module1.aad<int>(629970644));
-            SubcatchmentNode = networkNode.Nodes.Add(Module1.aae<string>(1150152177), Module1.aad<string>(1067962320), Module1.aab<int>(2110708744), Module1.aae<int>(-1223718126));
-            NodeGroup = networkNode.Nodes.Add(Module1.aad<string>(-1707747997), Module1.aab<string>(-1114617860), Module1.aac<int>(-339359875), Module1.aac<int>(-339359875));
-            LinkGroup = networkNode.Nodes.Add(Module1.aab<string>(-1064089647), Module1.aad<string>(-1614139514), Module1.aad<int>(-82853604), Module1.aad<int>(-82853604));
+            nodesNode = rootNode.Nodes.Add(Module1.aab<string>(-1664821645), Module1.aaf<string>(-63234966), Module1.aac<int>(1437590068), Module1.aad<int>(86341554));
+            ProjectNode = nodesNode.Nodes.Add(Module1.aac<string>(-1395697870), Module1.aab<string>(-665470501), Module1.aaf<int>(-922901747), Module1.aad<int>(629970644));
+            SubcatchmentNode = nodesNode.Nodes.Add(Module1.aae<string>(1150152177), Module1.aad<string>(1067962320), Module1.aab<int>(2110708744), Module1.aae<int>(-1223718126));
+            NodeGroup = nodesNode.Nodes.Add(Module1.aad<string>(-1707747997), Module1.aab<string>(-1114617860), Module1.aac<int>(-339359875), Module1.aac<int>(-339359875));
+            LinkGroup = nodesNode.Nodes.Add(Module1.aab<string>(-1064089647), Module1.aad<string>(-1614139514), Module1.aad<int>(-82853604), Module1.aad<int>(-82853604));
             // This group holds the five link groups filled in the second loop.
-            curvesNode2 = rootNode.Nodes.Add(Module1.aaf<string>(1428265556), Module1.aab<string>(-1962384365), Module1.aaf<int>(1242535328), Module1.aab<int>(-1785639406));
-            PumpGroup = curvesNode2.Nodes.Add(Module1.aaf<string>(955036618), Module1.aaf<string>(-242769236), Module1.aad<int>(723579127), Module1.aae<int>(1128040388));
-            OutfallGroup = curvesNode2.Nodes.Add(Module1.aad<string>(-152447402), Module1.aac<string>(86436950), Module1.aad<int>(349145195), Module1.aab<int>(1212414026));
-            StorageGroup = curvesNode2.Nodes.Add(Module1.aaf<string>(-2135684988), Module1.aab<string>(-912505008), Module1.aad<int>(1155577926), Module1.aab<int>(763266667));
-            SimulationGroup = curvesNode2.Nodes.Add(Module1.aac<string>(-950596898), Module1.aae<string>(351023145), Module1.aae<int>(2099644779), Module1.aaf<int>(95369837));
-            RainGainGroup = curvesNode2.Nodes.Add(Module1.aaf<string>(739595494), Module1.aae<string>(-284615744), Module1.aae<int>(-2095431388), Module1.aac<int>(846808507));
-            timeSeriesNode = rootNode.Nodes.Add(Module1.aae<string>(1694885153), Module1.aab<string>(-362301223), Module1.aad<int>(-1339306942), Module1.aae<int>(-515495007));
-            nodeGroup = rootNode.Nodes.Add(Module1.aae<string>(1358919651), Module1.aab<string>(1535344639), Module1.aaf<int>(296077452), Module1.aac<int>(-190225341));
+            linksNode = rootNode.Nodes.Add(Module1.aaf<string>(1428265556), Module1.aab<string>(-1962384365), Module1.aaf<int>(1242535328), Module1.aab<int>(-1785639406));
+            PumpGroup = linksNode.Nodes.Add(Module1.aaf<string>(955036618), Module1.aaf<string>(-242769236), Module1.aad<int>(723579127), Module1.aae<int>(1128040388));
+            OutfallGroup = linksNode.Nodes.Add(Module1.aad<string>(-152447402), Module1.aac<string>(86436950), Module1.aad<int>(349145195), Module1.aab<int>(1212414026));
+            StorageGroup = linksNode.Nodes.Add(Module1.aaf<string>(-2135684988), Module1.aab<string>(-912505008), Module1.aad<int>(1155577926), Module1.aab<int>(763266667));
+            SimulationGroup = linksNode.Nodes.Add(Module1.aac<string>(-950596898), Module1.aae<string>(351023145), Module1.aae<int>(2099644779), Module1.aaf<int>(95369837));
+            RainGainGroup = linksNode.Nodes.Add(Module1.aaf<string>(739595494), Module1.aae<string>(-284615744), Module1.aae<int>(-2095431388), Module1.aac<int>(846808507));
+            subcatchmentsNode = rootNode.Nodes.Add(Module1.aae<string>(1694885153), Module1.aab<string>(-362301223), Module1.aad<int>(-1339306942), Module1.aae<int>(-515495007));
+            timeSeriesNode = rootNode.Nodes.Add(Module1.aae<string>(1358919651), Module1.aab<string>(1535344639), Module1.aaf<int>(296077452), Module1.aac<int>(-190225341));
             // Curves are spread over eight child groups by curve type in the curve loop.
             curvesNode = rootNode.Nodes.Add(Module1.aae<string>(214839901), Module1.aac<string>(-1541378459), Module1.aae<int>(1427713775), Module1.aae<int>(1427713775));
             optionsNode = curvesNode.Nodes.Add(Module1.aac<string>(1568571770), Module1.aaf<string>(-2063871280), Module1.aad<int>(-439265728), Module1.aad<int>(-439265728));
@@ -46,7 +46,7 @@ namespace SwmmEngine
             scenariosNode = curvesNode.Nodes.Add(Module1.aad<string>(765615620), Module1.aac<string>(-1392243925), Module1.aae<int>(356218255), Module1.aac<int>(-487343094));
             linkGroup = curvesNode.Nodes.Add(Module1.aaf<string>(832582547), Module1.aac<string>(1569723085), Module1.aae<int>(356218255), Module1.aab<int>(-337140903));
             graphsNode = curvesNode.Nodes.Add(Module1.aad<string>(1460418060), Module1.aae<string>(-1991750153), Module1.aaf<int>(-1869359623), Module1.aac<int>(-487343094));
-            raingageGroup = rootNode.Nodes.Add(Module1.aab<string>(440543627), Module1.aae<string>(-448105887), Module1.aaf<int>(568598775), Module1.aaf<int>(568598775));
+            transectsNode = rootNode.Nodes.Add(Module1.aab<string>(440543627), Module1.aae<string>(-448105887), Module1.aaf<int>(568598775), Module1.aaf<int>(568598775));
 
             // Each element becomes a leaf under the group chosen by its type, keyed by the
             // dictionary key so TreeNodeCollection lookups by key find it.
@@ -119,11 +119,10 @@ namespace SwmmEngine
                 }
             }
 
-            // Subcatchments go under timeSeriesNode, whatever that field's name suggests; the
-            // group created for them in the tree is the one assigned to that field.
+            // Subcatchments go directly under subcatchmentsNode, with no type groups.
             foreach (KeyValuePair<String, SwmmSubc> subcPair in swmmManager.Subcs)
             {
-                timeSeriesNode.Nodes.Add(subcPair.Key, subcPair.Value.Name, Module1.aab<int>(561153815), Module1.aae<int>(-515495007)).Tag = subcPair.Value;
+                subcatchmentsNode.Nodes.Add(subcPair.Key, subcPair.Value.Name, Module1.aab<int>(561153815), Module1.aae<int>(-515495007)).Tag = subcPair.Value;
                 String subcFavorite = swmmManager.GetFavoriteElement(subcPair.Value.Name, (swmm_Object)Module1.aaf<int>(-958808601));
                 if (subcFavorite.StartsWith(Module1.aab<string>(-87303117)))
                 {
@@ -135,7 +134,7 @@ namespace SwmmEngine
             // text; they are not checked for favourites.
             foreach (KeyValuePair<String, SwmmTimeSerie> tsPair in swmmManager.Timeseries)
             {
-                nodeGroup.Nodes.Add(tsPair.Key, tsPair.Key, Module1.aae<int>(356218255), Module1.aab<int>(-337140903)).Tag = tsPair.Value;
+                timeSeriesNode.Nodes.Add(tsPair.Key, tsPair.Key, Module1.aae<int>(356218255), Module1.aab<int>(-337140903)).Tag = tsPair.Value;
             }
 
             // Curves are iterated by value and keyed by curve.Name rather than the dictionary key;
@@ -185,14 +184,14 @@ namespace SwmmEngine
             // favourites check.
             foreach (KeyValuePair<String, SwmmTransect> transectPair in swmmManager.Transects)
             {
-                raingageGroup.Nodes.Add(transectPair.Key, transectPair.Key, Module1.aad<int>(1511990050), Module1.aad<int>(1511990050)).Tag = transectPair.Value;
+                transectsNode.Nodes.Add(transectPair.Key, transectPair.Key, Module1.aad<int>(1511990050), Module1.aad<int>(1511990050)).Tag = transectPair.Value;
             }
 
-            // Only the root, the network group and the link group start expanded; the other groups
+            // Only the root, the nodes group and the links group start expanded; the other groups
             // stay collapsed until the user opens them.
             rootNode.Expand();
-            networkNode.Expand();
-            curvesNode2.Expand();
+            nodesNode.Expand();
+            linksNode.Expand();
         }
     }
 }

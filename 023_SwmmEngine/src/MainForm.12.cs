@@ -62,7 +62,7 @@ namespace SwmmEngine
                     // Find with true searches all descendants, only the first match is selected,
                     // and no match leaves the selection unchanged.
                     OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] nodeMapIds = networkNode.Nodes.Find(node.Name, true);
+                    TreeNode[] nodeMapIds = nodesNode.Nodes.Find(node.Name, true);
                     if (nodeMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = nodeMapIds[0];
@@ -96,7 +96,7 @@ namespace SwmmEngine
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
                     OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] linkMapIds = curvesNode2.Nodes.Find(link.Name, true);
+                    TreeNode[] linkMapIds = linksNode.Nodes.Find(link.Name, true);
                     if (linkMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = linkMapIds[0];
@@ -134,7 +134,7 @@ namespace SwmmEngine
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
                     OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] subcMapIds = timeSeriesNode.Nodes.Find(subc.Name, true);
+                    TreeNode[] subcMapIds = subcatchmentsNode.Nodes.Find(subc.Name, true);
                     if (subcMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = subcMapIds[0];

@@ -17,7 +17,7 @@ namespace SwmmEngine
 
             // The menu is only offered for level 3 items and for direct children of the time
             // series node; other nodes get no menu at all.
-            if (e.Node.Level != 3 && e.Node.Parent != timeSeriesNode)
+            if (e.Node.Level != 3 && e.Node.Parent != subcatchmentsNode)
             {
                 navigationTree.ContextMenuStrip = null;
                 return;
@@ -46,7 +46,7 @@ namespace SwmmEngine
             if (e.ClickedItem.Tag is SwmmNode)
             {
                 var nodeName = e.ClickedItem.Tag as SwmmNode;
-                var selection = networkNode.Nodes.Find(nodeName.Name, true);
+                var selection = nodesNode.Nodes.Find(nodeName.Name, true);
 
                 if (selection.Length != 0)
                     navigationTree.SelectedNode = selection[0];
@@ -56,7 +56,7 @@ namespace SwmmEngine
             if (e.ClickedItem.Tag is SwmmLink)
             {
                 var linkName = e.ClickedItem.Tag as SwmmLink;
-                var selection = curvesNode2.Nodes.Find(linkName.Name, true);
+                var selection = linksNode.Nodes.Find(linkName.Name, true);
 
                 if (selection.Length != 0)
                     navigationTree.SelectedNode = selection[0];
@@ -66,7 +66,7 @@ namespace SwmmEngine
             if (e.ClickedItem.Tag is SwmmSubc)
             {
                 var subcName = e.ClickedItem.Tag as SwmmSubc;
-                var selection = timeSeriesNode.Nodes.Find(subcName.Name, true);
+                var selection = subcatchmentsNode.Nodes.Find(subcName.Name, true);
 
                 if (selection.Length != 0)
                     navigationTree.SelectedNode = selection[0];
@@ -199,10 +199,10 @@ namespace SwmmEngine
             TreeNode selected = navigationTree.SelectedNode;
 
             // Nodes and links are level 3 under their group; subcatchments sit one level higher,
-            // directly under the time series node.
+            // directly under the subcatchments node.
             if (selected.Level == 3)
             {
-                if (selected.Parent.Parent == networkNode)
+                if (selected.Parent.Parent == nodesNode)
                 {
                     SwmmNode node = (SwmmNode)selected.Tag;
                     string key = node.Name + swmmManager.FavoriteNodeKey;
@@ -211,7 +211,7 @@ namespace SwmmEngine
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
                         favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = node;
                 }
-                else if (selected.Parent.Parent == curvesNode2)
+                else if (selected.Parent.Parent == linksNode)
                 {
                     SwmmLink link = (SwmmLink)selected.Tag;
                     string key = link.Name + swmmManager.FavoriteLinkKey;
@@ -219,7 +219,7 @@ namespace SwmmEngine
                         favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = link;
                 }
             }
-            else if (selected.Level == 2 && selected.Parent == timeSeriesNode)
+            else if (selected.Level == 2 && selected.Parent == subcatchmentsNode)
             {
                 SwmmSubc subc = (SwmmSubc)selected.Tag;
                 string key = subc.Name + swmmManager.FavoriteSubcKey;

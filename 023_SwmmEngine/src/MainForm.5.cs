@@ -32,7 +32,7 @@ namespace SwmmEngine
             if (SearchText == Module1.aab<string>(-87303117) || SearchBox.Text != SearchText)
             {
                 // The order of these loops sets the order in which matches are visited, from
-                // ProjectNode through timeSeriesNode. Only the direct children of each group are
+                // ProjectNode through subcatchmentsNode. Only the direct children of each group are
                 // tested, and comparing upper-cased copies makes the prefix match ignore case.
                 MatchedNodes = new List<TreeNode>();
                 SearchText = SearchBox.Text;
@@ -64,7 +64,7 @@ namespace SwmmEngine
                 foreach (TreeNode node in RainGainGroup.Nodes)
                     if (node.Text.ToUpper().StartsWith(SearchBox.Text.ToUpper()))
                         MatchedNodes.Add(node);
-                foreach (TreeNode node in timeSeriesNode.Nodes)
+                foreach (TreeNode node in subcatchmentsNode.Nodes)
                     if (node.Text.ToUpper().StartsWith(SearchBox.Text.ToUpper()))
                         MatchedNodes.Add(node);
             }

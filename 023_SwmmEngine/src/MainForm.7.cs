@@ -76,17 +76,17 @@ namespace SwmmEngine
                     if (Services.NodeLevelReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree)) == Module1.aab<int>(561153815))
                     {
                         // The chart is chosen by the selected node's grandparent. If that is
-                        // neither the network nor the curves node, no chart is added.
-                        if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == networkNode)
+                        // neither the nodes nor the links node, no chart is added.
+                        if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == nodesNode)
                         {
                             Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), nodeChart);
                         }
-                        else if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == curvesNode2)
+                        else if (Services.NodeParentReader.Get.Invoke(Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree))) == linksNode)
                         {
                             Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), linkChart);
                         }
                     }
-                    else if (Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree)) == timeSeriesNode)
+                    else if (Services.NodeParentReader.Get.Invoke(Services.SelectedNodeReader.Get.Invoke(navigationTree)) == subcatchmentsNode)
                     {
                         Services.ChildControlAdder.Add.Invoke(Services.ChildControls.Get.Invoke(Services.SplitterPanels.Panel2.Invoke(mainSplit)), subcChart);
                     }

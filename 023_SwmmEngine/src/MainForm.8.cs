@@ -30,7 +30,7 @@ namespace SwmmEngine
             }
             // Parent?.Parent tolerates top-level items, whose Parent is null, so they fall through
             // to the later checks instead of throwing.
-            if (selectNode.Parent?.Parent == networkNode)
+            if (selectNode.Parent?.Parent == nodesNode)
             {
                 SwmmNode node = (SwmmNode)navigationTree.SelectedNode.Tag;
                 SwmmNode compNode = null;
@@ -53,7 +53,7 @@ namespace SwmmEngine
                 mainSplit.Panel1.Controls.Add(nodeChart);
                 return;
             }
-            if (selectNode.Parent?.Parent == curvesNode2)
+            if (selectNode.Parent?.Parent == linksNode)
             {
                 SwmmLink link = (SwmmLink)navigationTree.SelectedNode.Tag;
                 SwmmLink compLink = null;
@@ -71,7 +71,7 @@ namespace SwmmEngine
                 mainSplit.Panel1.Controls.Add(linkChart);
                 return;
             }
-            if (selectNode.Parent == timeSeriesNode)
+            if (selectNode.Parent == subcatchmentsNode)
             {
                 SwmmSubc subc = (SwmmSubc)navigationTree.SelectedNode.Tag;
                 SwmmSubc compSubc = null;
@@ -91,7 +91,7 @@ namespace SwmmEngine
             }
             // The panel is cleared even when the tag is not a time series, leaving it empty rather
             // than showing a stale table.
-            if (selectNode.Parent == nodeGroup)
+            if (selectNode.Parent == timeSeriesNode)
             {
                 mainSplit.Panel1.Controls.Clear();
                 SwmmTimeSerie timeSerie = selectNode.Tag as SwmmTimeSerie;
@@ -116,7 +116,7 @@ namespace SwmmEngine
                 }
                 return;
             }
-            if (selectNode.Parent == raingageGroup)
+            if (selectNode.Parent == transectsNode)
             {
                 mainSplit.Panel1.Controls.Clear();
                 SwmmTransect transect = selectNode.Tag as SwmmTransect;

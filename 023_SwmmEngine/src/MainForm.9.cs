@@ -42,8 +42,8 @@ namespace SwmmEngine
         }
 
         /// <summary>
-        /// Callback for the panel's jump buttons: 1 searches nodeGroup, 2 scenariosNode, 3
-        /// linkGroup, 4 raingageGroup and 99 calibrationNode. It returns _type when found and 1
+        /// Callback for the panel's jump buttons: 1 searches timeSeriesNode, 2 scenariosNode, 3
+        /// linkGroup, 4 transectsNode and 99 calibrationNode. It returns _type when found and 1
         /// when not found, so a type-1 success also returns 1. Any other type does nothing and
         /// returns _type.
         /// </summary>
@@ -57,7 +57,7 @@ namespace SwmmEngine
                 OnToolbarClick(exportButton, EventArgs.Empty);
                 // Find matches the tree node's Name key and, with false, checks only direct
                 // children of the group.
-                tn1 = nodeGroup.Nodes.Find(element, false);
+                tn1 = timeSeriesNode.Nodes.Find(element, false);
                 if (tn1.Length == 0)
                 {
                     return 1;
@@ -92,7 +92,7 @@ namespace SwmmEngine
             {
                 OnToolbarClick(exportButton, EventArgs.Empty);
 
-                tn4 = raingageGroup.Nodes.Find(element, false);
+                tn4 = transectsNode.Nodes.Find(element, false);
                 if (tn4.Length == 0)
                 {
                     return 1;

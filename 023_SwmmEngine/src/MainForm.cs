@@ -14,7 +14,7 @@ namespace SwmmEngine
 
 		private TreeNode rootNode;
 
-		private TreeNode networkNode;
+		private TreeNode nodesNode;
 
 		private TreeNode ProjectNode;
 
@@ -24,7 +24,7 @@ namespace SwmmEngine
 
 		private TreeNode LinkGroup;
 
-		private TreeNode curvesNode2;
+		private TreeNode linksNode;
 
 		private TreeNode PumpGroup;
 
@@ -36,9 +36,9 @@ namespace SwmmEngine
 
 		private TreeNode RainGainGroup;
 
-		private TreeNode timeSeriesNode;
+		private TreeNode subcatchmentsNode;
 
-		private TreeNode nodeGroup;
+		private TreeNode timeSeriesNode;
 
 		private TreeNode curvesNode;
 
@@ -58,7 +58,7 @@ namespace SwmmEngine
 
 		private TreeNode graphsNode;
 
-		private TreeNode raingageGroup;
+		private TreeNode transectsNode;
 
 		/// <summary>
 		/// Holds the tree nodes found by the last search; MatchIndex points at the current one
