@@ -58,10 +58,10 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    // LOCATE runs the toolbar handler for exportButton before searching the tree.
+                    // LOCATE runs the toolbar handler for profileViewButton before searching the tree.
                     // Find with true searches all descendants, only the first match is selected,
                     // and no match leaves the selection unchanged.
-                    OnToolbarClick(exportButton, EventArgs.Empty);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
                     TreeNode[] nodeMapIds = nodesNode.Nodes.Find(node.Name, true);
                     if (nodeMapIds.Length != 0)
                     {
@@ -95,7 +95,7 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    OnToolbarClick(exportButton, EventArgs.Empty);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
                     TreeNode[] linkMapIds = linksNode.Nodes.Find(link.Name, true);
                     if (linkMapIds.Length != 0)
                     {
@@ -133,7 +133,7 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    OnToolbarClick(exportButton, EventArgs.Empty);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
                     TreeNode[] subcMapIds = subcatchmentsNode.Nodes.Find(subc.Name, true);
                     if (subcMapIds.Length != 0)
                     {

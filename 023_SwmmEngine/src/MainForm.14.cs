@@ -55,11 +55,11 @@ namespace SwmmEngine
             this.addScenarioMenuItem = new ToolStripMenuItem();
             this.deleteScenarioMenu = new ToolStripMenuItem();
             this.runSplitButton = new ToolStripSplitButton();
-            this.printButton = new ToolStripButton();
-            this.helpButton = new ToolStripButton();
-            this.mapButton = new ToolStripButton();
-            this.exportButton = new ToolStripButton();
-            this.dataButton = new ToolStripButton();
+            this.secondProfileViewButton = new ToolStripButton();
+            this.runViewButton = new ToolStripButton();
+            this.loadViewButton = new ToolStripButton();
+            this.profileViewButton = new ToolStripButton();
+            this.mapViewButton = new ToolStripButton();
             this.leftSplitter = new SplitContainer();
             this.contentSplitter = new SplitContainer();
             this.navigationTree = new TreeView();
@@ -145,11 +145,11 @@ namespace SwmmEngine
                 this.toolbarSeparator,
                 this.scenariosDropDown,
                 this.runSplitButton,
-                this.printButton,
-                this.helpButton,
-                this.mapButton,
-                this.exportButton,
-                this.dataButton
+                this.secondProfileViewButton,
+                this.runViewButton,
+                this.loadViewButton,
+                this.profileViewButton,
+                this.mapViewButton
             });
             this.secondaryToolStrip.Location = new System.Drawing.Point(0, 0);
             this.secondaryToolStrip.TabIndex = 0;
@@ -380,60 +380,60 @@ namespace SwmmEngine
             this.runSplitButton.ImageScaling = ToolStripItemImageScaling.None;
             this.runSplitButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // printButton
+            // secondProfileViewButton
             // 
-            this.printButton.Alignment = ToolStripItemAlignment.Right;
-            this.printButton.AutoSize = false;
-            this.printButton.BackgroundImage = ImageKeys.Image36;
-            this.printButton.BackgroundImageLayout = ImageLayout.None;
-            this.printButton.Image = ImageKeys.Image04;
-            this.printButton.ImageScaling = ToolStripItemImageScaling.None;
-            this.printButton.Overflow = ToolStripItemOverflow.Never;
-            this.printButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.secondProfileViewButton.Alignment = ToolStripItemAlignment.Right;
+            this.secondProfileViewButton.AutoSize = false;
+            this.secondProfileViewButton.BackgroundImage = ImageKeys.Image36;
+            this.secondProfileViewButton.BackgroundImageLayout = ImageLayout.None;
+            this.secondProfileViewButton.Image = ImageKeys.Image04;
+            this.secondProfileViewButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.secondProfileViewButton.Overflow = ToolStripItemOverflow.Never;
+            this.secondProfileViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // helpButton
+            // runViewButton
             // 
-            this.helpButton.Alignment = ToolStripItemAlignment.Right;
-            this.helpButton.AutoSize = false;
-            this.helpButton.BackgroundImage = ImageKeys.Image36;
-            this.helpButton.BackgroundImageLayout = ImageLayout.None;
-            this.helpButton.Image = ImageKeys.Image31;
-            this.helpButton.ImageScaling = ToolStripItemImageScaling.None;
-            this.helpButton.Overflow = ToolStripItemOverflow.Never;
-            this.helpButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.runViewButton.Alignment = ToolStripItemAlignment.Right;
+            this.runViewButton.AutoSize = false;
+            this.runViewButton.BackgroundImage = ImageKeys.Image36;
+            this.runViewButton.BackgroundImageLayout = ImageLayout.None;
+            this.runViewButton.Image = ImageKeys.Image31;
+            this.runViewButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.runViewButton.Overflow = ToolStripItemOverflow.Never;
+            this.runViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // mapButton
+            // loadViewButton
             // 
-            this.mapButton.Alignment = ToolStripItemAlignment.Right;
-            this.mapButton.AutoSize = false;
-            this.mapButton.BackgroundImage = ImageKeys.Image36;
-            this.mapButton.BackgroundImageLayout = ImageLayout.None;
-            this.mapButton.Image = ImageKeys.Image25;
-            this.mapButton.ImageScaling = ToolStripItemImageScaling.None;
-            this.mapButton.Overflow = ToolStripItemOverflow.Never;
-            this.mapButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.loadViewButton.Alignment = ToolStripItemAlignment.Right;
+            this.loadViewButton.AutoSize = false;
+            this.loadViewButton.BackgroundImage = ImageKeys.Image36;
+            this.loadViewButton.BackgroundImageLayout = ImageLayout.None;
+            this.loadViewButton.Image = ImageKeys.Image25;
+            this.loadViewButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.loadViewButton.Overflow = ToolStripItemOverflow.Never;
+            this.loadViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // exportButton
+            // profileViewButton
             // 
-            this.exportButton.Alignment = ToolStripItemAlignment.Right;
-            this.exportButton.AutoSize = false;
-            this.exportButton.BackgroundImage = ImageKeys.Image36;
-            this.exportButton.BackgroundImageLayout = ImageLayout.None;
-            this.exportButton.Image = ImageKeys.Image27;
-            this.exportButton.ImageScaling = ToolStripItemImageScaling.None;
-            this.exportButton.Overflow = ToolStripItemOverflow.Never;
-            this.exportButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.profileViewButton.Alignment = ToolStripItemAlignment.Right;
+            this.profileViewButton.AutoSize = false;
+            this.profileViewButton.BackgroundImage = ImageKeys.Image36;
+            this.profileViewButton.BackgroundImageLayout = ImageLayout.None;
+            this.profileViewButton.Image = ImageKeys.Image27;
+            this.profileViewButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.profileViewButton.Overflow = ToolStripItemOverflow.Never;
+            this.profileViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
-            // dataButton
+            // mapViewButton
             // 
-            this.dataButton.Alignment = ToolStripItemAlignment.Right;
-            this.dataButton.AutoSize = false;
-            this.dataButton.BackgroundImage = ImageKeys.Image36;
-            this.dataButton.BackgroundImageLayout = ImageLayout.None;
-            this.dataButton.Image = ImageKeys.Image12;
-            this.dataButton.ImageScaling = ToolStripItemImageScaling.None;
-            this.dataButton.Overflow = ToolStripItemOverflow.Never;
-            this.dataButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.mapViewButton.Alignment = ToolStripItemAlignment.Right;
+            this.mapViewButton.AutoSize = false;
+            this.mapViewButton.BackgroundImage = ImageKeys.Image36;
+            this.mapViewButton.BackgroundImageLayout = ImageLayout.None;
+            this.mapViewButton.Image = ImageKeys.Image12;
+            this.mapViewButton.ImageScaling = ToolStripItemImageScaling.None;
+            this.mapViewButton.Overflow = ToolStripItemOverflow.Never;
+            this.mapViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             // 
             // leftSplitter
             // 

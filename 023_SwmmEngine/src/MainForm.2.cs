@@ -209,27 +209,27 @@ namespace SwmmEngine
             }
             // Each button maps to one view state. The export and print buttons both lead to the
             // PROF view.
-            if (button == dataButton)
+            if (button == mapViewButton)
             {
                 ApplyViewState(CONTEXT.MAP);
                 return;
             }
-            if (button == exportButton)
+            if (button == profileViewButton)
             {
                 ApplyViewState(CONTEXT.PROF);
                 return;
             }
-            if (button == mapButton)
+            if (button == loadViewButton)
             {
                 ApplyViewState(CONTEXT.LOAD);
                 return;
             }
-            if (button == helpButton)
+            if (button == runViewButton)
             {
                 ApplyViewState(CONTEXT.RUN);
                 return;
             }
-            if (button == printButton)
+            if (button == secondProfileViewButton)
             {
                 ApplyViewState(CONTEXT.PROF);
             }

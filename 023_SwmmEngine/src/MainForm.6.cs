@@ -69,11 +69,11 @@ namespace SwmmEngine
 			}
 			else
 			{
-				Services.ToolStripItemStateSetters.SetVisible(dataButton, Module1.aab<int>(1010301174) != 0);
-				Services.ToolStripItemStateSetters.SetVisible(exportButton, Module1.aac<int>(-1080427285) != 0);
-				Services.ToolStripItemStateSetters.SetVisible(mapButton, Module1.aae<int>(1663788148) != 0);
-				Services.ToolStripItemStateSetters.SetVisible(helpButton, Module1.aae<int>(1663788148) != 0);
-				Services.ToolStripItemStateSetters.SetVisible(printButton, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(mapViewButton, Module1.aab<int>(1010301174) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(profileViewButton, Module1.aac<int>(-1080427285) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(loadViewButton, Module1.aae<int>(1663788148) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(runViewButton, Module1.aae<int>(1663788148) != 0);
+				Services.ToolStripItemStateSetters.SetVisible(secondProfileViewButton, Module1.aac<int>(-1080427285) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(helpDropDown2, Module1.aac<int>(-1080427285) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(helpDropDown, Module1.aab<int>(1010301174) != 0);
 				Services.ToolStripItemStateSetters.SetVisible(scenariosDropDown, Module1.aab<int>(1010301174) != 0);

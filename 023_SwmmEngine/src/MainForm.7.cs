@@ -22,11 +22,11 @@ namespace SwmmEngine
             if ((int)context == Module1.aab<int>(-1785639406))
             {
                 Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(dataButton, Module1.aad<int>(86341554) != 0);
-                SetButtonState(exportButton, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(mapButton, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(helpButton, Module1.aaf<int>(1679857412) != 0);
-                SetButtonState(printButton, Module1.aaf<int>(1679857412) != 0);
+                SetButtonState(mapViewButton, Module1.aad<int>(86341554) != 0);
+                SetButtonState(profileViewButton, Module1.aab<int>(1010301174) != 0);
+                SetButtonState(loadViewButton, Module1.aab<int>(1010301174) != 0);
+                SetButtonState(runViewButton, Module1.aaf<int>(1679857412) != 0);
+                SetButtonState(secondProfileViewButton, Module1.aaf<int>(1679857412) != 0);
                 Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aac<string>(1401016196));
 
                 // One value drives all five chart and map controls here, so they always switch
@@ -59,11 +59,11 @@ namespace SwmmEngine
             if ((int)context == Module1.aac<int>(1437590068))
             {
                 Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
-                SetButtonState(dataButton, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(exportButton, Module1.aab<int>(-1437548473) != 0);
-                SetButtonState(mapButton, Module1.aaf<int>(1679857412) != 0);
-                SetButtonState(helpButton, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
+                SetButtonState(mapViewButton, Module1.aab<int>(1010301174) != 0);
+                SetButtonState(profileViewButton, Module1.aab<int>(-1437548473) != 0);
+                SetButtonState(loadViewButton, Module1.aaf<int>(1679857412) != 0);
+                SetButtonState(runViewButton, Module1.aab<int>(1010301174) != 0);
+                SetButtonState(secondProfileViewButton, Module1.aad<int>(-2145739673) != 0);
                 Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aab<string>(-87303117));
                 Services.Panel2CollapsedSetter.Set.Invoke(contentSplitter, Module1.aaf<int>(1679857412) != 0);
                 Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aae<int>(1663788148) != 0);
@@ -99,11 +99,11 @@ namespace SwmmEngine
             if ((int)context == Module1.aae<int>(-515495007))
             {
                 Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aae<int>(1663788148) != 0);
-                SetButtonState(dataButton, Module1.aaf<int>(1679857412) != 0);
-                SetButtonState(exportButton, Module1.aac<int>(-1080427285) != 0);
-                SetButtonState(mapButton, Module1.aaf<int>(-958808601) != 0);
-                SetButtonState(helpButton, Module1.aab<int>(1010301174) != 0);
-                SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
+                SetButtonState(mapViewButton, Module1.aaf<int>(1679857412) != 0);
+                SetButtonState(profileViewButton, Module1.aac<int>(-1080427285) != 0);
+                SetButtonState(loadViewButton, Module1.aaf<int>(-958808601) != 0);
+                SetButtonState(runViewButton, Module1.aab<int>(1010301174) != 0);
+                SetButtonState(secondProfileViewButton, Module1.aad<int>(-2145739673) != 0);
                 Services.ToolStripItemTextSetter.Set.Invoke(propertyLabel, Module1.aae<string>(-2027691017));
 
                 // In this view the grid, chart and compare controls move together, apart from the
@@ -144,20 +144,20 @@ namespace SwmmEngine
             // The two remaining views share this layout. They differ only in the help and print
             // buttons and in which report, if any, is shown.
             Services.Panel2CollapsedSetter.Set.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
-            SetButtonState(dataButton, Module1.aab<int>(1010301174) != 0);
-            SetButtonState(exportButton, Module1.aab<int>(1010301174) != 0);
-            SetButtonState(mapButton, Module1.aab<int>(1010301174) != 0);
+            SetButtonState(mapViewButton, Module1.aab<int>(1010301174) != 0);
+            SetButtonState(profileViewButton, Module1.aab<int>(1010301174) != 0);
+            SetButtonState(loadViewButton, Module1.aab<int>(1010301174) != 0);
 
             // Only the help and print buttons depend on which of the two shared views is active.
             if ((int)context != Module1.aaf<int>(-922901747))
             {
-                SetButtonState(helpButton, Module1.aaf<int>(1679857412) != 0);
-                SetButtonState(printButton, Module1.aad<int>(86341554) != 0);
+                SetButtonState(runViewButton, Module1.aaf<int>(1679857412) != 0);
+                SetButtonState(secondProfileViewButton, Module1.aad<int>(86341554) != 0);
             }
             else
             {
-                SetButtonState(helpButton, Module1.aac<int>(1437590068) != 0);
-                SetButtonState(printButton, Module1.aad<int>(-2145739673) != 0);
+                SetButtonState(runViewButton, Module1.aac<int>(1437590068) != 0);
+                SetButtonState(secondProfileViewButton, Module1.aad<int>(-2145739673) != 0);
             }
 
             Services.Panel2CollapsedSetter.Set.Invoke(leftSplitter, Module1.aad<int>(86341554) != 0);

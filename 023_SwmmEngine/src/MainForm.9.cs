@@ -54,7 +54,7 @@ namespace SwmmEngine
             {
                 // The toolbar click runs before the lookup, so it happens even when the element is
                 // not found.
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 // Find matches the tree node's Name key and, with false, checks only direct
                 // children of the group.
                 tn1 = timeSeriesNode.Nodes.Find(element, false);
@@ -67,7 +67,7 @@ namespace SwmmEngine
             }
             else if (_type == 2)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 tn2 = scenariosNode.Nodes.Find(element, false);
                 if (tn2.Length == 0)
                 {
@@ -78,7 +78,7 @@ namespace SwmmEngine
             }
             else if (_type == 3)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
 
                 tn3 = linkGroup.Nodes.Find(element, false);
                 if (tn3.Length == 0)
@@ -90,7 +90,7 @@ namespace SwmmEngine
             }
             else if (_type == 4)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
 
                 tn4 = transectsNode.Nodes.Find(element, false);
                 if (tn4.Length == 0)
@@ -102,7 +102,7 @@ namespace SwmmEngine
             }
             else if (_type == 99)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 tn5 = calibrationNode.Nodes.Find(element, false);
                 if (tn5.Length == 0)
                 {

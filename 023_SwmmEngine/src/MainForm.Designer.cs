@@ -46,11 +46,11 @@ namespace SwmmEngine
             RebuildProfileMenus();
 
             // Update tool bar buttons
-            dataButton.Visible = true;
-            exportButton.Visible = true;
-            mapButton.Visible = true;
-            helpButton.Visible = true;
-            printButton.Visible = true;
+            mapViewButton.Visible = true;
+            profileViewButton.Visible = true;
+            loadViewButton.Visible = true;
+            runViewButton.Visible = true;
+            secondProfileViewButton.Visible = true;
             helpDropDown.Visible = true;
             helpDropDown2.Visible = true;
             scenariosDropDown.Visible = true;

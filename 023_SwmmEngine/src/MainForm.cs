@@ -186,13 +186,13 @@ namespace SwmmEngine
 
 		private ToolStripMenuItem showGWTableMenuItem;
 
-		private ToolStripButton dataButton;
+		private ToolStripButton mapViewButton;
 
-		private ToolStripButton mapButton;
+		private ToolStripButton loadViewButton;
 
 		private ToolStripSeparator toolbarSeparator;
 
-		private ToolStripButton exportButton;
+		private ToolStripButton profileViewButton;
 
 		private ToolStrip mainToolStrip;
 
@@ -216,9 +216,9 @@ namespace SwmmEngine
 
 		private ToolStripButton floodingButton;
 
-		private ToolStripButton printButton;
+		private ToolStripButton secondProfileViewButton;
 
-		private ToolStripButton helpButton;
+		private ToolStripButton runViewButton;
 
 		private ToolStripLabel statusLabel;
 
@@ -319,16 +319,16 @@ namespace SwmmEngine
 			addScenarioMenuItem.Click += AddScenario;
 			ClickEvent.Add.Invoke(runSplitButton, new EventHandler(RefreshUi));
 			toolsDropDown2.Click += ShowPlotSettings;
-			dataButton.Paint += OnToolStripItemPaint;
-			exportButton.Paint += OnToolStripItemPaint;
-			mapButton.Paint += OnToolStripItemPaint;
-			helpButton.Paint += OnToolStripItemPaint;
-			printButton.Paint += OnToolStripItemPaint;
-			dataButton.Click += OnToolbarClick;
-			exportButton.Click += OnToolbarClick;
-			mapButton.Click += OnToolbarClick;
-			helpButton.Click += OnToolbarClick;
-			printButton.Click += OnToolbarClick;
+			mapViewButton.Paint += OnToolStripItemPaint;
+			profileViewButton.Paint += OnToolStripItemPaint;
+			loadViewButton.Paint += OnToolStripItemPaint;
+			runViewButton.Paint += OnToolStripItemPaint;
+			secondProfileViewButton.Paint += OnToolStripItemPaint;
+			mapViewButton.Click += OnToolbarClick;
+			profileViewButton.Click += OnToolbarClick;
+			loadViewButton.Click += OnToolbarClick;
+			runViewButton.Click += OnToolbarClick;
+			secondProfileViewButton.Click += OnToolbarClick;
 			statusLabel.Paint += OnToolStripItemPaint;
 			KeyDownEvent.Add.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
 			favoritesButton.DropDownItemClicked += SelectNodeFromMenu;
