@@ -58,11 +58,11 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    // LOCATE runs the toolbar handler for exportButton before searching the tree.
+                    // LOCATE runs the toolbar handler for profileViewButton before searching the tree.
                     // Find with true searches all descendants, only the first match is selected,
                     // and no match leaves the selection unchanged.
-                    OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] nodeMapIds = networkNode.Nodes.Find(node.Name, true);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
+                    TreeNode[] nodeMapIds = nodesNode.Nodes.Find(node.Name, true);
                     if (nodeMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = nodeMapIds[0];
@@ -95,8 +95,8 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] linkMapIds = curvesNode2.Nodes.Find(link.Name, true);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
+                    TreeNode[] linkMapIds = linksNode.Nodes.Find(link.Name, true);
                     if (linkMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = linkMapIds[0];
@@ -133,8 +133,8 @@ namespace SwmmEngine
                 }
                 else if (plotAction == PLOT_ACTION.LOCATE)
                 {
-                    OnToolbarClick(exportButton, EventArgs.Empty);
-                    TreeNode[] subcMapIds = timeSeriesNode.Nodes.Find(subc.Name, true);
+                    OnToolbarClick(profileViewButton, EventArgs.Empty);
+                    TreeNode[] subcMapIds = subcatchmentsNode.Nodes.Find(subc.Name, true);
                     if (subcMapIds.Length != 0)
                     {
                         navigationTree.SelectedNode = subcMapIds[0];
@@ -188,17 +188,17 @@ namespace SwmmEngine
             if (File.Exists(swmmManager.MapBackdropPath))
             {
                 OnLayerVisibilityClick(backdropLayerMenuItem, EventArgs.Empty);
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = true;
 
-                OnLayerVisibilityClick(bucketsMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(filterMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(groupMenuItem, EventArgs.Empty);
-                OnLayerVisibilityClick(gagesMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(gagesLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(linksLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(subcatchmentsLayerMenuItem, EventArgs.Empty);
+                OnLayerVisibilityClick(nodesLayerMenuItem, EventArgs.Empty);
             }
             else
             {
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = true;
             }
         }
@@ -234,7 +234,7 @@ namespace SwmmEngine
                         // The path is stored only after the image has been inserted, so a rejected
                         // file leaves the previous setting.
                         swmmManager.MapBackdropPath = dialog.FileName;
-                        labelsMenuItem.Text = "";
+                        backdropMenuItem.Text = "";
                         isInitialized = true;
                     }
                     else
@@ -248,7 +248,7 @@ namespace SwmmEngine
                 mapView.RemoveImage(true);
                 // Clearing the path means ShowMapPanel no longer finds a backdrop file on refresh.
                 swmmManager.MapBackdropPath = "";
-                labelsMenuItem.Text = "";
+                backdropMenuItem.Text = "";
                 isInitialized = false;
             }
         }

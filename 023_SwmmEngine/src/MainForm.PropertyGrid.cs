@@ -42,8 +42,8 @@ namespace SwmmEngine
         }
 
         /// <summary>
-        /// Callback for the panel's jump buttons: 1 searches nodeGroup, 2 scenariosNode, 3
-        /// linkGroup, 4 raingageGroup and 99 calibrationNode. It returns _type when found and 1
+        /// Callback for the panel's jump buttons: 1 searches timeSeriesNode, 2 scenariosNode, 3
+        /// linkGroup, 4 transectsNode and 99 calibrationNode. It returns _type when found and 1
         /// when not found, so a type-1 success also returns 1. Any other type does nothing and
         /// returns _type.
         /// </summary>
@@ -54,10 +54,10 @@ namespace SwmmEngine
             {
                 // The toolbar click runs before the lookup, so it happens even when the element is
                 // not found.
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 // Find matches the tree node's Name key and, with false, checks only direct
                 // children of the group.
-                tn1 = nodeGroup.Nodes.Find(element, false);
+                tn1 = timeSeriesNode.Nodes.Find(element, false);
                 if (tn1.Length == 0)
                 {
                     return 1;
@@ -67,7 +67,7 @@ namespace SwmmEngine
             }
             else if (_type == 2)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 tn2 = scenariosNode.Nodes.Find(element, false);
                 if (tn2.Length == 0)
                 {
@@ -78,7 +78,7 @@ namespace SwmmEngine
             }
             else if (_type == 3)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
 
                 tn3 = linkGroup.Nodes.Find(element, false);
                 if (tn3.Length == 0)
@@ -90,9 +90,9 @@ namespace SwmmEngine
             }
             else if (_type == 4)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
 
-                tn4 = raingageGroup.Nodes.Find(element, false);
+                tn4 = transectsNode.Nodes.Find(element, false);
                 if (tn4.Length == 0)
                 {
                     return 1;
@@ -102,7 +102,7 @@ namespace SwmmEngine
             }
             else if (_type == 99)
             {
-                OnToolbarClick(exportButton, EventArgs.Empty);
+                OnToolbarClick(profileViewButton, EventArgs.Empty);
                 tn5 = calibrationNode.Nodes.Find(element, false);
                 if (tn5.Length == 0)
                 {

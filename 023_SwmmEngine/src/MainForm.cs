@@ -14,7 +14,7 @@ namespace SwmmEngine
 
 		private TreeNode rootNode;
 
-		private TreeNode networkNode;
+		private TreeNode nodesNode;
 
 		private TreeNode ProjectNode;
 
@@ -24,7 +24,7 @@ namespace SwmmEngine
 
 		private TreeNode LinkGroup;
 
-		private TreeNode curvesNode2;
+		private TreeNode linksNode;
 
 		private TreeNode PumpGroup;
 
@@ -36,9 +36,9 @@ namespace SwmmEngine
 
 		private TreeNode RainGainGroup;
 
-		private TreeNode timeSeriesNode;
+		private TreeNode subcatchmentsNode;
 
-		private TreeNode nodeGroup;
+		private TreeNode timeSeriesNode;
 
 		private TreeNode curvesNode;
 
@@ -58,7 +58,7 @@ namespace SwmmEngine
 
 		private TreeNode graphsNode;
 
-		private TreeNode raingageGroup;
+		private TreeNode transectsNode;
 
 		/// <summary>
 		/// Holds the tree nodes found by the last search; MatchIndex points at the current one
@@ -120,19 +120,19 @@ namespace SwmmEngine
 
 		private ToolStripSplitButton runSplitButton;
 
-		private ToolStripDropDownButton exportDropDown;
+		private ToolStripDropDownButton scenariosDropDown;
 
-		private ToolStripMenuItem exportMenuItem;
+		private ToolStripMenuItem addScenarioMenuItem;
 
-		private ToolStripMenuItem newScenarioMenu;
+		private ToolStripMenuItem deleteScenarioMenu;
 
 		private ContextMenuStrip treeContextMenu;
 
-		private ToolStripMenuItem copyMenuItem;
+		private ToolStripMenuItem addFavoriteMenuItem;
 
 		private ToolStripDropDownButton favoritesButton;
 
-		private ToolStripMenuItem favoritesMenuItem;
+		private ToolStripMenuItem removeFavoriteMenuItem;
 
 		private ToolStripDropDownButton toolsDropDown2;
 
@@ -144,13 +144,13 @@ namespace SwmmEngine
 
 		private ToolStripDropDownButton compareDropDown;
 
-		private ToolStripDropDownButton layerDropDown;
+		private ToolStripDropDownButton nodeResultsDropDown;
 
-		private ToolStripDropDownButton legendDropDown;
+		private ToolStripDropDownButton linkResultsDropDown;
 
-		private ToolStripDropDownButton graphDropDown;
+		private ToolStripDropDownButton subcResultsDropDown;
 
-		private ToolStripMenuItem newMenuItem;
+		private ToolStripMenuItem nodeDepthMenuItem;
 
 		private ToolStripMenuItem nodeHeadMenuItem;
 
@@ -158,67 +158,67 @@ namespace SwmmEngine
 
 		private ToolStripMenuItem nodeLateralFlowMenuItem;
 
-		private ToolStripMenuItem closeMenuItem;
+		private ToolStripMenuItem nodeVolumeMenuItem;
 
 		private ToolStripMenuItem nodeOverflowMenuItem;
 
 		private ToolStripMenuItem linkFlowMenuItem;
 
-		private ToolStripMenuItem cutMenuItem;
+		private ToolStripMenuItem linkDepthMenuItem;
 
-		private ToolStripMenuItem deleteMenuItem;
+		private ToolStripMenuItem linkVelocityMenuItem;
 
 		private ToolStripMenuItem linkVolumeMenuItem;
 
-		private ToolStripMenuItem duplicateMenuItem;
+		private ToolStripMenuItem linkCapacityMenuItem;
 
-		private ToolStripMenuItem selectAllMenuItem;
+		private ToolStripMenuItem showRainfallMenuItem;
 
-		private ToolStripMenuItem findMenuItem;
+		private ToolStripMenuItem showInfiltrationMenuItem;
 
-		private ToolStripMenuItem replaceMenuItem;
+		private ToolStripMenuItem showEvaporationMenuItem;
 
-		private ToolStripMenuItem runMenuItem;
+		private ToolStripMenuItem showRunoffMenuItem;
 
 		private ToolStripMenuItem showSnowMenuItem;
 
 		private ToolStripMenuItem showGWFlowMenuItem;
 
-		private ToolStripMenuItem fitMenuItem;
+		private ToolStripMenuItem showGWTableMenuItem;
 
-		private ToolStripButton dataButton;
+		private ToolStripButton mapViewButton;
 
-		private ToolStripButton mapButton;
+		private ToolStripButton loadViewButton;
 
 		private ToolStripSeparator toolbarSeparator;
 
-		private ToolStripButton exportButton;
+		private ToolStripButton profileViewButton;
 
 		private ToolStrip mainToolStrip;
 
-		private ToolStripDropDownButton helpMenuDropDown;
+		private ToolStripDropDownButton mapLayersDropDown;
 
-		private ToolStripMenuItem gagesMenuItem;
+		private ToolStripMenuItem nodesLayerMenuItem;
 
-		private ToolStripMenuItem filterMenuItem;
+		private ToolStripMenuItem linksLayerMenuItem;
 
-		private ToolStripMenuItem groupMenuItem;
+		private ToolStripMenuItem subcatchmentsLayerMenuItem;
 
 		private ToolStripMenuItem backdropLayerMenuItem;
 
 		private ToolStripDropDownButton mapDropDown;
 
-		private ToolStripMenuItem labelsMenuItem;
+		private ToolStripMenuItem backdropMenuItem;
 
-		private ToolStripButton gridButton;
+		private ToolStripButton plotSettingsButton;
 
-		private ToolStripMenuItem bucketsMenuItem;
+		private ToolStripMenuItem gagesLayerMenuItem;
 
-		private ToolStripButton fitButton;
+		private ToolStripButton floodingButton;
 
-		private ToolStripButton printButton;
+		private ToolStripButton secondProfileViewButton;
 
-		private ToolStripButton helpButton;
+		private ToolStripButton runViewButton;
 
 		private ToolStripLabel statusLabel;
 
@@ -230,7 +230,7 @@ namespace SwmmEngine
 
 		private PropertyGridEx.PropertyGridEx propertyGrid;
 
-		private ToolStripMenuItem settingsMenuItem;
+		private ToolStripMenuItem resetMapLayersMenuItem;
 
 		private ToolStripLabel propertyLabel;
 
@@ -238,29 +238,29 @@ namespace SwmmEngine
 
 		private ToolStripMenuItem helpTopicsMenuItem;
 
-		private ToolStripMenuItem aboutMenuItem;
+		private ToolStripMenuItem runAndEditMenuItem;
 
-		private ToolStripMenuItem helpMenuItem;
+		private ToolStripMenuItem editorPathMenuItem;
 
 		private ToolStripSeparator separatorTwo;
 
-		private ToolStripMenuItem checkUpdatesMenuItem;
+		private ToolStripMenuItem openEditorMenuItem;
 
 		private ToolStripSeparator helpSeparator;
 
 		private ToolStripDropDownButton toolsDropDown;
 
-		private ToolStripMenuItem tileMenuItem;
+		private ToolStripMenuItem openProjectMenuItem;
 
 		private ToolStripSeparator separatorFour;
 
-		private ToolStripMenuItem cascadeMenuItem;
+		private ToolStripMenuItem cleanupTempFilesMenuItem;
 
-		private ToolStripMenuItem arrangeMenuItem;
+		private ToolStripMenuItem aboutBoxMenuItem;
 
-		private ToolStripMenuItem minimizeMenuItem;
+		private ToolStripMenuItem closeProjectMenuItem;
 
-		private ToolStripMenuItem restoreMenuItem;
+		private ToolStripMenuItem defineProfileMenuItem;
 
 		private ToolStripMenuItem windowListMenuItem;
 
@@ -278,104 +278,104 @@ namespace SwmmEngine
 			// The calls from here to the property-grid setup only adjust appearance and layout,
 			// and they run before any handler is attached, so no handler fires while the form is
 			// still being configured.
-			LabelSizing.bqi.Invoke(this, Module1.aac<int>(1469826888));
-			LabelSizing.bqh.Invoke(this, Module1.aab<int>(763335858));
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(leftSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(leftSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(contentSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(contentSplitter), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpo.Invoke(mainSplit), ClockReader.bqj.Invoke());
-			LabelTextSetters.cdq.Invoke(ep.bpp.Invoke(mainSplit), ClockReader.bqj.Invoke());
+			ControlMetricsSetters.SetWidth.Invoke(this, Module1.aac<int>(1469826888));
+			ControlMetricsSetters.SetHeight.Invoke(this, Module1.aab<int>(763335858));
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(mainSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(mainSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(leftSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(leftSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(contentSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(contentSplitter), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel1.Invoke(mainSplit), SystemColorReader.Window.Invoke());
+			BackColorSetter.Set.Invoke(SplitterPanels.Panel2.Invoke(mainSplit), SystemColorReader.Window.Invoke());
 			// This setting on mainSplit is applied again further down with a different value; the
 			// later call is the one that stands.
-			MapTau.Fifth.Invoke(mainSplit, Module1.aae<int>(20252753) != 0);
-			MapTau.First.Invoke(propertyGrid, Module1.aab<int>(-1437548473) != 0);
+			LayoutResumer.ResumeLayout.Invoke(mainSplit, Module1.aae<int>(20252753) != 0);
+			LayoutResumer.ResumeLayout.Invoke(propertyGrid, Module1.aab<int>(-1437548473) != 0);
 			propertyGrid.Dock = (DockStyle)Module1.aac<int>(1142774945);
-			LabelTextSetters.cdq.Invoke(propertyGrid, ClockReader.bqj.Invoke());
-			mn.cdr.Invoke(propertyGrid, ClockReader.bqm.Invoke());
-			mn.cds.Invoke(propertyGrid, ClockReader.bqn.Invoke());
-			mn.cdt.Invoke(propertyGrid, ClockReader.bqj.Invoke());
+			BackColorSetter.Set.Invoke(propertyGrid, SystemColorReader.Window.Invoke());
+			PropertyGridColorSetters.SetViewForeColor.Invoke(propertyGrid, SystemColorReader.ControlText.Invoke());
+			PropertyGridColorSetters.SetLineColor.Invoke(propertyGrid, SystemColorReader.Control.Invoke());
+			PropertyGridColorSetters.SetViewBackColor.Invoke(propertyGrid, SystemColorReader.Window.Invoke());
 			// This reaches into the property grid's inner parts, so it only works after the grid
 			// has been created and docked above.
-			du.bnv.Invoke(QueuePi.Instance.Invoke(ey.bqz.Invoke(mo.cdw.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
-			FormEvents.cdy.Invoke(this, new EventHandler(OpenHelpPage));
+			ToolStripItemStateSetters.SetVisible.Invoke(ToolStripItemAt.Get.Invoke(ToolStripItemsReader.Get.Invoke(PropertyGridToolStripReader.Get.Invoke(propertyGrid)), Module1.aab<int>(-1836167619)), Module1.aae<int>(1663788148) != 0);
+			LoadEvent.Add.Invoke(this, new EventHandler(ResetToStartState));
 			FormClosing += HandleFormClosing;
-			ValuePi.Instance.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
-			StreamZeta.Instance.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
+			AfterSelectEvent.Add.Invoke(navigationTree, new TreeViewEventHandler(TreeSelectionChanged));
+			NodeMouseClickEvent.Add.Invoke(navigationTree, new TreeNodeMouseClickEventHandler(TreeMouseClick));
 			// Each handler below is attached once, here, and nowhere else in this file. Attaching
 			// one again elsewhere would make it run twice per click.
-			copyMenuItem.Click += UpdateFavoriteState;
-			favoritesMenuItem.Click += RefreshFavorites;
-			aboutMenuItem.Click += Generic_Object_ToolClick;
+			addFavoriteMenuItem.Click += AddFavorite;
+			removeFavoriteMenuItem.Click += RemoveFavorite;
+			runAndEditMenuItem.Click += Generic_Object_ToolClick;
 			helpTopicsMenuItem.Click += Generic_Object_ToolClick;
-			helpMenuItem.Click += Generic_Object_ToolClick;
-			checkUpdatesMenuItem.Click += Generic_Object_ToolClick;
-			tileMenuItem.Click += OpenProject;
-			minimizeMenuItem.Click += SaveMapState;
-			cascadeMenuItem.Click += CleanupTempFiles;
-			arrangeMenuItem.Click += ShowAboutBox;
-			exportMenuItem.Click += AddScenario;
-			StreamEpsilon.Instance.Invoke(runSplitButton, new EventHandler(RefreshUi));
+			editorPathMenuItem.Click += Generic_Object_ToolClick;
+			openEditorMenuItem.Click += Generic_Object_ToolClick;
+			openProjectMenuItem.Click += OpenProject;
+			closeProjectMenuItem.Click += CloseProject;
+			cleanupTempFilesMenuItem.Click += CleanupTempFiles;
+			aboutBoxMenuItem.Click += ShowAboutBox;
+			addScenarioMenuItem.Click += AddScenario;
+			ClickEvent.Add.Invoke(runSplitButton, new EventHandler(RefreshUi));
 			toolsDropDown2.Click += ShowPlotSettings;
-			dataButton.Paint += OnToolStripItemPaint;
-			exportButton.Paint += OnToolStripItemPaint;
-			mapButton.Paint += OnToolStripItemPaint;
-			helpButton.Paint += OnToolStripItemPaint;
-			printButton.Paint += OnToolStripItemPaint;
-			dataButton.Click += OnToolbarClick;
-			exportButton.Click += OnToolbarClick;
-			mapButton.Click += OnToolbarClick;
-			helpButton.Click += OnToolbarClick;
-			printButton.Click += OnToolbarClick;
+			mapViewButton.Paint += OnToolStripItemPaint;
+			profileViewButton.Paint += OnToolStripItemPaint;
+			loadViewButton.Paint += OnToolStripItemPaint;
+			runViewButton.Paint += OnToolStripItemPaint;
+			secondProfileViewButton.Paint += OnToolStripItemPaint;
+			mapViewButton.Click += OnToolbarClick;
+			profileViewButton.Click += OnToolbarClick;
+			loadViewButton.Click += OnToolbarClick;
+			runViewButton.Click += OnToolbarClick;
+			secondProfileViewButton.Click += OnToolbarClick;
 			statusLabel.Paint += OnToolStripItemPaint;
-			mv.cee.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
+			KeyDownEvent.Add.Invoke(SearchBox, new KeyEventHandler(OnSearchKeyDown));
 			favoritesButton.DropDownItemClicked += SelectNodeFromMenu;
 			// Several menu items share one handler per result type (node, link, subcatchment), so
 			// each handler must tell the items apart by its sender rather than assume which item
 			// fired.
-			newMenuItem.Click += ApplyNodeResultOptions;
+			nodeDepthMenuItem.Click += ApplyNodeResultOptions;
 			nodeHeadMenuItem.Click += ApplyNodeResultOptions;
 			nodeTotalFlowMenuItem.Click += ApplyNodeResultOptions;
 			nodeLateralFlowMenuItem.Click += ApplyNodeResultOptions;
-			closeMenuItem.Click += ApplyNodeResultOptions;
+			nodeVolumeMenuItem.Click += ApplyNodeResultOptions;
 			nodeOverflowMenuItem.Click += ApplyNodeResultOptions;
 			linkFlowMenuItem.Click += ApplyLinkResultOptions;
-			cutMenuItem.Click += ApplyLinkResultOptions;
-			deleteMenuItem.Click += ApplyLinkResultOptions;
+			linkDepthMenuItem.Click += ApplyLinkResultOptions;
+			linkVelocityMenuItem.Click += ApplyLinkResultOptions;
 			linkVolumeMenuItem.Click += ApplyLinkResultOptions;
-			duplicateMenuItem.Click += ApplyLinkResultOptions;
-			selectAllMenuItem.Click += ApplySubcResultOptions;
-			findMenuItem.Click += ApplySubcResultOptions;
-			replaceMenuItem.Click += ApplySubcResultOptions;
-			runMenuItem.Click += ApplySubcResultOptions;
+			linkCapacityMenuItem.Click += ApplyLinkResultOptions;
+			showRainfallMenuItem.Click += ApplySubcResultOptions;
+			showInfiltrationMenuItem.Click += ApplySubcResultOptions;
+			showEvaporationMenuItem.Click += ApplySubcResultOptions;
+			showRunoffMenuItem.Click += ApplySubcResultOptions;
 			showSnowMenuItem.Click += ApplySubcResultOptions;
 			showGWFlowMenuItem.Click += ApplySubcResultOptions;
-			fitMenuItem.Click += ApplySubcResultOptions;
+			showGWTableMenuItem.Click += ApplySubcResultOptions;
 			compareButton.Click += PlotWseProfileIfAny;
 			// All five layer items go to one visibility handler, which likewise has to read the
 			// sender to know which layer to toggle.
-			mx.ceg.Invoke(gagesMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(filterMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(groupMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
-			mx.ceg.Invoke(bucketsMenuItem, new EventHandler(OnLayerVisibilityClick));
-			labelsMenuItem.Click += ChooseMapBackdrop;
-			settingsMenuItem.Click += ResetMapLayers;
-			gridButton.Click += PlotButton_Click;
-			fitButton.Click += FloodingButton_Click;
+			ClickEvent.Add.Invoke(nodesLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(linksLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(subcatchmentsLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(backdropLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			ClickEvent.Add.Invoke(gagesLayerMenuItem, new EventHandler(OnLayerVisibilityClick));
+			backdropMenuItem.Click += ChooseMapBackdrop;
+			resetMapLayersMenuItem.Click += ResetMapLayers;
+			plotSettingsButton.Click += PlotButton_Click;
+			floodingButton.Click += FloodingButton_Click;
 			// Both export items share ExportPlotImage; the item passed as sender decides the
 			// export path, and ScreenShotGraph relies on that.
 			pngExportMenuItem.Click += ExportPlotImage;
 			imageExportMenuItem.Click += ExportPlotImage;
-			restoreMenuItem.Click += OpenDefineProfile;
+			defineProfileMenuItem.Click += OpenDefineProfile;
 			// This repeats the earlier setting on mainSplit and overrides it. It sits directly
 			// before the drag handlers, so mainSplit is configured before drag enter and drop are
 			// attached.
-			MapTau.Fifth.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
-			TableKappa.First.Invoke(mainSplit, new DragEventHandler(OnFileDragEnter));
-			TableKappa.Second.Invoke(mainSplit, new DragEventHandler(HandleFileDrop));
+			LayoutResumer.ResumeLayout.Invoke(mainSplit, Module1.aab<int>(-1437548473) != 0);
+			DragEvents.AddDragEnter.Invoke(mainSplit, new DragEventHandler(OnFileDragEnter));
+			DragEvents.AddDragDrop.Invoke(mainSplit, new DragEventHandler(HandleFileDrop));
 		}
 
 		/// <summary>
@@ -392,11 +392,11 @@ namespace SwmmEngine
 				// to how ExportPlotImage reads its sender changes what this method does.
 				if (save)
 				{
-					ExportPlotImage(imageExportMenuItem, mz.cej.Invoke());
+					ExportPlotImage(imageExportMenuItem, EmptyEventArgsReader.Get.Invoke());
 				}
 				else
 				{
-					ExportPlotImage(pngExportMenuItem, mz.cej.Invoke());
+					ExportPlotImage(pngExportMenuItem, EmptyEventArgsReader.Get.Invoke());
 				}
 			}
 		}
