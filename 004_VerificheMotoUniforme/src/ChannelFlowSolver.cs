@@ -68,12 +68,12 @@ using App.Core;
             double alfa_limite_attrito;
             double beta;
             double teta;
-            alfa_limite_attrito = StyleHolder.DisabledStyle.Invoke(elevation);
+            alfa_limite_attrito = Calls.Cos.Invoke(elevation);
             beta = Module1.qh<double>(674257080);
             teta = Module1.qi<double>(-1680138960);
-            slope = StyleHolder.FocusedStyle.Invoke(teta) + Module1.qf<double>(1106204609) * elevation;
-            area = StyleHolder.HoverStyle.Invoke(alfa_limite_attrito) - alfa_limite_attrito * StyleHolder.SelectedStyle.Invoke(Module1.qf<double>(-574485299) - LayoutHolder.DefaultLayout.Invoke(alfa_limite_attrito, Module1.qg<double>(1248607486))) + elevation - (Module1.qf<double>(-574485299) - StyleHolder.DisabledStyle.Invoke(elevation)) * StyleHolder.PressedStyle.Invoke(elevation) + beta * (Module1.qh<double>(1591568222) - StyleHolder.SelectedStyle.Invoke(Module1.qf<double>(-574485299) - LayoutHolder.DefaultLayout.Invoke(beta, Module1.qg<double>(1248607486)))) - StyleHolder.FocusedStyle.Invoke(beta) + Module1.qh<double>(-1786087932) * (teta * StyleHolder.SelectedStyle.Invoke(Module1.qi<double>(-1680138960) - LayoutHolder.DefaultLayout.Invoke(teta, Module1.qh<double>(-1063169066))) + StyleHolder.FocusedStyle.Invoke(teta));
-            J6b8rDj7sTyC7V25E68fcxw = area * LayoutHolder.DefaultLayout.Invoke(Width, Module1.qg<double>(1248607486));
+            slope = Calls.Asin.Invoke(teta) + Module1.qf<double>(1106204609) * elevation;
+            area = Calls.Acos.Invoke(alfa_limite_attrito) - alfa_limite_attrito * Calls.Sqrt.Invoke(Module1.qf<double>(-574485299) - Calls.Pow.Invoke(alfa_limite_attrito, Module1.qg<double>(1248607486))) + elevation - (Module1.qf<double>(-574485299) - Calls.Cos.Invoke(elevation)) * Calls.Sin.Invoke(elevation) + beta * (Module1.qh<double>(1591568222) - Calls.Sqrt.Invoke(Module1.qf<double>(-574485299) - Calls.Pow.Invoke(beta, Module1.qg<double>(1248607486)))) - Calls.Asin.Invoke(beta) + Module1.qh<double>(-1786087932) * (teta * Calls.Sqrt.Invoke(Module1.qi<double>(-1680138960) - Calls.Pow.Invoke(teta, Module1.qh<double>(-1063169066))) + Calls.Asin.Invoke(teta));
+            J6b8rDj7sTyC7V25E68fcxw = area * Calls.Pow.Invoke(Width, Module1.qg<double>(1248607486));
             _O2B2ZA0kQRDzd2aPejlhSI = slope * Width;
             // tr is infinite or NaN when Width or slope is zero, because the denominator is slope
             // * Width.
@@ -84,37 +84,37 @@ using App.Core;
         {
             // The three ranges are tested in order. An input that fits none of them leaves bix,
             // biw, biy and the result as they were from the last call.
-            if (b <= Module1.qh<double>(1591568222) - StyleHolder.DisabledStyle.Invoke(elevation))
+            if (b <= Module1.qh<double>(1591568222) - Calls.Cos.Invoke(elevation))
             {
                 double delta = Module1.qi<double>(-1680138960) - b;
-                bix = Module1.qi<double>(-894401848) * StyleHolder.HoverStyle.Invoke(delta);
-                biw = StyleHolder.HoverStyle.Invoke(delta) - delta * StyleHolder.SelectedStyle.Invoke(Module1.qg<double>(327306678) - LayoutHolder.DefaultLayout.Invoke(delta, Module1.qg<double>(1248607486)));
+                bix = Module1.qi<double>(-894401848) * Calls.Acos.Invoke(delta);
+                biw = Calls.Acos.Invoke(delta) - delta * Calls.Sqrt.Invoke(Module1.qg<double>(327306678) - Calls.Pow.Invoke(delta, Module1.qg<double>(1248607486)));
                 // bix can reach zero for some inputs, and the ratio then becomes infinite or NaN.
                 KAZm3ivVOOhOMTaSo8tN6AM = biw / bix;
                 // area / slope comes from ComputeIntermediates, so that must run first. A slope of
                 // zero makes this divisor infinite or NaN.
-                biy = LayoutHolder.DefaultLayout.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qf<double>(-954878799)) / LayoutHolder.DefaultLayout.Invoke(area / slope, Module1.qi<double>(1645950356));
+                biy = Calls.Pow.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qf<double>(-954878799)) / Calls.Pow.Invoke(area / slope, Module1.qi<double>(1645950356));
                 XLSqYiPBcHmnTdoxMJ_A3OQ = biy * biw / area;
             }
-            else if (b > Module1.qh<double>(1591568222) - StyleHolder.DisabledStyle.Invoke(elevation) && b <= Module1.qg<double>(-1742292784))
+            else if (b > Module1.qh<double>(1591568222) - Calls.Cos.Invoke(elevation) && b <= Module1.qg<double>(-1742292784))
             {
-                double alfa = StyleHolder.DisabledStyle.Invoke(elevation);
+                double alfa = Calls.Cos.Invoke(elevation);
                 double shift = Module1.qj<double>(563851860) * (Module1.qf<double>(-574485299) - Module1.qh<double>(-1063169066) * b);
-                bix = Module1.qh<double>(-1063169066) * (Module1.qh<double>(-1063169066) * elevation - StyleHolder.FocusedStyle.Invoke(shift));
-                biw = StyleHolder.HoverStyle.Invoke(alfa) - alfa * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) - LayoutHolder.DefaultLayout.Invoke(alfa, Module1.qj<double>(1009572282))) + elevation - (Module1.qf<double>(-574485299) - StyleHolder.DisabledStyle.Invoke(elevation)) * StyleHolder.PressedStyle.Invoke(elevation) + shift * (Module1.qg<double>(327306678) - StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) - LayoutHolder.DefaultLayout.Invoke(shift, Module1.qg<double>(1248607486)))) - StyleHolder.FocusedStyle.Invoke(shift);
+                bix = Module1.qh<double>(-1063169066) * (Module1.qh<double>(-1063169066) * elevation - Calls.Asin.Invoke(shift));
+                biw = Calls.Acos.Invoke(alfa) - alfa * Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) - Calls.Pow.Invoke(alfa, Module1.qj<double>(1009572282))) + elevation - (Module1.qf<double>(-574485299) - Calls.Cos.Invoke(elevation)) * Calls.Sin.Invoke(elevation) + shift * (Module1.qg<double>(327306678) - Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) - Calls.Pow.Invoke(shift, Module1.qg<double>(1248607486)))) - Calls.Asin.Invoke(shift);
                 KAZm3ivVOOhOMTaSo8tN6AM = biw / bix;
-                biy = LayoutHolder.DefaultLayout.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qi<double>(1645950356)) / LayoutHolder.DefaultLayout.Invoke(area / slope, Module1.qi<double>(1645950356));
+                biy = Calls.Pow.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qi<double>(1645950356)) / Calls.Pow.Invoke(area / slope, Module1.qi<double>(1645950356));
                 XLSqYiPBcHmnTdoxMJ_A3OQ = biy * biw / area;
             }
             else if (b > Module1.qh<double>(1494372084) && b <= Module1.qj<double>(-773309406))
             {
-                double alfa = StyleHolder.DisabledStyle.Invoke(elevation);
+                double alfa = Calls.Cos.Invoke(elevation);
                 double beta = Module1.qh<double>(674257080);
                 double teta = Module1.qi<double>(-894401848) * b - Module1.qh<double>(1591568222);
-                bix = StyleHolder.FocusedStyle.Invoke(teta) + Module1.qf<double>(1106204609) * elevation;
-                biw = StyleHolder.HoverStyle.Invoke(alfa) - alfa * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) - LayoutHolder.DefaultLayout.Invoke(alfa, Module1.qj<double>(1009572282))) + elevation - (Module1.qh<double>(1591568222) - StyleHolder.DisabledStyle.Invoke(elevation)) * StyleHolder.PressedStyle.Invoke(elevation) + beta * (Module1.qf<double>(-574485299) - StyleHolder.SelectedStyle.Invoke(Module1.qi<double>(-1680138960) - LayoutHolder.DefaultLayout.Invoke(beta, Module1.qh<double>(-1063169066)))) - StyleHolder.FocusedStyle.Invoke(beta) + Module1.qg<double>(710072896) * (teta * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) - LayoutHolder.DefaultLayout.Invoke(teta, Module1.qh<double>(-1063169066))) + StyleHolder.FocusedStyle.Invoke(teta));
+                bix = Calls.Asin.Invoke(teta) + Module1.qf<double>(1106204609) * elevation;
+                biw = Calls.Acos.Invoke(alfa) - alfa * Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) - Calls.Pow.Invoke(alfa, Module1.qj<double>(1009572282))) + elevation - (Module1.qh<double>(1591568222) - Calls.Cos.Invoke(elevation)) * Calls.Sin.Invoke(elevation) + beta * (Module1.qf<double>(-574485299) - Calls.Sqrt.Invoke(Module1.qi<double>(-1680138960) - Calls.Pow.Invoke(beta, Module1.qh<double>(-1063169066)))) - Calls.Asin.Invoke(beta) + Module1.qg<double>(710072896) * (teta * Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) - Calls.Pow.Invoke(teta, Module1.qh<double>(-1063169066))) + Calls.Asin.Invoke(teta));
                 KAZm3ivVOOhOMTaSo8tN6AM = biw / bix;
-                biy = LayoutHolder.DefaultLayout.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qi<double>(1645950356)) / LayoutHolder.DefaultLayout.Invoke(area / slope, Module1.qh<double>(-243054062));
+                biy = Calls.Pow.Invoke(KAZm3ivVOOhOMTaSo8tN6AM, Module1.qi<double>(1645950356)) / Calls.Pow.Invoke(area / slope, Module1.qh<double>(-243054062));
                 XLSqYiPBcHmnTdoxMJ_A3OQ = biy * biw / area;
             }
         }
@@ -134,7 +134,7 @@ using App.Core;
                 ApplyBoundaryStep(deltat);
                 // The error is relative to tetaR, so a tetaR of zero divides by zero and the test
                 // never succeeds, leaving only the step limit to end the loop.
-                if (StyleHolder.NormalStyle.Invoke(XLSqYiPBcHmnTdoxMJ_A3OQ - tetaR) / tetaR < exact.Tolerance)
+                if (Calls.Abs.Invoke(XLSqYiPBcHmnTdoxMJ_A3OQ - tetaR) / tetaR < exact.Tolerance)
                 {
                     // Output values are written only on the iteration that meets the tolerance.
                     SUWUAwKh3_ddQGqrAVowkNQ = deltat * Width;

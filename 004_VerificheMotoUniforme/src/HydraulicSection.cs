@@ -239,7 +239,7 @@ internal class HydraulicSection : TrapezoidalChannel
             UpdateSectionState(level);
             // Relative error against the target flow; for example, a flow of 10.2 against a target
             // of 10 gives 0.02, which must be below x.Tolerance.
-            if (StyleHolder.NormalStyle.Invoke(P7EwDrTOY_CcQCyHfMWK5f0 - b) / b < x.Tolerance)
+            if (Calls.Abs.Invoke(P7EwDrTOY_CcQCyHfMWK5f0 - b) / b < x.Tolerance)
             {
                 done = Module1.qg<int>(-1813522258) != 0;
                 found = Module1.qi<int>(677072376) != 0;
@@ -358,7 +358,7 @@ internal class HydraulicSection : TrapezoidalChannel
             if (b <= startBound)
             {
                 ComputeCoefficientsForPair(Flow, b);
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qi<double>(1645950356)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qi<double>(-1771709394));
+                mainCoefficient = bit * Calls.Pow.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qi<double>(1645950356)) * Calls.Pow.Invoke(biu, Module1.qi<double>(-1771709394));
                 mainFlow = mainCoefficient * x0roO79IyBhC1tPyaVujQ5E;
             }
             else if (b <= endBound)
@@ -369,9 +369,9 @@ internal class HydraulicSection : TrapezoidalChannel
                 rise = b - startBound;
                 lowerWidth = Flow + SlopeTerm * startBound + ShapeTerm * startBound;
                 upperWidth = lowerWidth + rise * ShapeTerm;
-                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) + LayoutHolder.DefaultLayout.Invoke(ShapeTerm, Module1.qi<double>(-894401848)));
+                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) + Calls.Pow.Invoke(ShapeTerm, Module1.qi<double>(-894401848)));
                 Depth2 = J6b8rDj7sTyC7V25E68fcxw + (lowerWidth + upperWidth) * rise / Module1.qj<double>(1009572282);
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qj<double>(563851860));
+                mainCoefficient = bit * Calls.Pow.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * Calls.Pow.Invoke(biu, Module1.qj<double>(563851860));
                 mainFlow = mainCoefficient * Depth2;
             }
             else if (b <= Depth)
@@ -382,9 +382,9 @@ internal class HydraulicSection : TrapezoidalChannel
                 rise = endBound - startBound;
                 lowerWidth = Flow + SlopeTerm * startBound + ShapeTerm * startBound;
                 upperWidth = lowerWidth + rise * ShapeTerm;
-                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * StyleHolder.SelectedStyle.Invoke(Module1.qf<double>(-574485299) + LayoutHolder.DefaultLayout.Invoke(ShapeTerm, Module1.qj<double>(1009572282)));
+                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * Calls.Sqrt.Invoke(Module1.qf<double>(-574485299) + Calls.Pow.Invoke(ShapeTerm, Module1.qj<double>(1009572282)));
                 Depth2 = J6b8rDj7sTyC7V25E68fcxw + (lowerWidth + upperWidth) * rise / Module1.qi<double>(-894401848) + (b - endBound) * upperWidth;
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qj<double>(563851860));
+                mainCoefficient = bit * Calls.Pow.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * Calls.Pow.Invoke(biu, Module1.qj<double>(563851860));
                 // Main flow is the coefficient times the wetted area held in Depth2.
                 mainFlow = mainCoefficient * Depth2;
             }
@@ -394,7 +394,7 @@ internal class HydraulicSection : TrapezoidalChannel
             if (b <= endBound)
             {
                 ComputeCoefficientsForPair(Flow, b);
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qj<double>(118131438)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qh<double>(1494372084));
+                mainCoefficient = bit * Calls.Pow.Invoke(T3dlGO2vpHO97FYmX7WvlNg, Module1.qj<double>(118131438)) * Calls.Pow.Invoke(biu, Module1.qh<double>(1494372084));
                 mainFlow = mainCoefficient * x0roO79IyBhC1tPyaVujQ5E;
             }
             else if (b <= startBound)
@@ -404,9 +404,9 @@ internal class HydraulicSection : TrapezoidalChannel
                 lowerWidth = Flow + SlopeTerm * endBound + ShapeTerm * endBound;
                 // In this orientation the strip widens with SlopeTerm rather than ShapeTerm.
                 upperWidth = lowerWidth + rise * SlopeTerm;
-                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * StyleHolder.SelectedStyle.Invoke(Module1.qh<double>(1591568222) + LayoutHolder.DefaultLayout.Invoke(ShapeTerm, Module1.qf<double>(-1335272299)));
+                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * Calls.Sqrt.Invoke(Module1.qh<double>(1591568222) + Calls.Pow.Invoke(ShapeTerm, Module1.qf<double>(-1335272299)));
                 Depth2 = J6b8rDj7sTyC7V25E68fcxw + (lowerWidth + upperWidth) * rise / Module1.qg<double>(1248607486);
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Depth2 / WettedArea, Module1.qg<double>(-1359526566)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qf<double>(-1525469049));
+                mainCoefficient = bit * Calls.Pow.Invoke(Depth2 / WettedArea, Module1.qg<double>(-1359526566)) * Calls.Pow.Invoke(biu, Module1.qf<double>(-1525469049));
                 mainFlow = mainCoefficient * Depth2;
             }
             else if (b <= Depth)
@@ -415,9 +415,9 @@ internal class HydraulicSection : TrapezoidalChannel
                 rise = startBound - endBound;
                 lowerWidth = Flow + SlopeTerm * endBound + ShapeTerm * endBound;
                 upperWidth = lowerWidth + rise * SlopeTerm;
-                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * StyleHolder.SelectedStyle.Invoke(Module1.qf<double>(-574485299) + LayoutHolder.DefaultLayout.Invoke(ShapeTerm, Module1.qh<double>(-1063169066)));
+                WettedArea = _O2B2ZA0kQRDzd2aPejlhSI + rise * Calls.Sqrt.Invoke(Module1.qf<double>(-574485299) + Calls.Pow.Invoke(ShapeTerm, Module1.qh<double>(-1063169066)));
                 Depth2 = J6b8rDj7sTyC7V25E68fcxw + (lowerWidth + upperWidth) * rise / Module1.qf<double>(-1335272299) + (b - startBound) * upperWidth;
-                mainCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qi<double>(-1771709394));
+                mainCoefficient = bit * Calls.Pow.Invoke(Depth2 / WettedArea, Module1.qi<double>(1645950356)) * Calls.Pow.Invoke(biu, Module1.qi<double>(-1771709394));
                 mainFlow = mainCoefficient * Depth2;
             }
         }
@@ -435,10 +435,10 @@ internal class HydraulicSection : TrapezoidalChannel
             return;
         rise = b - endBound;
         EdgeWidth = (Module1.qg<double>(1248607486) * startLevel + rise * endSlope) * rise / Module1.qi<double>(-894401848);
-        HydraulicRadius = startLevel + rise * StyleHolder.SelectedStyle.Invoke(Module1.qi<double>(-1680138960) + LayoutHolder.DefaultLayout.Invoke(EndSlope, Module1.qg<double>(1248607486)));
+        HydraulicRadius = startLevel + rise * Calls.Sqrt.Invoke(Module1.qi<double>(-1680138960) + Calls.Pow.Invoke(EndSlope, Module1.qg<double>(1248607486)));
         // The coefficient depends on area over perimeter for this region, so HydraulicRadius must
         // be set before this line.
-        endCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(EdgeWidth / HydraulicRadius, Module1.qf<double>(-954878799)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qj<double>(563851860));
+        endCoefficient = bit * Calls.Pow.Invoke(EdgeWidth / HydraulicRadius, Module1.qf<double>(-954878799)) * Calls.Pow.Invoke(biu, Module1.qj<double>(563851860));
         endFlow = endCoefficient * EdgeWidth;
     }
 
@@ -455,9 +455,9 @@ internal class HydraulicSection : TrapezoidalChannel
         rise = b - startBound;
         // Perimeter is computed before the coefficient because the coefficient divides Width by
         // it.
-        WettedPerimeter = baseLevel + rise * StyleHolder.SelectedStyle.Invoke(Module1.qf<double>(-574485299) + LayoutHolder.DefaultLayout.Invoke(StartSlope, Module1.qh<double>(-1063169066)));
+        WettedPerimeter = baseLevel + rise * Calls.Sqrt.Invoke(Module1.qf<double>(-574485299) + Calls.Pow.Invoke(StartSlope, Module1.qh<double>(-1063169066)));
         Width = (Module1.qh<double>(-1063169066) * baseLevel + rise * startSlope) * rise / Module1.qj<double>(1009572282);
-        startCoefficient = bit * LayoutHolder.DefaultLayout.Invoke(Width / WettedPerimeter, Module1.qh<double>(-243054062)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qg<double>(-1742292784));
+        startCoefficient = bit * Calls.Pow.Invoke(Width / WettedPerimeter, Module1.qh<double>(-243054062)) * Calls.Pow.Invoke(biu, Module1.qg<double>(-1742292784));
         // Flow of the start side is its coefficient times its area (Width).
         startFlow = startCoefficient * Width;
     }

@@ -55,7 +55,7 @@ internal class PathRouter : FlowModelBase
             index += Module1.qg<int>(-1813522258);
         }
         area += Module1.qi<double>(-1771709394) * (section[first].X - section[index].X) * (section[index].Y + section[first].Y);
-        area = StyleHolder.NormalStyle.Invoke(area);
+        area = Calls.Abs.Invoke(area);
         return area;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,7 +64,7 @@ internal class PathRouter : FlowModelBase
         double perimeter = Module1.qi<double>(-17094302);
         for (int index = first; index < last; index += Module1.qi<int>(677072376))
         {
-            perimeter += StyleHolder.SelectedStyle.Invoke(LayoutHolder.DefaultLayout.Invoke(section[index + Module1.qh<int>(188276390)].X - section[index].X, Module1.qj<double>(1009572282)) + LayoutHolder.DefaultLayout.Invoke(section[index + Module1.qg<int>(-1813522258)].Y - section[index].Y, Module1.qg<double>(1248607486)));
+            perimeter += Calls.Sqrt.Invoke(Calls.Pow.Invoke(section[index + Module1.qh<int>(188276390)].X - section[index].X, Module1.qj<double>(1009572282)) + Calls.Pow.Invoke(section[index + Module1.qg<int>(-1813522258)].Y - section[index].Y, Module1.qg<double>(1248607486)));
         }
         return perimeter;
     }
@@ -85,7 +85,7 @@ internal class PathRouter : FlowModelBase
             double deltaY = end.Y - start.Y;
             // The number of sub-steps comes from the vertical rise of the edge over step, so steep
             // edges get more intermediate points than flat ones.
-            int count = (int)StyleHolder.ErrorStyle.Invoke(StyleHolder.NormalStyle.Invoke(deltaY / step));
+            int count = (int)Calls.Ceiling.Invoke(Calls.Abs.Invoke(deltaY / step));
             // Only the start of each edge is added here. The end arrives as the next edge's start,
             // which keeps shared vertices from being duplicated.
             result.Add(start);
@@ -113,7 +113,7 @@ internal class PathRouter : FlowModelBase
             {
                 // Pairs whose heights differ by too much relative to Bias are skipped. Only pairs
                 // close enough to count as one level are evaluated.
-                if (StyleHolder.NormalStyle.Invoke(current.Y - segments[last].Y) >= parameters.Bias - Module1.qi<double>(1004957318) * parameters.Bias)
+                if (Calls.Abs.Invoke(current.Y - segments[last].Y) >= parameters.Bias - Module1.qi<double>(1004957318) * parameters.Bias)
                 {
                     continue;
                 }
@@ -149,18 +149,18 @@ internal class PathRouter : FlowModelBase
                 {
                     continue;
                 }
-                if (StyleHolder.NormalStyle.Invoke(current.Y - segments[last].Y) >= parameters.Bias - Module1.qi<double>(1004957318) * parameters.Bias)
+                if (Calls.Abs.Invoke(current.Y - segments[last].Y) >= parameters.Bias - Module1.qi<double>(1004957318) * parameters.Bias)
                 {
                     continue;
                 }
                 J6b8rDj7sTyC7V25E68fcxw = ComputeArea(segments, first, last);
                 _O2B2ZA0kQRDzd2aPejlhSI = ComputePerimeter(segments, first, last);
                 tr = J6b8rDj7sTyC7V25E68fcxw / _O2B2ZA0kQRDzd2aPejlhSI;
-                tw = vmgstBLc4v1NJjKJ8kQ1vak * LayoutHolder.DefaultLayout.Invoke(tr, Module1.qg<double>(-1359526566)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qf<double>(-1525469049));
+                tw = vmgstBLc4v1NJjKJ8kQ1vak * Calls.Pow.Invoke(tr, Module1.qg<double>(-1359526566)) * Calls.Pow.Invoke(biu, Module1.qf<double>(-1525469049));
                 P7EwDrTOY_CcQCyHfMWK5f0 = tw * J6b8rDj7sTyC7V25E68fcxw;
                 afqbOJQ0EES0IlPmsfIyYn4 = current.Y - minimum;
                 // The match test is relative to the target flow, so a zero flow divides by zero.
-                if (StyleHolder.NormalStyle.Invoke((P7EwDrTOY_CcQCyHfMWK5f0 - flow) / flow) < parameters.Tolerance)
+                if (Calls.Abs.Invoke((P7EwDrTOY_CcQCyHfMWK5f0 - flow) / flow) < parameters.Tolerance)
                 {
                     // These are set only on success. Callers can read them as the water-line
                     // endpoints that carry the target flow.
@@ -183,7 +183,7 @@ internal class PathRouter : FlowModelBase
             Point2D current = segments[first];
             // Only starting points within Bias of the requested level, depth plus the bed minimum,
             // are considered.
-            if (StyleHolder.NormalStyle.Invoke(current.Y - (depth + minimum)) >= parameters.Bias)
+            if (Calls.Abs.Invoke(current.Y - (depth + minimum)) >= parameters.Bias)
             {
                 continue;
             }
@@ -199,14 +199,14 @@ internal class PathRouter : FlowModelBase
                 {
                     continue;
                 }
-                if (StyleHolder.NormalStyle.Invoke(current.Y - segments[last].Y) > parameters.Bias)
+                if (Calls.Abs.Invoke(current.Y - segments[last].Y) > parameters.Bias)
                 {
                     continue;
                 }
                 J6b8rDj7sTyC7V25E68fcxw = ComputeArea(segments, first, last);
                 _O2B2ZA0kQRDzd2aPejlhSI = ComputePerimeter(segments, first, last);
                 tr = J6b8rDj7sTyC7V25E68fcxw / _O2B2ZA0kQRDzd2aPejlhSI;
-                tw = vmgstBLc4v1NJjKJ8kQ1vak * LayoutHolder.DefaultLayout.Invoke(tr, Module1.qg<double>(-1359526566)) * LayoutHolder.DefaultLayout.Invoke(biu, Module1.qg<double>(-1742292784));
+                tw = vmgstBLc4v1NJjKJ8kQ1vak * Calls.Pow.Invoke(tr, Module1.qg<double>(-1359526566)) * Calls.Pow.Invoke(biu, Module1.qg<double>(-1742292784));
                 P7EwDrTOY_CcQCyHfMWK5f0 = tw * J6b8rDj7sTyC7V25E68fcxw;
                 return Module1.qg<int>(-1813522258);
             }

@@ -59,7 +59,7 @@ internal class RectangularChannel : FlowModelBase
         // Starting guess is scaled from b; if dmB4bzHSrxGEGUgvIrzKQQM is zero the guess is
         // infinite and the loop produces NaN.
         SUWUAwKh3_ddQGqrAVowkNQ = Slope * b / dmB4bzHSrxGEGUgvIrzKQQM;
-        double coefficient = bit * LayoutHolder.DefaultLayout(biu, Module1.qi<double>(-1771709394));
+        double coefficient = bit * Calls.Pow(biu, Module1.qi<double>(-1771709394));
         double numerator = Module1.qf<double>(-384288549);
         double denominator = Module1.qf<double>(-384288549);
         double derivative = Module1.qj<double>(-2110470672);
@@ -69,16 +69,16 @@ internal class RectangularChannel : FlowModelBase
         bool converged = (byte)Module1.qg<int>(-395956309) != 0;
         while (!finished)
         {
-            numerator = LayoutHolder.DefaultLayout(Width * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qf<double>(-194091799));
-            denominator = LayoutHolder.DefaultLayout(Width + Module1.qg<double>(1248607486) * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qg<double>(-1359526566));
+            numerator = Calls.Pow(Width * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qf<double>(-194091799));
+            denominator = Calls.Pow(Width + Module1.qg<double>(1248607486) * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qg<double>(-1359526566));
             double residual = b - coefficient * numerator / denominator;
             // Analytic derivative of the residual; a zero value makes correction infinite, so the
             // relative test below never falls under tolerance and only the iteration cap ends the
             // loop.
-            derivative = -coefficient * (Module1.qf<double>(-194091799) * LayoutHolder.DefaultLayout(Width * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qj<double>(118131438)) * Width * denominator - Module1.qj<double>(118131438) * LayoutHolder.DefaultLayout(Width + Module1.qi<double>(-894401848) * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qg<double>(1631373704)) * Module1.qf<double>(-1335272299) * numerator) / LayoutHolder.DefaultLayout(denominator, Module1.qi<double>(-894401848));
+            derivative = -coefficient * (Module1.qf<double>(-194091799) * Calls.Pow(Width * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qj<double>(118131438)) * Width * denominator - Module1.qj<double>(118131438) * Calls.Pow(Width + Module1.qi<double>(-894401848) * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qg<double>(1631373704)) * Module1.qf<double>(-1335272299) * numerator) / Calls.Pow(denominator, Module1.qi<double>(-894401848));
             correction = -residual / derivative;
             // Relative step, so tolerance is scale-free; the unknown must not be zero here.
-            if (StyleHolder.NormalStyle(correction / SUWUAwKh3_ddQGqrAVowkNQ) >= x.Tolerance)
+            if (Calls.Abs(correction / SUWUAwKh3_ddQGqrAVowkNQ) >= x.Tolerance)
             {
                 SUWUAwKh3_ddQGqrAVowkNQ += correction;
                 iterations += Module1.qi<int>(677072376);
@@ -110,7 +110,7 @@ internal class RectangularChannel : FlowModelBase
     public void AdvanceStep(double b)
     {
         ComputeRatioOf(Width, b);
-        Y_iObN3iAHOGRPNiueGkhgY = bit * LayoutHolder.DefaultLayout(T3dlGO2vpHO97FYmX7WvlNg, Module1.qg<double>(-1359526566)) * LayoutHolder.DefaultLayout(biu, Module1.qi<double>(-1771709394));
+        Y_iObN3iAHOGRPNiueGkhgY = bit * Calls.Pow(T3dlGO2vpHO97FYmX7WvlNg, Module1.qg<double>(-1359526566)) * Calls.Pow(biu, Module1.qi<double>(-1771709394));
         H9cLBn0QNq95vn6j9lHqXHU = Y_iObN3iAHOGRPNiueGkhgY * x0roO79IyBhC1tPyaVujQ5E;
     }
 

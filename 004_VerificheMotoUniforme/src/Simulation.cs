@@ -177,7 +177,7 @@ internal class Simulation
 	{
 		// Response and Phase must be set before this runs, since both feed the term multiplied
 		// into SecondaryResult.
-		this.SecondaryResult = this.Scale * this.Rate * this.Weight * LayoutHolder.DefaultLayout.Invoke(this.Response, this.Phase - Module1.qf<double>(-574485299)) * Module1.qh<double>(1785960498) / Module1.qi<double>(-932798642);
+		this.SecondaryResult = this.Scale * this.Rate * this.Weight * Calls.Pow.Invoke(this.Response, this.Phase - Module1.qf<double>(-574485299)) * Module1.qh<double>(1785960498) / Module1.qi<double>(-932798642);
 		return this.SecondaryResult;
 	}
 
@@ -193,7 +193,7 @@ internal class Simulation
 			// denominator.
 			if (!(this.Rate <= Module1.qj<double>(-2110470672)) && !(this.UpperBound - this.LowerBound <= Module1.qi<double>(-17094302)))
 			{
-				this.Response = (Module1.qh<double>(771453218) * StyleHolder.SelectedStyle.Invoke(this.Rate / Module1.qf<double>(-795762891)) + Module1.qh<double>(1688764360) * this.Offset) / (Module1.qf<double>(155220859) * StyleHolder.SelectedStyle.Invoke(this.UpperBound - this.LowerBound));
+				this.Response = (Module1.qh<double>(771453218) * Calls.Sqrt.Invoke(this.Rate / Module1.qf<double>(-795762891)) + Module1.qh<double>(1688764360) * this.Offset) / (Module1.qf<double>(155220859) * Calls.Sqrt.Invoke(this.UpperBound - this.LowerBound));
 				status = Module1.qg<int>(-1813522258);
 			}
 			else
@@ -206,7 +206,7 @@ internal class Simulation
 		case 1:
 			if (this.Rate > Module1.qg<double>(-976760348) && this.Offset > Module1.qf<double>(-384288549) && this.Threshold > Module1.qg<double>(-976760348))
 			{
-				this.Response = Module1.qj<double>(-206342410) * LayoutHolder.DefaultLayout.Invoke(this.Rate * this.Offset / Module1.qj<double>(-1826987174), Module1.qg<double>(-2053829528)) / StyleHolder.SelectedStyle.Invoke(this.Threshold);
+				this.Response = Module1.qj<double>(-206342410) * Calls.Pow.Invoke(this.Rate * this.Offset / Module1.qj<double>(-1826987174), Module1.qg<double>(-2053829528)) / Calls.Sqrt.Invoke(this.Threshold);
 				status = Module1.qg<int>(-1813522258);
 			}
 			else
@@ -222,7 +222,7 @@ internal class Simulation
 			}
 			else
 			{
-				this.Response = Module1.qf<double>(-34975891) * StyleHolder.SelectedStyle.Invoke(this.Rate / Module1.qj<double>(-1826987174)) * Module1.qi<double>(1188098186);
+				this.Response = Module1.qf<double>(-34975891) * Calls.Sqrt.Invoke(this.Rate / Module1.qj<double>(-1826987174)) * Module1.qi<double>(1188098186);
 				status = Module1.qj<int>(280368362);
 			}
 			break;
@@ -233,7 +233,7 @@ internal class Simulation
 			{
 				double scaledWeight = this.weight / Module1.qh<double>(-1494499518);
 				double scaledOffset = this.offset * Module1.qi<double>(2065405732);
-				this.Response = LayoutHolder.DefaultLayout.Invoke(Module1.qj<double>(-85095836) * LayoutHolder.DefaultLayout.Invoke(scaledOffset / this.limit, Module1.qh<double>(1980352774)) / (LayoutHolder.DefaultLayout.Invoke(Module1.qf<double>(-985959641), (Module1.qj<double>(-773309406) - this.phase) * Module1.qj<double>(1535548928)) * LayoutHolder.DefaultLayout.Invoke(scaledWeight, Module1.qj<double>(1535548928)) * LayoutHolder.DefaultLayout.Invoke(this.threshold, Module1.qg<double>(781302370))), Module1.qf<double>(-574485299) / (Module1.qg<double>(15769934) + Module1.qj<double>(1535548928) * this.phase));
+				this.Response = Calls.Pow.Invoke(Module1.qj<double>(-85095836) * Calls.Pow.Invoke(scaledOffset / this.limit, Module1.qh<double>(1980352774)) / (Calls.Pow.Invoke(Module1.qf<double>(-985959641), (Module1.qj<double>(-773309406) - this.phase) * Module1.qj<double>(1535548928)) * Calls.Pow.Invoke(scaledWeight, Module1.qj<double>(1535548928)) * Calls.Pow.Invoke(this.threshold, Module1.qg<double>(781302370))), Module1.qf<double>(-574485299) / (Module1.qg<double>(15769934) + Module1.qj<double>(1535548928) * this.phase));
 				// Divides by the same constant as ComputeAlternate after the power expression is
 				// formed.
 				this.Response /= Module1.qi<double>(-932798642);

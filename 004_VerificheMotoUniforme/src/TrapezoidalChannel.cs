@@ -110,9 +110,9 @@ internal class TrapezoidalChannel : FlowModelBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void ComputeCoefficients()
     {
-        Velocity = bit * LayoutHolder.DefaultLayout(biu, Module1.qg<double>(-1742292784));
+        Velocity = bit * Calls.Pow(biu, Module1.qg<double>(-1742292784));
         Curvature = (SlopeTerm + ShapeTerm) * Module1.qi<double>(-1771709394);
-        Gradient = LayoutHolder.DefaultLayout(Module1.qh<double>(1591568222) + LayoutHolder.DefaultLayout(SlopeTerm, Module1.qh<double>(-1063169066)), Module1.qg<double>(-1742292784)) + LayoutHolder.DefaultLayout(Module1.qf<double>(-574485299) + LayoutHolder.DefaultLayout(ShapeTerm, Module1.qh<double>(-1063169066)), Module1.qh<double>(1494372084));
+        Gradient = Calls.Pow(Module1.qh<double>(1591568222) + Calls.Pow(SlopeTerm, Module1.qh<double>(-1063169066)), Module1.qg<double>(-1742292784)) + Calls.Pow(Module1.qf<double>(-574485299) + Calls.Pow(ShapeTerm, Module1.qh<double>(-1063169066)), Module1.qh<double>(1494372084));
         // Area-like term y(B + m y) over perimeter-like term B + g y; with Depth = 2, Flow = 3,
         // Curvature = 1, Gradient = 2 this gives 10 / 7.
         J6b8rDj7sTyC7V25E68fcxw = Depth * (Flow + Curvature * Depth);
@@ -123,9 +123,9 @@ internal class TrapezoidalChannel : FlowModelBase
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void ComputeCoefficientsForPair(double b, double x)
     {
-        Velocity = bit * LayoutHolder.DefaultLayout(biu, Module1.qj<double>(563851860));
+        Velocity = bit * Calls.Pow(biu, Module1.qj<double>(563851860));
         Curvature = (SlopeTerm + ShapeTerm) * Module1.qi<double>(-1771709394);
-        Gradient = LayoutHolder.DefaultLayout(Module1.qh<double>(1591568222) + LayoutHolder.DefaultLayout(SlopeTerm, Module1.qh<double>(-1063169066)), Module1.qi<double>(-1771709394)) + LayoutHolder.DefaultLayout(Module1.qj<double>(-773309406) + LayoutHolder.DefaultLayout(ShapeTerm, Module1.qi<double>(-894401848)), Module1.qf<double>(-1525469049));
+        Gradient = Calls.Pow(Module1.qh<double>(1591568222) + Calls.Pow(SlopeTerm, Module1.qh<double>(-1063169066)), Module1.qi<double>(-1771709394)) + Calls.Pow(Module1.qj<double>(-773309406) + Calls.Pow(ShapeTerm, Module1.qi<double>(-894401848)), Module1.qf<double>(-1525469049));
         J6b8rDj7sTyC7V25E68fcxw = x * (b + Curvature * x);
         _O2B2ZA0kQRDzd2aPejlhSI = b + Gradient * x;
         tr = J6b8rDj7sTyC7V25E68fcxw / _O2B2ZA0kQRDzd2aPejlhSI;
@@ -146,15 +146,15 @@ internal class TrapezoidalChannel : FlowModelBase
         bool converged = (byte)Module1.qi<int>(-1031757499) != 0;
         while (!finished)
         {
-            numerator = LayoutHolder.DefaultLayout(SUWUAwKh3_ddQGqrAVowkNQ * (Flow + Curvature * SUWUAwKh3_ddQGqrAVowkNQ), Module1.qh<double>(-1883284070));
-            wettedTerm = LayoutHolder.DefaultLayout(Flow + Gradient * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qf<double>(-954878799));
+            numerator = Calls.Pow(SUWUAwKh3_ddQGqrAVowkNQ * (Flow + Curvature * SUWUAwKh3_ddQGqrAVowkNQ), Module1.qh<double>(-1883284070));
+            wettedTerm = Calls.Pow(Flow + Gradient * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qf<double>(-954878799));
             double residual = b - Velocity * numerator / wettedTerm;
             // Derivative of the residual by the quotient rule on numerator over wettedTerm; the
             // factor with Curvature matches the derivative of y(B + m y).
-            derivative = -Velocity * (Module1.qg<double>(2014139922) * LayoutHolder.DefaultLayout(SUWUAwKh3_ddQGqrAVowkNQ * (Flow + Curvature * SUWUAwKh3_ddQGqrAVowkNQ), Module1.qg<double>(-1359526566)) * (Flow + Module1.qj<double>(1009572282) * Curvature * SUWUAwKh3_ddQGqrAVowkNQ) * wettedTerm - Module1.qg<double>(-1359526566) * LayoutHolder.DefaultLayout(Flow + Gradient * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qi<double>(1737520790)) * Gradient * numerator) / LayoutHolder.DefaultLayout(wettedTerm, Module1.qi<double>(-894401848));
+            derivative = -Velocity * (Module1.qg<double>(2014139922) * Calls.Pow(SUWUAwKh3_ddQGqrAVowkNQ * (Flow + Curvature * SUWUAwKh3_ddQGqrAVowkNQ), Module1.qg<double>(-1359526566)) * (Flow + Module1.qj<double>(1009572282) * Curvature * SUWUAwKh3_ddQGqrAVowkNQ) * wettedTerm - Module1.qg<double>(-1359526566) * Calls.Pow(Flow + Gradient * SUWUAwKh3_ddQGqrAVowkNQ, Module1.qi<double>(1737520790)) * Gradient * numerator) / Calls.Pow(wettedTerm, Module1.qi<double>(-894401848));
             correction = -residual / derivative;
             // Relative change; a zero current guess divides by zero.
-            if (StyleHolder.NormalStyle(correction / SUWUAwKh3_ddQGqrAVowkNQ) >= x.Tolerance)
+            if (Calls.Abs(correction / SUWUAwKh3_ddQGqrAVowkNQ) >= x.Tolerance)
             {
                 SUWUAwKh3_ddQGqrAVowkNQ += correction;
                 iterations += Module1.qg<int>(-1813522258);
@@ -183,7 +183,7 @@ internal class TrapezoidalChannel : FlowModelBase
     public void AdvanceStep(double b)
     {
         ComputeCoefficientsForPair(Flow, b);
-        Y_iObN3iAHOGRPNiueGkhgY = bit * LayoutHolder.DefaultLayout(T3dlGO2vpHO97FYmX7WvlNg, Module1.qh<double>(-243054062)) * LayoutHolder.DefaultLayout(biu, Module1.qi<double>(-1771709394));
+        Y_iObN3iAHOGRPNiueGkhgY = bit * Calls.Pow(T3dlGO2vpHO97FYmX7WvlNg, Module1.qh<double>(-243054062)) * Calls.Pow(biu, Module1.qi<double>(-1771709394));
         H9cLBn0QNq95vn6j9lHqXHU = Y_iObN3iAHOGRPNiueGkhgY * x0roO79IyBhC1tPyaVujQ5E;
     }
 

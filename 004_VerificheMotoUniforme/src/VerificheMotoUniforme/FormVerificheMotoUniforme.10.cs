@@ -15,7 +15,7 @@ namespace VerificheMotoUniforme
         {
             // The switch reads the tab index once, up front. Every value written below therefore
             // comes from the section that was active at this moment.
-            int tab = ItemHolderKU.DefaultItemKU.Invoke(mainTabs);
+            int tab = Calls.GetSelectedIndex.Invoke(mainTabs);
             // There is no default branch. A tab index outside 0 to 7 adds no rows and leaves title
             // untouched.
             switch (tab)
@@ -27,25 +27,25 @@ namespace VerificheMotoUniforme
                         // to the table. Nothing appears in the report until Rows.Add runs at the
                         // end of the case.
                         receiptRow = dataSet.Tables[Module1.qf<string>(1527248751)].NewRow();
-                        receiptRow[Module1.qh<string>(1430011083)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptNameBox);
+                        receiptRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(ReceiptNameBox);
                         // The title is read back from the row, not from the text box. It must come
                         // after the field it reads has been assigned, or it picks up the column's
                         // default value.
-                        title = ImageLoader.Instance.Invoke(receiptRow[Module1.qj<string>(-141175351)]);
-                        receiptRow[Module1.qj<string>(-1396355917)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptDescriptionBox);
-                        receiptRow[Module1.qh<string>(-878487553)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptBBox);
-                        receiptRow[Module1.qf<string>(-1714794134)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptHBox);
-                        receiptRow[Module1.qh<string>(1727651666)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptKsBox);
-                        receiptRow[Module1.qh<string>(907536662)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptPendBox);
-                        receiptRow[Module1.qg<string>(159463602)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptYesBox);
-                        receiptRow[Module1.qi<string>(-1383176118)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptQyesBox);
-                        receiptRow[Module1.qf<string>(-1462435700)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptVyesBox);
-                        receiptRow[Module1.qg<string>(-1910135860)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptYqesBox);
-                        receiptRow[Module1.qh<string>(1101928938)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptQesBox);
-                        receiptRow[Module1.qf<string>(59138300)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptVqesBox);
-                        receiptRow[Module1.qg<string>(-2023634783)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptVmaxBox);
-                        receiptRow[Module1.qf<string>(-763810384)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptQmaxBox);
-                        receiptRow[Module1.qj<string>(750265493)] = ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptDBox);
+                        title = Calls.ConvertToString.Invoke(receiptRow[Module1.qj<string>(-141175351)]);
+                        receiptRow[Module1.qj<string>(-1396355917)] = Calls.GetText.Invoke(ReceiptDescriptionBox);
+                        receiptRow[Module1.qh<string>(-878487553)] = Calls.GetText.Invoke(ReceiptBBox);
+                        receiptRow[Module1.qf<string>(-1714794134)] = Calls.GetText.Invoke(ReceiptHBox);
+                        receiptRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(ReceiptKsBox);
+                        receiptRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(ReceiptPendBox);
+                        receiptRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(ReceiptYesBox);
+                        receiptRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(ReceiptQyesBox);
+                        receiptRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(ReceiptVyesBox);
+                        receiptRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(ReceiptYqesBox);
+                        receiptRow[Module1.qh<string>(1101928938)] = Calls.GetText.Invoke(ReceiptQesBox);
+                        receiptRow[Module1.qf<string>(59138300)] = Calls.GetText.Invoke(ReceiptVqesBox);
+                        receiptRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(ReceiptVmaxBox);
+                        receiptRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(ReceiptQmaxBox);
+                        receiptRow[Module1.qj<string>(750265493)] = Calls.GetText.Invoke(ReceiptDBox);
                         // The row is added only after every field is set. An exception part way
                         // through leaves this section's table without a partial row.
                         dataSet.Tables[Module1.qf<string>(1527248751)].Rows.Add(receiptRow);
@@ -55,26 +55,26 @@ namespace VerificheMotoUniforme
                     {
                         DataRow ticketRow;
                         ticketRow = dataSet.Tables[Module1.qf<string>(-1183982861)].NewRow();
-                        ticketRow[Module1.qi<string>(310876911)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketNameBox);
+                        ticketRow[Module1.qi<string>(310876911)] = Calls.GetText.Invoke(TicketNameBox);
                         // Title comes from the same column that was just filled from the name box,
                         // so it matches the typed name.
-                        title = ImageLoader.Instance.Invoke(ticketRow[Module1.qi<string>(310876911)]);
-                        ticketRow[Module1.qg<string>(-632687682)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketPendBox);
-                        ticketRow[Module1.qh<string>(858938593)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox);
-                        ticketRow[Module1.qh<string>(-1795798695)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketDescriptionBox);
-                        ticketRow[Module1.qg<string>(-363420387)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox);
-                        ticketRow[Module1.qg<string>(-519188759)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketQmaxBox);
-                        ticketRow[Module1.qf<string>(1961105800)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketVmaxBox);
-                        ticketRow[Module1.qj<string>(813475494)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketM1Box);
-                        ticketRow[Module1.qj<string>(-503190597)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketM2Box);
-                        ticketRow[Module1.qh<string>(2019240080)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketYqesBox);
-                        ticketRow[Module1.qh<string>(-489703001)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketVqesBox);
-                        ticketRow[Module1.qj<string>(-1374136266)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketYesBox);
-                        ticketRow[Module1.qi<string>(-1337390901)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketVyesBox);
-                        ticketRow[Module1.qg<string>(1450221204)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketDBox);
-                        ticketRow[Module1.qj<string>(-644932346)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketQesBox);
-                        ticketRow[Module1.qh<string>(-1261219936)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketQyesBox);
-                        ticketRow[Module1.qj<string>(2027665710)] = ItemHolderBZ.DefaultItemBZ.Invoke(TicketKsBox);
+                        title = Calls.ConvertToString.Invoke(ticketRow[Module1.qi<string>(310876911)]);
+                        ticketRow[Module1.qg<string>(-632687682)] = Calls.GetText.Invoke(TicketPendBox);
+                        ticketRow[Module1.qh<string>(858938593)] = Calls.GetText.Invoke(TicketHBox);
+                        ticketRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(TicketDescriptionBox);
+                        ticketRow[Module1.qg<string>(-363420387)] = Calls.GetText.Invoke(TicketBBox);
+                        ticketRow[Module1.qg<string>(-519188759)] = Calls.GetText.Invoke(TicketQmaxBox);
+                        ticketRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(TicketVmaxBox);
+                        ticketRow[Module1.qj<string>(813475494)] = Calls.GetText.Invoke(TicketM1Box);
+                        ticketRow[Module1.qj<string>(-503190597)] = Calls.GetText.Invoke(TicketM2Box);
+                        ticketRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(TicketYqesBox);
+                        ticketRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(TicketVqesBox);
+                        ticketRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(TicketYesBox);
+                        ticketRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(TicketVyesBox);
+                        ticketRow[Module1.qg<string>(1450221204)] = Calls.GetText.Invoke(TicketDBox);
+                        ticketRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(TicketQesBox);
+                        ticketRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(TicketQyesBox);
+                        ticketRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(TicketKsBox);
                         // This case ends the same way as the others: one row per call. Calling it
                         // again for the same tab adds a second, duplicate row, because nothing
                         // here clears the table first.
@@ -85,23 +85,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow contactRow;
                         contactRow = dataSet.Tables[Module1.qh<string>(-113022787)].NewRow();
-                        contactRow[Module1.qj<string>(-141175351)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactNameBox);
+                        contactRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(ContactNameBox);
                         // As in the other cases, the title is taken only after the name column has
                         // been written.
-                        title = ImageLoader.Instance.Invoke(contactRow[Module1.qj<string>(-141175351)]);
-                        contactRow[Module1.qj<string>(-624437171)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactVqesBox);
-                        contactRow[Module1.qj<string>(1563174589)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactVyesBox);
-                        contactRow[Module1.qi<string>(-925323948)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactKsBox);
-                        contactRow[Module1.qj<string>(-1374136266)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactYesBox);
-                        contactRow[Module1.qh<string>(-1261219936)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactQyesBox);
-                        contactRow[Module1.qh<string>(-1795798695)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactDescriptionBox);
-                        contactRow[Module1.qh<string>(-1066827660)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactDBox);
-                        contactRow[Module1.qh<string>(907536662)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactPendBox);
-                        contactRow[Module1.qi<string>(-2231185)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactQmaxBox);
-                        contactRow[Module1.qi<string>(50942455)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactVmaxBox);
-                        contactRow[Module1.qf<string>(479310777)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactQesBox);
-                        contactRow[Module1.qg<string>(-1910135860)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox);
-                        contactRow[Module1.qg<string>(-1157912848)] = ItemHolderBZ.DefaultItemBZ.Invoke(ContactHBox);
+                        title = Calls.ConvertToString.Invoke(contactRow[Module1.qj<string>(-141175351)]);
+                        contactRow[Module1.qj<string>(-624437171)] = Calls.GetText.Invoke(ContactVqesBox);
+                        contactRow[Module1.qj<string>(1563174589)] = Calls.GetText.Invoke(ContactVyesBox);
+                        contactRow[Module1.qi<string>(-925323948)] = Calls.GetText.Invoke(ContactKsBox);
+                        contactRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(ContactYesBox);
+                        contactRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(ContactQyesBox);
+                        contactRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(ContactDescriptionBox);
+                        contactRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(ContactDBox);
+                        contactRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(ContactPendBox);
+                        contactRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(ContactQmaxBox);
+                        contactRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(ContactVmaxBox);
+                        contactRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(ContactQesBox);
+                        contactRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(ContactYqesBox);
+                        contactRow[Module1.qg<string>(-1157912848)] = Calls.GetText.Invoke(ContactHBox);
                         dataSet.Tables[Module1.qf<string>(1438992662)].Rows.Add(contactRow);
                         break;
                     }
@@ -109,23 +109,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow orderRow;
                         orderRow = dataSet.Tables[Module1.qh<string>(1721599497)].NewRow();
-                        orderRow[Module1.qf<string>(-1476120272)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderNameBox);
+                        orderRow[Module1.qf<string>(-1476120272)] = Calls.GetText.Invoke(OrderNameBox);
                         // The title is read back from the row, so it must stay after the
                         // assignment to the column it reads.
-                        title = ImageLoader.Instance.Invoke(orderRow[Module1.qj<string>(-141175351)]);
-                        orderRow[Module1.qi<string>(1843954341)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderDescriptionBox);
-                        orderRow[Module1.qh<string>(-489703001)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderVqesBox);
-                        orderRow[Module1.qj<string>(-1374136266)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderYesBox);
-                        orderRow[Module1.qf<string>(780146323)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderQyesBox);
-                        orderRow[Module1.qj<string>(-36975000)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderYqesBox);
-                        orderRow[Module1.qf<string>(479310777)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderQesBox);
-                        orderRow[Module1.qh<string>(907536662)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderPendBox);
-                        orderRow[Module1.qf<string>(-763810384)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderQmaxBox);
-                        orderRow[Module1.qi<string>(50942455)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderVmaxBox);
-                        orderRow[Module1.qh<string>(-1066827660)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderDBox);
-                        orderRow[Module1.qh<string>(524804279)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderVyesBox);
-                        orderRow[Module1.qh<string>(950082562)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderKsBox);
-                        orderRow[Module1.qf<string>(527787889)] = ItemHolderBZ.DefaultItemBZ.Invoke(OrderHBox);
+                        title = Calls.ConvertToString.Invoke(orderRow[Module1.qj<string>(-141175351)]);
+                        orderRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(OrderDescriptionBox);
+                        orderRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(OrderVqesBox);
+                        orderRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(OrderYesBox);
+                        orderRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(OrderQyesBox);
+                        orderRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(OrderYqesBox);
+                        orderRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(OrderQesBox);
+                        orderRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(OrderPendBox);
+                        orderRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(OrderQmaxBox);
+                        orderRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(OrderVmaxBox);
+                        orderRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(OrderDBox);
+                        orderRow[Module1.qh<string>(524804279)] = Calls.GetText.Invoke(OrderVyesBox);
+                        orderRow[Module1.qh<string>(950082562)] = Calls.GetText.Invoke(OrderKsBox);
+                        orderRow[Module1.qf<string>(527787889)] = Calls.GetText.Invoke(OrderHBox);
                         dataSet.Tables[Module1.qj<string>(2089151235)].Rows.Add(orderRow);
                         break;
                     }
@@ -133,22 +133,22 @@ namespace VerificheMotoUniforme
                     {
                         DataRow ownerRow;
                         ownerRow = dataSet.Tables[Module1.qi<string>(1561854616)].NewRow();
-                        ownerRow[Module1.qh<string>(1430011083)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerNameBox);
+                        ownerRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(OwnerNameBox);
                         // The title is taken from the row after the name column has been written.
-                        title = ImageLoader.Instance.Invoke(ownerRow[Module1.qh<string>(1430011083)]);
-                        ownerRow[Module1.qi<string>(1851342764)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerQesBox);
-                        ownerRow[Module1.qh<string>(2019240080)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerYqesBox);
-                        ownerRow[Module1.qg<string>(-1258102347)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerVqesBox);
-                        ownerRow[Module1.qh<string>(1727651666)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerKsBox);
-                        ownerRow[Module1.qj<string>(-1375860742)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerPendBox);
-                        ownerRow[Module1.qi<string>(-2231185)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerQmaxBox);
-                        ownerRow[Module1.qg<string>(-2023634783)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerVmaxBox);
-                        ownerRow[Module1.qf<string>(567566866)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerDescriptionBox);
-                        ownerRow[Module1.qf<string>(-1121821177)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerDBox);
-                        ownerRow[Module1.qi<string>(-872150308)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerYesBox);
-                        ownerRow[Module1.qi<string>(-1383176118)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerQyesBox);
-                        ownerRow[Module1.qg<string>(1194263333)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerVyesBox);
-                        ownerRow[Module1.qg<string>(1138684460)] = ItemHolderBZ.DefaultItemBZ.Invoke(OwnerHBox);
+                        title = Calls.ConvertToString.Invoke(ownerRow[Module1.qh<string>(1430011083)]);
+                        ownerRow[Module1.qi<string>(1851342764)] = Calls.GetText.Invoke(OwnerQesBox);
+                        ownerRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(OwnerYqesBox);
+                        ownerRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(OwnerVqesBox);
+                        ownerRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(OwnerKsBox);
+                        ownerRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(OwnerPendBox);
+                        ownerRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(OwnerQmaxBox);
+                        ownerRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(OwnerVmaxBox);
+                        ownerRow[Module1.qf<string>(567566866)] = Calls.GetText.Invoke(OwnerDescriptionBox);
+                        ownerRow[Module1.qf<string>(-1121821177)] = Calls.GetText.Invoke(OwnerDBox);
+                        ownerRow[Module1.qi<string>(-872150308)] = Calls.GetText.Invoke(OwnerYesBox);
+                        ownerRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(OwnerQyesBox);
+                        ownerRow[Module1.qg<string>(1194263333)] = Calls.GetText.Invoke(OwnerVyesBox);
+                        ownerRow[Module1.qg<string>(1138684460)] = Calls.GetText.Invoke(OwnerHBox);
                         dataSet.Tables[Module1.qj<string>(731494794)].Rows.Add(ownerRow);
                         break;
                     }
@@ -156,23 +156,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow fineRow;
                         fineRow = dataSet.Tables[Module1.qi<string>(-330116127)].NewRow();
-                        fineRow[Module1.qj<string>(-141175351)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineNameBox);
+                        fineRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(FineNameBox);
                         // The title is read back from the row after the name column has been
                         // written.
-                        title = ImageLoader.Instance.Invoke(fineRow[Module1.qj<string>(-141175351)]);
-                        fineRow[Module1.qf<string>(-1462435700)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineVyesBox);
-                        fineRow[Module1.qf<string>(-883147315)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineHBox);
-                        fineRow[Module1.qj<string>(-1374136266)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineYesBox);
-                        fineRow[Module1.qj<string>(-36975000)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineYqesBox);
-                        fineRow[Module1.qf<string>(780146323)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineQyesBox);
-                        fineRow[Module1.qj<string>(-644932346)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox);
-                        fineRow[Module1.qg<string>(1054145562)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox);
-                        fineRow[Module1.qf<string>(1961105800)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineVmaxBox);
-                        fineRow[Module1.qg<string>(-1667487413)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineDescriptionBox);
-                        fineRow[Module1.qi<string>(829291144)] = ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox);
-                        fineRow[Module1.qh<string>(956134731)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineQmaxBox);
-                        fineRow[Module1.qg<string>(1307762256)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox);
-                        fineRow[Module1.qi<string>(-917935525)] = ItemHolderBZ.DefaultItemBZ.Invoke(FineVqesBox);
+                        title = Calls.ConvertToString.Invoke(fineRow[Module1.qj<string>(-141175351)]);
+                        fineRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(FineVyesBox);
+                        fineRow[Module1.qf<string>(-883147315)] = Calls.GetText.Invoke(FineHBox);
+                        fineRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(FineYesBox);
+                        fineRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(FineYqesBox);
+                        fineRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(FineQyesBox);
+                        fineRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(FineQesBox);
+                        fineRow[Module1.qg<string>(1054145562)] = Calls.GetText.Invoke(FineKsBox);
+                        fineRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(FineVmaxBox);
+                        fineRow[Module1.qg<string>(-1667487413)] = Calls.GetText.Invoke(FineDescriptionBox);
+                        fineRow[Module1.qi<string>(829291144)] = Calls.GetText.Invoke(FinePendBox);
+                        fineRow[Module1.qh<string>(956134731)] = Calls.GetText.Invoke(FineQmaxBox);
+                        fineRow[Module1.qg<string>(1307762256)] = Calls.GetText.Invoke(FineDBox);
+                        fineRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(FineVqesBox);
                         dataSet.Tables[Module1.qf<string>(408450958)].Rows.Add(fineRow);
                         break;
                     }
@@ -180,22 +180,22 @@ namespace VerificheMotoUniforme
                     {
                         DataRow generalRow;
                         generalRow = dataSet.Tables[Module1.qi<string>(-1939987145)].NewRow();
-                        generalRow[Module1.qf<string>(-1476120272)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralNameBox);
+                        generalRow[Module1.qf<string>(-1476120272)] = Calls.GetText.Invoke(GeneralNameBox);
                         // The title depends on the name column assigned on the line above, so
                         // these two lines must keep their order.
-                        title = ImageLoader.Instance.Invoke(generalRow[Module1.qf<string>(-1476120272)]);
-                        generalRow[Module1.qh<string>(-1795798695)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralDescriptionBox);
-                        generalRow[Module1.qg<string>(713648793)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralDBox);
-                        generalRow[Module1.qj<string>(-36975000)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralYqesBox);
-                        generalRow[Module1.qi<string>(-917935525)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralVqesBox);
-                        generalRow[Module1.qj<string>(-2144330536)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralQyesBox);
-                        generalRow[Module1.qj<string>(1563174589)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralVyesBox);
-                        generalRow[Module1.qf<string>(-1042263223)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralYesBox);
-                        generalRow[Module1.qg<string>(-2023634783)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralVmaxBox);
-                        generalRow[Module1.qi<string>(1851342764)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralQesBox);
-                        generalRow[Module1.qf<string>(147394389)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralPendBox);
-                        generalRow[Module1.qj<string>(2027665710)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralKsBox);
-                        generalRow[Module1.qi<string>(-2231185)] = ItemHolderBZ.DefaultItemBZ.Invoke(GeneralQmaxBox);
+                        title = Calls.ConvertToString.Invoke(generalRow[Module1.qf<string>(-1476120272)]);
+                        generalRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(GeneralDescriptionBox);
+                        generalRow[Module1.qg<string>(713648793)] = Calls.GetText.Invoke(GeneralDBox);
+                        generalRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(GeneralYqesBox);
+                        generalRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(GeneralVqesBox);
+                        generalRow[Module1.qj<string>(-2144330536)] = Calls.GetText.Invoke(GeneralQyesBox);
+                        generalRow[Module1.qj<string>(1563174589)] = Calls.GetText.Invoke(GeneralVyesBox);
+                        generalRow[Module1.qf<string>(-1042263223)] = Calls.GetText.Invoke(GeneralYesBox);
+                        generalRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(GeneralVmaxBox);
+                        generalRow[Module1.qi<string>(1851342764)] = Calls.GetText.Invoke(GeneralQesBox);
+                        generalRow[Module1.qf<string>(147394389)] = Calls.GetText.Invoke(GeneralPendBox);
+                        generalRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(GeneralKsBox);
+                        generalRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(GeneralQmaxBox);
                         // The summary row is added before the grid rows are copied. An exception
                         // in the loop below still leaves this row in place.
                         dataSet.Tables[Module1.qf<string>(-1254842680)].Rows.Add(generalRow);
@@ -208,7 +208,7 @@ namespace VerificheMotoUniforme
                         // short of the last row(s); that row is typically the grid's new-row
                         // placeholder. With an empty grid the bound can be zero or negative, and
                         // then no grid rows are copied.
-                        while (rowIndex < ItemHolderKR.DefaultItemKRA.Invoke(DataGrid) - Module1.qj<int>(280368362))
+                        while (rowIndex < Calls.GetRowCount.Invoke(DataGrid) - Module1.qj<int>(280368362))
                         {
                             // Each pass copies two cells from one grid row, at two fixed column
                             // positions, into one new data-set row.
@@ -217,8 +217,8 @@ namespace VerificheMotoUniforme
                             // The cell value passes through the same conversion used for the
                             // titles. This stores a converted form in the column, not the raw cell
                             // object.
-                            gridRow[Module1.qf<string>(-2033025950)] = ImageLoader.Instance.Invoke(ItemHolderKT.DefaultItemKT.Invoke(ItemHolderKS.DefaultItemKS.Invoke(DataGrid, Module1.qi<int>(-1031757499), rowIndex)));
-                            gridRow[Module1.qg<string>(769227666)] = ImageLoader.Instance.Invoke(ItemHolderKT.DefaultItemKT.Invoke(ItemHolderKS.DefaultItemKS.Invoke(DataGrid, Module1.qi<int>(677072376), rowIndex)));
+                            gridRow[Module1.qf<string>(-2033025950)] = Calls.ConvertToString.Invoke(Calls.GetCellValue.Invoke(Calls.GetCell.Invoke(DataGrid, Module1.qi<int>(-1031757499), rowIndex)));
+                            gridRow[Module1.qg<string>(769227666)] = Calls.ConvertToString.Invoke(Calls.GetCellValue.Invoke(Calls.GetCell.Invoke(DataGrid, Module1.qi<int>(677072376), rowIndex)));
                             dataSet.Tables[Module1.qg<string>(-1725407463)].Rows.Add(gridRow);
                             // The step is the same value as the second column position above.
                             // Changing one of them does not change the other.
@@ -232,31 +232,31 @@ namespace VerificheMotoUniforme
                     {
                         DataRow goalRow;
                         goalRow = dataSet.Tables[Module1.qh<string>(-1218674036)].NewRow();
-                        goalRow[Module1.qg<string>(1919867497)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalNameBox);
+                        goalRow[Module1.qg<string>(1919867497)] = Calls.GetText.Invoke(GoalNameBox);
                         // The title is read back from the row after the name column has been set.
-                        title = ImageLoader.Instance.Invoke(goalRow[Module1.qg<string>(1919867497)]);
-                        goalRow[Module1.qi<string>(1843954341)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalDescriptionBox);
-                        goalRow[Module1.qf<string>(-542532792)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalDBox);
-                        goalRow[Module1.qg<string>(159463602)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalYesBox);
-                        goalRow[Module1.qg<string>(542229820)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalQyesBox);
-                        goalRow[Module1.qi<string>(-1337390901)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalVyesBox);
-                        goalRow[Module1.qi<string>(-1200035250)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalExtraBox);
-                        goalRow[Module1.qg<string>(2002065218)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalQesBox);
-                        goalRow[Module1.qi<string>(-963720742)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalYqesBox);
-                        goalRow[Module1.qg<string>(-1258102347)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalVqesBox);
-                        goalRow[Module1.qj<string>(-1375860742)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalPendBox);
-                        goalRow[Module1.qj<string>(2027665710)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalKsBox);
-                        goalRow[Module1.qi<string>(-2231185)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalQmaxBox);
-                        goalRow[Module1.qf<string>(1961105800)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalVmaxBox);
-                        goalRow[Module1.qi<string>(180909683)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox);
-                        goalRow[Module1.qg<string>(1706179075)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox);
-                        goalRow[Module1.qg<string>(-1186872873)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box);
-                        goalRow[Module1.qf<string>(1731130073)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalM1Box);
-                        goalRow[Module1.qh<string>(622000417)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalM2Box);
-                        goalRow[Module1.qh<string>(1782301904)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg1Box);
-                        goalRow[Module1.qf<string>(-11721519)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg2Box);
-                        goalRow[Module1.qi<string>(-551653789)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box);
-                        goalRow[Module1.qg<string>(499960371)] = ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box);
+                        title = Calls.ConvertToString.Invoke(goalRow[Module1.qg<string>(1919867497)]);
+                        goalRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(GoalDescriptionBox);
+                        goalRow[Module1.qf<string>(-542532792)] = Calls.GetText.Invoke(GoalDBox);
+                        goalRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(GoalYesBox);
+                        goalRow[Module1.qg<string>(542229820)] = Calls.GetText.Invoke(GoalQyesBox);
+                        goalRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(GoalVyesBox);
+                        goalRow[Module1.qi<string>(-1200035250)] = Calls.GetText.Invoke(GoalExtraBox);
+                        goalRow[Module1.qg<string>(2002065218)] = Calls.GetText.Invoke(GoalQesBox);
+                        goalRow[Module1.qi<string>(-963720742)] = Calls.GetText.Invoke(GoalYqesBox);
+                        goalRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(GoalVqesBox);
+                        goalRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(GoalPendBox);
+                        goalRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(GoalKsBox);
+                        goalRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(GoalQmaxBox);
+                        goalRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(GoalVmaxBox);
+                        goalRow[Module1.qi<string>(180909683)] = Calls.GetText.Invoke(GoalBBox);
+                        goalRow[Module1.qg<string>(1706179075)] = Calls.GetText.Invoke(GoalHBox);
+                        goalRow[Module1.qg<string>(-1186872873)] = Calls.GetText.Invoke(GoalH2Box);
+                        goalRow[Module1.qf<string>(1731130073)] = Calls.GetText.Invoke(GoalM1Box);
+                        goalRow[Module1.qh<string>(622000417)] = Calls.GetText.Invoke(GoalM2Box);
+                        goalRow[Module1.qh<string>(1782301904)] = Calls.GetText.Invoke(GoalMg1Box);
+                        goalRow[Module1.qf<string>(-11721519)] = Calls.GetText.Invoke(GoalMg2Box);
+                        goalRow[Module1.qi<string>(-551653789)] = Calls.GetText.Invoke(GoalG1Box);
+                        goalRow[Module1.qg<string>(499960371)] = Calls.GetText.Invoke(GoalG2Box);
                         // This is the largest row: it also holds the extra field and the second
                         // group of H, M, Mg and G values that only this section has.
                         dataSet.Tables[Module1.qi<string>(737720710)].Rows.Add(goalRow);

@@ -12,42 +12,42 @@ namespace VerificheMotoUniforme
 		private void ValidateNodeSelection(object sender, TreeViewCancelEventArgs e)
 		{
 			// A node of the "Tail" kind leaves the selection untouched.
-			if (!ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderJT.DefaultItemJT.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e)), "Tail"))
+			if (!Calls.StringsDiffer.Invoke(Calls.GetNodeText.Invoke(Calls.GetNode.Invoke(e)), "Tail"))
 			{
 				return;
 			}
 
 			if (NodeTextEquals(e, "Tappa"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qh<int>(188276390));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qh<int>(188276390));
 			}
 			if (NodeTextEquals(e, "Giunzioni 1"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qj<int>(-894555980));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qj<int>(-894555980));
 			}
 			if (NodeTextEquals(e, "Tappa 1"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qf<int>(2088269201));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qf<int>(2088269201));
 			}
 			if (NodeTextEquals(e, "Tappa 2"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qf<int>(1707875701));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qf<int>(1707875701));
 			}
 			if (NodeTextEquals(e, "Collettori 1"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qg<int>(638843422));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qg<int>(638843422));
 			}
 			if (NodeTextEquals(e, "Giunzioni 2"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(1783306007));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qi<int>(1783306007));
 			}
 			if (NodeTextEquals(e, "Tappa 3"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(-1123327933));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qi<int>(-1123327933));
 			}
 			if (NodeTextEquals(e, "Collettori 2"))
 			{
-				FilterSet.Include.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e), Module1.qi<int>(585501942));
+				Calls.SetImageIndex.Invoke(Calls.GetNode.Invoke(e), Module1.qi<int>(585501942));
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private bool NodeTextEquals(TreeViewCancelEventArgs e, string key)
 		{
-			return ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderJT.DefaultItemJT.Invoke(ItemHolderLL.DefaultItemLL.Invoke(ItemHolderLK.DefaultItemLK.Invoke(e))), translator.TrMsg(key));
+			return Calls.StringsEqual.Invoke(Calls.GetNodeText.Invoke(Calls.GetParent.Invoke(Calls.GetNode.Invoke(e))), translator.TrMsg(key));
 		}
 	}
 }

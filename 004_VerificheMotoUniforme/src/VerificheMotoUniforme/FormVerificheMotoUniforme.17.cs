@@ -19,16 +19,16 @@ namespace VerificheMotoUniforme
         {
             // Stops without a message when the diameter box fails this check; only a diameter that
             // parses but falls below the threshold gets a warning.
-            if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactDBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ContactDBox), Module1.qj<string>(-1380835633)))
             {
                 return;
             }
 
-            double diametro = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactDBox));
+            double diametro = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactDBox));
 
             if (diametro <= Module1.qf<double>(-384288549))
             {
-                ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qg<string>(1759416771)));
+                Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qg<string>(1759416771)));
                 return;
             }
 
@@ -41,20 +41,20 @@ namespace VerificheMotoUniforme
                 sp_coords punto = default(sp_coords);
                 // X and Y come from the same angle id * beta, so each step of the loop adds one
                 // point along the pipe outline.
-                punto.X = diametro / Module1.qh<double>(-1063169066) * StyleHolder.DisabledStyle.Invoke(id * beta);
+                punto.X = diametro / Module1.qh<double>(-1063169066) * Calls.Cos.Invoke(id * beta);
                 // The added term equals the quotient used for the X amplitude, which shifts the
                 // whole outline vertically by that amount.
-                punto.Y = diametro / Module1.qi<double>(-894401848) * StyleHolder.PressedStyle.Invoke(id * beta) + diametro / Module1.qh<double>(-1063169066);
+                punto.Y = diametro / Module1.qi<double>(-894401848) * Calls.Sin.Invoke(id * beta) + diametro / Module1.qh<double>(-1063169066);
                 alfa.Add(punto);
             }
 
-            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(ContactYqesBox), Module1.qj<string>(-1380835633)))
             {
                 geometry_grafico = new List<sp_coords>();
                 currentPoint = default(sp_coords);
                 anchorPoint = default(sp_coords);
-                currentPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox));
-                anchorPoint.Y = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ContactYqesBox));
+                currentPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactYqesBox));
+                anchorPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactYqesBox));
 
                 // entrato is set once the wetted outline has been opened at the water level, and
                 // uscito once it has been closed. Each is set at most once, so at most one entry
@@ -132,8 +132,8 @@ namespace VerificheMotoUniforme
             if (!drawCad)
             {
                 FormDisegnoSezione GraficoG = new FormDisegnoSezione();
-                int valore = ItemHolderNE.DefaultItemNE.Invoke(GraficoG);
-                ItemHolderCY.DefaultItemCYB.Invoke(GraficoG, valore);
+                int valore = Calls.GetHeight.Invoke(GraficoG);
+                Calls.SetWidth.Invoke(GraficoG, valore);
                 GraficoG.caricaLista(alfa);
 
                 if (geometry_grafico != null)
@@ -141,8 +141,8 @@ namespace VerificheMotoUniforme
                     GraficoG.caricaLista2(geometry_grafico);
                 }
 
-                GraficoG.CreateGraph(ItemHolderBZ.DefaultItemBZ.Invoke(ContactNameBox));
-                ItemHolderCG.DefaultItemCG.Invoke(GraficoG);
+                GraficoG.CreateGraph(Calls.GetText.Invoke(ContactNameBox));
+                Calls.ShowFormDialog.Invoke(GraficoG);
             }
             else
             {
@@ -157,36 +157,36 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void OnDrawClick(object sender, EventArgs e)
         {
-            if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketBBox), Module1.qf<string>(1299822502)))
             {
                 return;
             }
 
-            if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketHBox), Module1.qf<string>(1299822502)))
             {
                 return;
             }
 
-            if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM1Box), Module1.qi<string>(-926893655)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketM1Box), Module1.qi<string>(-926893655)))
             {
                 return;
             }
 
-            if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM2Box), Module1.qi<string>(-926893655)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketM2Box), Module1.qi<string>(-926893655)))
             {
                 return;
             }
 
-            double larghezza = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketBBox));
-            double altezza = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketHBox));
-            double m1 = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM1Box));
-            double m2 = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketM2Box));
+            double larghezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketBBox));
+            double altezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketHBox));
+            double m1 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketM1Box));
+            double m2 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketM2Box));
 
             // The comparison is negated instead of using <=, so a width that is NaN is rejected as
             // well.
             if (!(larghezza > Module1.qg<double>(-976760348)) || altezza <= Module1.qj<double>(-2110470672))
             {
-                ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qf<string>(1522262314)));
+                Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qf<string>(1522262314)));
                 return;
             }
 
@@ -211,9 +211,9 @@ namespace VerificheMotoUniforme
             A.Y = altezza;
             alfa.Add(A);
 
-            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketYqesBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(TicketYqesBox), Module1.qf<string>(1299822502)))
             {
-                double livello = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(TicketYqesBox));
+                double livello = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketYqesBox));
                 profilo = new List<sp_coords>();
 
                 // The water surface widens with the level through the same side slopes, so the wet
@@ -239,8 +239,8 @@ namespace VerificheMotoUniforme
             if (!drawCad)
             {
                 FormDisegnoSezione GraficoG = new FormDisegnoSezione();
-                int valore = ItemHolderNE.DefaultItemNE.Invoke(GraficoG);
-                ItemHolderCY.DefaultItemCYB.Invoke(GraficoG, valore);
+                int valore = Calls.GetHeight.Invoke(GraficoG);
+                Calls.SetWidth.Invoke(GraficoG, valore);
                 GraficoG.caricaLista(alfa);
 
                 if (profilo != null)
@@ -248,8 +248,8 @@ namespace VerificheMotoUniforme
                     GraficoG.caricaLista2(profilo);
                 }
 
-                GraficoG.CreateGraph(ItemHolderBZ.DefaultItemBZ.Invoke(TicketNameBox));
-                ItemHolderCG.DefaultItemCG.Invoke(GraficoG);
+                GraficoG.CreateGraph(Calls.GetText.Invoke(TicketNameBox));
+                Calls.ShowFormDialog.Invoke(GraficoG);
             }
             else
             {

@@ -21,7 +21,7 @@ namespace VerificheMotoUniforme
 		{
 			// Runs before any branch, so the number format is set from settings.Steps before
 			// values are parsed or results are built.
-			RecordStore.Instance(numberFormat, settings.Steps);
+			Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
 			switch (mainTabs.SelectedIndex)
 			{
 			case 0:
@@ -167,7 +167,7 @@ namespace VerificheMotoUniforme
 			{
 				// Repeats the number-format call made at the top of the method, using the same
 				// arguments.
-				RecordStore.Instance(numberFormat, settings.Steps);
+				Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
 				PathRouter pathRouter = new PathRouter();
 				pathRouter.Roughness = GeneralKsBox.Text.ToDouble();
 				pathRouter.BedSlope = GeneralPendBox.Text.ToDouble();

@@ -13,7 +13,7 @@ namespace VerificheMotoUniforme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowSectionDrawing(object b, EventArgs x)
 		{
-			if (FormValidator.Instance(ItemHolderLD.DefaultItemLD(this.DataGrid)) <= Module1.qg<int>(-1813522258))
+			if (Calls.GetRowsCount(Calls.GetRows(this.DataGrid)) <= Module1.qg<int>(-1813522258))
 			{
 				return;
 			}
@@ -21,16 +21,16 @@ namespace VerificheMotoUniforme
 			// column one and Y from column two.
 			List<sp_coords> list2 = new List<sp_coords>();
 			List<sp_coords> list = null;
-			for (int num2 = Module1.qi<int>(-1031757499); num2 < ItemHolderKR.DefaultItemKRA(this.DataGrid) - Module1.qf<int>(-1065517595); num2 += Module1.qh<int>(188276390))
+			for (int num2 = Module1.qi<int>(-1031757499); num2 < Calls.GetRowCount(this.DataGrid) - Module1.qf<int>(-1065517595); num2 += Module1.qh<int>(188276390))
 			{
 				sp_coords sp_coords2 = default(sp_coords);
-				if (ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qj<int>(-469330733), num2)) == null || ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qg<int>(-1813522258), num2)) == null)
+				if (Calls.GetCellValue(Calls.GetCell(this.DataGrid, Module1.qj<int>(-469330733), num2)) == null || Calls.GetCellValue(Calls.GetCell(this.DataGrid, Module1.qg<int>(-1813522258), num2)) == null)
 				{
 					MessageBox.Show(this.translator.TrMsg("Dati non validi"));
 					return;
 				}
-				sp_coords2.X = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qj<int>(-469330733), num2))));
-				sp_coords2.Y = ItemHolderCD.DefaultItemCD(ImageLoader.Instance(ItemHolderKT.DefaultItemKT(ItemHolderKS.DefaultItemKS(this.DataGrid, Module1.qg<int>(-1813522258), num2))));
+				sp_coords2.X = Calls.ParseDouble(Calls.ConvertToString(Calls.GetCellValue(Calls.GetCell(this.DataGrid, Module1.qj<int>(-469330733), num2))));
+				sp_coords2.Y = Calls.ParseDouble(Calls.ConvertToString(Calls.GetCellValue(Calls.GetCell(this.DataGrid, Module1.qg<int>(-1813522258), num2))));
 				list2.Add(sp_coords2);
 			}
 			// The water-surface polygon is built only after both ends of the water line are set;
@@ -87,31 +87,31 @@ namespace VerificheMotoUniforme
 			// next call shows the chart window again.
 			if (this.drawCad)
 			{
-				if (!ItemHolderNF.ýgøëÛ(this.OptionCheckBox))
+				if (!Calls.GetChecked(this.OptionCheckBox))
 				{
 					CreatePolylineEntities(list2, list);
 					this.drawCad = Module1.qh<int>(-1500551687) != 0;
 					return;
 				}
-				var ng = ItemHolderNG.DefaultItemNG;
-				IEntityUtilsMgd iEntityUtilsMgd = ItemHolderLV.DefaultItemLV();
+				var ng = Calls.DrawEntity;
+				IEntityUtilsMgd iEntityUtilsMgd = Calls.GetEntityUtils();
 				IEntityIDMgd iEntityIDMgd = null;
-				CADDatoArrayMgd cADDatoArrayMgd2 = ItemHolderLW.DefaultItemLW();
-				ItemHolderMA.DefaultItemMA(cADDatoArrayMgd2, Module1.qi<int>(2072794155), this.Pt1_tirante);
-				ItemHolderMA.DefaultItemMA(cADDatoArrayMgd2, Module1.qj<int>(761905706), this.Pt2_tirante);
-				ItemHolderMC.DefaultItemMC(cADDatoArrayMgd2, Module1.qi<int>(539716725), Module1.qi<string>(724398543));
+				CADDatoArrayMgd cADDatoArrayMgd2 = Calls.NewCADDatoArray();
+				Calls.AddPoint(cADDatoArrayMgd2, Module1.qi<int>(2072794155), this.Pt1_tirante);
+				Calls.AddPoint(cADDatoArrayMgd2, Module1.qj<int>(761905706), this.Pt2_tirante);
+				Calls.AddString(cADDatoArrayMgd2, Module1.qi<int>(539716725), Module1.qi<string>(724398543));
 				ng(iEntityUtilsMgd, ref iEntityIDMgd, Module1.qf<int>(-1152611464), cADDatoArrayMgd2, null);
 				ILayerIDMgd layerIDMgd = null;
-				CADDatoArrayMgd cADDatoArrayMgd = ItemHolderLW.DefaultItemLW();
-				var mg = FileScanner.Instance;
-				ITableUtilsMgd itableUtilsMgd = ItemHolderME.DefaultItemME();
-				ItemHolderMF.DefaultItemMF(cADDatoArrayMgd, Module1.qh<int>(-218845386), Module1.qg<int>(638843422));
+				CADDatoArrayMgd cADDatoArrayMgd = Calls.NewCADDatoArray();
+				var mg = Calls.AddLayer;
+				ITableUtilsMgd itableUtilsMgd = Calls.GetTableUtils();
+				Calls.AddInt(cADDatoArrayMgd, Module1.qh<int>(-218845386), Module1.qg<int>(638843422));
 				mg(itableUtilsMgd, ref layerIDMgd, Module1.qi<string>(724398543), null);
 				if (layerIDMgd != null)
 				{
-					ItemHolderMH.DefaultItemMH(layerIDMgd, cADDatoArrayMgd);
+					Calls.SetLayerDato(layerIDMgd, cADDatoArrayMgd);
 				}
-				ItemHolderBX.DefaultItemBX(this.translator.TrMsg(Module1.qi<string>(327108436)));
+				Calls.ShowMessageBox(this.translator.TrMsg(Module1.qi<string>(327108436)));
 				this.drawCad = Module1.qi<int>(-1031757499) != 0;
 				return;
 			}
@@ -121,25 +121,25 @@ namespace VerificheMotoUniforme
 			{
 				formDisegnoSezione.caricaLista2(list);
 			}
-			formDisegnoSezione.CreateGraph(ItemHolderBZ.DefaultItemBZ(this.GeneralNameBox));
-			ItemHolderCG.DefaultItemCG(formDisegnoSezione);
+			formDisegnoSezione.CreateGraph(Calls.GetText(this.GeneralNameBox));
+			Calls.ShowFormDialog(formDisegnoSezione);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void HandleKeyPress(object b, KeyPressEventArgs x)
 		{
-			if (ItemHolderNH.DefaultItemNH(x) == Module1.qi<int>(1545536820))
+			if (Calls.GetKeyChar(x) == Module1.qi<int>(1545536820))
 			{
-				Control control = ItemHolderNJ.DefaultItemNJ(this, ItemHolderNI.DefaultItemNI(this), Module1.qg<int>(-1813522258) != 0);
-				MenuBuilder.Instance(control);
-				MenuBuilder.Instance(ItemHolderNJ.DefaultItemNJ(this, control, Module1.qj<int>(-469330733) != 0));
+				Control control = Calls.GetNextControl(this, Calls.GetActiveControl(this), Module1.qg<int>(-1813522258) != 0);
+				Calls.Focus(control);
+				Calls.Focus(Calls.GetNextControl(this, control, Module1.qj<int>(-469330733) != 0));
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SelectTabPage(object b, EventArgs x)
 		{
-			int tabIndex = ItemHolderKU.DefaultItemKU(this.mainTabs);
+			int tabIndex = Calls.GetSelectedIndex(this.mainTabs);
 			if (!ValidateInputs(tabIndex))
 			{
 				return;

@@ -17,29 +17,29 @@ namespace VerificheMotoUniforme
         /// </summary>
         void UpdateButtonStates(object src, EventArgs e)
         {
-            int indice = ItemHolderKU.DefaultItemKU(mainTabs);
+            int indice = Calls.GetSelectedIndex(mainTabs);
 
             // Index 0 and the final fallback test different values, so an index matched by no
             // branch does not get the same state as the first tab.
             if (indice == 0)
             {
-                ItemHolderNL.DefaultItemNL(verifyButton, Module1.qi<int>(677072376) != 0);
+                Calls.SetItemEnabled(verifyButton, Module1.qi<int>(677072376) != 0);
             }
             else if (indice == Module1.qj<int>(280368362))
             {
-                ItemHolderNL.DefaultItemNL(verifyButton, Module1.qg<int>(-1813522258) != 0);
+                Calls.SetItemEnabled(verifyButton, Module1.qg<int>(-1813522258) != 0);
             }
             else if (indice == Module1.qj<int>(138626613))
             {
-                ItemHolderNL.DefaultItemNL(verifyButton, Module1.qh<int>(188276390) != 0);
+                Calls.SetItemEnabled(verifyButton, Module1.qh<int>(188276390) != 0);
             }
             else if (indice == Module1.qf<int>(-2016501345))
             {
-                ItemHolderNL.DefaultItemNL(verifyButton, Module1.qi<int>(677072376) != 0);
+                Calls.SetItemEnabled(verifyButton, Module1.qi<int>(677072376) != 0);
             }
             else
             {
-                ItemHolderNL.DefaultItemNL(verifyButton, Module1.qf<int>(2128048178) != 0);
+                Calls.SetItemEnabled(verifyButton, Module1.qf<int>(2128048178) != 0);
             }
         } 
     }

@@ -25,10 +25,10 @@ namespace VerificheMotoUniforme
 		
 		private void SaveReport2(object sender,EventArgs e)
 		{
-			string reportPath=ColorScheme.Light.Invoke(Module1.qg<string>(139130647),SchemaReader.Instance.Invoke(ItemHolderER.DefaultItemER.Invoke()),Module1.qf<string>(-1247419284));
+			string reportPath=Calls.ConcatThree.Invoke(Module1.qg<string>(139130647),Calls.GetDirectoryName.Invoke(Calls.GetAssemblyLocation.Invoke()),Module1.qf<string>(-1247419284));
 			try
 			{
-				ItemHolderNM.DefaultItemNM.Invoke(ItemHolderDV.DefaultItemDV.Invoke(SchemaReader.Instance.Invoke(ItemHolderER.DefaultItemER.Invoke()),Module1.qh<string>(913408114)),reportPath);
+				Calls.FileCopy.Invoke(Calls.Concat.Invoke(Calls.GetDirectoryName.Invoke(Calls.GetAssemblyLocation.Invoke()),Module1.qh<string>(913408114)),reportPath);
 			}
 			catch
 			{
@@ -41,8 +41,8 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private void PopulateGrid(object sender,EventArgs e)
 		{
-			RecordStore.Instance.Invoke(numberFormat,settings.Steps);
-			IEntityUtilsMgd entityUtils=ItemHolderLV.DefaultItemLV.Invoke();
+			Calls.SetNumberDecimalDigits.Invoke(numberFormat,settings.Steps);
+			IEntityUtilsMgd entityUtils=Calls.GetEntityUtils.Invoke();
 			IPolylineIDMgd polyline=null;
 			Point3DMgd pickedPoint=null;
 			bool done=false;
@@ -54,52 +54,52 @@ namespace VerificheMotoUniforme
 				ActivateOwnerWindow();
 				// The form is passed false before the pick and true afterwards, so that it does
 				// not cover the drawing while the user selects.
-				ItemHolderBR.DefaultItemBRE.Invoke(this,false);
+				Calls.SetVisible.Invoke(this,false);
 				FocusOwnerWindow();
-				ItemHolderNN.DefaultItemNN.Invoke(entityUtils,translator.TrMsg(Module1.qg<string>(1939462814)),ref polyline,ref pickedPoint);
-				ItemHolderBR.DefaultItemBRE.Invoke(this,true);
+				Calls.SelPolyline.Invoke(entityUtils,translator.TrMsg(Module1.qg<string>(1939462814)),ref polyline,ref pickedPoint);
+				Calls.SetVisible.Invoke(this,true);
 				SetFormEnabled(false);
 				// A null polyline means the pick was cancelled or nothing was chosen, so the loop
 				// ends and a message is shown.
 				if(polyline==null)
 				{
 					done=true;
-					ItemHolderBR.DefaultItemBRA.Invoke(OptionCheckBox,Module1.qf<int>(2128048178)!=0);
-					ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qf<string>(194596762)));
+					Calls.SetChecked.Invoke(OptionCheckBox,Module1.qf<int>(2128048178)!=0);
+					Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qf<string>(194596762)));
 				}
 				else
 				{
-					CADDatoArrayMgd coordinates=ItemHolderLW.DefaultItemLW.Invoke();
-					ItemHolderNO.DefaultItemNO.Invoke(coordinates,Module1.qg<int>(-609644731));
-					ItemHolderNP.DefaultItemNP.Invoke(polyline,coordinates);
-					CADDatoArrayMgd points=ItemHolderNQ.DefaultItemNQ.Invoke(coordinates,Module1.qh<int>(583113111));
-					if(FormValidator.Instance.Invoke(ItemHolderLD.DefaultItemLD.Invoke(DataGrid))!=0)
+					CADDatoArrayMgd coordinates=Calls.NewCADDatoArray.Invoke();
+					Calls.AddCode.Invoke(coordinates,Module1.qg<int>(-609644731));
+					Calls.GetEntityDato.Invoke(polyline,coordinates);
+					CADDatoArrayMgd points=Calls.GetArray.Invoke(coordinates,Module1.qh<int>(583113111));
+					if(Calls.GetRowsCount.Invoke(Calls.GetRows.Invoke(DataGrid))!=0)
 					{
 						// Removes all rows but one from the front. The resize that follows then
 						// sets the row count to the number of points.
-						int rowsToRemove=FormValidator.Instance.Invoke(ItemHolderLD.DefaultItemLD.Invoke(DataGrid))-1;
+						int rowsToRemove=Calls.GetRowsCount.Invoke(Calls.GetRows.Invoke(DataGrid))-1;
 						for(int removed=0;removed<rowsToRemove;removed++)
 						{
-							ItemHolderL.DefaultItemL.Invoke(ItemHolderLD.DefaultItemLD.Invoke(DataGrid),0);
+							Calls.RemoveRowAt.Invoke(Calls.GetRows.Invoke(DataGrid),0);
 						}
 					}
-					ItemHolderLG.DefaultItemLG.Invoke(ItemHolderLD.DefaultItemLD.Invoke(DataGrid),MailSender.Instance.Invoke(points));
-					for(int row=0;row<MailSender.Instance.Invoke(points);row++)
+					Calls.AddRows.Invoke(Calls.GetRows.Invoke(DataGrid),Calls.GetCount.Invoke(points));
+					for(int row=0;row<Calls.GetCount.Invoke(points);row++)
 					{
 						// Column 0 gets the first coordinate of each point and column 1 the
 						// second, each formatted with numberFormat.
-						Point3DMgd point=ItemHolderT.DefaultItemT.Invoke(ItemHolderNS.DefaultItemNS.Invoke(points,row));
-						double coordinate=ItemHolderLY.DefaultItemLYA.Invoke(point);
-						ItemHolderLH.DefaultItemLH.Invoke(ItemHolderKS.DefaultItemKS.Invoke(DataGrid,0,row),coordinate.ToString(Module1.qf<string>(-761260906),numberFormat));
-						coordinate=ItemHolderLY.DefaultItemLYB.Invoke(point);
-						ItemHolderLH.DefaultItemLH.Invoke(ItemHolderKS.DefaultItemKS.Invoke(DataGrid,1,row),coordinate.ToString(Module1.qj<string>(2104671519),numberFormat));
+						Point3DMgd point=Calls.GetPunto.Invoke(Calls.GetDatoAt.Invoke(points,row));
+						double coordinate=Calls.GetX.Invoke(point);
+						Calls.SetCellValue.Invoke(Calls.GetCell.Invoke(DataGrid,0,row),coordinate.ToString(Module1.qf<string>(-761260906),numberFormat));
+						coordinate=Calls.GetY.Invoke(point);
+						Calls.SetCellValue.Invoke(Calls.GetCell.Invoke(DataGrid,1,row),coordinate.ToString(Module1.qj<string>(2104671519),numberFormat));
 					}
 					AutoNumberRowsForGridView(DataGrid);
 					done=Module1.qj<int>(280368362)!=0;
-					ItemHolderBR.DefaultItemBRA.Invoke(OptionCheckBox,true);
+					Calls.SetChecked.Invoke(OptionCheckBox,true);
 				}
 			}
-			ItemHolderCS.DefaultItemCSG.Invoke(this);
+			Calls.Focus.Invoke(this);
 		}
 		
 		protected override void Dispose(bool disposing)

@@ -16,29 +16,29 @@ namespace VerificheMotoUniforme
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ComputeSectionPoints(object b, EventArgs x)
 		{
-			if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM1Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM2Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg1Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg2Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box), ""))
+			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalBBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalHBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalM1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalM2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalG1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalG2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalMg1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalMg2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalH1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalH2Box), ""))
 			{
 				return;
 			}
-			double bottomWidth = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalBBox)));
-			double leftBerm = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG1Box)));
-			double rightHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH2Box)));
-			double totalHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalHBox)));
-			double leftHeight = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalH1Box)));
-			double leftSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM1Box)));
-			double rightSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalM2Box)));
-			double rightBerm = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalG2Box)));
-			double leftUpperSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg1Box)));
-			double rightUpperSlope = StyleHolder.NormalStyle.Invoke(ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalMg2Box)));
+			double bottomWidth = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalBBox)));
+			double leftBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalG1Box)));
+			double rightHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalH2Box)));
+			double totalHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalHBox)));
+			double leftHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalH1Box)));
+			double leftSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalM1Box)));
+			double rightSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalM2Box)));
+			double rightBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalG2Box)));
+			double leftUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalMg1Box)));
+			double rightUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalMg2Box)));
 			List<sp_coords> outline = new List<sp_coords>();
 			List<sp_coords> waterLine = null;
 			sp_coords point = default(sp_coords);
@@ -68,9 +68,9 @@ namespace VerificheMotoUniforme
 			point.X = rightTopX;
 			point.Y = totalHeight;
 			outline.Add(point);
-			if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalYqesBox), ""))
+			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(GoalYqesBox), ""))
 			{
-				double waterLevel = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(GoalYqesBox));
+				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalYqesBox));
 				waterLine = new List<sp_coords>();
 				point.X = leftTopX;
 				point.Y = waterLevel;
@@ -86,30 +86,30 @@ namespace VerificheMotoUniforme
 				return;
 			}
 			FormDisegnoSezione form = new FormDisegnoSezione();
-			int formValue = ItemHolderNE.DefaultItemNE.Invoke(form);
-			ItemHolderCY.DefaultItemCYB.Invoke(form, formValue);
+			int formValue = Calls.GetHeight.Invoke(form);
+			Calls.SetWidth.Invoke(form, formValue);
 			form.caricaLista(outline);
 			if (waterLine != null)
 			{
 				form.caricaLista2(waterLine);
 			}
-			form.CreateGraph(ItemHolderBZ.DefaultItemBZ.Invoke(GoalNameBox));
-			ItemHolderCG.DefaultItemCG.Invoke(form);
+			form.CreateGraph(Calls.GetText.Invoke(GoalNameBox));
+			Calls.ShowFormDialog.Invoke(form);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BuildGraphPoints(object b, EventArgs x)
 		{
-			if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptBBox), "")
-				|| ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptHBox), ""))
+			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ReceiptBBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ReceiptHBox), ""))
 			{
 				return;
 			}
-			double width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptBBox));
-			double height = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptHBox));
+			double width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptBBox));
+			double height = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptHBox));
 			if (!(width > 0.0 && height > 0.0))
 			{
-				ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg("circolare secondo CNR n.26/96"));
+				Calls.ShowMessageBox.Invoke(translator.TrMsg("circolare secondo CNR n.26/96"));
 				return;
 			}
 			List<sp_coords> outline = new List<sp_coords>();
@@ -127,9 +127,9 @@ namespace VerificheMotoUniforme
 			point.X = width / 2.0;
 			point.Y = height;
 			outline.Add(point);
-			if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptYqesBox), ""))
+			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(ReceiptYqesBox), ""))
 			{
-				double waterLevel = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptYqesBox));
+				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptYqesBox));
 				waterArea = new List<sp_coords>();
 				point.X = -width / 2.0;
 				point.Y = waterLevel;
@@ -154,57 +154,57 @@ namespace VerificheMotoUniforme
 				return;
 			}
 			FormDisegnoSezione form = new FormDisegnoSezione();
-			int formValue = ItemHolderNE.DefaultItemNE.Invoke(form);
-			ItemHolderCY.DefaultItemCYB.Invoke(form, formValue);
+			int formValue = Calls.GetHeight.Invoke(form);
+			Calls.SetWidth.Invoke(form, formValue);
 			form.caricaLista(outline);
 			if (waterArea != null)
 			{
 				form.caricaLista2(waterArea);
 			}
-			form.CreateGraph(ItemHolderBZ.DefaultItemBZ.Invoke(ReceiptNameBox));
-			ItemHolderCG.DefaultItemCG.Invoke(form);
+			form.CreateGraph(Calls.GetText.Invoke(ReceiptNameBox));
+			Calls.ShowFormDialog.Invoke(form);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowSixthTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureSixth, translator.TrMsg("1.5,1.4,1.1,1.3"));
+			Calls.SetToolTip.Invoke(toolTip, pictureSixth, translator.TrMsg("1.5,1.4,1.1,1.3"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowFifthTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureFifth, translator.TrMsg("0.98,1.07,1.09,1.08"));
+			Calls.SetToolTip.Invoke(toolTip, pictureFifth, translator.TrMsg("0.98,1.07,1.09,1.08"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowFourthTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureFourth, translator.TrMsg("1.5,1.4,1.1,1.3"));
+			Calls.SetToolTip.Invoke(toolTip, pictureFourth, translator.TrMsg("1.5,1.4,1.1,1.3"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowThirdTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureThird, translator.TrMsg("1.15,1.30, 1.50"));
+			Calls.SetToolTip.Invoke(toolTip, pictureThird, translator.TrMsg("1.15,1.30, 1.50"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowSecondTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureSecond, translator.TrMsg("1.15,1.30, 1.50"));
+			Calls.SetToolTip.Invoke(toolTip, pictureSecond, translator.TrMsg("1.15,1.30, 1.50"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowFirstTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureFirst, translator.TrMsg("0.98,1.07,1.09,1.08"));
+			Calls.SetToolTip.Invoke(toolTip, pictureFirst, translator.TrMsg("0.98,1.07,1.09,1.08"));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ShowSeventhTooltip(object b, EventArgs x)
 		{
-			ItemHolderCE.DefaultItemCE.Invoke(toolTip, pictureSeventh, translator.TrMsg("1.48,1.65,1.83,1.84"));
+			Calls.SetToolTip.Invoke(toolTip, pictureSeventh, translator.TrMsg("1.48,1.65,1.83,1.84"));
 		}
 		
 	}

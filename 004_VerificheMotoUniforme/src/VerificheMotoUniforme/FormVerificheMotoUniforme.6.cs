@@ -16,111 +16,111 @@ namespace VerificheMotoUniforme
 			formCalcoloPortata.CurrentResults = calcResults;
 			formCalcoloPortata.Formula_TC = FormulaTCattiva;
 			formCalcoloPortata.ImpostaForm();
-			ItemHolderCG.DefaultItemCG.Invoke(formCalcoloPortata);
+			Calls.ShowFormDialog.Invoke(formCalcoloPortata);
 			calcResults = formCalcoloPortata.CurrentResults;
 			FormulaTCattiva = formCalcoloPortata.Formula_TC;
 
 			if (formCalcoloPortata.ReturnState == Module1.qj<int>(280368362))
 			{
-				if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == 0)
+				if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0)
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(ReceiptQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
-					MenuBuilder.Instance.Invoke(ReceiptQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(ReceiptQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(ReceiptQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qf<int>(-1065517595))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1065517595))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(TicketQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
-					MenuBuilder.Instance.Invoke(TicketQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(TicketQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(TicketQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qh<int>(-534642476))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(-534642476))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(ContactQesBox, calcResults.Result.ToString(Module1.qg<string>(1920605135), numberFormat));
-					MenuBuilder.Instance.Invoke(ContactQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(ContactQesBox, calcResults.Result.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(ContactQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-1340276402))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-1340276402))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(OrderQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
-					MenuBuilder.Instance.Invoke(OrderQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(OrderQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(OrderQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qf<int>(1707875701))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(1707875701))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(OwnerQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
-					MenuBuilder.Instance.Invoke(OwnerQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(OwnerQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
+					Calls.Focus.Invoke(OwnerQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(FineQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
-					MenuBuilder.Instance.Invoke(FineQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(FineQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(FineQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qh<int>(431266735))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(GeneralQesBox, calcResults.Result.ToString(Module1.qh<string>(-647059395), numberFormat));
-					MenuBuilder.Instance.Invoke(GeneralQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(GeneralQesBox, calcResults.Result.ToString(Module1.qh<string>(-647059395), numberFormat));
+					Calls.Focus.Invoke(GeneralQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qi<int>(585501942))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(GoalQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
-					MenuBuilder.Instance.Invoke(GoalQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(GoalQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
+					Calls.Focus.Invoke(GoalQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
 			}
 
 			if (formCalcoloPortata.ReturnState == Module1.qi<int>(1371239054))
 			{
-				if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == 0)
+				if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0)
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(ReceiptQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
-					MenuBuilder.Instance.Invoke(ReceiptQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(ReceiptQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(ReceiptQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qi<int>(677072376))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(677072376))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(TicketQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
-					MenuBuilder.Instance.Invoke(TicketQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(TicketQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(TicketQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-894555980))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-894555980))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(ContactQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					MenuBuilder.Instance.Invoke(ContactQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(ContactQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(ContactQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qi<int>(493931508))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(493931508))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(OrderQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					MenuBuilder.Instance.Invoke(OrderQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(OrderQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(OrderQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-448835558))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-448835558))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(OwnerQesBox, calcResults.SecondaryResult.ToString(Module1.qi<string>(1483491321), numberFormat));
-					MenuBuilder.Instance.Invoke(OwnerQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(OwnerQesBox, calcResults.SecondaryResult.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(OwnerQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(FineQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					MenuBuilder.Instance.Invoke(FineQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(FineQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(FineQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qh<int>(431266735))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(GeneralQesBox, calcResults.SecondaryResult.ToString(Module1.qf<string>(-761260906), numberFormat));
-					MenuBuilder.Instance.Invoke(GeneralQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(GeneralQesBox, calcResults.SecondaryResult.ToString(Module1.qf<string>(-761260906), numberFormat));
+					Calls.Focus.Invoke(GeneralQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
-				else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(1617529628))
+				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(1617529628))
 				{
-					ItemHolderBT.DefaultItemBTA.Invoke(GoalQesBox, calcResults.SecondaryResult.ToString(Module1.qh<string>(-647059395), numberFormat));
-					MenuBuilder.Instance.Invoke(GoalQesBox);
-					MenuBuilder.Instance.Invoke(mainTabs);
+					Calls.SetText.Invoke(GoalQesBox, calcResults.SecondaryResult.ToString(Module1.qh<string>(-647059395), numberFormat));
+					Calls.Focus.Invoke(GoalQesBox);
+					Calls.Focus.Invoke(mainTabs);
 				}
 			}
 		}

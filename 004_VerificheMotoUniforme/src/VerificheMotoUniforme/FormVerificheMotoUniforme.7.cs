@@ -28,18 +28,18 @@ namespace VerificheMotoUniforme
 			// A fresh reportData is built on every save, so nothing from an earlier save carries
 			// over into SaveData.
 			this.currentReport = new reportData();
-			int selectedTab = ItemHolderKU.DefaultItemKU.Invoke(this.mainTabs);
+			int selectedTab = Calls.GetSelectedIndex.Invoke(this.mainTabs);
 			this.currentReport.InitializeDataSetSave(selectedTab);
 			fileName = Module1.qj<string>(-1380835633);
 			// Fills SaveData and can change fileName, which then becomes the dialog's suggested
 			// name. This must run before the dialog is configured.
 			this.LoadMotoCheckRows(sender, e, this.currentReport.SaveData, ref fileName);
 
-			saveFileDialog = ItemHolderGM.DefaultItemGM.Invoke();
+			saveFileDialog = Calls.NewSaveFileDialog.Invoke();
 			Environment.SpecialFolder initialFolder = (Environment.SpecialFolder)Module1.qg<int>(-168958463);
-			NotificationQueue.Urgent.Invoke(saveFileDialog, initialFolder.ToString());
-			NotificationQueue.Low.Invoke(saveFileDialog, fileName);
-			NotificationQueue.Normal.Invoke(saveFileDialog, this.translator.TrMsg(Module1.qi<string>(402447345)));
+			Calls.SetInitialDirectory.Invoke(saveFileDialog, initialFolder.ToString());
+			Calls.SetFileName.Invoke(saveFileDialog, fileName);
+			Calls.SetTitle.Invoke(saveFileDialog, this.translator.TrMsg(Module1.qi<string>(402447345)));
 
 			saveData = this.currentReport.SaveData;
 			dataTable = this.currentReport.SaveData.Tables[Module1.qh<int>(-1500551687)];
@@ -47,7 +47,7 @@ namespace VerificheMotoUniforme
 
 			// The branches differ only in their tree keys and column names. Only the first table
 			// name that matches is handled; an unknown name saves nothing.
-			if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qi<string>(-2092119642)))
+			if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qi<string>(-2092119642)))
 			{
 				found = Module1.qj<int>(-469330733);
 				// The save dialog opens only when no existing node matched. found keeps its
@@ -55,175 +55,175 @@ namespace VerificheMotoUniforme
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qg<string>(-801765478), Module1.qj<string>(162803322)), saveData, dataRow, Module1.qh<string>(1430011083), Module1.qf<string>(-1856513772), found, Module1.qh<int>(188276390));
 				// The && short-circuits, so the dialog is never shown when an existing result was
 				// overwritten.
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
 				{
 					// The tree node is added and bound to saveData before the file is written. If
 					// the write fails, the node stays in the tree.
-					newNode = this.AddResultNode(Module1.qf<string>(-184521999), Module1.qj<string>(162803322), ImageLoader.Instance.Invoke(dataRow[Module1.qj<string>(-141175351)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qf<string>(-184521999), Module1.qj<string>(162803322), Calls.ConvertToString.Invoke(dataRow[Module1.qj<string>(-141175351)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
 						// The chosen path is written into the row before WriteXml, so the saved
 						// XML already holds its own file location, and later saves can find and
 						// overwrite it through SelectExistingResult.
-						dataRow[Module1.qi<string>(2065492003)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qi<string>(2065492003)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
 						// Records the new file only after WriteXml has succeeded, since an
 						// exception skips this line.
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qh<string>(1478609152)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qh<string>(1478609152)))
 			{
 				found = Module1.qh<int>(-1500551687);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qh<string>(-2093439278), Module1.qj<string>(1643430813)), saveData, dataRow, Module1.qh<string>(1430011083), Module1.qj<string>(448011296), found, Module1.qh<int>(188276390));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
 				{
-					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qh<string>(-1030333929), ImageLoader.Instance.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qh<string>(-1030333929), Calls.ConvertToString.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qg<string>(1450221204)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qg<string>(1450221204)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qh<string>(-113022787)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qh<string>(-113022787)))
 			{
 				found = Module1.qh<int>(-1500551687);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qh<string>(-2093439278), Module1.qi<string>(1935524775)), saveData, dataRow, Module1.qj<string>(-141175351), Module1.qj<string>(-1901837388), found, Module1.qf<int>(-1065517595));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qi<int>(677072376))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qi<int>(677072376))
 				{
-					newNode = this.AddResultNode(Module1.qh<string>(-2093439278), Module1.qj<string>(22786049), ImageLoader.Instance.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qh<string>(-2093439278), Module1.qj<string>(22786049), Calls.ConvertToString.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qg<string>(-1157912848)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qg<string>(-1157912848)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qj<string>(2089151235)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qj<string>(2089151235)))
 			{
 				found = Module1.qi<int>(-1031757499);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qf<string>(-184521999), Module1.qg<string>(911686614)), saveData, dataRow, Module1.qi<string>(310876911), Module1.qi<string>(-192760476), found, Module1.qg<int>(-1813522258));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qg<int>(-1813522258))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qg<int>(-1813522258))
 				{
-					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qf<string>(-2134966611), ImageLoader.Instance.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qf<string>(-2134966611), Calls.ConvertToString.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qj<string>(-159946050)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qj<string>(-159946050)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qg<string>(-9614194)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qg<string>(-9614194)))
 			{
 				found = Module1.qf<int>(2128048178);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qj<string>(-728637522), Module1.qi<string>(-1810019917)), saveData, dataRow, Module1.qi<string>(310876911), Module1.qi<string>(501406202), found, Module1.qj<int>(280368362));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qj<int>(280368362))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qj<int>(280368362))
 				{
-					newNode = this.AddResultNode(Module1.qj<string>(-728637522), Module1.qi<string>(-1810019917), ImageLoader.Instance.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qj<string>(-728637522), Module1.qi<string>(-1810019917), Calls.ConvertToString.Invoke(dataRow[Module1.qf<string>(-1476120272)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qj<string>(-1334870392)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qj<string>(-1334870392)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qh<string>(275761765)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qh<string>(275761765)))
 			{
 				found = Module1.qi<int>(-1031757499);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qj<string>(-728637522), Module1.qi<string>(-1115853239)), saveData, dataRow, Module1.qj<string>(-141175351), Module1.qi<string>(-1947375568), found, Module1.qi<int>(677072376));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qi<int>(677072376))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qi<int>(677072376))
 				{
-					newNode = this.AddResultNode(Module1.qf<string>(-184521999), Module1.qf<string>(1169237958), ImageLoader.Instance.Invoke(dataRow[Module1.qi<string>(310876911)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qf<string>(-184521999), Module1.qf<string>(1169237958), Calls.ConvertToString.Invoke(dataRow[Module1.qi<string>(310876911)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qj<string>(-1780590814)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qj<string>(-1780590814)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qg<string>(1634949601)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qg<string>(1634949601)))
 			{
 				found = Module1.qh<int>(-1500551687);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qh<string>(-2093439278), Module1.qh<string>(-2135985178)), saveData, dataRow, Module1.qg<string>(1919867497), Module1.qf<string>(-494055680), found, Module1.qh<int>(188276390));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qh<int>(188276390))
 				{
-					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qh<string>(-2135985178), ImageLoader.Instance.Invoke(dataRow[Module1.qi<string>(310876911)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qg<string>(-801765478), Module1.qh<string>(-2135985178), Calls.ConvertToString.Invoke(dataRow[Module1.qi<string>(310876911)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qf<string>(-494055680)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
-						ItemHolderBT.DefaultItemBTA.Invoke(aie, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qf<string>(-494055680)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(aie, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
-			else if (ItemHolderCA.DefaultItemCAA.Invoke(dataTable.TableName, Module1.qh<string>(-1218674036)))
+			else if (Calls.StringsEqual.Invoke(dataTable.TableName, Module1.qh<string>(-1218674036)))
 			{
 				found = Module1.qh<int>(-1500551687);
 				found = this.SelectExistingResult(this.GetResultNodes(Module1.qj<string>(-728637522), Module1.qi<string>(-368512921)), saveData, dataRow, Module1.qg<string>(1919867497), Module1.qh<string>(1436063252), found, Module1.qi<int>(677072376));
-				if (found == 0 && (int)ItemHolderGE.DefaultItemGE.Invoke(saveFileDialog) == Module1.qf<int>(-1065517595))
+				if (found == 0 && (int)Calls.ShowCommonDialog.Invoke(saveFileDialog) == Module1.qf<int>(-1065517595))
 				{
-					newNode = this.AddResultNode(Module1.qh<string>(-2093439278), Module1.qf<string>(1518550616), ImageLoader.Instance.Invoke(dataRow[Module1.qg<string>(1919867497)]));
-					ItemHolderKY.ÙBfys.Invoke(this.navigationTree, newNode);
-					ItemHolderKX.DefaultItemKX.Invoke(newNode, saveData);
+					newNode = this.AddResultNode(Module1.qh<string>(-2093439278), Module1.qf<string>(1518550616), Calls.ConvertToString.Invoke(dataRow[Module1.qg<string>(1919867497)]));
+					Calls.SetSelectedNode.Invoke(this.navigationTree, newNode);
+					Calls.SetTag.Invoke(newNode, saveData);
 					try
 					{
-						dataRow[Module1.qg<string>(61615280)] = ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog);
-						this.currentReport.SaveData.WriteXml(ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						dataRow[Module1.qg<string>(61615280)] = Calls.GetFileName.Invoke(saveFileDialog);
+						this.currentReport.SaveData.WriteXml(Calls.GetFileName.Invoke(saveFileDialog));
 						// This branch records the file in ajb, while every other branch uses aie.
-						ItemHolderBT.DefaultItemBTA.Invoke(ajb, ItemHolderGO.DefaultItemGO.Invoke(saveFileDialog));
+						Calls.SetText.Invoke(ajb, Calls.GetFileName.Invoke(saveFileDialog));
 					}
 					catch (Exception ex)
 					{
-						ItemHolderBX.arr(ItemHolderBW.arp(ex));
+						Calls.ShowMessageBox(Calls.GetMessage(ex));
 					}
 				}
 			}
@@ -236,7 +236,7 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private IEnumerator GetResultNodes(string rootKey, string groupKey)
 		{
-			return ItemHolderKO.DefaultItemKO.Invoke(ItemHolderJV.DefaultItemJV.Invoke(ItemHolderKW.DefaultItemKWA.Invoke(ItemHolderJV.DefaultItemJV.Invoke(ItemHolderKW.DefaultItemKWA.Invoke(ItemHolderJR.DefaultItemJR.Invoke(this.navigationTree), rootKey)), groupKey)));
+			return Calls.GetNodesEnumerator.Invoke(Calls.GetChildNodes.Invoke(Calls.GetNodeByKey.Invoke(Calls.GetChildNodes.Invoke(Calls.GetNodeByKey.Invoke(Calls.GetTreeNodes.Invoke(this.navigationTree), rootKey)), groupKey)));
 		}
 
 		/// <summary>
@@ -247,7 +247,7 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private TreeNode AddResultNode(string rootKey, string groupKey, string text)
 		{
-			return ItemHolderKW.DefaultItemKWB.Invoke(ItemHolderJV.DefaultItemJV.Invoke(ItemHolderKW.DefaultItemKWA.Invoke(ItemHolderJV.DefaultItemJV.Invoke(ItemHolderKW.DefaultItemKWA.Invoke(ItemHolderJR.DefaultItemJR.Invoke(this.navigationTree), rootKey)), groupKey)), text);
+			return Calls.AddNode.Invoke(Calls.GetChildNodes.Invoke(Calls.GetNodeByKey.Invoke(Calls.GetChildNodes.Invoke(Calls.GetNodeByKey.Invoke(Calls.GetTreeNodes.Invoke(this.navigationTree), rootKey)), groupKey)), text);
 		}
 
 		/// <summary>
@@ -260,14 +260,14 @@ namespace VerificheMotoUniforme
 		{
 			try
 			{
-				while (ItemHolderBM.DefaultItemBM.Invoke(nodes))
+				while (Calls.MoveNext.Invoke(nodes))
 				{
-					TreeNode node = (TreeNode)ItemHolderBI.DefaultItemBI.Invoke(nodes);
-					if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderJT.DefaultItemJT.Invoke(node), ImageLoader.Instance.Invoke(dataRow[nameColumn])))
+					TreeNode node = (TreeNode)Calls.GetCurrent.Invoke(nodes);
+					if (Calls.StringsEqual.Invoke(Calls.GetNodeText.Invoke(node), Calls.ConvertToString.Invoke(dataRow[nameColumn])))
 					{
-						ItemHolderKX.DefaultItemKX.Invoke(node, saveData);
-						ItemHolderKY.ÙBfys.Invoke(this.navigationTree, node);
-						string resultFile = ImageLoader.Instance.Invoke(dataRow[fileColumn]);
+						Calls.SetTag.Invoke(node, saveData);
+						Calls.SetSelectedNode.Invoke(this.navigationTree, node);
+						string resultFile = Calls.ConvertToString.Invoke(dataRow[fileColumn]);
 						// A failed write is reported through the error path but still counts as
 						// found. The caller therefore shows no save dialog after a failed
 						// overwrite.
@@ -277,7 +277,7 @@ namespace VerificheMotoUniforme
 						}
 						catch (Exception ex)
 						{
-							ItemHolderBX.arr(ItemHolderBW.arp(ex));
+							Calls.ShowMessageBox(Calls.GetMessage(ex));
 						}
 						// Only the first matching node is updated and written. Any later node with
 						// the same text is never reached.
@@ -290,7 +290,7 @@ namespace VerificheMotoUniforme
 				IDisposable disposable = nodes as IDisposable;
 				if (disposable != null)
 				{
-					App.Core.LayoutEngine.Instance.Invoke(disposable);
+					App.Core.Calls.Dispose.Invoke(disposable);
 				}
 			}
 			return found;

@@ -15,17 +15,17 @@ namespace VerificheMotoUniforme
 			// Replaced before the dialog opens, so a cancelled dialog still leaves a fresh empty
 			// report in place.
 			currentReport = new reportData();
-			OpenFileDialog dialog = ItemHolderKZ.DefaultItemKZ.Invoke();
-			ItemHolderLA.DefaultItemLA.Invoke(dialog, Module1.qj<int>(280368362) != 0);
+			OpenFileDialog dialog = Calls.NewOpenFileDialog.Invoke();
+			Calls.SetMultiselect.Invoke(dialog, Module1.qj<int>(280368362) != 0);
 			Environment.SpecialFolder startFolder = (Environment.SpecialFolder)Module1.qj<int>(-1077288079);
-			NotificationQueue.Urgent.Invoke(dialog, startFolder.ToString());
-			NotificationQueue.Normal.Invoke(dialog, translator.TrMsg(Module1.qf<string>(2089140866)));
+			Calls.SetInitialDirectory.Invoke(dialog, startFolder.ToString());
+			Calls.SetTitle.Invoke(dialog, translator.TrMsg(Module1.qf<string>(2089140866)));
 			// Any dialog result other than the expected one ends the handler with nothing loaded.
-			if ((int)ItemHolderGE.DefaultItemGE.Invoke(dialog) != Module1.qh<int>(188276390))
+			if ((int)Calls.ShowCommonDialog.Invoke(dialog) != Module1.qh<int>(188276390))
 			{
 				return;
 			}
-			string[] fileNames = ItemHolderLB.DefaultItemLB.Invoke(dialog);
+			string[] fileNames = Calls.GetFileNames.Invoke(dialog);
 			for (int index = Module1.qj<int>(-469330733); index < fileNames.Length; index += Module1.qi<int>(677072376))
 			{
 				string fileName = fileNames[index];
@@ -45,7 +45,7 @@ namespace VerificheMotoUniforme
 					TreeNode node;
 					// The table name decides the category; a table matching none of the branches
 					// gets no tree node but its fields are still loaded below.
-					if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qi<string>(-2092119642)))
+					if (Calls.StringsEqual.Invoke(table.TableName, Module1.qi<string>(-2092119642)))
 					{
 						// The file path is written into the row before the node is built, so the
 						// data attached to the node carries the path.
@@ -53,43 +53,43 @@ namespace VerificheMotoUniforme
 						node = AddReportNode(Module1.qh<string>(-2093439278), Module1.qi<string>(1142399240), row[Module1.qg<string>(1919867497)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qg<string>(-1923445284)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(-1923445284)))
 					{
 						row[Module1.qf<string>(-423195861)] = fileName;
 						node = AddReportNode(Module1.qf<string>(-184521999), Module1.qh<string>(-1030333929), row[Module1.qh<string>(1430011083)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qh<string>(-113022787)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qh<string>(-113022787)))
 					{
 						row[Module1.qg<string>(-1157912848)] = fileName;
 						node = AddReportNode(Module1.qi<string>(-612215852), Module1.qj<string>(22786049), row[Module1.qf<string>(-1476120272)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qh<string>(1721599497)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qh<string>(1721599497)))
 					{
 						row[Module1.qi<string>(-192760476)] = fileName;
 						node = AddReportNode(Module1.qi<string>(-612215852), Module1.qj<string>(1055968642), row[Module1.qj<string>(-141175351)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qg<string>(-9614194)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(-9614194)))
 					{
 						row[Module1.qh<string>(227163696)] = fileName;
 						node = AddReportNode(Module1.qh<string>(-2093439278), Module1.qg<string>(-1582948515), row[Module1.qf<string>(-1476120272)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qf<string>(408450958)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qf<string>(408450958)))
 					{
 						row[Module1.qi<string>(-1947375568)] = fileName;
 						node = AddReportNode(Module1.qi<string>(-612215852), Module1.qi<string>(-1115853239), row[Module1.qg<string>(1919867497)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qg<string>(1634949601)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(1634949601)))
 					{
 						row[Module1.qj<string>(1885923961)] = fileName;
 						node = AddReportNode(Module1.qj<string>(-728637522), Module1.qf<string>(417149093), row[Module1.qg<string>(1919867497)]);
 						ShowReportNode(node, saveData);
 					}
-					else if (ItemHolderCA.DefaultItemCAA.Invoke(table.TableName, Module1.qg<string>(982916088)))
+					else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(982916088)))
 					{
 						row[Module1.qh<string>(1436063252)] = fileName;
 						node = AddReportNode(Module1.qh<string>(-2093439278), Module1.qf<string>(1518550616), row[Module1.qh<string>(1430011083)]);
@@ -99,7 +99,7 @@ namespace VerificheMotoUniforme
 				}
 				catch (Exception ex)
 				{
-					ItemHolderBX.Handle(ItemHolderBW.Wrap(ex));
+					Calls.ShowMessageBox(Calls.GetMessage(ex));
 				}
 			}
 		}
@@ -110,10 +110,10 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private TreeNode AddReportNode(string groupKey, string categoryKey, object text)
 		{
-			TreeNodeCollection rootNodes = ItemHolderJR.DefaultItemJR.Invoke(navigationTree);
-			TreeNode group = ItemHolderKW.DefaultItemKWA.Invoke(rootNodes, groupKey);
-			TreeNode category = ItemHolderKW.DefaultItemKWA.Invoke(ItemHolderJV.DefaultItemJV.Invoke(group), categoryKey);
-			return ItemHolderKW.DefaultItemKWB.Invoke(ItemHolderJV.DefaultItemJV.Invoke(category), ImageLoader.Instance.Invoke(text));
+			TreeNodeCollection rootNodes = Calls.GetTreeNodes.Invoke(navigationTree);
+			TreeNode group = Calls.GetNodeByKey.Invoke(rootNodes, groupKey);
+			TreeNode category = Calls.GetNodeByKey.Invoke(Calls.GetChildNodes.Invoke(group), categoryKey);
+			return Calls.AddNode.Invoke(Calls.GetChildNodes.Invoke(category), Calls.ConvertToString.Invoke(text));
 		}
 
 		/// <summary>
@@ -121,8 +121,8 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private void ShowReportNode(TreeNode node, DataSet data)
 		{
-			ItemHolderKY.DefaultItemKY.Invoke(navigationTree, node);
-			ItemHolderKX.DefaultItemKX.Invoke(node, data);
+			Calls.SetSelectedNode.Invoke(navigationTree, node);
+			Calls.SetTag.Invoke(node, data);
 		}
 	}
 }

@@ -45,14 +45,14 @@ namespace VerificheMotoUniforme
 		/// <summary>Draws the section outline and, when given, the water area as polylines in the drawing.</summary>
 		private void CreatePolylineEntities(List<sp_coords> outline, List<sp_coords> water)
 		{
-			IEntityUtilsMgd entityUtils = ItemHolderLV.DefaultItemLV();
+			IEntityUtilsMgd entityUtils = Calls.GetEntityUtils();
 			foreach (List<sp_coords> points in new[] { outline, water })
 			{
 				if (points == null)
 					continue;
-				CADDatoArrayMgd vertices = ItemHolderLW.DefaultItemLW();
+				CADDatoArrayMgd vertices = Calls.NewCADDatoArray();
 				foreach (sp_coords point in points)
-					ItemHolderMA.DefaultItemMA(vertices, 10, new Quatania.GenericDatoMgd.Point3DMgd { x = point.X, y = point.Y });
+					Calls.AddPoint(vertices, 10, new Quatania.GenericDatoMgd.Point3DMgd { x = point.X, y = point.Y });
 				entityUtils.DrawPolyline(out IPolylineIDMgd id, (int)Cad_Objects.CAD_NT_POLYLINE_LWQ, vertices);
 			}
 		}

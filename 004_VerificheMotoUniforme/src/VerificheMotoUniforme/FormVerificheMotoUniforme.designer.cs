@@ -10,29 +10,29 @@ namespace VerificheMotoUniforme
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowPrimaryResults(object sender, EventArgs e)
 		{
-            RecordStore.Instance(numberFormat, settings.Steps);
+            Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qi<int>(-1031757499)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
-                channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
-                channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
-                channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
+                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
                 channel.ComputeRatio();
                 channel.ComputeFullFlow();
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                Calls.SetText(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, Module1.qi<string>(-926893655));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(ReceiptQmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(ReceiptVmaxBox, Module1.qi<string>(-926893655));
             }
-            if (ItemHolderCA.DefaultItemCAB(ItemHolderBZ.DefaultItemBZ(ReceiptQesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsDiffer(Calls.GetText(ReceiptQesBox), Module1.qj<string>(-1380835633)))
             {
                 ShowDifferenceResults(sender, e);
             }
-            if (ItemHolderCA.DefaultItemCAB(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox), Module1.qh<string>(841324237)))
+            if (Calls.StringsDiffer(Calls.GetText(ReceiptYesBox), Module1.qh<string>(841324237)))
             {
                 ShowReadingResults(sender, e);
             }
@@ -41,132 +41,132 @@ namespace VerificheMotoUniforme
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowSecondaryResults()
 		{
-            RecordStore.Instance(numberFormat, settings.Steps);
+            Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qf<int>(2128048178)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
-                channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
-                channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
-                channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
+                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
                 channel.ComputeRatio();
                 channel.ComputeFullFlow();
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptQmaxBox, Module1.qj<string>(-1380835633));
-                ItemHolderBT.DefaultItemBTA(ReceiptVmaxBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(ReceiptQmaxBox, Module1.qj<string>(-1380835633));
+                Calls.SetText(ReceiptVmaxBox, Module1.qg<string>(-1777907521));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowDifferenceResults(object sender, EventArgs e)
         {
-            RecordStore.Instance(numberFormat, settings.Steps);
+            Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (!ValidateInputs(Module1.qg<int>(-395956309)))
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, Module1.qi<string>(-926893655));
-                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, Module1.qj<string>(-1380835633));
+                Calls.SetText(ReceiptYqesBox, Module1.qi<string>(-926893655));
+                Calls.SetText(ReceiptVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
             RectangularChannel channel = new RectangularChannel();
-            channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
-            channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
-            channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
-            channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
+            channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
+            channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
+            channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
+            channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
             channel.ComputeRatio();
             channel.ComputeFullFlow();
-            if (ItemHolderCA.DefaultItemCAA(ItemHolderBZ.DefaultItemBZ(ReceiptQesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsEqual(Calls.GetText(ReceiptQesBox), Module1.qj<string>(-1380835633)))
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, Module1.qh<string>(841324237));
-                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(ReceiptYqesBox, Module1.qh<string>(841324237));
+                Calls.SetText(ReceiptVqesBox, Module1.qg<string>(-1777907521));
                 return;
             }
-            double discharge = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptQesBox));
+            double discharge = Calls.ParseDouble(Calls.GetText(ReceiptQesBox));
             if (channel.SolveDepthIteratively(discharge, ref settings) != 0)
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, channel.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, channel.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                Calls.SetText(ReceiptYqesBox, channel.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                Calls.SetText(ReceiptVqesBox, channel.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
             else
             {
-                ItemHolderBX.DefaultItemBX(translator.TrMsg(Module1.qg<string>(-717226580)));
-                ItemHolderBT.DefaultItemBTA(ReceiptYqesBox, Module1.qi<string>(-926893655));
-                ItemHolderBT.DefaultItemBTA(ReceiptVqesBox, Module1.qi<string>(-926893655));
+                Calls.ShowMessageBox(translator.TrMsg(Module1.qg<string>(-717226580)));
+                Calls.SetText(ReceiptYqesBox, Module1.qi<string>(-926893655));
+                Calls.SetText(ReceiptVqesBox, Module1.qi<string>(-926893655));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowReadingResults(object sender, EventArgs e)
         {
-            RecordStore.Instance(numberFormat, settings.Steps);
+            Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qg<int>(-395956309)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptBBox));
-                channel.Slope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptHBox));
-                channel.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptKsBox));
-                channel.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptPendBox));
-                if (ItemHolderCA.DefaultItemCAA(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox), Module1.qj<string>(-1380835633)))
+                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
+                if (Calls.StringsEqual(Calls.GetText(ReceiptYesBox), Module1.qj<string>(-1380835633)))
                 {
-                    ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, Module1.qh<string>(841324237));
-                    ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, Module1.qg<string>(-1777907521));
+                    Calls.SetText(ReceiptQyesBox, Module1.qh<string>(841324237));
+                    Calls.SetText(ReceiptVyesBox, Module1.qg<string>(-1777907521));
                 }
                 else
                 {
-                    double depth = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(ReceiptYesBox));
+                    double depth = Calls.ParseDouble(Calls.GetText(ReceiptYesBox));
                     channel.AdvanceStep(depth);
-                    ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                    ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                    Calls.SetText(ReceiptQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                    Calls.SetText(ReceiptVyesBox, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
                 }
             }
             else
             {
-                ItemHolderBT.DefaultItemBTA(ReceiptQyesBox, Module1.qf<string>(1299822502));
-                ItemHolderBT.DefaultItemBTA(ReceiptVyesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(ReceiptQyesBox, Module1.qf<string>(1299822502));
+                Calls.SetText(ReceiptVyesBox, Module1.qg<string>(-1777907521));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowFinalResults(object sender, EventArgs e)
 		{
-            RecordStore.Instance(numberFormat, settings.Steps);
+            Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (ValidateInputs(Module1.qf<int>(-2016501345)))
             {
                 HydraulicSection section = new HydraulicSection();
-                section.Flow = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalBBox)));
-                section.BaseLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG1Box)));
-                section.SlopeTerm = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalM1Box)));
-                section.ShapeTerm = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalM2Box)));
-                section.StartSlope = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalMg1Box)));
-                section.EndSlope = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalMg2Box)));
-                section.Roughness = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalKsBox));
-                section.BedSlope = ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalPendBox));
-                section.StartLevel = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalG2Box)));
-                section.StartBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH1Box)));
-                section.EndBound = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalH2Box)));
-                section.Depth = StyleHolder.NormalStyle(ItemHolderCD.DefaultItemCD(ItemHolderBZ.DefaultItemBZ(GoalHBox)));
+                section.Flow = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalBBox)));
+                section.BaseLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalG1Box)));
+                section.SlopeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalM1Box)));
+                section.ShapeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalM2Box)));
+                section.StartSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalMg1Box)));
+                section.EndSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalMg2Box)));
+                section.Roughness = Calls.ParseDouble(Calls.GetText(GoalKsBox));
+                section.BedSlope = Calls.ParseDouble(Calls.GetText(GoalPendBox));
+                section.StartLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalG2Box)));
+                section.StartBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalH1Box)));
+                section.EndBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalH2Box)));
+                section.Depth = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalHBox)));
                 if (section.Depth <= section.StartBound || section.Depth <= section.EndBound)
                 {
-                    ItemHolderBX.DefaultItemBX(translator.TrMsg(Module1.qj<string>(-690897587)));
+                    Calls.ShowMessageBox(translator.TrMsg(Module1.qj<string>(-690897587)));
                     return;
                 }
                 section.UpdateSectionState(section.Depth);
-                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
-                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                Calls.SetText(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
+                Calls.SetText(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
             }
             else
             {
-                ItemHolderBT.DefaultItemBTA(GoalQmaxBox, Module1.qh<string>(841324237));
-                ItemHolderBT.DefaultItemBTA(GoalVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(GoalQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText(GoalVmaxBox, Module1.qi<string>(-926893655));
             }
-            if (ItemHolderCA.DefaultItemCAB(ItemHolderBZ.DefaultItemBZ(GoalQesBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsDiffer(Calls.GetText(GoalQesBox), Module1.qf<string>(1299822502)))
             {
                 RefreshSummaryBoxes(sender, e);
             }
-            if (ItemHolderCA.DefaultItemCAB(ItemHolderBZ.DefaultItemBZ(GoalYesBox), Module1.qi<string>(-926893655)))
+            if (Calls.StringsDiffer(Calls.GetText(GoalYesBox), Module1.qi<string>(-926893655)))
             {
                 RefreshDetailBoxes(sender, e);
             }

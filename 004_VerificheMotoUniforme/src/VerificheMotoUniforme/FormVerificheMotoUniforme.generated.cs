@@ -9,7 +9,7 @@ namespace VerificheMotoUniforme
 		{
 			// The window title comes from a stored text looked up by a fixed key and then
 			// translated, not from the form's current caption.
-			ItemHolderBT.DefaultItemBTA(this, translator.TrMsg(Module1.GetText<string>(-964557381)));
+			Calls.SetText(this, translator.TrMsg(Module1.GetText<string>(-964557381)));
 
 			// Only controls listed here get translated. A control added to the form but left out
 			// of this array keeps its design-time caption.
@@ -41,24 +41,24 @@ namespace VerificheMotoUniforme
 				TranslateCaption(control);
 			}
 
-			ItemHolderFW.DefaultItemFWC(toolItem1, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem1)));
-			ItemHolderFW.DefaultItemFWC(toolItem2, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem2)));
-			ItemHolderFW.DefaultItemFWC(toolComboBox, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolComboBox)));
-			ItemHolderFW.DefaultItemFWC(toolItem3, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem3)));
-			ItemHolderFW.DefaultItemFWA(toolItem4, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolItem4)));
-			ItemHolderFW.DefaultItemFWA(verifyButton, translator.TrMsg(ItemHolderFV.DefaultItemFVA(verifyButton)));
-			ItemHolderFW.DefaultItemFWA(toolItem5, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolItem5)));
+			Calls.SetToolTipText(toolItem1, translator.TrMsg(Calls.GetToolTipText(toolItem1)));
+			Calls.SetToolTipText(toolItem2, translator.TrMsg(Calls.GetToolTipText(toolItem2)));
+			Calls.SetToolTipText(toolComboBox, translator.TrMsg(Calls.GetToolTipText(toolComboBox)));
+			Calls.SetToolTipText(toolItem3, translator.TrMsg(Calls.GetToolTipText(toolItem3)));
+			Calls.SetItemText(toolItem4, translator.TrMsg(Calls.GetItemText(toolItem4)));
+			Calls.SetItemText(verifyButton, translator.TrMsg(Calls.GetItemText(verifyButton)));
+			Calls.SetItemText(toolItem5, translator.TrMsg(Calls.GetItemText(toolItem5)));
 			// verifyButton and toolComboBox are each handled twice, once through the FVA/FWA pair
 			// and once through FVB/FWC. The pairs are kept matched, FVA with FWA and FVB with FWC,
 			// so each value read is written back through its own counterpart.
-			ItemHolderFW.DefaultItemFWC(verifyButton, translator.TrMsg(ItemHolderFV.DefaultItemFVB(verifyButton)));
-			ItemHolderFW.DefaultItemFWC(toolItem6, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem6)));
-			ItemHolderFW.DefaultItemFWC(toolItem7, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem7)));
-			ItemHolderFW.DefaultItemFWA(toolItem8, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolItem8)));
-			ItemHolderFW.DefaultItemFWA(toolComboBox, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolComboBox)));
-			ItemHolderFW.DefaultItemFWC(toolItem9, translator.TrMsg(ItemHolderFV.DefaultItemFVB(toolItem9)));
-			ItemHolderFW.DefaultItemFWA(toolItem10, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolItem10)));
-			ItemHolderFW.DefaultItemFWA(toolItem11, translator.TrMsg(ItemHolderFV.DefaultItemFVA(toolItem11)));
+			Calls.SetToolTipText(verifyButton, translator.TrMsg(Calls.GetToolTipText(verifyButton)));
+			Calls.SetToolTipText(toolItem6, translator.TrMsg(Calls.GetToolTipText(toolItem6)));
+			Calls.SetToolTipText(toolItem7, translator.TrMsg(Calls.GetToolTipText(toolItem7)));
+			Calls.SetItemText(toolItem8, translator.TrMsg(Calls.GetItemText(toolItem8)));
+			Calls.SetItemText(toolComboBox, translator.TrMsg(Calls.GetItemText(toolComboBox)));
+			Calls.SetToolTipText(toolItem9, translator.TrMsg(Calls.GetToolTipText(toolItem9)));
+			Calls.SetItemText(toolItem10, translator.TrMsg(Calls.GetItemText(toolItem10)));
+			Calls.SetItemText(toolItem11, translator.TrMsg(Calls.GetItemText(toolItem11)));
 		}
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace VerificheMotoUniforme
 		/// </summary>
 		private void TranslateCaption(Control control)
 		{
-			ItemHolderBT.DefaultItemBTA(control, translator.TrMsg(ItemHolderBZ.DefaultItemBZ(control)));
+			Calls.SetText(control, translator.TrMsg(Calls.GetText(control)));
 		}
 	}
 }

@@ -7,102 +7,102 @@ namespace VerificheMotoUniforme {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunVerification(object sender, System.EventArgs e) {
-            RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
+            Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qi<int>(1783306007))) {
-                ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FineVmaxBox, Module1.qi<string>(-926893655));
             } else {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
-                solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
-                solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
-                ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                Calls.SetText.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
-            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox), Module1.qf<string>(1299822502))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FineQesBox), Module1.qf<string>(1299822502))) {
                 FillResultBoxes(sender, e);
             }
-            if (ItemHolderCA.DefaultItemCAB.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineYesBox), Module1.qh<string>(841324237))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FineYesBox), Module1.qh<string>(841324237))) {
                 FillSummary(sender, e);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunBatchVerification() {
-            RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
+            Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qh<int>(-388848269))) {
-                ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FineVmaxBox, Module1.qg<string>(-1777907521));
                 return;
             }
             ChannelFlowSolver solver = new ChannelFlowSolver();
-            solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
-            solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
-            solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
+            solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
+            solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
+            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
             solver.ComputeIntermediates();
             solver.ComputeFullFlow();
-            ItemHolderBT.DefaultItemBTA.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
-            ItemHolderBT.DefaultItemBTA.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
+            Calls.SetText.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
+            Calls.SetText.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillResultBoxes(object sender, System.EventArgs e) {
-            RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
+            Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qi<int>(1783306007))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
-                solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
-                solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
                 solver.ComputeFullFlow();
                 solver.ComputeIntermediates();
-                if (ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox), Module1.qg<string>(-1777907521))) {
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, Module1.qg<string>(-1777907521));
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, Module1.qi<string>(-926893655));
+                if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FineQesBox), Module1.qg<string>(-1777907521))) {
+                    Calls.SetText.Invoke(FineYqesBox, Module1.qg<string>(-1777907521));
+                    Calls.SetText.Invoke(FineVqesBox, Module1.qi<string>(-926893655));
                     return;
                 }
-                double discharge = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineQesBox));
+                double discharge = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineQesBox));
                 if (solver.AdvanceUntilLimit(discharge, ref this.settings) != 0) {
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(FineYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                    Calls.SetText.Invoke(FineVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
                     return;
                 }
-                ItemHolderBX.DefaultItemBX.Invoke(translator.TrMsg(Module1.qj<string>(203793672)));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, Module1.qh<string>(841324237));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
+                Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qj<string>(203793672)));
+                Calls.SetText.Invoke(FineYqesBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
-            ItemHolderBT.DefaultItemBTA.Invoke(FineYqesBox, Module1.qf<string>(1299822502));
-            ItemHolderBT.DefaultItemBTA.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
+            Calls.SetText.Invoke(FineYqesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillSummary(object sender, System.EventArgs e) {
-            RecordStore.Instance.Invoke(numberFormat, this.settings.Steps);
+            Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qh<int>(-388848269))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineDBox));
-                solver.Roughness = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineKsBox));
-                solver.Slope = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FinePendBox));
-                if (!ItemHolderCA.DefaultItemCAA.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineYesBox), Module1.qj<string>(-1380835633))) {
-                    double depth = ItemHolderCD.DefaultItemCD.Invoke(ItemHolderBZ.DefaultItemBZ.Invoke(FineYesBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
+                if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FineYesBox), Module1.qj<string>(-1380835633))) {
+                    double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineYesBox));
                     solver.StepSimulation(depth);
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
-                    ItemHolderBT.DefaultItemBTA.Invoke(FineVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                    Calls.SetText.Invoke(FineQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(FineVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
                     return;
                 }
-                ItemHolderBT.DefaultItemBTA.Invoke(FineQyesBox, Module1.qg<string>(-1777907521));
-                ItemHolderBT.DefaultItemBTA.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
+                Calls.SetText.Invoke(FineQyesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
                 return;
             }
-            ItemHolderBT.DefaultItemBTA.Invoke(FineQyesBox, Module1.qf<string>(1299822502));
-            ItemHolderBT.DefaultItemBTA.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FineQyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetUnitMessage(object sender, System.EventArgs e) {
-            switch (ItemHolderGA.DefaultItemGA.Invoke(toolComboBox)) {
+            switch (Calls.GetComboBoxSelectedIndex.Invoke(toolComboBox)) {
                 case 0:
                     ApplyMessage(sender, e, Module1.qj<string>(1499964588));
                     return;
@@ -140,44 +140,44 @@ namespace VerificheMotoUniforme {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyMessage(object sender, System.EventArgs e, string message) {
-            if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == 0) {
-                ItemHolderBT.DefaultItemBTA.Invoke(ReceiptKsBox, message);
-                MenuBuilder.Instance.Invoke(ReceiptKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qg<int>(-1813522258)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(TicketKsBox, message);
-                MenuBuilder.Instance.Invoke(TicketKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-894555980)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(ContactKsBox, message);
-                MenuBuilder.Instance.Invoke(ContactKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-1340276402)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(OrderKsBox, message);
-                MenuBuilder.Instance.Invoke(OrderKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(-448835558)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(OwnerKsBox, message);
-                MenuBuilder.Instance.Invoke(OwnerKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qg<int>(-168958463)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(FineKsBox, message);
-                MenuBuilder.Instance.Invoke(FineKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(GeneralKsBox, message);
-                ItemHolderBT.DefaultItemBTA.Invoke(OwnerKsBox, message);
-                MenuBuilder.Instance.Invoke(OwnerKsBox);
-                MenuBuilder.Instance.Invoke(mainTabs);
-            } else if (ItemHolderKU.DefaultItemKU.Invoke(mainTabs) == Module1.qi<int>(585501942)) {
-                ItemHolderBT.DefaultItemBTA.Invoke(GoalKsBox, message);
-                MenuBuilder.Instance.Invoke(mainTabs);
+            if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0) {
+                Calls.SetText.Invoke(ReceiptKsBox, message);
+                Calls.Focus.Invoke(ReceiptKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qg<int>(-1813522258)) {
+                Calls.SetText.Invoke(TicketKsBox, message);
+                Calls.Focus.Invoke(TicketKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-894555980)) {
+                Calls.SetText.Invoke(ContactKsBox, message);
+                Calls.Focus.Invoke(ContactKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-1340276402)) {
+                Calls.SetText.Invoke(OrderKsBox, message);
+                Calls.Focus.Invoke(OrderKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-448835558)) {
+                Calls.SetText.Invoke(OwnerKsBox, message);
+                Calls.Focus.Invoke(OwnerKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qg<int>(-168958463)) {
+                Calls.SetText.Invoke(FineKsBox, message);
+                Calls.Focus.Invoke(FineKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
+                Calls.SetText.Invoke(GeneralKsBox, message);
+                Calls.SetText.Invoke(OwnerKsBox, message);
+                Calls.Focus.Invoke(OwnerKsBox);
+                Calls.Focus.Invoke(mainTabs);
+            } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942)) {
+                Calls.SetText.Invoke(GoalKsBox, message);
+                Calls.Focus.Invoke(mainTabs);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetUnitLabel(object sender, System.EventArgs e) {
-            ItemHolderFW.DefaultItemFWA.Invoke(toolComboBox, translator.TrMsg(Module1.qh<string>(318307665)));
+            Calls.SetItemText.Invoke(toolComboBox, translator.TrMsg(Module1.qh<string>(318307665)));
         }
     }
 }
