@@ -104,7 +104,7 @@ namespace Quatania.Tests
                 // The tabs fill what the menu, tool strip, tree and bottom panel leave, and the
                 // first tab's boxes lie inside the window.
                 Assert.True(tabs.Height > f.ClientSize.Height / 2, "tabs " + tabs.Bounds);
-                TextBox box = Field<TextBox>(f, "ReceiptYqesBox");
+                TextBox box = Field<TextBox>(f, "RectangularYqesBox");
                 System.Drawing.Rectangle r = f.RectangleToClient(box.RectangleToScreen(box.ClientRectangle));
                 Assert.True(f.ClientRectangle.Contains(r) && tabs.Bounds.Contains(r), "box " + r);
                 f.Close();
@@ -173,9 +173,9 @@ namespace Quatania.Tests
 
                 // Rectangle B = 2, H = 1, water at 0.4: outline and the closed water area.
                 tabs.SelectedIndex = 0;
-                Field<TextBox>(f, "ReceiptBBox").Text = "2";
-                Field<TextBox>(f, "ReceiptHBox").Text = "1";
-                Field<TextBox>(f, "ReceiptYqesBox").Text = "0.4";
+                Field<TextBox>(f, "RectangularBBox").Text = "2";
+                Field<TextBox>(f, "RectangularHBox").Text = "1";
+                Field<TextBox>(f, "RectangularYqesBox").Text = "0.4";
                 PointPairList[] r = drawn();
                 Assert.Equal("-1,1 -1,0 1,0 1,1", text(r[0]));
                 Assert.Equal("-1,0.4 -1,0 1,0 1,0.4 -1,0.4", text(r[1]));
@@ -184,14 +184,14 @@ namespace Quatania.Tests
                 // Compound channel: B = 2, H = 3, banks m = 1 up to H1 = H2 = 1, berms G = 1.5,
                 // upper banks mg = 2; no water level, so only the outline.
                 tabs.SelectedIndex = 7;
-                foreach (var kv in new Dictionary<string, string> { { "GoalBBox", "2" }, { "GoalHBox", "3" }, { "GoalM1Box", "1" }, { "GoalM2Box", "1" }, { "GoalG1Box", "1.5" }, { "GoalG2Box", "1.5" }, { "GoalH1Box", "1" }, { "GoalH2Box", "1" }, { "GoalMg1Box", "2" }, { "GoalMg2Box", "2" } })
+                foreach (var kv in new Dictionary<string, string> { { "GolaBBox", "2" }, { "GolaHBox", "3" }, { "GolaM1Box", "1" }, { "GolaM2Box", "1" }, { "GolaG1Box", "1.5" }, { "GolaG2Box", "1.5" }, { "GolaH1Box", "1" }, { "GolaH2Box", "1" }, { "GolaMg1Box", "2" }, { "GolaMg2Box", "2" } })
                     Field<TextBox>(f, kv.Key).Text = kv.Value;
                 r = drawn();
                 Assert.Equal("-7.5,3 -3.5,1 -2,1 -1,0 1,0 2,1 3.5,1 7.5,3", text(r[0]));
                 Assert.Empty(r[1]);
 
                 // An empty box draws nothing.
-                Field<TextBox>(f, "GoalG2Box").Text = "";
+                Field<TextBox>(f, "GolaG2Box").Text = "";
                 Assert.Null(drawn());
                 f.Close();
             }
@@ -213,8 +213,8 @@ namespace Quatania.Tests
                     f.GetType().GetMethod(handler, Any).Invoke(f, new object[] { null, EventArgs.Empty });
                     Assert.False(f.DisegnoCAD);
                 };
-                draw("BuildGraphPoints", "ReceiptBBox=2 ReceiptHBox=1 ReceiptYqesBox=0.4");
-                draw("ComputeSectionPoints", "GoalBBox=2 GoalHBox=3 GoalM1Box=1 GoalM2Box=1 GoalG1Box=1.5 GoalG2Box=1.5 GoalH1Box=1 GoalH2Box=1 GoalMg1Box=2 GoalMg2Box=2 GoalYqesBox=2");
+                draw("BuildGraphPoints", "RectangularBBox=2 RectangularHBox=1 RectangularYqesBox=0.4");
+                draw("ComputeSectionPoints", "GolaBBox=2 GolaHBox=3 GolaM1Box=1 GolaM2Box=1 GolaG1Box=1.5 GolaG2Box=1.5 GolaH1Box=1 GolaH2Box=1 GolaMg1Box=2 GolaMg2Box=2 GolaYqesBox=2");
                 Assert.Equal(new[]
                 {
                     "-1,1 -1,0 1,0 1,1", "-1,0.4 -1,0 1,0 1,0.4 -1,0.4",
@@ -230,9 +230,9 @@ namespace Quatania.Tests
             using (var f = new FormVerificheMotoUniforme())
             {
                 f.Show();
-                Field<TextBox>(f, "ReceiptNameBox").Text = "C1";
-                Field<TextBox>(f, "ReceiptBBox").Text = "2";
-                Field<TextBox>(f, "ReceiptVyesBox").Text = "1.4";
+                Field<TextBox>(f, "RectangularNameBox").Text = "C1";
+                Field<TextBox>(f, "RectangularBBox").Text = "2";
+                Field<TextBox>(f, "RectangularVyesBox").Text = "1.4";
                 var data = WhileModal<FormReporting, datiRett>(Field<ToolStripMenuItem>(f, "toolItem3").PerformClick, r => r.StraightData);
                 Assert.Equal(new[] { "C1", "2", "1.4" }, new[] { data.Nome, data.Breadth, data.Vyes });
                 f.Close();

@@ -16,29 +16,29 @@ namespace VerificheMotoUniforme
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ComputeSectionPoints(object b, EventArgs x)
 		{
-			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalBBox), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalHBox), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalM1Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalM2Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalG1Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalG2Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalMg1Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalMg2Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalH1Box), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GoalH2Box), ""))
+			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaBBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaHBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaM1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaM2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaG1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaG2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaMg1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaMg2Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaH1Box), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(GolaH2Box), ""))
 			{
 				return;
 			}
-			double bottomWidth = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalBBox)));
-			double leftBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalG1Box)));
-			double rightHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalH2Box)));
-			double totalHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalHBox)));
-			double leftHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalH1Box)));
-			double leftSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalM1Box)));
-			double rightSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalM2Box)));
-			double rightBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalG2Box)));
-			double leftUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalMg1Box)));
-			double rightUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalMg2Box)));
+			double bottomWidth = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaBBox)));
+			double leftBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaG1Box)));
+			double rightHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaH2Box)));
+			double totalHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaHBox)));
+			double leftHeight = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaH1Box)));
+			double leftSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaM1Box)));
+			double rightSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaM2Box)));
+			double rightBerm = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaG2Box)));
+			double leftUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaMg1Box)));
+			double rightUpperSlope = Calls.Abs.Invoke(Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaMg2Box)));
 			List<sp_coords> outline = new List<sp_coords>();
 			List<sp_coords> waterLine = null;
 			sp_coords point = default(sp_coords);
@@ -68,9 +68,9 @@ namespace VerificheMotoUniforme
 			point.X = rightTopX;
 			point.Y = totalHeight;
 			outline.Add(point);
-			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(GoalYqesBox), ""))
+			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(GolaYqesBox), ""))
 			{
-				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GoalYqesBox));
+				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(GolaYqesBox));
 				waterLine = new List<sp_coords>();
 				point.X = leftTopX;
 				point.Y = waterLevel;
@@ -93,20 +93,20 @@ namespace VerificheMotoUniforme
 			{
 				form.caricaLista2(waterLine);
 			}
-			form.CreateGraph(Calls.GetText.Invoke(GoalNameBox));
+			form.CreateGraph(Calls.GetText.Invoke(GolaNameBox));
 			Calls.ShowFormDialog.Invoke(form);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void BuildGraphPoints(object b, EventArgs x)
 		{
-			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ReceiptBBox), "")
-				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ReceiptHBox), ""))
+			if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(RectangularBBox), "")
+				|| Calls.StringsEqual.Invoke(Calls.GetText.Invoke(RectangularHBox), ""))
 			{
 				return;
 			}
-			double width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptBBox));
-			double height = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptHBox));
+			double width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(RectangularBBox));
+			double height = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(RectangularHBox));
 			if (!(width > 0.0 && height > 0.0))
 			{
 				Calls.ShowMessageBox.Invoke(translator.TrMsg("circolare secondo CNR n.26/96"));
@@ -127,9 +127,9 @@ namespace VerificheMotoUniforme
 			point.X = width / 2.0;
 			point.Y = height;
 			outline.Add(point);
-			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(ReceiptYqesBox), ""))
+			if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(RectangularYqesBox), ""))
 			{
-				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ReceiptYqesBox));
+				double waterLevel = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(RectangularYqesBox));
 				waterArea = new List<sp_coords>();
 				point.X = -width / 2.0;
 				point.Y = waterLevel;
@@ -161,7 +161,7 @@ namespace VerificheMotoUniforme
 			{
 				form.caricaLista2(waterArea);
 			}
-			form.CreateGraph(Calls.GetText.Invoke(ReceiptNameBox));
+			form.CreateGraph(Calls.GetText.Invoke(RectangularNameBox));
 			Calls.ShowFormDialog.Invoke(form);
 		}
 

@@ -19,12 +19,12 @@ namespace VerificheMotoUniforme
         {
             // Stops without a message when the diameter box fails this check; only a diameter that
             // parses but falls below the threshold gets a warning.
-            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(ContactDBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(CircularDBox), Module1.qj<string>(-1380835633)))
             {
                 return;
             }
 
-            double diametro = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactDBox));
+            double diametro = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(CircularDBox));
 
             if (diametro <= Module1.qf<double>(-384288549))
             {
@@ -48,13 +48,13 @@ namespace VerificheMotoUniforme
                 alfa.Add(punto);
             }
 
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(ContactYqesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(CircularYqesBox), Module1.qj<string>(-1380835633)))
             {
                 geometry_grafico = new List<sp_coords>();
                 currentPoint = default(sp_coords);
                 anchorPoint = default(sp_coords);
-                currentPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactYqesBox));
-                anchorPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(ContactYqesBox));
+                currentPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(CircularYqesBox));
+                anchorPoint.Y = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(CircularYqesBox));
 
                 // entrato is set once the wetted outline has been opened at the water level, and
                 // uscito once it has been closed. Each is set at most once, so at most one entry
@@ -141,7 +141,7 @@ namespace VerificheMotoUniforme
                     GraficoG.caricaLista2(geometry_grafico);
                 }
 
-                GraficoG.CreateGraph(Calls.GetText.Invoke(ContactNameBox));
+                GraficoG.CreateGraph(Calls.GetText.Invoke(CircularNameBox));
                 Calls.ShowFormDialog.Invoke(GraficoG);
             }
             else
@@ -157,30 +157,30 @@ namespace VerificheMotoUniforme
         /// </summary>
         private void OnDrawClick(object sender, EventArgs e)
         {
-            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketBBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TrapezoidalBBox), Module1.qf<string>(1299822502)))
             {
                 return;
             }
 
-            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketHBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TrapezoidalHBox), Module1.qf<string>(1299822502)))
             {
                 return;
             }
 
-            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketM1Box), Module1.qi<string>(-926893655)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TrapezoidalM1Box), Module1.qi<string>(-926893655)))
             {
                 return;
             }
 
-            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TicketM2Box), Module1.qi<string>(-926893655)))
+            if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TrapezoidalM2Box), Module1.qi<string>(-926893655)))
             {
                 return;
             }
 
-            double larghezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketBBox));
-            double altezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketHBox));
-            double m1 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketM1Box));
-            double m2 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketM2Box));
+            double larghezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TrapezoidalBBox));
+            double altezza = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TrapezoidalHBox));
+            double m1 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TrapezoidalM1Box));
+            double m2 = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TrapezoidalM2Box));
 
             // The comparison is negated instead of using <=, so a width that is NaN is rejected as
             // well.
@@ -211,9 +211,9 @@ namespace VerificheMotoUniforme
             A.Y = altezza;
             alfa.Add(A);
 
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(TicketYqesBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(TrapezoidalYqesBox), Module1.qf<string>(1299822502)))
             {
-                double livello = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TicketYqesBox));
+                double livello = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(TrapezoidalYqesBox));
                 profilo = new List<sp_coords>();
 
                 // The water surface widens with the level through the same side slopes, so the wet
@@ -248,7 +248,7 @@ namespace VerificheMotoUniforme
                     GraficoG.caricaLista2(profilo);
                 }
 
-                GraficoG.CreateGraph(Calls.GetText.Invoke(TicketNameBox));
+                GraficoG.CreateGraph(Calls.GetText.Invoke(TrapezoidalNameBox));
                 Calls.ShowFormDialog.Invoke(GraficoG);
             }
             else

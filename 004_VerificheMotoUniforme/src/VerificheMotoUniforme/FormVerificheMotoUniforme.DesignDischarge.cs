@@ -24,38 +24,38 @@ namespace VerificheMotoUniforme
 			{
 				if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0)
 				{
-					Calls.SetText.Invoke(ReceiptQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
-					Calls.Focus.Invoke(ReceiptQesBox);
+					Calls.SetText.Invoke(RectangularQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(RectangularQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1065517595))
 				{
-					Calls.SetText.Invoke(TicketQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
-					Calls.Focus.Invoke(TicketQesBox);
+					Calls.SetText.Invoke(TrapezoidalQesBox, calcResults.Result.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(TrapezoidalQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(-534642476))
 				{
-					Calls.SetText.Invoke(ContactQesBox, calcResults.Result.ToString(Module1.qg<string>(1920605135), numberFormat));
-					Calls.Focus.Invoke(ContactQesBox);
+					Calls.SetText.Invoke(CircularQesBox, calcResults.Result.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(CircularQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-1340276402))
 				{
-					Calls.SetText.Invoke(OrderQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
-					Calls.Focus.Invoke(OrderQesBox);
+					Calls.SetText.Invoke(OvoidQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(OvoidQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(1707875701))
 				{
-					Calls.SetText.Invoke(OwnerQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
-					Calls.Focus.Invoke(OwnerQesBox);
+					Calls.SetText.Invoke(ModifiedOvoidQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
+					Calls.Focus.Invoke(ModifiedOvoidQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					Calls.SetText.Invoke(FineQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
-					Calls.Focus.Invoke(FineQesBox);
+					Calls.SetText.Invoke(HorseshoeQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(HorseshoeQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))
@@ -66,8 +66,8 @@ namespace VerificheMotoUniforme
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942))
 				{
-					Calls.SetText.Invoke(GoalQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
-					Calls.Focus.Invoke(GoalQesBox);
+					Calls.SetText.Invoke(GolaQesBox, calcResults.Result.ToString(Module1.qf<string>(-761260906), numberFormat));
+					Calls.Focus.Invoke(GolaQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 			}
@@ -76,38 +76,38 @@ namespace VerificheMotoUniforme
 			{
 				if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0)
 				{
-					Calls.SetText.Invoke(ReceiptQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
-					Calls.Focus.Invoke(ReceiptQesBox);
+					Calls.SetText.Invoke(RectangularQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(RectangularQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(677072376))
 				{
-					Calls.SetText.Invoke(TicketQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
-					Calls.Focus.Invoke(TicketQesBox);
+					Calls.SetText.Invoke(TrapezoidalQesBox, calcResults.SecondaryResult.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(TrapezoidalQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-894555980))
 				{
-					Calls.SetText.Invoke(ContactQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					Calls.Focus.Invoke(ContactQesBox);
+					Calls.SetText.Invoke(CircularQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(CircularQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(493931508))
 				{
-					Calls.SetText.Invoke(OrderQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					Calls.Focus.Invoke(OrderQesBox);
+					Calls.SetText.Invoke(OvoidQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(OvoidQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-448835558))
 				{
-					Calls.SetText.Invoke(OwnerQesBox, calcResults.SecondaryResult.ToString(Module1.qi<string>(1483491321), numberFormat));
-					Calls.Focus.Invoke(OwnerQesBox);
+					Calls.SetText.Invoke(ModifiedOvoidQesBox, calcResults.SecondaryResult.ToString(Module1.qi<string>(1483491321), numberFormat));
+					Calls.Focus.Invoke(ModifiedOvoidQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					Calls.SetText.Invoke(FineQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					Calls.Focus.Invoke(FineQesBox);
+					Calls.SetText.Invoke(HorseshoeQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(HorseshoeQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))
@@ -118,8 +118,8 @@ namespace VerificheMotoUniforme
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(1617529628))
 				{
-					Calls.SetText.Invoke(GoalQesBox, calcResults.SecondaryResult.ToString(Module1.qh<string>(-647059395), numberFormat));
-					Calls.Focus.Invoke(GoalQesBox);
+					Calls.SetText.Invoke(GolaQesBox, calcResults.SecondaryResult.ToString(Module1.qh<string>(-647059395), numberFormat));
+					Calls.Focus.Invoke(GolaQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 			}

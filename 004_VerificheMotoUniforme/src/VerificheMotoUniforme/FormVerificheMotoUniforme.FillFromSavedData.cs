@@ -37,21 +37,21 @@ namespace VerificheMotoUniforme
 				// Each box is filled from a named column of the row. A missing column makes the
 				// DataRow indexer throw partway through, so the boxes already set keep their new
 				// values while the rest keep their old ones.
-				Calls.SetText.Invoke(ReceiptNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1919867497)]));
-				Calls.SetText.Invoke(ReceiptDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(567566866)]));
-				Calls.SetText.Invoke(ReceiptBBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-878487553)]));
-				Calls.SetText.Invoke(ReceiptHBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1714794134)]));
-				Calls.SetText.Invoke(ReceiptKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1727651666)]));
-				Calls.SetText.Invoke(ReceiptPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
-				Calls.SetText.Invoke(ReceiptQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-2231185)]));
-				Calls.SetText.Invoke(ReceiptVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
-				Calls.SetText.Invoke(ReceiptQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1851342764)]));
-				Calls.SetText.Invoke(ReceiptYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1910135860)]));
-				Calls.SetText.Invoke(ReceiptVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-489703001)]));
-				Calls.SetText.Invoke(ReceiptYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1374136266)]));
-				Calls.SetText.Invoke(ReceiptQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(780146323)]));
-				Calls.SetText.Invoke(ReceiptVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(524804279)]));
-				Calls.SetText.Invoke(ReceiptOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(233034253)]));
+				Calls.SetText.Invoke(RectangularNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1919867497)]));
+				Calls.SetText.Invoke(RectangularDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(567566866)]));
+				Calls.SetText.Invoke(RectangularBBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-878487553)]));
+				Calls.SetText.Invoke(RectangularHBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1714794134)]));
+				Calls.SetText.Invoke(RectangularKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1727651666)]));
+				Calls.SetText.Invoke(RectangularPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
+				Calls.SetText.Invoke(RectangularQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-2231185)]));
+				Calls.SetText.Invoke(RectangularVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
+				Calls.SetText.Invoke(RectangularQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1851342764)]));
+				Calls.SetText.Invoke(RectangularYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1910135860)]));
+				Calls.SetText.Invoke(RectangularVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-489703001)]));
+				Calls.SetText.Invoke(RectangularYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1374136266)]));
+				Calls.SetText.Invoke(RectangularQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(780146323)]));
+				Calls.SetText.Invoke(RectangularVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(524804279)]));
+				Calls.SetText.Invoke(RectangularOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(233034253)]));
 				// The tab is switched only after every field of this kind is filled, so the tab
 				// never shows half-loaded values. The argument is the same call used to pick the
 				// first table above.
@@ -61,95 +61,95 @@ namespace VerificheMotoUniforme
 			{
 				// Several column keys are shared between kinds, and others differ for the same
 				// field. Copy keys from the branch being edited, not from a neighbouring one.
-				Calls.SetText.Invoke(TicketNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1430011083)]));
-				Calls.SetText.Invoke(TicketDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1667487413)]));
-				Calls.SetText.Invoke(TicketBBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(377370116)]));
-				Calls.SetText.Invoke(TicketHBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1714794134)]));
-				Calls.SetText.Invoke(TicketKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(527787889)]));
-				Calls.SetText.Invoke(TicketPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-632687682)]));
-				Calls.SetText.Invoke(TicketM1Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1164023798)]));
-				Calls.SetText.Invoke(TicketM2Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1897127981)]));
-				Calls.SetText.Invoke(TicketQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-519188759)]));
-				Calls.SetText.Invoke(TicketVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
-				Calls.SetText.Invoke(TicketQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
-				Calls.SetText.Invoke(TicketYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-36975000)]));
-				Calls.SetText.Invoke(TicketVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-624437171)]));
-				Calls.SetText.Invoke(TicketYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
-				Calls.SetText.Invoke(TicketQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-2144330536)]));
-				Calls.SetText.Invoke(TicketVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1194263333)]));
-				Calls.SetText.Invoke(TicketOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1450221204)]));
+				Calls.SetText.Invoke(TrapezoidalNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1430011083)]));
+				Calls.SetText.Invoke(TrapezoidalDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1667487413)]));
+				Calls.SetText.Invoke(TrapezoidalBBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(377370116)]));
+				Calls.SetText.Invoke(TrapezoidalHBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1714794134)]));
+				Calls.SetText.Invoke(TrapezoidalKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(527787889)]));
+				Calls.SetText.Invoke(TrapezoidalPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-632687682)]));
+				Calls.SetText.Invoke(TrapezoidalM1Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1164023798)]));
+				Calls.SetText.Invoke(TrapezoidalM2Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1897127981)]));
+				Calls.SetText.Invoke(TrapezoidalQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-519188759)]));
+				Calls.SetText.Invoke(TrapezoidalVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
+				Calls.SetText.Invoke(TrapezoidalQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
+				Calls.SetText.Invoke(TrapezoidalYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-36975000)]));
+				Calls.SetText.Invoke(TrapezoidalVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-624437171)]));
+				Calls.SetText.Invoke(TrapezoidalYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
+				Calls.SetText.Invoke(TrapezoidalQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-2144330536)]));
+				Calls.SetText.Invoke(TrapezoidalVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1194263333)]));
+				Calls.SetText.Invoke(TrapezoidalOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1450221204)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qh<int>(188276390));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qj<string>(-585171297)))
 			{
-				Calls.SetText.Invoke(ContactNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(310876911)]));
-				Calls.SetText.Invoke(ContactDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(567566866)]));
-				Calls.SetText.Invoke(ContactDBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1121821177)]));
-				Calls.SetText.Invoke(ContactKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1727651666)]));
-				Calls.SetText.Invoke(ContactPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-632687682)]));
-				Calls.SetText.Invoke(ContactQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
-				Calls.SetText.Invoke(ContactVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
-				Calls.SetText.Invoke(ContactQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
-				Calls.SetText.Invoke(ContactYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2019240080)]));
-				Calls.SetText.Invoke(ContactVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
-				Calls.SetText.Invoke(ContactYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
-				Calls.SetText.Invoke(ContactQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1383176118)]));
-				Calls.SetText.Invoke(ContactVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1194263333)]));
-				Calls.SetText.Invoke(ContactOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1104002446)]));
+				Calls.SetText.Invoke(CircularNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(310876911)]));
+				Calls.SetText.Invoke(CircularDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(567566866)]));
+				Calls.SetText.Invoke(CircularDBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1121821177)]));
+				Calls.SetText.Invoke(CircularKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1727651666)]));
+				Calls.SetText.Invoke(CircularPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-632687682)]));
+				Calls.SetText.Invoke(CircularQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
+				Calls.SetText.Invoke(CircularVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
+				Calls.SetText.Invoke(CircularQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
+				Calls.SetText.Invoke(CircularYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2019240080)]));
+				Calls.SetText.Invoke(CircularVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
+				Calls.SetText.Invoke(CircularYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
+				Calls.SetText.Invoke(CircularQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1383176118)]));
+				Calls.SetText.Invoke(CircularVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1194263333)]));
+				Calls.SetText.Invoke(CircularOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1104002446)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qi<int>(1371239054));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qi<string>(272480117)))
 			{
-				Calls.SetText.Invoke(OrderNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
-				Calls.SetText.Invoke(OrderDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1396355917)]));
-				Calls.SetText.Invoke(OrderDBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1942913198)]));
-				Calls.SetText.Invoke(OrderKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
-				Calls.SetText.Invoke(OrderPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(907536662)]));
-				Calls.SetText.Invoke(OrderQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
-				Calls.SetText.Invoke(OrderVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
-				Calls.SetText.Invoke(OrderQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
-				Calls.SetText.Invoke(OrderYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
-				Calls.SetText.Invoke(OrderVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
-				Calls.SetText.Invoke(OrderYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
-				Calls.SetText.Invoke(OrderQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1383176118)]));
-				Calls.SetText.Invoke(OrderVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(1563174589)]));
-				Calls.SetText.Invoke(OrderOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-192760476)]));
+				Calls.SetText.Invoke(OvoidNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
+				Calls.SetText.Invoke(OvoidDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1396355917)]));
+				Calls.SetText.Invoke(OvoidDBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1942913198)]));
+				Calls.SetText.Invoke(OvoidKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
+				Calls.SetText.Invoke(OvoidPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(907536662)]));
+				Calls.SetText.Invoke(OvoidQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
+				Calls.SetText.Invoke(OvoidVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
+				Calls.SetText.Invoke(OvoidQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
+				Calls.SetText.Invoke(OvoidYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
+				Calls.SetText.Invoke(OvoidVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
+				Calls.SetText.Invoke(OvoidYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
+				Calls.SetText.Invoke(OvoidQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1383176118)]));
+				Calls.SetText.Invoke(OvoidVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(1563174589)]));
+				Calls.SetText.Invoke(OvoidOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-192760476)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qf<int>(2088269201));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qi<string>(1561854616)))
 			{
-				Calls.SetText.Invoke(OwnerNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
-				Calls.SetText.Invoke(OwnerDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
-				Calls.SetText.Invoke(OwnerDBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1307762256)]));
-				Calls.SetText.Invoke(OwnerKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(2027665710)]));
-				Calls.SetText.Invoke(OwnerPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(829291144)]));
-				Calls.SetText.Invoke(OwnerQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
-				Calls.SetText.Invoke(OwnerVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
-				Calls.SetText.Invoke(OwnerQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
-				Calls.SetText.Invoke(OwnerYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2019240080)]));
-				Calls.SetText.Invoke(OwnerVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1258102347)]));
-				Calls.SetText.Invoke(OwnerYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
-				Calls.SetText.Invoke(OwnerQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(780146323)]));
-				Calls.SetText.Invoke(OwnerVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
-				Calls.SetText.Invoke(OwnerOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1453737565)]));
+				Calls.SetText.Invoke(ModifiedOvoidNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
+				Calls.SetText.Invoke(ModifiedOvoidDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
+				Calls.SetText.Invoke(ModifiedOvoidDBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1307762256)]));
+				Calls.SetText.Invoke(ModifiedOvoidKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(2027665710)]));
+				Calls.SetText.Invoke(ModifiedOvoidPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(829291144)]));
+				Calls.SetText.Invoke(ModifiedOvoidQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
+				Calls.SetText.Invoke(ModifiedOvoidVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(50942455)]));
+				Calls.SetText.Invoke(ModifiedOvoidQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-644932346)]));
+				Calls.SetText.Invoke(ModifiedOvoidYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2019240080)]));
+				Calls.SetText.Invoke(ModifiedOvoidVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1258102347)]));
+				Calls.SetText.Invoke(ModifiedOvoidYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
+				Calls.SetText.Invoke(ModifiedOvoidQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(780146323)]));
+				Calls.SetText.Invoke(ModifiedOvoidVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
+				Calls.SetText.Invoke(ModifiedOvoidOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1453737565)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qg<int>(638843422));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qi<string>(-330116127)))
 			{
-				Calls.SetText.Invoke(FineNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
-				Calls.SetText.Invoke(FineDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
-				Calls.SetText.Invoke(FineDBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1066827660)]));
-				Calls.SetText.Invoke(FineKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
-				Calls.SetText.Invoke(FinePendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
-				Calls.SetText.Invoke(FineQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
-				Calls.SetText.Invoke(FineVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
-				Calls.SetText.Invoke(FineQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
-				Calls.SetText.Invoke(FineYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
-				Calls.SetText.Invoke(FineVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
-				Calls.SetText.Invoke(FineYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
-				Calls.SetText.Invoke(FineQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(542229820)]));
-				Calls.SetText.Invoke(FineVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
-				Calls.SetText.Invoke(FineOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1947375568)]));
+				Calls.SetText.Invoke(HorseshoeNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
+				Calls.SetText.Invoke(HorseshoeDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
+				Calls.SetText.Invoke(HorseshoeDBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1066827660)]));
+				Calls.SetText.Invoke(HorseshoeKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
+				Calls.SetText.Invoke(HorseshoePendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
+				Calls.SetText.Invoke(HorseshoeQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
+				Calls.SetText.Invoke(HorseshoeVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
+				Calls.SetText.Invoke(HorseshoeQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
+				Calls.SetText.Invoke(HorseshoeYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
+				Calls.SetText.Invoke(HorseshoeVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
+				Calls.SetText.Invoke(HorseshoeYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
+				Calls.SetText.Invoke(HorseshoeQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(542229820)]));
+				Calls.SetText.Invoke(HorseshoeVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
+				Calls.SetText.Invoke(HorseshoeOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1947375568)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qi<int>(1783306007));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(1634949601)))
@@ -215,32 +215,32 @@ namespace VerificheMotoUniforme
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qh<string>(-1218674036)))
 			{
-				// The Goal kind carries the most fields, including paired values for two sides of
+				// The gola kind carries the most fields, including paired values for two sides of
 				// the section. Each pair reads its own column, so swapping two keys here swaps the
 				// sides without any error.
-				Calls.SetText.Invoke(GoalNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(310876911)]));
-				Calls.SetText.Invoke(GoalDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1396355917)]));
-				Calls.SetText.Invoke(GoalBBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-878487553)]));
-				Calls.SetText.Invoke(GoalG1Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1569639091)]));
-				Calls.SetText.Invoke(GoalG2Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1164564509)]));
-				Calls.SetText.Invoke(GoalHBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-342678149)]));
-				Calls.SetText.Invoke(GoalH1Box, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(2130141585)]));
-				Calls.SetText.Invoke(GoalH2Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(816392693)]));
-				Calls.SetText.Invoke(GoalKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(527787889)]));
-				Calls.SetText.Invoke(GoalPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
-				Calls.SetText.Invoke(GoalM1Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1164023798)]));
-				Calls.SetText.Invoke(GoalM2Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1952405309)]));
-				Calls.SetText.Invoke(GoalMg1Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-498480149)]));
-				Calls.SetText.Invoke(GoalMg2Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-421340437)]));
-				Calls.SetText.Invoke(GoalQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
-				Calls.SetText.Invoke(GoalVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
-				Calls.SetText.Invoke(GoalQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
-				Calls.SetText.Invoke(GoalYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
-				Calls.SetText.Invoke(GoalVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-489703001)]));
-				Calls.SetText.Invoke(GoalYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
-				Calls.SetText.Invoke(GoalQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-2144330536)]));
-				Calls.SetText.Invoke(GoalVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(524804279)]));
-				Calls.SetText.Invoke(GoalOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1294621657)]));
+				Calls.SetText.Invoke(GolaNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(310876911)]));
+				Calls.SetText.Invoke(GolaDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1396355917)]));
+				Calls.SetText.Invoke(GolaBBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-878487553)]));
+				Calls.SetText.Invoke(GolaG1Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1569639091)]));
+				Calls.SetText.Invoke(GolaG2Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(1164564509)]));
+				Calls.SetText.Invoke(GolaHBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-342678149)]));
+				Calls.SetText.Invoke(GolaH1Box, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(2130141585)]));
+				Calls.SetText.Invoke(GolaH2Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(816392693)]));
+				Calls.SetText.Invoke(GolaKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(527787889)]));
+				Calls.SetText.Invoke(GolaPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
+				Calls.SetText.Invoke(GolaM1Box, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1164023798)]));
+				Calls.SetText.Invoke(GolaM2Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-1952405309)]));
+				Calls.SetText.Invoke(GolaMg1Box, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-498480149)]));
+				Calls.SetText.Invoke(GolaMg2Box, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(-421340437)]));
+				Calls.SetText.Invoke(GolaQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1679839415)]));
+				Calls.SetText.Invoke(GolaVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
+				Calls.SetText.Invoke(GolaQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
+				Calls.SetText.Invoke(GolaYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
+				Calls.SetText.Invoke(GolaVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-489703001)]));
+				Calls.SetText.Invoke(GolaYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(2116436218)]));
+				Calls.SetText.Invoke(GolaQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-2144330536)]));
+				Calls.SetText.Invoke(GolaVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(524804279)]));
+				Calls.SetText.Invoke(GolaOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1294621657)]));
 				// As in the other branches, the tab switch comes after all the boxes are filled.
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qg<int>(1021609640));
 			}

@@ -27,10 +27,10 @@ namespace VerificheMotoUniforme
 			case 0:
 			{
 				RectangularChannel rectangularSection = new RectangularChannel();
-				rectangularSection.Width = ReceiptBBox.Text.ToDouble();
-				rectangularSection.Slope = ReceiptHBox.Text.ToDouble();
-				rectangularSection.Roughness = ReceiptKsBox.Text.ToDouble();
-				rectangularSection.BedSlope = ReceiptPendBox.Text.ToDouble();
+				rectangularSection.Width = RectangularBBox.Text.ToDouble();
+				rectangularSection.Slope = RectangularHBox.Text.ToDouble();
+				rectangularSection.Roughness = RectangularKsBox.Text.ToDouble();
+				rectangularSection.BedSlope = RectangularPendBox.Text.ToDouble();
 				// The result is checked through Results after the call rather than through a
 				// return value. A null Results means the inputs were rejected, and the user then
 				// sees the message instead of a dialog.
@@ -40,7 +40,7 @@ namespace VerificheMotoUniforme
 					FormScalaPortate formScalaPortate = new FormScalaPortate();
 					formScalaPortate.Text = translator.TrMsg("Scala delle Portate SIA");
 					formScalaPortate.caricaLista(rectangularSection.Results);
-					formScalaPortate.CreateGraph(ReceiptNameBox.Text);
+					formScalaPortate.CreateGraph(RectangularNameBox.Text);
 					// The dialog is modal, so this handler does not continue until the user closes
 					// the result window.
 					formScalaPortate.ShowDialog();
@@ -54,19 +54,19 @@ namespace VerificheMotoUniforme
 			case 1:
 			{
 				TrapezoidalChannel flowProfile = new TrapezoidalChannel();
-				flowProfile.Flow = TicketBBox.Text.ToDouble();
-				flowProfile.Depth = TicketHBox.Text.ToDouble();
-				flowProfile.SlopeTerm = TicketM1Box.Text.ToDouble();
-				flowProfile.ShapeTerm = TicketM2Box.Text.ToDouble();
-				flowProfile.BedSlope = TicketPendBox.Text.ToDouble();
-				flowProfile.Roughness = TicketKsBox.Text.ToDouble();
+				flowProfile.Flow = TrapezoidalBBox.Text.ToDouble();
+				flowProfile.Depth = TrapezoidalHBox.Text.ToDouble();
+				flowProfile.SlopeTerm = TrapezoidalM1Box.Text.ToDouble();
+				flowProfile.ShapeTerm = TrapezoidalM2Box.Text.ToDouble();
+				flowProfile.BedSlope = TrapezoidalPendBox.Text.ToDouble();
+				flowProfile.Roughness = TrapezoidalKsBox.Text.ToDouble();
 				flowProfile.BuildProfilePoints(settings.Ratio, null);
 				if (flowProfile.Results != null)
 				{
 					FormScalaPortate formScalaPortate2 = new FormScalaPortate();
 					formScalaPortate2.Text = translator.TrMsg("Verifica di capacità confinata SIA");
 					formScalaPortate2.caricaLista(flowProfile.Results);
-					formScalaPortate2.CreateGraph(TicketNameBox.Text);
+					formScalaPortate2.CreateGraph(TrapezoidalNameBox.Text);
 					formScalaPortate2.ShowDialog();
 				}
 				else
@@ -78,16 +78,16 @@ namespace VerificheMotoUniforme
 			case 2:
 			{
 				FlowReach flowReach = new FlowReach();
-				flowReach.Position = ContactDBox.Text.ToDouble();
-				flowReach.Roughness = ContactKsBox.Text.ToDouble();
-				flowReach.BedSlope = ContactPendBox.Text.ToDouble();
+				flowReach.Position = CircularDBox.Text.ToDouble();
+				flowReach.Roughness = CircularKsBox.Text.ToDouble();
+				flowReach.BedSlope = CircularPendBox.Text.ToDouble();
 				flowReach.BuildProfilePoints(settings.Ratio, null);
 				if (flowReach.Results != null)
 				{
 					FormScalaPortate formScalaPortate3 = new FormScalaPortate();
 					formScalaPortate3.Text = translator.TrMsg("Raccordo a Paratia SIA");
 					formScalaPortate3.caricaLista(flowReach.Results);
-					formScalaPortate3.CreateGraph(ContactNameBox.Text);
+					formScalaPortate3.CreateGraph(CircularNameBox.Text);
 					formScalaPortate3.ShowDialog();
 				}
 				else
@@ -101,16 +101,16 @@ namespace VerificheMotoUniforme
 				// Cases 3 and 4 both use ChannelSection but pass different constructor values, so
 				// the two tabs differ in those fixed parameters as well as in their inputs.
 				ChannelSection orderSection = new ChannelSection(Module1.qh<double>(1494372084), Module1.qg<double>(-1716411574), Module1.qi<double>(762824094));
-				orderSection.Slope = OrderDBox.Text.ToDouble();
-				orderSection.Roughness = OrderKsBox.Text.ToDouble();
-				orderSection.BedSlope = OrderPendBox.Text.ToDouble();
+				orderSection.Slope = OvoidDBox.Text.ToDouble();
+				orderSection.Roughness = OvoidKsBox.Text.ToDouble();
+				orderSection.BedSlope = OvoidPendBox.Text.ToDouble();
 				orderSection.BuildProfilePoints(settings.Ratio, null);
 				if (orderSection.Results != null)
 				{
 					FormScalaPortate formScalaPortate4 = new FormScalaPortate();
 					formScalaPortate4.Text = translator.TrMsg("Verifica di comporta");
 					formScalaPortate4.caricaLista(orderSection.Results);
-					formScalaPortate4.CreateGraph(OrderNameBox.Text);
+					formScalaPortate4.CreateGraph(OvoidNameBox.Text);
 					formScalaPortate4.ShowDialog();
 				}
 				else
@@ -122,18 +122,18 @@ namespace VerificheMotoUniforme
 			case 4:
 			{
 				ChannelSection ownerSection = new ChannelSection(Module1.qg<double>(710072896), Module1.qf<double>(-1368902619), Module1.qf<double>(-417918869));
-				// In this case OwnerDBox is assigned to Slope, while in case 2 the D box is
+				// In this case ModifiedOvoidDBox is assigned to Slope, while in case 2 the D box is
 				// assigned to Position. Keep this mapping if either tab's fields change.
-				ownerSection.Slope = OwnerDBox.Text.ToDouble();
-				ownerSection.BedSlope = OwnerPendBox.Text.ToDouble();
-				ownerSection.Roughness = OwnerKsBox.Text.ToDouble();
+				ownerSection.Slope = ModifiedOvoidDBox.Text.ToDouble();
+				ownerSection.BedSlope = ModifiedOvoidPendBox.Text.ToDouble();
+				ownerSection.Roughness = ModifiedOvoidKsBox.Text.ToDouble();
 				ownerSection.BuildProfilePoints(settings.Ratio, null);
 				if (ownerSection.Results != null)
 				{
 					FormScalaPortate formScalaPortate5 = new FormScalaPortate();
 					formScalaPortate5.Text = translator.TrMsg("Scala delle Portate PAT");
 					formScalaPortate5.caricaLista(ownerSection.Results);
-					formScalaPortate5.CreateGraph(OwnerNameBox.Text);
+					formScalaPortate5.CreateGraph(ModifiedOvoidNameBox.Text);
 					formScalaPortate5.ShowDialog();
 				}
 				else
@@ -145,16 +145,16 @@ namespace VerificheMotoUniforme
 			case 5:
 			{
 				ChannelFlowSolver channelFlowSolver = new ChannelFlowSolver();
-				channelFlowSolver.Width = FineDBox.Text.ToDouble();
-				channelFlowSolver.BedSlope = FinePendBox.Text.ToDouble();
-				channelFlowSolver.Roughness = FineKsBox.Text.ToDouble();
+				channelFlowSolver.Width = HorseshoeDBox.Text.ToDouble();
+				channelFlowSolver.BedSlope = HorseshoePendBox.Text.ToDouble();
+				channelFlowSolver.Roughness = HorseshoeKsBox.Text.ToDouble();
 				channelFlowSolver.BuildProfilePoints(settings.Ratio, null);
 				if (channelFlowSolver.Results != null)
 				{
 					FormScalaPortate formScalaPortate6 = new FormScalaPortate();
 					formScalaPortate6.Text = translator.TrMsg("Scala delle Altezze SIA");
 					formScalaPortate6.caricaLista(channelFlowSolver.Results);
-					formScalaPortate6.CreateGraph(FineNameBox.Text);
+					formScalaPortate6.CreateGraph(HorseshoeNameBox.Text);
 					formScalaPortate6.ShowDialog();
 				}
 				else
@@ -209,25 +209,25 @@ namespace VerificheMotoUniforme
 				// This tab has the most inputs. All twelve fields must be assigned before
 				// BuildProfilePoints runs, because the calculation reads them at that point.
 				HydraulicSection hydraulicSection = new HydraulicSection();
-				hydraulicSection.Flow = GoalBBox.Text.ToDouble();
-				hydraulicSection.BaseLevel = GoalG1Box.Text.ToDouble();
-				hydraulicSection.Roughness = GoalKsBox.Text.ToDouble();
-				hydraulicSection.BedSlope = GoalPendBox.Text.ToDouble();
-				hydraulicSection.StartSlope = GoalMg1Box.Text.ToDouble();
-				hydraulicSection.EndSlope = GoalMg2Box.Text.ToDouble();
-				hydraulicSection.StartLevel = GoalG2Box.Text.ToDouble();
-				hydraulicSection.StartBound = GoalH1Box.Text.ToDouble();
-				hydraulicSection.EndBound = GoalH2Box.Text.ToDouble();
-				hydraulicSection.SlopeTerm = GoalM1Box.Text.ToDouble();
-				hydraulicSection.ShapeTerm = GoalM2Box.Text.ToDouble();
-				hydraulicSection.Depth = GoalHBox.Text.ToDouble();
+				hydraulicSection.Flow = GolaBBox.Text.ToDouble();
+				hydraulicSection.BaseLevel = GolaG1Box.Text.ToDouble();
+				hydraulicSection.Roughness = GolaKsBox.Text.ToDouble();
+				hydraulicSection.BedSlope = GolaPendBox.Text.ToDouble();
+				hydraulicSection.StartSlope = GolaMg1Box.Text.ToDouble();
+				hydraulicSection.EndSlope = GolaMg2Box.Text.ToDouble();
+				hydraulicSection.StartLevel = GolaG2Box.Text.ToDouble();
+				hydraulicSection.StartBound = GolaH1Box.Text.ToDouble();
+				hydraulicSection.EndBound = GolaH2Box.Text.ToDouble();
+				hydraulicSection.SlopeTerm = GolaM1Box.Text.ToDouble();
+				hydraulicSection.ShapeTerm = GolaM2Box.Text.ToDouble();
+				hydraulicSection.Depth = GolaHBox.Text.ToDouble();
 				hydraulicSection.BuildProfilePoints(settings.Ratio, null);
 				if (hydraulicSection.Results != null)
 				{
 					FormScalaPortate formScalaPortate8 = new FormScalaPortate();
 					formScalaPortate8.Text = translator.TrMsg("Scala delle portate Gallerie");
 					formScalaPortate8.caricaLista(hydraulicSection.Results);
-					formScalaPortate8.CreateGraph(GoalNameBox.Text);
+					formScalaPortate8.CreateGraph(GolaNameBox.Text);
 					formScalaPortate8.ShowDialog();
 				}
 				else

@@ -14,25 +14,25 @@ namespace VerificheMotoUniforme
             if (ValidateInputs(Module1.qi<int>(-1031757499)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
-                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
-                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
-                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
+                channel.Width = Calls.ParseDouble(Calls.GetText(RectangularBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(RectangularHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(RectangularKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(RectangularPendBox));
                 channel.ComputeRatio();
                 channel.ComputeFullFlow();
-                Calls.SetText(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                Calls.SetText(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(RectangularQmaxBox, channel.FullDischarge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                Calls.SetText(RectangularVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
-                Calls.SetText(ReceiptQmaxBox, Module1.qi<string>(-926893655));
-                Calls.SetText(ReceiptVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(RectangularQmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(RectangularVmaxBox, Module1.qi<string>(-926893655));
             }
-            if (Calls.StringsDiffer(Calls.GetText(ReceiptQesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsDiffer(Calls.GetText(RectangularQesBox), Module1.qj<string>(-1380835633)))
             {
                 ShowDifferenceResults(sender, e);
             }
-            if (Calls.StringsDiffer(Calls.GetText(ReceiptYesBox), Module1.qh<string>(841324237)))
+            if (Calls.StringsDiffer(Calls.GetText(RectangularYesBox), Module1.qh<string>(841324237)))
             {
                 ShowReadingResults(sender, e);
             }
@@ -45,19 +45,19 @@ namespace VerificheMotoUniforme
             if (ValidateInputs(Module1.qf<int>(2128048178)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
-                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
-                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
-                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
+                channel.Width = Calls.ParseDouble(Calls.GetText(RectangularBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(RectangularHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(RectangularKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(RectangularPendBox));
                 channel.ComputeRatio();
                 channel.ComputeFullFlow();
-                Calls.SetText(ReceiptQmaxBox, channel.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                Calls.SetText(ReceiptVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(RectangularQmaxBox, channel.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText(RectangularVmaxBox, channel.FullVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
             }
             else
             {
-                Calls.SetText(ReceiptQmaxBox, Module1.qj<string>(-1380835633));
-                Calls.SetText(ReceiptVmaxBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(RectangularQmaxBox, Module1.qj<string>(-1380835633));
+                Calls.SetText(RectangularVmaxBox, Module1.qg<string>(-1777907521));
             }
         }
 
@@ -67,34 +67,34 @@ namespace VerificheMotoUniforme
             Calls.SetNumberDecimalDigits(numberFormat, settings.Steps);
             if (!ValidateInputs(Module1.qg<int>(-395956309)))
             {
-                Calls.SetText(ReceiptYqesBox, Module1.qi<string>(-926893655));
-                Calls.SetText(ReceiptVqesBox, Module1.qj<string>(-1380835633));
+                Calls.SetText(RectangularYqesBox, Module1.qi<string>(-926893655));
+                Calls.SetText(RectangularVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
             RectangularChannel channel = new RectangularChannel();
-            channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
-            channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
-            channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
-            channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
+            channel.Width = Calls.ParseDouble(Calls.GetText(RectangularBBox));
+            channel.Slope = Calls.ParseDouble(Calls.GetText(RectangularHBox));
+            channel.Roughness = Calls.ParseDouble(Calls.GetText(RectangularKsBox));
+            channel.BedSlope = Calls.ParseDouble(Calls.GetText(RectangularPendBox));
             channel.ComputeRatio();
             channel.ComputeFullFlow();
-            if (Calls.StringsEqual(Calls.GetText(ReceiptQesBox), Module1.qj<string>(-1380835633)))
+            if (Calls.StringsEqual(Calls.GetText(RectangularQesBox), Module1.qj<string>(-1380835633)))
             {
-                Calls.SetText(ReceiptYqesBox, Module1.qh<string>(841324237));
-                Calls.SetText(ReceiptVqesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(RectangularYqesBox, Module1.qh<string>(841324237));
+                Calls.SetText(RectangularVqesBox, Module1.qg<string>(-1777907521));
                 return;
             }
-            double discharge = Calls.ParseDouble(Calls.GetText(ReceiptQesBox));
+            double discharge = Calls.ParseDouble(Calls.GetText(RectangularQesBox));
             if (channel.SolveDepthIteratively(discharge, ref settings) != 0)
             {
-                Calls.SetText(ReceiptYqesBox, channel.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                Calls.SetText(ReceiptVqesBox, channel.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                Calls.SetText(RectangularYqesBox, channel.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                Calls.SetText(RectangularVqesBox, channel.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
             else
             {
                 Calls.ShowMessageBox(translator.TrMsg(Module1.qg<string>(-717226580)));
-                Calls.SetText(ReceiptYqesBox, Module1.qi<string>(-926893655));
-                Calls.SetText(ReceiptVqesBox, Module1.qi<string>(-926893655));
+                Calls.SetText(RectangularYqesBox, Module1.qi<string>(-926893655));
+                Calls.SetText(RectangularVqesBox, Module1.qi<string>(-926893655));
             }
         }
 
@@ -105,27 +105,27 @@ namespace VerificheMotoUniforme
             if (ValidateInputs(Module1.qg<int>(-395956309)))
             {
                 RectangularChannel channel = new RectangularChannel();
-                channel.Width = Calls.ParseDouble(Calls.GetText(ReceiptBBox));
-                channel.Slope = Calls.ParseDouble(Calls.GetText(ReceiptHBox));
-                channel.Roughness = Calls.ParseDouble(Calls.GetText(ReceiptKsBox));
-                channel.BedSlope = Calls.ParseDouble(Calls.GetText(ReceiptPendBox));
-                if (Calls.StringsEqual(Calls.GetText(ReceiptYesBox), Module1.qj<string>(-1380835633)))
+                channel.Width = Calls.ParseDouble(Calls.GetText(RectangularBBox));
+                channel.Slope = Calls.ParseDouble(Calls.GetText(RectangularHBox));
+                channel.Roughness = Calls.ParseDouble(Calls.GetText(RectangularKsBox));
+                channel.BedSlope = Calls.ParseDouble(Calls.GetText(RectangularPendBox));
+                if (Calls.StringsEqual(Calls.GetText(RectangularYesBox), Module1.qj<string>(-1380835633)))
                 {
-                    Calls.SetText(ReceiptQyesBox, Module1.qh<string>(841324237));
-                    Calls.SetText(ReceiptVyesBox, Module1.qg<string>(-1777907521));
+                    Calls.SetText(RectangularQyesBox, Module1.qh<string>(841324237));
+                    Calls.SetText(RectangularVyesBox, Module1.qg<string>(-1777907521));
                 }
                 else
                 {
-                    double depth = Calls.ParseDouble(Calls.GetText(ReceiptYesBox));
+                    double depth = Calls.ParseDouble(Calls.GetText(RectangularYesBox));
                     channel.AdvanceStep(depth);
-                    Calls.SetText(ReceiptQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
-                    Calls.SetText(ReceiptVyesBox, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                    Calls.SetText(RectangularQyesBox, channel.Discharge.ToString(Module1.qh<string>(-647059395), numberFormat));
+                    Calls.SetText(RectangularVyesBox, channel.PartialVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
                 }
             }
             else
             {
-                Calls.SetText(ReceiptQyesBox, Module1.qf<string>(1299822502));
-                Calls.SetText(ReceiptVyesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText(RectangularQyesBox, Module1.qf<string>(1299822502));
+                Calls.SetText(RectangularVyesBox, Module1.qg<string>(-1777907521));
             }
         }
 
@@ -136,37 +136,37 @@ namespace VerificheMotoUniforme
             if (ValidateInputs(Module1.qf<int>(-2016501345)))
             {
                 HydraulicSection section = new HydraulicSection();
-                section.Flow = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalBBox)));
-                section.BaseLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalG1Box)));
-                section.SlopeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalM1Box)));
-                section.ShapeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalM2Box)));
-                section.StartSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalMg1Box)));
-                section.EndSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalMg2Box)));
-                section.Roughness = Calls.ParseDouble(Calls.GetText(GoalKsBox));
-                section.BedSlope = Calls.ParseDouble(Calls.GetText(GoalPendBox));
-                section.StartLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalG2Box)));
-                section.StartBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalH1Box)));
-                section.EndBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalH2Box)));
-                section.Depth = Calls.Abs(Calls.ParseDouble(Calls.GetText(GoalHBox)));
+                section.Flow = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaBBox)));
+                section.BaseLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaG1Box)));
+                section.SlopeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaM1Box)));
+                section.ShapeTerm = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaM2Box)));
+                section.StartSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaMg1Box)));
+                section.EndSlope = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaMg2Box)));
+                section.Roughness = Calls.ParseDouble(Calls.GetText(GolaKsBox));
+                section.BedSlope = Calls.ParseDouble(Calls.GetText(GolaPendBox));
+                section.StartLevel = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaG2Box)));
+                section.StartBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaH1Box)));
+                section.EndBound = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaH2Box)));
+                section.Depth = Calls.Abs(Calls.ParseDouble(Calls.GetText(GolaHBox)));
                 if (section.Depth <= section.StartBound || section.Depth <= section.EndBound)
                 {
                     Calls.ShowMessageBox(translator.TrMsg(Module1.qj<string>(-690897587)));
                     return;
                 }
                 section.UpdateSectionState(section.Depth);
-                Calls.SetText(GoalQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
-                Calls.SetText(GoalVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
+                Calls.SetText(GolaQmaxBox, section.MaxFlow.ToString(Module1.qf<string>(-761260906), numberFormat));
+                Calls.SetText(GolaVmaxBox, section.MaxVelocity.ToString(Module1.qj<string>(2104671519), numberFormat));
             }
             else
             {
-                Calls.SetText(GoalQmaxBox, Module1.qh<string>(841324237));
-                Calls.SetText(GoalVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText(GolaQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText(GolaVmaxBox, Module1.qi<string>(-926893655));
             }
-            if (Calls.StringsDiffer(Calls.GetText(GoalQesBox), Module1.qf<string>(1299822502)))
+            if (Calls.StringsDiffer(Calls.GetText(GolaQesBox), Module1.qf<string>(1299822502)))
             {
                 RefreshSummaryBoxes(sender, e);
             }
-            if (Calls.StringsDiffer(Calls.GetText(GoalYesBox), Module1.qi<string>(-926893655)))
+            if (Calls.StringsDiffer(Calls.GetText(GolaYesBox), Module1.qi<string>(-926893655)))
             {
                 RefreshDetailBoxes(sender, e);
             }

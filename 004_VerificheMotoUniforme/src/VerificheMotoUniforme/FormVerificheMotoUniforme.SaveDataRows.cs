@@ -27,25 +27,25 @@ namespace VerificheMotoUniforme
                         // to the table. Nothing appears in the report until Rows.Add runs at the
                         // end of the case.
                         receiptRow = dataSet.Tables[Module1.qf<string>(1527248751)].NewRow();
-                        receiptRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(ReceiptNameBox);
+                        receiptRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(RectangularNameBox);
                         // The title is read back from the row, not from the text box. It must come
                         // after the field it reads has been assigned, or it picks up the column's
                         // default value.
                         title = Calls.ConvertToString.Invoke(receiptRow[Module1.qj<string>(-141175351)]);
-                        receiptRow[Module1.qj<string>(-1396355917)] = Calls.GetText.Invoke(ReceiptDescriptionBox);
-                        receiptRow[Module1.qh<string>(-878487553)] = Calls.GetText.Invoke(ReceiptBBox);
-                        receiptRow[Module1.qf<string>(-1714794134)] = Calls.GetText.Invoke(ReceiptHBox);
-                        receiptRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(ReceiptKsBox);
-                        receiptRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(ReceiptPendBox);
-                        receiptRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(ReceiptYesBox);
-                        receiptRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(ReceiptQyesBox);
-                        receiptRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(ReceiptVyesBox);
-                        receiptRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(ReceiptYqesBox);
-                        receiptRow[Module1.qh<string>(1101928938)] = Calls.GetText.Invoke(ReceiptQesBox);
-                        receiptRow[Module1.qf<string>(59138300)] = Calls.GetText.Invoke(ReceiptVqesBox);
-                        receiptRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(ReceiptVmaxBox);
-                        receiptRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(ReceiptQmaxBox);
-                        receiptRow[Module1.qj<string>(750265493)] = Calls.GetText.Invoke(ReceiptDBox);
+                        receiptRow[Module1.qj<string>(-1396355917)] = Calls.GetText.Invoke(RectangularDescriptionBox);
+                        receiptRow[Module1.qh<string>(-878487553)] = Calls.GetText.Invoke(RectangularBBox);
+                        receiptRow[Module1.qf<string>(-1714794134)] = Calls.GetText.Invoke(RectangularHBox);
+                        receiptRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(RectangularKsBox);
+                        receiptRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(RectangularPendBox);
+                        receiptRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(RectangularYesBox);
+                        receiptRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(RectangularQyesBox);
+                        receiptRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(RectangularVyesBox);
+                        receiptRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(RectangularYqesBox);
+                        receiptRow[Module1.qh<string>(1101928938)] = Calls.GetText.Invoke(RectangularQesBox);
+                        receiptRow[Module1.qf<string>(59138300)] = Calls.GetText.Invoke(RectangularVqesBox);
+                        receiptRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(RectangularVmaxBox);
+                        receiptRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(RectangularQmaxBox);
+                        receiptRow[Module1.qj<string>(750265493)] = Calls.GetText.Invoke(RectangularDBox);
                         // The row is added only after every field is set. An exception part way
                         // through leaves this section's table without a partial row.
                         dataSet.Tables[Module1.qf<string>(1527248751)].Rows.Add(receiptRow);
@@ -55,26 +55,26 @@ namespace VerificheMotoUniforme
                     {
                         DataRow ticketRow;
                         ticketRow = dataSet.Tables[Module1.qf<string>(-1183982861)].NewRow();
-                        ticketRow[Module1.qi<string>(310876911)] = Calls.GetText.Invoke(TicketNameBox);
+                        ticketRow[Module1.qi<string>(310876911)] = Calls.GetText.Invoke(TrapezoidalNameBox);
                         // Title comes from the same column that was just filled from the name box,
                         // so it matches the typed name.
                         title = Calls.ConvertToString.Invoke(ticketRow[Module1.qi<string>(310876911)]);
-                        ticketRow[Module1.qg<string>(-632687682)] = Calls.GetText.Invoke(TicketPendBox);
-                        ticketRow[Module1.qh<string>(858938593)] = Calls.GetText.Invoke(TicketHBox);
-                        ticketRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(TicketDescriptionBox);
-                        ticketRow[Module1.qg<string>(-363420387)] = Calls.GetText.Invoke(TicketBBox);
-                        ticketRow[Module1.qg<string>(-519188759)] = Calls.GetText.Invoke(TicketQmaxBox);
-                        ticketRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(TicketVmaxBox);
-                        ticketRow[Module1.qj<string>(813475494)] = Calls.GetText.Invoke(TicketM1Box);
-                        ticketRow[Module1.qj<string>(-503190597)] = Calls.GetText.Invoke(TicketM2Box);
-                        ticketRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(TicketYqesBox);
-                        ticketRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(TicketVqesBox);
-                        ticketRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(TicketYesBox);
-                        ticketRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(TicketVyesBox);
-                        ticketRow[Module1.qg<string>(1450221204)] = Calls.GetText.Invoke(TicketDBox);
-                        ticketRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(TicketQesBox);
-                        ticketRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(TicketQyesBox);
-                        ticketRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(TicketKsBox);
+                        ticketRow[Module1.qg<string>(-632687682)] = Calls.GetText.Invoke(TrapezoidalPendBox);
+                        ticketRow[Module1.qh<string>(858938593)] = Calls.GetText.Invoke(TrapezoidalHBox);
+                        ticketRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(TrapezoidalDescriptionBox);
+                        ticketRow[Module1.qg<string>(-363420387)] = Calls.GetText.Invoke(TrapezoidalBBox);
+                        ticketRow[Module1.qg<string>(-519188759)] = Calls.GetText.Invoke(TrapezoidalQmaxBox);
+                        ticketRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(TrapezoidalVmaxBox);
+                        ticketRow[Module1.qj<string>(813475494)] = Calls.GetText.Invoke(TrapezoidalM1Box);
+                        ticketRow[Module1.qj<string>(-503190597)] = Calls.GetText.Invoke(TrapezoidalM2Box);
+                        ticketRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(TrapezoidalYqesBox);
+                        ticketRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(TrapezoidalVqesBox);
+                        ticketRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(TrapezoidalYesBox);
+                        ticketRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(TrapezoidalVyesBox);
+                        ticketRow[Module1.qg<string>(1450221204)] = Calls.GetText.Invoke(TrapezoidalDBox);
+                        ticketRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(TrapezoidalQesBox);
+                        ticketRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(TrapezoidalQyesBox);
+                        ticketRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(TrapezoidalKsBox);
                         // This case ends the same way as the others: one row per call. Calling it
                         // again for the same tab adds a second, duplicate row, because nothing
                         // here clears the table first.
@@ -85,23 +85,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow contactRow;
                         contactRow = dataSet.Tables[Module1.qh<string>(-113022787)].NewRow();
-                        contactRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(ContactNameBox);
+                        contactRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(CircularNameBox);
                         // As in the other cases, the title is taken only after the name column has
                         // been written.
                         title = Calls.ConvertToString.Invoke(contactRow[Module1.qj<string>(-141175351)]);
-                        contactRow[Module1.qj<string>(-624437171)] = Calls.GetText.Invoke(ContactVqesBox);
-                        contactRow[Module1.qj<string>(1563174589)] = Calls.GetText.Invoke(ContactVyesBox);
-                        contactRow[Module1.qi<string>(-925323948)] = Calls.GetText.Invoke(ContactKsBox);
-                        contactRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(ContactYesBox);
-                        contactRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(ContactQyesBox);
-                        contactRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(ContactDescriptionBox);
-                        contactRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(ContactDBox);
-                        contactRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(ContactPendBox);
-                        contactRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(ContactQmaxBox);
-                        contactRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(ContactVmaxBox);
-                        contactRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(ContactQesBox);
-                        contactRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(ContactYqesBox);
-                        contactRow[Module1.qg<string>(-1157912848)] = Calls.GetText.Invoke(ContactHBox);
+                        contactRow[Module1.qj<string>(-624437171)] = Calls.GetText.Invoke(CircularVqesBox);
+                        contactRow[Module1.qj<string>(1563174589)] = Calls.GetText.Invoke(CircularVyesBox);
+                        contactRow[Module1.qi<string>(-925323948)] = Calls.GetText.Invoke(CircularKsBox);
+                        contactRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(CircularYesBox);
+                        contactRow[Module1.qh<string>(-1261219936)] = Calls.GetText.Invoke(CircularQyesBox);
+                        contactRow[Module1.qh<string>(-1795798695)] = Calls.GetText.Invoke(CircularDescriptionBox);
+                        contactRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(CircularDBox);
+                        contactRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(CircularPendBox);
+                        contactRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(CircularQmaxBox);
+                        contactRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(CircularVmaxBox);
+                        contactRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(CircularQesBox);
+                        contactRow[Module1.qg<string>(-1910135860)] = Calls.GetText.Invoke(CircularYqesBox);
+                        contactRow[Module1.qg<string>(-1157912848)] = Calls.GetText.Invoke(CircularHBox);
                         dataSet.Tables[Module1.qf<string>(1438992662)].Rows.Add(contactRow);
                         break;
                     }
@@ -109,23 +109,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow orderRow;
                         orderRow = dataSet.Tables[Module1.qh<string>(1721599497)].NewRow();
-                        orderRow[Module1.qf<string>(-1476120272)] = Calls.GetText.Invoke(OrderNameBox);
+                        orderRow[Module1.qf<string>(-1476120272)] = Calls.GetText.Invoke(OvoidNameBox);
                         // The title is read back from the row, so it must stay after the
                         // assignment to the column it reads.
                         title = Calls.ConvertToString.Invoke(orderRow[Module1.qj<string>(-141175351)]);
-                        orderRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(OrderDescriptionBox);
-                        orderRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(OrderVqesBox);
-                        orderRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(OrderYesBox);
-                        orderRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(OrderQyesBox);
-                        orderRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(OrderYqesBox);
-                        orderRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(OrderQesBox);
-                        orderRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(OrderPendBox);
-                        orderRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(OrderQmaxBox);
-                        orderRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(OrderVmaxBox);
-                        orderRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(OrderDBox);
-                        orderRow[Module1.qh<string>(524804279)] = Calls.GetText.Invoke(OrderVyesBox);
-                        orderRow[Module1.qh<string>(950082562)] = Calls.GetText.Invoke(OrderKsBox);
-                        orderRow[Module1.qf<string>(527787889)] = Calls.GetText.Invoke(OrderHBox);
+                        orderRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(OvoidDescriptionBox);
+                        orderRow[Module1.qh<string>(-489703001)] = Calls.GetText.Invoke(OvoidVqesBox);
+                        orderRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(OvoidYesBox);
+                        orderRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(OvoidQyesBox);
+                        orderRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(OvoidYqesBox);
+                        orderRow[Module1.qf<string>(479310777)] = Calls.GetText.Invoke(OvoidQesBox);
+                        orderRow[Module1.qh<string>(907536662)] = Calls.GetText.Invoke(OvoidPendBox);
+                        orderRow[Module1.qf<string>(-763810384)] = Calls.GetText.Invoke(OvoidQmaxBox);
+                        orderRow[Module1.qi<string>(50942455)] = Calls.GetText.Invoke(OvoidVmaxBox);
+                        orderRow[Module1.qh<string>(-1066827660)] = Calls.GetText.Invoke(OvoidDBox);
+                        orderRow[Module1.qh<string>(524804279)] = Calls.GetText.Invoke(OvoidVyesBox);
+                        orderRow[Module1.qh<string>(950082562)] = Calls.GetText.Invoke(OvoidKsBox);
+                        orderRow[Module1.qf<string>(527787889)] = Calls.GetText.Invoke(OvoidHBox);
                         dataSet.Tables[Module1.qj<string>(2089151235)].Rows.Add(orderRow);
                         break;
                     }
@@ -133,22 +133,22 @@ namespace VerificheMotoUniforme
                     {
                         DataRow ownerRow;
                         ownerRow = dataSet.Tables[Module1.qi<string>(1561854616)].NewRow();
-                        ownerRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(OwnerNameBox);
+                        ownerRow[Module1.qh<string>(1430011083)] = Calls.GetText.Invoke(ModifiedOvoidNameBox);
                         // The title is taken from the row after the name column has been written.
                         title = Calls.ConvertToString.Invoke(ownerRow[Module1.qh<string>(1430011083)]);
-                        ownerRow[Module1.qi<string>(1851342764)] = Calls.GetText.Invoke(OwnerQesBox);
-                        ownerRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(OwnerYqesBox);
-                        ownerRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(OwnerVqesBox);
-                        ownerRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(OwnerKsBox);
-                        ownerRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(OwnerPendBox);
-                        ownerRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(OwnerQmaxBox);
-                        ownerRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(OwnerVmaxBox);
-                        ownerRow[Module1.qf<string>(567566866)] = Calls.GetText.Invoke(OwnerDescriptionBox);
-                        ownerRow[Module1.qf<string>(-1121821177)] = Calls.GetText.Invoke(OwnerDBox);
-                        ownerRow[Module1.qi<string>(-872150308)] = Calls.GetText.Invoke(OwnerYesBox);
-                        ownerRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(OwnerQyesBox);
-                        ownerRow[Module1.qg<string>(1194263333)] = Calls.GetText.Invoke(OwnerVyesBox);
-                        ownerRow[Module1.qg<string>(1138684460)] = Calls.GetText.Invoke(OwnerHBox);
+                        ownerRow[Module1.qi<string>(1851342764)] = Calls.GetText.Invoke(ModifiedOvoidQesBox);
+                        ownerRow[Module1.qh<string>(2019240080)] = Calls.GetText.Invoke(ModifiedOvoidYqesBox);
+                        ownerRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(ModifiedOvoidVqesBox);
+                        ownerRow[Module1.qh<string>(1727651666)] = Calls.GetText.Invoke(ModifiedOvoidKsBox);
+                        ownerRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(ModifiedOvoidPendBox);
+                        ownerRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(ModifiedOvoidQmaxBox);
+                        ownerRow[Module1.qg<string>(-2023634783)] = Calls.GetText.Invoke(ModifiedOvoidVmaxBox);
+                        ownerRow[Module1.qf<string>(567566866)] = Calls.GetText.Invoke(ModifiedOvoidDescriptionBox);
+                        ownerRow[Module1.qf<string>(-1121821177)] = Calls.GetText.Invoke(ModifiedOvoidDBox);
+                        ownerRow[Module1.qi<string>(-872150308)] = Calls.GetText.Invoke(ModifiedOvoidYesBox);
+                        ownerRow[Module1.qi<string>(-1383176118)] = Calls.GetText.Invoke(ModifiedOvoidQyesBox);
+                        ownerRow[Module1.qg<string>(1194263333)] = Calls.GetText.Invoke(ModifiedOvoidVyesBox);
+                        ownerRow[Module1.qg<string>(1138684460)] = Calls.GetText.Invoke(ModifiedOvoidHBox);
                         dataSet.Tables[Module1.qj<string>(731494794)].Rows.Add(ownerRow);
                         break;
                     }
@@ -156,23 +156,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow fineRow;
                         fineRow = dataSet.Tables[Module1.qi<string>(-330116127)].NewRow();
-                        fineRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(FineNameBox);
+                        fineRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(HorseshoeNameBox);
                         // The title is read back from the row after the name column has been
                         // written.
                         title = Calls.ConvertToString.Invoke(fineRow[Module1.qj<string>(-141175351)]);
-                        fineRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(FineVyesBox);
-                        fineRow[Module1.qf<string>(-883147315)] = Calls.GetText.Invoke(FineHBox);
-                        fineRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(FineYesBox);
-                        fineRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(FineYqesBox);
-                        fineRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(FineQyesBox);
-                        fineRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(FineQesBox);
-                        fineRow[Module1.qg<string>(1054145562)] = Calls.GetText.Invoke(FineKsBox);
-                        fineRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(FineVmaxBox);
-                        fineRow[Module1.qg<string>(-1667487413)] = Calls.GetText.Invoke(FineDescriptionBox);
-                        fineRow[Module1.qi<string>(829291144)] = Calls.GetText.Invoke(FinePendBox);
-                        fineRow[Module1.qh<string>(956134731)] = Calls.GetText.Invoke(FineQmaxBox);
-                        fineRow[Module1.qg<string>(1307762256)] = Calls.GetText.Invoke(FineDBox);
-                        fineRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(FineVqesBox);
+                        fineRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(HorseshoeVyesBox);
+                        fineRow[Module1.qf<string>(-883147315)] = Calls.GetText.Invoke(HorseshoeHBox);
+                        fineRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(HorseshoeYesBox);
+                        fineRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(HorseshoeYqesBox);
+                        fineRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(HorseshoeQyesBox);
+                        fineRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(HorseshoeQesBox);
+                        fineRow[Module1.qg<string>(1054145562)] = Calls.GetText.Invoke(HorseshoeKsBox);
+                        fineRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(HorseshoeVmaxBox);
+                        fineRow[Module1.qg<string>(-1667487413)] = Calls.GetText.Invoke(HorseshoeDescriptionBox);
+                        fineRow[Module1.qi<string>(829291144)] = Calls.GetText.Invoke(HorseshoePendBox);
+                        fineRow[Module1.qh<string>(956134731)] = Calls.GetText.Invoke(HorseshoeQmaxBox);
+                        fineRow[Module1.qg<string>(1307762256)] = Calls.GetText.Invoke(HorseshoeDBox);
+                        fineRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(HorseshoeVqesBox);
                         dataSet.Tables[Module1.qf<string>(408450958)].Rows.Add(fineRow);
                         break;
                     }
@@ -232,31 +232,31 @@ namespace VerificheMotoUniforme
                     {
                         DataRow goalRow;
                         goalRow = dataSet.Tables[Module1.qh<string>(-1218674036)].NewRow();
-                        goalRow[Module1.qg<string>(1919867497)] = Calls.GetText.Invoke(GoalNameBox);
+                        goalRow[Module1.qg<string>(1919867497)] = Calls.GetText.Invoke(GolaNameBox);
                         // The title is read back from the row after the name column has been set.
                         title = Calls.ConvertToString.Invoke(goalRow[Module1.qg<string>(1919867497)]);
-                        goalRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(GoalDescriptionBox);
-                        goalRow[Module1.qf<string>(-542532792)] = Calls.GetText.Invoke(GoalDBox);
-                        goalRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(GoalYesBox);
-                        goalRow[Module1.qg<string>(542229820)] = Calls.GetText.Invoke(GoalQyesBox);
-                        goalRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(GoalVyesBox);
-                        goalRow[Module1.qi<string>(-1200035250)] = Calls.GetText.Invoke(GoalExtraBox);
-                        goalRow[Module1.qg<string>(2002065218)] = Calls.GetText.Invoke(GoalQesBox);
-                        goalRow[Module1.qi<string>(-963720742)] = Calls.GetText.Invoke(GoalYqesBox);
-                        goalRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(GoalVqesBox);
-                        goalRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(GoalPendBox);
-                        goalRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(GoalKsBox);
-                        goalRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(GoalQmaxBox);
-                        goalRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(GoalVmaxBox);
-                        goalRow[Module1.qi<string>(180909683)] = Calls.GetText.Invoke(GoalBBox);
-                        goalRow[Module1.qg<string>(1706179075)] = Calls.GetText.Invoke(GoalHBox);
-                        goalRow[Module1.qg<string>(-1186872873)] = Calls.GetText.Invoke(GoalH2Box);
-                        goalRow[Module1.qf<string>(1731130073)] = Calls.GetText.Invoke(GoalM1Box);
-                        goalRow[Module1.qh<string>(622000417)] = Calls.GetText.Invoke(GoalM2Box);
-                        goalRow[Module1.qh<string>(1782301904)] = Calls.GetText.Invoke(GoalMg1Box);
-                        goalRow[Module1.qf<string>(-11721519)] = Calls.GetText.Invoke(GoalMg2Box);
-                        goalRow[Module1.qi<string>(-551653789)] = Calls.GetText.Invoke(GoalG1Box);
-                        goalRow[Module1.qg<string>(499960371)] = Calls.GetText.Invoke(GoalG2Box);
+                        goalRow[Module1.qi<string>(1843954341)] = Calls.GetText.Invoke(GolaDescriptionBox);
+                        goalRow[Module1.qf<string>(-542532792)] = Calls.GetText.Invoke(GolaDBox);
+                        goalRow[Module1.qg<string>(159463602)] = Calls.GetText.Invoke(GolaYesBox);
+                        goalRow[Module1.qg<string>(542229820)] = Calls.GetText.Invoke(GolaQyesBox);
+                        goalRow[Module1.qi<string>(-1337390901)] = Calls.GetText.Invoke(GolaVyesBox);
+                        goalRow[Module1.qi<string>(-1200035250)] = Calls.GetText.Invoke(GolaExtraBox);
+                        goalRow[Module1.qg<string>(2002065218)] = Calls.GetText.Invoke(GolaQesBox);
+                        goalRow[Module1.qi<string>(-963720742)] = Calls.GetText.Invoke(GolaYqesBox);
+                        goalRow[Module1.qg<string>(-1258102347)] = Calls.GetText.Invoke(GolaVqesBox);
+                        goalRow[Module1.qj<string>(-1375860742)] = Calls.GetText.Invoke(GolaPendBox);
+                        goalRow[Module1.qj<string>(2027665710)] = Calls.GetText.Invoke(GolaKsBox);
+                        goalRow[Module1.qi<string>(-2231185)] = Calls.GetText.Invoke(GolaQmaxBox);
+                        goalRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(GolaVmaxBox);
+                        goalRow[Module1.qi<string>(180909683)] = Calls.GetText.Invoke(GolaBBox);
+                        goalRow[Module1.qg<string>(1706179075)] = Calls.GetText.Invoke(GolaHBox);
+                        goalRow[Module1.qg<string>(-1186872873)] = Calls.GetText.Invoke(GolaH2Box);
+                        goalRow[Module1.qf<string>(1731130073)] = Calls.GetText.Invoke(GolaM1Box);
+                        goalRow[Module1.qh<string>(622000417)] = Calls.GetText.Invoke(GolaM2Box);
+                        goalRow[Module1.qh<string>(1782301904)] = Calls.GetText.Invoke(GolaMg1Box);
+                        goalRow[Module1.qf<string>(-11721519)] = Calls.GetText.Invoke(GolaMg2Box);
+                        goalRow[Module1.qi<string>(-551653789)] = Calls.GetText.Invoke(GolaG1Box);
+                        goalRow[Module1.qg<string>(499960371)] = Calls.GetText.Invoke(GolaG2Box);
                         // This is the largest row: it also holds the extra field and the second
                         // group of H, M, Mg and G values that only this section has.
                         dataSet.Tables[Module1.qi<string>(737720710)].Rows.Add(goalRow);

@@ -9,22 +9,22 @@ namespace VerificheMotoUniforme {
         private void RunVerification(object sender, System.EventArgs e) {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qi<int>(1783306007))) {
-                Calls.SetText.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(FineVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText.Invoke(HorseshoeQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(HorseshoeVmaxBox, Module1.qi<string>(-926893655));
             } else {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
-                Calls.SetText.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                Calls.SetText.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                Calls.SetText.Invoke(HorseshoeQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText.Invoke(HorseshoeVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FineQesBox), Module1.qf<string>(1299822502))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(HorseshoeQesBox), Module1.qf<string>(1299822502))) {
                 FillResultBoxes(sender, e);
             }
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FineYesBox), Module1.qh<string>(841324237))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(HorseshoeYesBox), Module1.qh<string>(841324237))) {
                 FillSummary(sender, e);
             }
         }
@@ -33,18 +33,18 @@ namespace VerificheMotoUniforme {
         private void RunBatchVerification() {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qh<int>(-388848269))) {
-                Calls.SetText.Invoke(FineQmaxBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(FineVmaxBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(HorseshoeQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(HorseshoeVmaxBox, Module1.qg<string>(-1777907521));
                 return;
             }
             ChannelFlowSolver solver = new ChannelFlowSolver();
-            solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
-            solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
-            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
+            solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
+            solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
+            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
             solver.ComputeIntermediates();
             solver.ComputeFullFlow();
-            Calls.SetText.Invoke(FineQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
-            Calls.SetText.Invoke(FineVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
+            Calls.SetText.Invoke(HorseshoeQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
+            Calls.SetText.Invoke(HorseshoeVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,29 +52,29 @@ namespace VerificheMotoUniforme {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qi<int>(1783306007))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
                 solver.ComputeFullFlow();
                 solver.ComputeIntermediates();
-                if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FineQesBox), Module1.qg<string>(-1777907521))) {
-                    Calls.SetText.Invoke(FineYqesBox, Module1.qg<string>(-1777907521));
-                    Calls.SetText.Invoke(FineVqesBox, Module1.qi<string>(-926893655));
+                if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(HorseshoeQesBox), Module1.qg<string>(-1777907521))) {
+                    Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qg<string>(-1777907521));
+                    Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qi<string>(-926893655));
                     return;
                 }
-                double discharge = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineQesBox));
+                double discharge = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeQesBox));
                 if (solver.AdvanceUntilLimit(discharge, ref this.settings) != 0) {
-                    Calls.SetText.Invoke(FineYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                    Calls.SetText.Invoke(FineVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(HorseshoeYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                    Calls.SetText.Invoke(HorseshoeVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
                     return;
                 }
                 Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qj<string>(203793672)));
-                Calls.SetText.Invoke(FineYqesBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
+                Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
-            Calls.SetText.Invoke(FineYqesBox, Module1.qf<string>(1299822502));
-            Calls.SetText.Invoke(FineVqesBox, Module1.qj<string>(-1380835633));
+            Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qj<string>(-1380835633));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,22 +82,22 @@ namespace VerificheMotoUniforme {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qh<int>(-388848269))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FinePendBox));
-                if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FineYesBox), Module1.qj<string>(-1380835633))) {
-                    double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FineYesBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
+                if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(HorseshoeYesBox), Module1.qj<string>(-1380835633))) {
+                    double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeYesBox));
                     solver.StepSimulation(depth);
-                    Calls.SetText.Invoke(FineQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
-                    Calls.SetText.Invoke(FineVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                    Calls.SetText.Invoke(HorseshoeQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(HorseshoeVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
                     return;
                 }
-                Calls.SetText.Invoke(FineQyesBox, Module1.qg<string>(-1777907521));
-                Calls.SetText.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
+                Calls.SetText.Invoke(HorseshoeQyesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(HorseshoeVyesBox, Module1.qf<string>(1299822502));
                 return;
             }
-            Calls.SetText.Invoke(FineQyesBox, Module1.qf<string>(1299822502));
-            Calls.SetText.Invoke(FineVyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(HorseshoeQyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(HorseshoeVyesBox, Module1.qf<string>(1299822502));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,36 +141,36 @@ namespace VerificheMotoUniforme {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyMessage(object sender, System.EventArgs e, string message) {
             if (Calls.GetSelectedIndex.Invoke(mainTabs) == 0) {
-                Calls.SetText.Invoke(ReceiptKsBox, message);
-                Calls.Focus.Invoke(ReceiptKsBox);
+                Calls.SetText.Invoke(RectangularKsBox, message);
+                Calls.Focus.Invoke(RectangularKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qg<int>(-1813522258)) {
-                Calls.SetText.Invoke(TicketKsBox, message);
-                Calls.Focus.Invoke(TicketKsBox);
+                Calls.SetText.Invoke(TrapezoidalKsBox, message);
+                Calls.Focus.Invoke(TrapezoidalKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-894555980)) {
-                Calls.SetText.Invoke(ContactKsBox, message);
-                Calls.Focus.Invoke(ContactKsBox);
+                Calls.SetText.Invoke(CircularKsBox, message);
+                Calls.Focus.Invoke(CircularKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-1340276402)) {
-                Calls.SetText.Invoke(OrderKsBox, message);
-                Calls.Focus.Invoke(OrderKsBox);
+                Calls.SetText.Invoke(OvoidKsBox, message);
+                Calls.Focus.Invoke(OvoidKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(-448835558)) {
-                Calls.SetText.Invoke(OwnerKsBox, message);
-                Calls.Focus.Invoke(OwnerKsBox);
+                Calls.SetText.Invoke(ModifiedOvoidKsBox, message);
+                Calls.Focus.Invoke(ModifiedOvoidKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qg<int>(-168958463)) {
-                Calls.SetText.Invoke(FineKsBox, message);
-                Calls.Focus.Invoke(FineKsBox);
+                Calls.SetText.Invoke(HorseshoeKsBox, message);
+                Calls.Focus.Invoke(HorseshoeKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
                 Calls.SetText.Invoke(GeneralKsBox, message);
-                Calls.SetText.Invoke(OwnerKsBox, message);
-                Calls.Focus.Invoke(OwnerKsBox);
+                Calls.SetText.Invoke(ModifiedOvoidKsBox, message);
+                Calls.Focus.Invoke(ModifiedOvoidKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942)) {
-                Calls.SetText.Invoke(GoalKsBox, message);
+                Calls.SetText.Invoke(GolaKsBox, message);
                 Calls.Focus.Invoke(mainTabs);
             }
         }
