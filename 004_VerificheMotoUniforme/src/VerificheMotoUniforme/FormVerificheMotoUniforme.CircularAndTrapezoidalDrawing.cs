@@ -15,7 +15,7 @@ namespace VerificheMotoUniforme
         /// Handles the circular-pipe case: it builds the outline and, when a water level is
         /// entered, the wetted part, then sends both to the chart or to CAD.
         /// </summary>
-        private void OnComputeClick(object sender, EventArgs e)
+        private void DrawCircularSection(object sender, EventArgs e)
         {
             // Stops without a message when the diameter box fails this check; only a diameter that
             // parses but falls below the threshold gets a warning.
@@ -155,7 +155,7 @@ namespace VerificheMotoUniforme
         /// Handles the trapezoidal channel: base width, height and the two side slopes m1 and m2.
         /// An optional water level adds the wet profile.
         /// </summary>
-        private void OnDrawClick(object sender, EventArgs e)
+        private void DrawTrapezoidalSection(object sender, EventArgs e)
         {
             if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(TrapezoidalBBox), Module1.qf<string>(1299822502)))
             {

@@ -160,13 +160,13 @@ namespace VerificheMotoUniforme
 				ComputeSectionPoints(b, x);
 				break;
 			case 2:
-				OnComputeClick(b, x);
+				DrawCircularSection(b, x);
 				break;
 			case 6:
 				ShowSectionDrawing(b, x);
 				break;
 			case 1:
-				OnDrawClick(b, x);
+				DrawTrapezoidalSection(b, x);
 				break;
 			case 3:
 				CalculateAlternateProfileClick(b, x);

@@ -11,7 +11,7 @@ namespace VerificheMotoUniforme
         /// set to fixed strings instead of a result. If the depth is not above both bounds, a
         /// message is shown and the boxes keep their previous contents.
         /// </summary>
-        private void LoadSettingsView()
+        private void ShowGolaMaxima()
         {
             // The number format is refreshed from the settings before every calculation, so a
             // change to the settings shows up in the next refresh without reopening the form.
@@ -67,7 +67,7 @@ namespace VerificheMotoUniforme
 
         /// <summary>
         /// Solves for the depth and velocity that carry the flow typed in GolaQesBox. The section
-        /// is first validated against its bounds, exactly as in LoadSettingsView.
+        /// is first validated against its bounds, exactly as in ShowGolaMaxima.
         /// </summary>
         private void RefreshSummaryBoxes(object sender, EventArgs e)
         {
