@@ -54,8 +54,8 @@ namespace VerificheMotoUniforme
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					Calls.SetText.Invoke(HorseshoeQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
-					Calls.Focus.Invoke(HorseshoeQesBox);
+					Calls.SetText.Invoke(FerrocementoQesBox, calcResults.Result.ToString(Module1.qj<string>(2104671519), numberFormat));
+					Calls.Focus.Invoke(FerrocementoQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))
@@ -106,8 +106,8 @@ namespace VerificheMotoUniforme
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qf<int>(-1485690072))
 				{
-					Calls.SetText.Invoke(HorseshoeQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
-					Calls.Focus.Invoke(HorseshoeQesBox);
+					Calls.SetText.Invoke(FerrocementoQesBox, calcResults.SecondaryResult.ToString(Module1.qg<string>(1920605135), numberFormat));
+					Calls.Focus.Invoke(FerrocementoQesBox);
 					Calls.Focus.Invoke(mainTabs);
 				}
 				else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qh<int>(431266735))

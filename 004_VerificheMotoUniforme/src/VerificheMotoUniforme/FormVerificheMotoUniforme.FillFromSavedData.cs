@@ -136,20 +136,20 @@ namespace VerificheMotoUniforme
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qi<string>(-330116127)))
 			{
-				Calls.SetText.Invoke(HorseshoeNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
-				Calls.SetText.Invoke(HorseshoeDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
-				Calls.SetText.Invoke(HorseshoeDBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1066827660)]));
-				Calls.SetText.Invoke(HorseshoeKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
-				Calls.SetText.Invoke(HorseshoePendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
-				Calls.SetText.Invoke(HorseshoeQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
-				Calls.SetText.Invoke(HorseshoeVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
-				Calls.SetText.Invoke(HorseshoeQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
-				Calls.SetText.Invoke(HorseshoeYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
-				Calls.SetText.Invoke(HorseshoeVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
-				Calls.SetText.Invoke(HorseshoeYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
-				Calls.SetText.Invoke(HorseshoeQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(542229820)]));
-				Calls.SetText.Invoke(HorseshoeVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
-				Calls.SetText.Invoke(HorseshoeOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1947375568)]));
+				Calls.SetText.Invoke(FerrocementoNameBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1476120272)]));
+				Calls.SetText.Invoke(FerrocementoDescriptionBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1795798695)]));
+				Calls.SetText.Invoke(FerrocementoDBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-1066827660)]));
+				Calls.SetText.Invoke(FerrocementoKsBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(1054145562)]));
+				Calls.SetText.Invoke(FerrocementoPendBox, Calls.ConvertToString.Invoke(datarow[Module1.qj<string>(-1375860742)]));
+				Calls.SetText.Invoke(FerrocementoQmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(956134731)]));
+				Calls.SetText.Invoke(FerrocementoVmaxBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(-684095277)]));
+				Calls.SetText.Invoke(FerrocementoQesBox, Calls.ConvertToString.Invoke(datarow[Module1.qh<string>(1101928938)]));
+				Calls.SetText.Invoke(FerrocementoYqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1993246973)]));
+				Calls.SetText.Invoke(FerrocementoVqesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(59138300)]));
+				Calls.SetText.Invoke(FerrocementoYesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1042263223)]));
+				Calls.SetText.Invoke(FerrocementoQyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qg<string>(542229820)]));
+				Calls.SetText.Invoke(FerrocementoVyesBox, Calls.ConvertToString.Invoke(datarow[Module1.qf<string>(-1462435700)]));
+				Calls.SetText.Invoke(FerrocementoOutcomeBox, Calls.ConvertToString.Invoke(datarow[Module1.qi<string>(-1947375568)]));
 				Calls.SetSelectedIndex.Invoke(mainTabs, Module1.qi<int>(1783306007));
 			}
 			else if (Calls.StringsEqual.Invoke(table.TableName, Module1.qg<string>(1634949601)))

@@ -57,7 +57,7 @@ namespace VerificheMotoUniforme
 			}
 		}
 
-		// Drawing of the ovoid (3), modified ovoid (4) and horseshoe (5) sections: their outline
+		// Drawing of the ovoid (3), modified ovoid (4) and reinforced-cement (5) sections: their outline
 		// geometry is not in the code and is not written yet.
 		private void CalculateAlternateProfileClick(object b, EventArgs x) { }
 		private void CalculateProfileClick(object b, EventArgs x) { }

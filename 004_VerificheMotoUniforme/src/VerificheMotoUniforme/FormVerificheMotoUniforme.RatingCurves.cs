@@ -145,16 +145,16 @@ namespace VerificheMotoUniforme
 			case 5:
 			{
 				ChannelFlowSolver channelFlowSolver = new ChannelFlowSolver();
-				channelFlowSolver.Width = HorseshoeDBox.Text.ToDouble();
-				channelFlowSolver.BedSlope = HorseshoePendBox.Text.ToDouble();
-				channelFlowSolver.Roughness = HorseshoeKsBox.Text.ToDouble();
+				channelFlowSolver.Width = FerrocementoDBox.Text.ToDouble();
+				channelFlowSolver.BedSlope = FerrocementoPendBox.Text.ToDouble();
+				channelFlowSolver.Roughness = FerrocementoKsBox.Text.ToDouble();
 				channelFlowSolver.BuildProfilePoints(settings.Ratio, null);
 				if (channelFlowSolver.Results != null)
 				{
 					FormScalaPortate formScalaPortate6 = new FormScalaPortate();
 					formScalaPortate6.Text = translator.TrMsg("Scala delle Altezze SIA");
 					formScalaPortate6.caricaLista(channelFlowSolver.Results);
-					formScalaPortate6.CreateGraph(HorseshoeNameBox.Text);
+					formScalaPortate6.CreateGraph(FerrocementoNameBox.Text);
 					formScalaPortate6.ShowDialog();
 				}
 				else

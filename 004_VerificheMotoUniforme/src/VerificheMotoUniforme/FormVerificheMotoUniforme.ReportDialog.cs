@@ -128,19 +128,19 @@ namespace VerificheMotoUniforme
                     {
                         FcData =
                         {
-                            Nome = Calls.GetText.Invoke(HorseshoeNameBox),
-                            Descrizione = Calls.GetText.Invoke(HorseshoeDescriptionBox),
-                            Factor = Calls.GetText.Invoke(HorseshoeDBox),
-                            ShearFactor = Calls.GetText.Invoke(HorseshoeKsBox),
-                            Pend = Calls.GetText.Invoke(HorseshoePendBox),
-                            Flow = Calls.GetText.Invoke(HorseshoeQesBox),
-                            Yes = Calls.GetText.Invoke(HorseshoeYesBox),
-                            Width = Calls.GetText.Invoke(HorseshoeYqesBox),
-                            Depth = Calls.GetText.Invoke(HorseshoeVqesBox),
-                            Qyes = Calls.GetText.Invoke(HorseshoeQyesBox),
-                            Vyes = Calls.GetText.Invoke(HorseshoeVyesBox),
-                            MaxFlow = Calls.GetText.Invoke(HorseshoeQmaxBox),
-                            Vmax = Calls.GetText.Invoke(HorseshoeVmaxBox),
+                            Nome = Calls.GetText.Invoke(FerrocementoNameBox),
+                            Descrizione = Calls.GetText.Invoke(FerrocementoDescriptionBox),
+                            Factor = Calls.GetText.Invoke(FerrocementoDBox),
+                            ShearFactor = Calls.GetText.Invoke(FerrocementoKsBox),
+                            Pend = Calls.GetText.Invoke(FerrocementoPendBox),
+                            Flow = Calls.GetText.Invoke(FerrocementoQesBox),
+                            Yes = Calls.GetText.Invoke(FerrocementoYesBox),
+                            Width = Calls.GetText.Invoke(FerrocementoYqesBox),
+                            Depth = Calls.GetText.Invoke(FerrocementoVqesBox),
+                            Qyes = Calls.GetText.Invoke(FerrocementoQyesBox),
+                            Vyes = Calls.GetText.Invoke(FerrocementoVyesBox),
+                            MaxFlow = Calls.GetText.Invoke(FerrocementoQmaxBox),
+                            Vmax = Calls.GetText.Invoke(FerrocementoVmaxBox),
                         }
                     });
                     break;

@@ -156,23 +156,23 @@ namespace VerificheMotoUniforme
                     {
                         DataRow fineRow;
                         fineRow = dataSet.Tables[Module1.qi<string>(-330116127)].NewRow();
-                        fineRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(HorseshoeNameBox);
+                        fineRow[Module1.qj<string>(-141175351)] = Calls.GetText.Invoke(FerrocementoNameBox);
                         // The title is read back from the row after the name column has been
                         // written.
                         title = Calls.ConvertToString.Invoke(fineRow[Module1.qj<string>(-141175351)]);
-                        fineRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(HorseshoeVyesBox);
-                        fineRow[Module1.qf<string>(-883147315)] = Calls.GetText.Invoke(HorseshoeHBox);
-                        fineRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(HorseshoeYesBox);
-                        fineRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(HorseshoeYqesBox);
-                        fineRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(HorseshoeQyesBox);
-                        fineRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(HorseshoeQesBox);
-                        fineRow[Module1.qg<string>(1054145562)] = Calls.GetText.Invoke(HorseshoeKsBox);
-                        fineRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(HorseshoeVmaxBox);
-                        fineRow[Module1.qg<string>(-1667487413)] = Calls.GetText.Invoke(HorseshoeDescriptionBox);
-                        fineRow[Module1.qi<string>(829291144)] = Calls.GetText.Invoke(HorseshoePendBox);
-                        fineRow[Module1.qh<string>(956134731)] = Calls.GetText.Invoke(HorseshoeQmaxBox);
-                        fineRow[Module1.qg<string>(1307762256)] = Calls.GetText.Invoke(HorseshoeDBox);
-                        fineRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(HorseshoeVqesBox);
+                        fineRow[Module1.qf<string>(-1462435700)] = Calls.GetText.Invoke(FerrocementoVyesBox);
+                        fineRow[Module1.qf<string>(-883147315)] = Calls.GetText.Invoke(FerrocementoHBox);
+                        fineRow[Module1.qj<string>(-1374136266)] = Calls.GetText.Invoke(FerrocementoYesBox);
+                        fineRow[Module1.qj<string>(-36975000)] = Calls.GetText.Invoke(FerrocementoYqesBox);
+                        fineRow[Module1.qf<string>(780146323)] = Calls.GetText.Invoke(FerrocementoQyesBox);
+                        fineRow[Module1.qj<string>(-644932346)] = Calls.GetText.Invoke(FerrocementoQesBox);
+                        fineRow[Module1.qg<string>(1054145562)] = Calls.GetText.Invoke(FerrocementoKsBox);
+                        fineRow[Module1.qf<string>(1961105800)] = Calls.GetText.Invoke(FerrocementoVmaxBox);
+                        fineRow[Module1.qg<string>(-1667487413)] = Calls.GetText.Invoke(FerrocementoDescriptionBox);
+                        fineRow[Module1.qi<string>(829291144)] = Calls.GetText.Invoke(FerrocementoPendBox);
+                        fineRow[Module1.qh<string>(956134731)] = Calls.GetText.Invoke(FerrocementoQmaxBox);
+                        fineRow[Module1.qg<string>(1307762256)] = Calls.GetText.Invoke(FerrocementoDBox);
+                        fineRow[Module1.qi<string>(-917935525)] = Calls.GetText.Invoke(FerrocementoVqesBox);
                         dataSet.Tables[Module1.qf<string>(408450958)].Rows.Add(fineRow);
                         break;
                     }

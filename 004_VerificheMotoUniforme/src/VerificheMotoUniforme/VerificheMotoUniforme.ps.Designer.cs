@@ -9,22 +9,22 @@ namespace VerificheMotoUniforme {
         private void RunVerification(object sender, System.EventArgs e) {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qi<int>(1783306007))) {
-                Calls.SetText.Invoke(HorseshoeQmaxBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(HorseshoeVmaxBox, Module1.qi<string>(-926893655));
+                Calls.SetText.Invoke(FerrocementoQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FerrocementoVmaxBox, Module1.qi<string>(-926893655));
             } else {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
-                Calls.SetText.Invoke(HorseshoeQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
-                Calls.SetText.Invoke(HorseshoeVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
+                Calls.SetText.Invoke(FerrocementoVmaxBox, solver.FullVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
             }
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(HorseshoeQesBox), Module1.qf<string>(1299822502))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FerrocementoQesBox), Module1.qf<string>(1299822502))) {
                 FillResultBoxes(sender, e);
             }
-            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(HorseshoeYesBox), Module1.qh<string>(841324237))) {
+            if (Calls.StringsDiffer.Invoke(Calls.GetText.Invoke(FerrocementoYesBox), Module1.qh<string>(841324237))) {
                 FillSummary(sender, e);
             }
         }
@@ -33,18 +33,18 @@ namespace VerificheMotoUniforme {
         private void RunBatchVerification() {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (!ValidateInputs(Module1.qh<int>(-388848269))) {
-                Calls.SetText.Invoke(HorseshoeQmaxBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(HorseshoeVmaxBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(FerrocementoQmaxBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FerrocementoVmaxBox, Module1.qg<string>(-1777907521));
                 return;
             }
             ChannelFlowSolver solver = new ChannelFlowSolver();
-            solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
-            solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
-            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
+            solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
+            solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
+            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
             solver.ComputeIntermediates();
             solver.ComputeFullFlow();
-            Calls.SetText.Invoke(HorseshoeQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
-            Calls.SetText.Invoke(HorseshoeVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
+            Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
+            Calls.SetText.Invoke(FerrocementoVmaxBox, solver.FullVelocity.ToString(Module1.qh<string>(-647059395), numberFormat));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,29 +52,29 @@ namespace VerificheMotoUniforme {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qi<int>(1783306007))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeFullFlow();
                 solver.ComputeIntermediates();
-                if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(HorseshoeQesBox), Module1.qg<string>(-1777907521))) {
-                    Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qg<string>(-1777907521));
-                    Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qi<string>(-926893655));
+                if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoQesBox), Module1.qg<string>(-1777907521))) {
+                    Calls.SetText.Invoke(FerrocementoYqesBox, Module1.qg<string>(-1777907521));
+                    Calls.SetText.Invoke(FerrocementoVqesBox, Module1.qi<string>(-926893655));
                     return;
                 }
-                double discharge = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeQesBox));
+                double discharge = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoQesBox));
                 if (solver.AdvanceUntilLimit(discharge, ref this.settings) != 0) {
-                    Calls.SetText.Invoke(HorseshoeYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
-                    Calls.SetText.Invoke(HorseshoeVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(FerrocementoYqesBox, solver.Depth.ToString(Module1.qf<string>(-761260906), numberFormat));
+                    Calls.SetText.Invoke(FerrocementoVqesBox, solver.PartialVelocity.ToString(Module1.qi<string>(1483491321), numberFormat));
                     return;
                 }
                 Calls.ShowMessageBox.Invoke(translator.TrMsg(Module1.qj<string>(203793672)));
-                Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qh<string>(841324237));
-                Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qj<string>(-1380835633));
+                Calls.SetText.Invoke(FerrocementoYqesBox, Module1.qh<string>(841324237));
+                Calls.SetText.Invoke(FerrocementoVqesBox, Module1.qj<string>(-1380835633));
                 return;
             }
-            Calls.SetText.Invoke(HorseshoeYqesBox, Module1.qf<string>(1299822502));
-            Calls.SetText.Invoke(HorseshoeVqesBox, Module1.qj<string>(-1380835633));
+            Calls.SetText.Invoke(FerrocementoYqesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FerrocementoVqesBox, Module1.qj<string>(-1380835633));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,22 +82,22 @@ namespace VerificheMotoUniforme {
             Calls.SetNumberDecimalDigits.Invoke(numberFormat, this.settings.Steps);
             if (ValidateInputs(Module1.qh<int>(-388848269))) {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
-                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeDBox));
-                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoePendBox));
-                if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(HorseshoeYesBox), Module1.qj<string>(-1380835633))) {
-                    double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(HorseshoeYesBox));
+                solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
+                solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
+                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoYesBox), Module1.qj<string>(-1380835633))) {
+                    double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoYesBox));
                     solver.StepSimulation(depth);
-                    Calls.SetText.Invoke(HorseshoeQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
-                    Calls.SetText.Invoke(HorseshoeVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
+                    Calls.SetText.Invoke(FerrocementoQyesBox, solver.Discharge.ToString(Module1.qi<string>(1483491321), numberFormat));
+                    Calls.SetText.Invoke(FerrocementoVyesBox, solver.PartialVelocity.ToString(Module1.qg<string>(1920605135), numberFormat));
                     return;
                 }
-                Calls.SetText.Invoke(HorseshoeQyesBox, Module1.qg<string>(-1777907521));
-                Calls.SetText.Invoke(HorseshoeVyesBox, Module1.qf<string>(1299822502));
+                Calls.SetText.Invoke(FerrocementoQyesBox, Module1.qg<string>(-1777907521));
+                Calls.SetText.Invoke(FerrocementoVyesBox, Module1.qf<string>(1299822502));
                 return;
             }
-            Calls.SetText.Invoke(HorseshoeQyesBox, Module1.qf<string>(1299822502));
-            Calls.SetText.Invoke(HorseshoeVyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FerrocementoQyesBox, Module1.qf<string>(1299822502));
+            Calls.SetText.Invoke(FerrocementoVyesBox, Module1.qf<string>(1299822502));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -161,8 +161,8 @@ namespace VerificheMotoUniforme {
                 Calls.Focus.Invoke(ModifiedOvoidKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qg<int>(-168958463)) {
-                Calls.SetText.Invoke(HorseshoeKsBox, message);
-                Calls.Focus.Invoke(HorseshoeKsBox);
+                Calls.SetText.Invoke(FerrocementoKsBox, message);
+                Calls.Focus.Invoke(FerrocementoKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
                 Calls.SetText.Invoke(GeneralKsBox, message);
