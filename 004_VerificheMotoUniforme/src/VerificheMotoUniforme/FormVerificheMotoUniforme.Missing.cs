@@ -45,19 +45,19 @@ namespace VerificheMotoUniforme
 		/// <summary>Draws the section outline and, when given, the water area as polylines in the drawing.</summary>
 		private void CreatePolylineEntities(List<sp_coords> outline, List<sp_coords> water)
 		{
-			IEntityUtilsMgd entityUtils = ItemHolderLV.DefaultItemLV();
+			IEntityUtilsMgd entityUtils = Calls.GetEntityUtils();
 			foreach (List<sp_coords> points in new[] { outline, water })
 			{
 				if (points == null)
 					continue;
-				CADDatoArrayMgd vertices = ItemHolderLW.DefaultItemLW();
+				CADDatoArrayMgd vertices = Calls.NewCADDatoArray();
 				foreach (sp_coords point in points)
-					ItemHolderMA.DefaultItemMA(vertices, 10, new Quatania.GenericDatoMgd.Point3DMgd { x = point.X, y = point.Y });
+					Calls.AddPoint(vertices, 10, new Quatania.GenericDatoMgd.Point3DMgd { x = point.X, y = point.Y });
 				entityUtils.DrawPolyline(out IPolylineIDMgd id, (int)Cad_Objects.CAD_NT_POLYLINE_LWQ, vertices);
 			}
 		}
 
-		// Drawing of the ovoid (3), modified ovoid (4) and horseshoe (5) sections: their outline
+		// Drawing of the ovoid (3), modified ovoid (4) and reinforced-cement (5) sections: their outline
 		// geometry is not in the code and is not written yet.
 		private void CalculateAlternateProfileClick(object b, EventArgs x) { }
 		private void CalculateProfileClick(object b, EventArgs x) { }

@@ -1,0 +1,130 @@
+// The build's call holders: each member stands for the framework call it names.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Resources;
+using System.Windows.Forms;
+using Quatania.CADFactoryMgd;
+using Quatania.CADInterfaceMgd;
+using Quatania.GenericDatoMgd;
+
+namespace App.Core
+{
+    internal delegate int DrawEntityCall(IEntityUtilsMgd utils, ref IEntityIDMgd id, int type, CADDatoArrayMgd data, object extra);
+    internal delegate int AddLayerCall(ITableUtilsMgd utils, ref ILayerIDMgd id, string name, CADDatoArrayMgd data);
+    internal delegate int SelPolylineCall(IEntityUtilsMgd utils, string prompt, ref IPolylineIDMgd polyline, ref Point3DMgd point);
+
+
+    internal static class Calls
+    {
+        public static readonly Func<double, double> Acos = Math.Acos, Asin = Math.Asin, Cos = Math.Cos, Sin = Math.Sin, Abs = Math.Abs, Sqrt = Math.Sqrt, Ceiling = Math.Ceiling;
+        public static readonly Func<double, double, double> Pow = Math.Pow;
+
+        public static readonly Func<object, string> ConvertToString = Convert.ToString;
+        public static readonly Action<NumberFormatInfo, int> SetNumberDecimalDigits = (f, n) => f.NumberDecimalDigits = n;
+        public static readonly Func<Control, bool> Focus = c => c.Focus();
+        public static readonly Action<TreeNode, int> SetImageIndex = (n, i) => n.ImageIndex = i;
+        public static readonly Func<DataGridViewRowCollection, int> GetRowsCount = r => r.Count;
+        public static readonly Func<CADDatoArrayMgd, int> GetCount = a => a.GetCount();
+        public static readonly Action<FileDialog, string> SetFileName = (d, s) => d.FileName = s, SetTitle = (d, s) => d.Title = s, SetInitialDirectory = (d, s) => d.InitialDirectory = s;
+        public static readonly Func<string, string> GetDirectoryName = Path.GetDirectoryName;
+        public static readonly Func<string, string, string, string> ConcatThree = string.Concat;
+        public static readonly AddLayerCall AddLayer = (ITableUtilsMgd u, ref ILayerIDMgd id, string n, CADDatoArrayMgd d) => u.AddLayer(out id, n, d);
+        public static readonly Action<Form> Close = f => f.Close();
+        public static readonly Func<Type, ComponentResourceManager> NewComponentResourceManager = t => new ComponentResourceManager(t);
+        public static readonly Func<ResourceManager, string, object> GetObject = (r, n) => r.GetObject(n);
+        public static readonly Action<Control.ControlCollection, Control> AddControl = (c, x) => c.Add(x);
+        public static readonly Func<TextBox> NewTextBox = () => new TextBox();
+        public static readonly Func<Button> NewButton = () => new Button();
+        public static readonly Func<IContainer, ToolTip> NewToolTip = c => new ToolTip(c);
+        public static readonly Action<Form, Size> SetClientSize = (f, s) => f.ClientSize = s;
+        public static readonly Action<Form, SizeF> SetAutoScaleDimensions = (f, s) => f.AutoScaleDimensions = s;
+        public static readonly Action<IDisposable> Dispose = d => d.Dispose();
+
+        public static readonly Func<RuntimeTypeHandle, Type> GetTypeFromHandle = Type.GetTypeFromHandle;
+        public static readonly Func<IEnumerator, object> GetCurrent = e => e.Current;
+        public static readonly Func<IEnumerator, bool> MoveNext = e => e.MoveNext();
+        public static readonly Action<CheckBox, bool> SetChecked = (c, b) => c.Checked = b;
+        public static readonly Action<Control, bool> SetAutoSize = (c, b) => c.AutoSize = b;
+        public static readonly Action<Form, bool> SetMaximizeBox = (f, b) => f.MaximizeBox = b;
+        public static readonly Action<Control, bool> SetVisible = (c, b) => c.Visible = b;
+        public static readonly Action<Control, string> SetText = (c, s) => c.Text = s, SetName = (c, s) => c.Name = s;
+        public static readonly Func<Exception, string> GetMessage = e => e.Message;
+        public static readonly Func<string, DialogResult> ShowMessageBox = MessageBox.Show;
+        public static readonly Func<Control, string> GetText = c => c.Text;
+        public static readonly Func<string, string, bool> StringsEqual = (a, b) => a == b, StringsDiffer = (a, b) => a != b;
+        public static readonly Func<string, double> ParseDouble = double.Parse;
+        public static readonly Action<ToolTip, Control, string> SetToolTip = (t, c, s) => t.SetToolTip(c, s);
+        public static readonly Action<Form> ShowFormDialog = f => f.ShowDialog();
+        public static readonly Func<IContainer> NewContainer = () => new Container();
+        public static readonly Func<Label> NewLabel = () => new Label();
+        public static readonly Action<Control> SuspendLayout = c => c.SuspendLayout(), ResumeLayout = c => c.ResumeLayout(false);
+        public static readonly Func<Control, Control.ControlCollection> GetControls = c => c.Controls;
+        public static readonly Action<Control, Point> SetLocation = (c, p) => c.Location = p;
+        public static readonly Action<Control, Size> SetSize = (c, s) => c.Size = s, SetMaximumSize = (c, s) => c.MaximumSize = s, SetMinimumSize = (c, s) => c.MinimumSize = s;
+        public static readonly Action<Control, int> SetTabIndex = (c, i) => c.TabIndex = i, SetWidth = (c, i) => c.Width = i;
+        public static readonly Action<ButtonBase, bool> SetUseVisualStyleBackColor = (b, v) => b.UseVisualStyleBackColor = v;
+        public static readonly Action<Control, EventHandler> AddClick = (c, h) => c.Click += h, AddMouseHover = (c, h) => c.MouseHover += h;
+        public static readonly Action<ContainerControl, AutoScaleMode> SetAutoScaleMode = (c, m) => c.AutoScaleMode = m;
+        public static readonly Action<Form, Icon> SetIcon = (f, i) => f.Icon = i;
+        public static readonly Action<Form, FormStartPosition> SetStartPosition = (f, p) => f.StartPosition = p;
+        public static readonly Func<string, string, string> Concat = string.Concat;
+        public static readonly Func<string> GetAssemblyLocation = () => typeof(Calls).Assembly.Location;
+        public static readonly Func<string, bool> FileExists = File.Exists;
+        public static readonly Func<string, int, int> ConvertToInt32 = Convert.ToInt32;
+        public static readonly Action<ToolTip, int> SetAutoPopDelay = (t, i) => t.AutoPopDelay = i, SetInitialDelay = (t, i) => t.InitialDelay = i, SetReshowDelay = (t, i) => t.ReshowDelay = i;
+        public static readonly Action<ToolTip, bool> SetShowAlways = (t, b) => t.ShowAlways = b;
+        public static readonly Action<TabControl, int> SetSelectedIndex = (t, i) => t.SelectedIndex = i;
+        public static readonly Func<ToolStripItem, string> GetItemText = i => i.Text, GetToolTipText = i => i.ToolTipText;
+        public static readonly Action<ToolStripItem, string> SetItemText = (i, s) => i.Text = s, SetToolTipText = (i, s) => i.ToolTipText = s;
+        public static readonly Func<ToolStripComboBox, int> GetComboBoxSelectedIndex = c => c.SelectedIndex;
+        public static readonly Func<CommonDialog, DialogResult> ShowCommonDialog = d => d.ShowDialog();
+        public static readonly Func<SaveFileDialog> NewSaveFileDialog = () => new SaveFileDialog();
+        public static readonly Func<FileDialog, string> GetFileName = d => d.FileName;
+        public static readonly Func<TreeView, TreeNodeCollection> GetTreeNodes = t => t.Nodes;
+        public static readonly Func<TreeNode, string> GetNodeText = n => n.Text;
+        public static readonly Func<TreeNode, TreeNodeCollection> GetChildNodes = n => n.Nodes;
+        public static readonly Func<TreeNodeCollection, IEnumerator> GetNodesEnumerator = n => n.GetEnumerator();
+        public static readonly Func<DataGridView, int> GetRowCount = g => g.RowCount;
+        public static readonly Func<DataGridView, int, int, DataGridViewCell> GetCell = (g, c, r) => g[c, r];
+        public static readonly Func<DataGridViewCell, object> GetCellValue = c => c.Value;
+        public static readonly Func<TabControl, int> GetSelectedIndex = t => t.SelectedIndex;
+        public static readonly Func<TreeNodeCollection, string, TreeNode> GetNodeByKey = (n, k) => n[k], AddNode = (n, s) => n.Add(s);
+        public static readonly Action<TreeNode, object> SetTag = (n, o) => n.Tag = o;
+        public static readonly Action<TreeView, TreeNode> SetSelectedNode = (t, n) => t.SelectedNode = n;
+        public static readonly Func<OpenFileDialog> NewOpenFileDialog = () => new OpenFileDialog();
+        public static readonly Action<DataGridViewRowCollection, int> RemoveRowAt = (r, i) => r.RemoveAt(i);
+        public static readonly Action<OpenFileDialog, bool> SetMultiselect = (d, b) => d.Multiselect = b;
+        public static readonly Func<FileDialog, string[]> GetFileNames = d => d.FileNames;
+        public static readonly Func<DataGridView, DataGridViewRowCollection> GetRows = g => g.Rows;
+        public static readonly Func<DataGridViewRowCollection, int, int> AddRows = (r, n) => r.Add(n);
+        public static readonly Action<DataGridViewCell, object> SetCellValue = (c, v) => c.Value = v;
+        public static readonly Func<TreeViewCancelEventArgs, TreeNode> GetNode = e => e.Node;
+        public static readonly Func<TreeNode, TreeNode> GetParent = n => n.Parent;
+        public static readonly Func<IEntityUtilsMgd> GetEntityUtils = CADFactory.GetEntityUtils;
+        public static readonly Func<CADDatoArrayMgd> NewCADDatoArray = () => new CADDatoArrayMgd();
+        public static readonly Func<Point3DMgd, double> GetX = p => p.x, GetY = p => p.y;
+        public static readonly Action<CADDatoArrayMgd, int, Point3DMgd> AddPoint = (a, c, p) => a.Add(c, p);
+        public static readonly Action<CADDatoArrayMgd, int, string> AddString = (a, c, s) => a.Add(c, s);
+        public static readonly Func<ITableUtilsMgd> GetTableUtils = CADFactory.GetTableUtils;
+        public static readonly Action<CADDatoArrayMgd, int, int> AddInt = (a, c, i) => a.Add(c, i);
+        public static readonly Func<ILayerIDMgd, CADDatoArrayMgd, int> SetLayerDato = (l, a) => l.SetDato(a);
+        public static readonly Func<Control, int> GetHeight = c => c.Height;
+        public static readonly Func<CheckBox, bool> GetChecked = c => c.Checked;
+        public static readonly DrawEntityCall DrawEntity = (IEntityUtilsMgd u, ref IEntityIDMgd id, int t, CADDatoArrayMgd d, object x) => u.DrawEntity(out id, t, d, x as ITableRecordIDMgd);
+        public static readonly Func<KeyPressEventArgs, int> GetKeyChar = e => e.KeyChar;
+        public static readonly Func<ContainerControl, Control> GetActiveControl = c => c.ActiveControl;
+        public static readonly Func<Control, Control, bool, Control> GetNextControl = (p, c, f) => p.GetNextControl(c, f);
+        public static readonly Action<ToolStripItem, bool> SetItemEnabled = (c, b) => c.Enabled = b;
+        public static readonly Action<string, string> FileCopy = File.Copy;
+        public static readonly SelPolylineCall SelPolyline = (IEntityUtilsMgd u, string p, ref IPolylineIDMgd pl, ref Point3DMgd pt) => u.SelPolyline(p, out pl, out pt);
+        public static readonly Action<CADDatoArrayMgd, int> AddCode = (a, c) => a.Add(c);
+        public static readonly Func<IEntityIDMgd, CADDatoArrayMgd, int> GetEntityDato = (e, a) => e.GetDato(a);
+        public static readonly Func<CADDatoArrayMgd, int, CADDatoArrayMgd> GetArray = (a, c) => a.GetArray(c);
+        public static readonly Func<CADDatoArrayMgd, int, CADDato> GetDatoAt = (a, i) => a[i];
+        public static readonly Func<CADDato, Point3DMgd> GetPunto = d => d.GetPunto();
+    }
+}
