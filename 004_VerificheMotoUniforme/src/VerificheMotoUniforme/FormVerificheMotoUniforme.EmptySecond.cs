@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace VerificheMotoUniforme
-{
-    public partial class FormVerificheMotoUniforme : Form
-    {
-    }
-}
