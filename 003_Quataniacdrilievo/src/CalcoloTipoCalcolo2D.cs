@@ -156,12 +156,12 @@ namespace Quatania.cdrilievo
             //////////////////////////////////////////////////////////////////////
             // EstMedia
 
-            if (utility.getLabel(_codiciDatiPregeo, 25111, ref cod))
+            if (utility.getLabel(_codiciDatiPregeo, (int)TO_Tipi_DatiWindow.DYN_STANDARD_COORDINATE_MEDIE, ref cod))
             {
                 labelEstMedia.Text = cod.stringa;
             }
             // The mean easting is kept and shown as text (stringa), not as a number.
-            _datiDictDatiPregeo.getDato(25111, dato);
+            _datiDictDatiPregeo.getDato((int)TO_Tipi_DatiWindow.DYN_STANDARD_COORDINATE_MEDIE, dato);
             textBoxEstMedia.Text = dato.stringa;
 
             if (utility.getLabel(_codiciDatiAmbGeo, 25125, ref cod))
@@ -244,11 +244,11 @@ namespace Quatania.cdrilievo
             _datiDictDatiAmbGeo.getDato(25121, dato);
             textBoxRaggio.Text = dato.reale.ToString();
 
-            if (utility.getLabel(_codiciDatiPregeo, 25108, ref cod))
+            if (utility.getLabel(_codiciDatiPregeo, (int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA, ref cod))
             {
                 labelQuotaMedia.Text = cod.stringa;
             }
-            _datiDictDatiPregeo.getDato(25108, dato);
+            _datiDictDatiPregeo.getDato((int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA, dato);
             textBoxQuotaMedia.Text = dato.reale.ToString();
 
             labelQuotaRif.Visible = true;
@@ -283,11 +283,11 @@ namespace Quatania.cdrilievo
             _datiDictDatiAmbGeo.getDato(25121, dato);
             textBoxRaggio.Text = dato.reale.ToString();
 
-            if (utility.getLabel(_codiciDatiPregeo, 25108, ref cod))
+            if (utility.getLabel(_codiciDatiPregeo, (int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA, ref cod))
             {
                 labelQuotaMedia.Text = cod.stringa;
             }
-            _datiDictDatiPregeo.getDato(25108, dato);
+            _datiDictDatiPregeo.getDato((int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA, dato);
             textBoxQuotaMedia.Text = dato.reale.ToString();
 
             if (utility.getLabel(_codiciDatiAmbGeo, 25120, ref cod))
@@ -344,7 +344,7 @@ namespace Quatania.cdrilievo
 
         private void textBoxQuotaMedia_Validated(object sender, EventArgs e)
         {
-            dato.tipo = 25108;
+            dato.tipo = (int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA;
             double.TryParse(textBoxQuotaMedia.Text, out dato.reale);
             _datiDictDatiPregeo.setDato(dato);
         }
@@ -383,11 +383,11 @@ namespace Quatania.cdrilievo
 
         private void buttonCalcolaQuotaMedia_Click(object sender, EventArgs e)
         {
-            // The result is read back from the dictionary under 25108, so the box shows whatever
+            // The result is read back from the dictionary under DYN_STANDARD_QUOTA_MEDIA, so the box shows whatever
             // that entry holds after the call.
             _rilievo.C_CalcolaQuotaMedia();
 
-            _datiDictDatiPregeo.getDato(25108, dato);
+            _datiDictDatiPregeo.getDato((int)TO_Tipi_DatiWindow.DYN_STANDARD_QUOTA_MEDIA, dato);
             textBoxQuotaMedia.Text = dato.reale.ToString();
         }
 
@@ -471,7 +471,7 @@ namespace Quatania.cdrilievo
         {
             // Only the numeric check in Validating gates this. The raw text is stored, not the
             // parsed value.
-            dato.tipo = 25111;
+            dato.tipo = (int)TO_Tipi_DatiWindow.DYN_STANDARD_COORDINATE_MEDIE;
             dato.stringa = textBoxEstMedia.Text;
            
             _datiDictDatiPregeo.setDato(dato);
@@ -479,10 +479,10 @@ namespace Quatania.cdrilievo
 
         private void buttonCalcolaEstMedia_Click(object sender, EventArgs e)
         {
-            // The computed mean easting is read back from 25111 as text.
+            // The computed mean easting is read back from DYN_STANDARD_COORDINATE_MEDIE as text.
             _rilievo.C_CalcolaEstMedia();
 
-            _datiDictDatiPregeo.getDato(25111, dato);
+            _datiDictDatiPregeo.getDato((int)TO_Tipi_DatiWindow.DYN_STANDARD_COORDINATE_MEDIE, dato);
             textBoxEstMedia.Text = dato.stringa;
         }
 

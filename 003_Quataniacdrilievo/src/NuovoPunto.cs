@@ -312,7 +312,7 @@ namespace Quatania.cdrilievo
                     CDTOPOGRAFIA_MGD.ITO_Stazione stazione = obj.getContenuto() as CDTOPOGRAFIA_MGD.ITO_Stazione;
                     if (stazione != null)
                     {
-                        stazione.getDato(25001, app);
+                        stazione.getDato(CDTOPOGRAFIA_MGD.STAZIONI.NOME, app);
                         // If several stations share the selected name, the last one wins.
                         if (app.stringa == treeViewStazAllStazGps.SelectedNode.Text)
                             stpiu = obj;
@@ -333,7 +333,7 @@ namespace Quatania.cdrilievo
                 if (stazione != null)
                 {
                     // If several GPS stations share the selected name, the last one wins.
-                    stazione.getDato(25201, app);
+                    stazione.getDato(CDTOPOGRAFIA_MGD.STAZIONIGPS.NOME, app);
                     if (app.stringa == treeViewStazAllStazGps.SelectedNode.Text)
                         stpiu = obj;
                 }
@@ -398,7 +398,7 @@ namespace Quatania.cdrilievo
                     CDTOPOGRAFIA_MGD.ITO_Stazione stazione = member.getContenuto() as CDTOPOGRAFIA_MGD.ITO_Stazione;
                     if (stazione != null)
                     {
-                        stazione.getDato(25001, dato);
+                        stazione.getDato(CDTOPOGRAFIA_MGD.STAZIONI.NOME, dato);
                         name = dato.stringa;
                         TreeNode stazTree = new TreeNode(name);
                         stazioni.Nodes.Add(stazTree);
@@ -431,7 +431,7 @@ namespace Quatania.cdrilievo
                     CDTOPOGRAFIA_MGD.ITO_StazioneGps stgps = member.getContenuto() as CDTOPOGRAFIA_MGD.ITO_StazioneGps;
                     if (stgps != null)
                     {
-                        stgps.getDato(25201, dato);
+                        stgps.getDato(CDTOPOGRAFIA_MGD.STAZIONIGPS.NOME, dato);
                         name = dato.stringa;
                         TreeNode stazTree = new TreeNode(name);
                         stazioniGPS.Nodes.Add(stazTree);
@@ -532,11 +532,11 @@ namespace Quatania.cdrilievo
                         switch (_tipo)
                         {
                             case 1:
-                                datiRecordIn.getDato(25130, dato);
+                                datiRecordIn.getDato(CDTOPOGRAFIA_MGD.LIBRETTO.NOME, dato);
                                 break;
 
                             case 2:
-                                datiRecordIn.getDato(25070, dato);
+                                datiRecordIn.getDato(CDTOPOGRAFIA_MGD.PDIS.NOME, dato);
                                 break;
                         }
 

@@ -40,7 +40,7 @@ namespace Quatania.cdrilievo
         /// </summary>
         public Rilievo(CDTOPOGRAFIA_MGD.CDRilievoFactory rilievoFactory)
 		{
-			rilievo = (CDTOPOGRAFIA_MGD.ITO_Rilievo)((Quatania.CDFoundationMix.ICDFactory)rilievoFactory).AllocaICDObject(27016);
+			rilievo = (CDTOPOGRAFIA_MGD.ITO_Rilievo)((Quatania.CDFoundationMix.ICDFactory)rilievoFactory).AllocaICDObject(CDTOPOGRAFIA_MGD.CD_CLASS_MGD.CD_CLS_RILIEVO);
 			fileName = "";
 		}
 

@@ -84,7 +84,7 @@ namespace Quatania.cdrilievo
 				ITO_Stazione stat = member.getContenuto() as ITO_Stazione;
 				if (stat != null)
 				{
-					stat.getDato(25001, dato);
+					stat.getDato(STAZIONI.NOME, dato);
 					strNode = dato.stringa;				
 					tNode.Nodes.Add(new TreeNode(strNode));
 				}
@@ -115,7 +115,7 @@ namespace Quatania.cdrilievo
 				ITO_StazioneGps stat = member.getContenuto() as ITO_StazioneGps;
 				if (stat != null)
 				{
-					stat.getDato(25201, dato);
+					stat.getDato(STAZIONIGPS.NOME, dato);
 					strNode = dato.stringa;				
 					tNode.Nodes.Add(new TreeNode(strNode));
 				}
@@ -128,7 +128,7 @@ namespace Quatania.cdrilievo
 				ITO_Punto punto = member.getContenuto() as ITO_Punto; 
 				if (punto != null)
 				{
-					punto.getDato(25130, dato);
+					punto.getDato(LIBRETTO.NOME, dato);
 					strNode = dato.stringa;				
 					listBoxPunti.Items.Add(strNode);
 				}
@@ -149,7 +149,7 @@ namespace Quatania.cdrilievo
 				ITO_Stazione stat = member.getContenuto() as ITO_Stazione;
 				if (stat != null)
 				{
-					stat.getDato(25001, dato);
+					stat.getDato(STAZIONI.NOME, dato);
 					if (strNode == dato.stringa)
 					{
 						trovata = member;
@@ -191,7 +191,7 @@ namespace Quatania.cdrilievo
 				ITO_StazioneGps stat = member.getContenuto() as ITO_StazioneGps;
 				if (stat != null)
 				{
-					stat.getDato(25201, dato);
+					stat.getDato(STAZIONIGPS.NOME, dato);
 					if (strNode == dato.stringa)
 					{
 						trovata = member;

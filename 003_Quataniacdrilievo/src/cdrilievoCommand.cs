@@ -78,9 +78,9 @@ namespace Quatania.cdrilievo
 
             ITO_Strumenti strumenti = null;
             ITO_TabelleGlobali tabGlob = null;
-            strumenti = (CDTOPOGRAFIA_MGD.ITO_Strumenti)ft.AllocaICDObject(27023);
+            strumenti = (CDTOPOGRAFIA_MGD.ITO_Strumenti)ft.AllocaICDObject(CD_CLASS_MGD.CD_CLS_STRUMENTI);
             strumenti.LeggiStrumentiOld();
-            tabGlob = (CDTOPOGRAFIA_MGD.ITO_TabelleGlobali)ft.AllocaICDObject(27025);
+            tabGlob = (CDTOPOGRAFIA_MGD.ITO_TabelleGlobali)ft.AllocaICDObject(CD_CLASS_MGD.CD_CLS_TABELLE_GLOBALI);
             tabGlob.LeggiListaCodici("");
             tabGlob.LeggiListaGPS();
             
@@ -182,9 +182,9 @@ namespace Quatania.cdrilievo
 
             _strumenti = null;
             _tabelleGlobali = null;
-            _strumenti = (CDTOPOGRAFIA_MGD.ITO_Strumenti)_rilievoFactory.AllocaICDObject(27023);
+            _strumenti = (CDTOPOGRAFIA_MGD.ITO_Strumenti)_rilievoFactory.AllocaICDObject(CD_CLASS_MGD.CD_CLS_STRUMENTI);
             _strumenti.LeggiStrumentiOld();
-            _tabelleGlobali = (CDTOPOGRAFIA_MGD.ITO_TabelleGlobali)_rilievoFactory.AllocaICDObject(27025);
+            _tabelleGlobali = (CDTOPOGRAFIA_MGD.ITO_TabelleGlobali)_rilievoFactory.AllocaICDObject(CD_CLASS_MGD.CD_CLS_TABELLE_GLOBALI);
             _tabelleGlobali.LeggiListaCodici("");
             _tabelleGlobali.LeggiListaGPS();
 

@@ -560,7 +560,7 @@ public partial class cdrilievoForm : Form
             Rilievo item = new Rilievo();
             item.rilievo = rilievo2;
             DatoMgd datoMgd = new DatoMgd();
-            item.rilievo.getDato(26036, datoMgd);
+            item.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datoMgd);
             string text = "";
             IGeneralUtilsMgd generalUtils = CADFactory.GetGeneralUtils();
             IDatabaseMgd pDb = null;

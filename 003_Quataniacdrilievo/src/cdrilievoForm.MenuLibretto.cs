@@ -25,9 +25,9 @@ namespace Quatania.cdrilievo
 			fileDialog.Filter="Rilievo (*.lll)|*.lll|Rilievo (*.xml)|*.xml";
 			fileDialog.RestoreDirectory=true;
 			DatoMgd SalvaRilievo=new DatoMgd();
-			// Dato 26036 holds the survey's name, used to prefill the dialog. It is read before
+			// DYN_RILIEVO_NOME holds the survey's name, used to prefill the dialog. It is read before
 			// the dialog opens so the suggested file name matches the current survey.
-			rilievo_corrente.rilievo.getDato(26036,SalvaRilievo);
+			rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, SalvaRilievo);
 			fileDialog.FileName=SalvaRilievo.stringa;
 
 			if(fileDialog.ShowDialog()== DialogResult.OK)
@@ -42,7 +42,7 @@ namespace Quatania.cdrilievo
 				// The type is set again because getDato above may have changed it on the same
 				// object; setDato stores by type, so a wrong tipo would overwrite a different
 				// field.
-				SalvaRilievo.tipo=26036;
+				SalvaRilievo.tipo=(int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME;
 				// The stored survey name becomes the new file name without folder or extension,
 				// e.g. "C:\\lav\\prova.xml" becomes "prova".
 				SalvaRilievo.stringa=Path.GetFileNameWithoutExtension(rilievo_corrente.fileName);
@@ -358,10 +358,10 @@ namespace Quatania.cdrilievo
 							DatoMgd xDato = new DatoMgd();
 							DatoMgd dato1 = new DatoMgd();
 
-							// 27015 allocates a known point. Each coordinate field 2513x is copied
+							// A known point is allocated. Each coordinate field 2513x is copied
 							// into the matching known-point field 2507x, e.g. 25130 to 25070 and
 							// 25136 to 25076.
-							ITO_Punto_Noto puntoN = (ITO_Punto_Noto)rilievoFactory.AllocaICDObject(27015);
+							ITO_Punto_Noto puntoN = (ITO_Punto_Noto)rilievoFactory.AllocaICDObject(CD_CLASS_MGD.CD_CLS_PUNTO_NOTO);
 
 							punto.getDato(25130, xDato);
 							// dato1 and xDato are the same object, so changing tipo also changes

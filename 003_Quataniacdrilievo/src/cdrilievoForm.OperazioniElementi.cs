@@ -177,16 +177,16 @@ namespace Quatania.cdrilievo
                     }
                     ITO_LetturaGps letturaGPS = mem.getContenuto() as CDTOPOGRAFIA_MGD.ITO_LetturaGps;
                     IGroup group = CDFoundationFactory.allocaICDObject(1700) as IGroup;
-                    ITO_Stazione stazione = (ITO_Stazione)rilievoFactory.AllocaICDObject(27018);  //Allochiamo una nuova stazione.
+                    ITO_Stazione stazione = (ITO_Stazione)rilievoFactory.AllocaICDObject(CD_CLASS_MGD.CD_CLS_STAZIONE);  //Allochiamo una nuova stazione.
 
-                    ITO_Stazione baseline = (ITO_Stazione)rilievoFactory.AllocaICDObject(27018);
+                    ITO_Stazione baseline = (ITO_Stazione)rilievoFactory.AllocaICDObject(CD_CLASS_MGD.CD_CLS_STAZIONE);
 
                     // A single DatoMgd is reused for every value written: each step sets its type
                     // and value before setDato, so the order of assignments matters.
                     DatoMgd dato = new DatoMgd();
                     DatoMgd datoDaSet = new DatoMgd();
-                    letturaGPS.getDato(25240, dato);
-                    datoDaSet.tipo = 25001;
+                    letturaGPS.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_NomeTipoDato_NET, dato);
+                    datoDaSet.tipo = STAZIONI.NOME;
                     datoDaSet.stringa = dato.stringa;
                     stazione.setDato(datoDaSet);
                     // The value read here is the default antenna height offered in the dialog.
@@ -230,8 +230,8 @@ namespace Quatania.cdrilievo
 
                     // The baseline takes its name and value from the current GPS station, not from
                     // the reading.
-                    rilievo_corrente.stazioneGPSCorrente.getDato(25201, dato);
-                    datoDaSet.tipo = 25001;
+                    rilievo_corrente.stazioneGPSCorrente.getDato(STAZIONIGPS.NOME, dato);
+                    datoDaSet.tipo = STAZIONI.NOME;
                     datoDaSet.stringa = dato.stringa;
                     baseline.setDato(datoDaSet);
                     rilievo_corrente.stazioneGPSCorrente.getDato(25202, dato);
@@ -262,7 +262,7 @@ namespace Quatania.cdrilievo
                     DatoMgd dato = new DatoMgd();
                     // The name is read before the swap, so the node gets the name the reading had
                     // before the exchange.
-                    letturaGPS.getDato(25240, dato);
+                    letturaGPS.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_NomeTipoDato_NET, dato);
                     rilievo_corrente.rilievo.GPS_ScambiaVerticeStazione(rilievo_corrente.stazioneGPSCorrente, letturaGPS);
                     treeViewRilievi.SelectedNode.Text = dato.stringa;
                     // Only the current row is refreshed after the swap.
@@ -289,7 +289,7 @@ namespace Quatania.cdrilievo
                 int CurrentRowIndex = SelectedRow.Index;
                 DatoMgd dato = new DatoMgd();
                 IGroupMember record = gridControl.DataGridView1["record", CurrentRowIndex].Value as IGroupMember;
-                record.getDato(25240, dato);
+                record.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_NomeTipoDato_NET, dato);
                 String punto = dato.stringa;
                 ITO_LetturaGps letturaGeodetica = record.getContenuto() as CDTOPOGRAFIA_MGD.ITO_LetturaGps;
                 rilievo_corrente.rilievo.GPS_AggiungiPunto_Ad_ArchivioGPS(rilievo_corrente.stazioneGPSCorrente, letturaGeodetica, tabelleGlobali);

@@ -299,13 +299,13 @@ namespace Quatania.cdrilievo
             }
         }
         /// <summary>
-        /// Builds a report for the current survey. The survey's string field 26036 is used in the
+        /// Builds a report for the current survey. The survey's name (DYN_RILIEVO_NOME) is used in the
         /// dialog title and in the error message.
         /// </summary>
         void reportToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             DatoMgd da=new DatoMgd();
-            rilievo_corrente.rilievo.getDato(26036, da);
+            rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, da);
             FormReport frReport = new FormReport();
             frReport.Text = _diz1.TrMsg("Report del rilievo ") + da.stringa;
             frReport.IsElaborato = rilievo_corrente.isElaborato();

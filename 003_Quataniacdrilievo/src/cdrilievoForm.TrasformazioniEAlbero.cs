@@ -185,7 +185,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 			{
 				DatoMgd datomgd = new DatoMgd();
 				
-				rilievo_corrente.rilievo.getDato(26036, datomgd); 
+				rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datomgd); 
 
                 // When saving to the drawing there is no file to save, so the user confirms with
                 // Yes/No. Otherwise Cancel in the save prompt keeps the survey loaded.
@@ -361,7 +361,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 				ITO_Stazione stazione = member.getContenuto() as ITO_Stazione;
 				if (stazione != null)
 				{
-					stazione.getDato(25001, datomgd); 
+					stazione.getDato(STAZIONI.NOME, datomgd); 
 					TreeNode nodeStazione = new TreeNode(datomgd.stringa, 1, 1);
                     nodeStazione.ContextMenuStrip = contextMenuRilievi2Level;
                     node_rilievo_stazioni.Nodes.Add(nodeStazione);
@@ -406,7 +406,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 				ITO_StazioneGps stazione = member.getContenuto() as ITO_StazioneGps;
 				if (stazione != null)
 				{
-					stazione.getDato(25201, datomgd);
+					stazione.getDato(STAZIONIGPS.NOME, datomgd);
 					TreeNode nodeStazione = new TreeNode(datomgd.stringa, 4, 4);
                     nodeStazione.ContextMenuStrip = contextMenuRilievi2Level;
 					node_rilievo_stazioniGPS.Nodes.Add(nodeStazione);
@@ -486,7 +486,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 			// fixed order for Nodes[i] to match.
 			int i = 0;
 
-			rilievo_corrente.rilievo.getDato(26036, datomgd);
+			rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datomgd);
 			node_rilievo_corrente.Text = datomgd.stringa;
 
 			node_rilievo_corrente.Nodes.Add(new TreeNode(ElementiRilievo.stazioni, 1, 1));
@@ -549,7 +549,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 
 			toolStripCalcolo.Enabled = true;
 
-			rilievo_corrente.rilievo.getDato(26036, datomgd);
+			rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datomgd);
 			TreeNode nodeRilievo = treeViewRilievi.Nodes.Add(datomgd.stringa);
 			nodeRilievo.NodeFont = fontBold;
 			nodeRilievo.Text = datomgd.stringa;
@@ -562,7 +562,7 @@ public partial class cdrilievoForm : System.Windows.Forms.Form
 		{
 			DatoMgd datomgd2 = new DatoMgd();
 
-			rilievo_corrente.rilievo.getDato(26036, datomgd2);
+			rilievo_corrente.rilievo.getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datomgd2);
 			// The match is by display name, so with duplicate names the last matching root is
 			// selected.
 			foreach (TreeNode t in treeViewRilievi.Nodes)

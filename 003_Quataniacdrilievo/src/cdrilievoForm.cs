@@ -401,7 +401,7 @@ namespace Quatania.cdrilievo
             {
                 ITO_Punto_Noto temp = membroPuntoNoto.getContenuto() as ITO_Punto_Noto;
                 Quatania.GenericDatoMgd.DatoMgd outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                temp.getDato(25070, outDatoMgd);
+                temp.getDato(PDIS.NOME, outDatoMgd);
                 PuntiNotiNomi.Add(outDatoMgd.stringa);
             }
 
@@ -413,15 +413,15 @@ namespace Quatania.cdrilievo
                 Quatania.GenericDatoMgd.Point3DMgd p = outDatoMgd.punto;
 
                 outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                stazioneGPSITO.getDato(25201, outDatoMgd);
+                stazioneGPSITO.getDato(STAZIONIGPS.NOME, outDatoMgd);
                 string nome = outDatoMgd.stringa;
 
                 outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                stazioneGPSITO.getDato(25203, outDatoMgd);
+                stazioneGPSITO.getDato((int)WTipoDato.CDTopografia_GPS_Stazione_NoteTipoDato_NET, outDatoMgd);
                 string note = outDatoMgd.stringa;
 
                 outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                stazioneGPSITO.getDato(25206, outDatoMgd);
+                stazioneGPSITO.getDato((int)WTipoDato.CDTopografia_GPS_Stazione_CodiceTipoDato_NET, outDatoMgd);
                 string codice = outDatoMgd.stringa;
 
                 // The station is added with the flag true and an empty parent name. Each of its
@@ -437,15 +437,15 @@ namespace Quatania.cdrilievo
                     Quatania.GenericDatoMgd.Point3DMgd punto = outDatoMgd.punto;
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                    letturaGps.getDato(25240, outDatoMgd);
+                    letturaGps.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_NomeTipoDato_NET, outDatoMgd);
                     string ltnome = outDatoMgd.stringa;
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                    letturaGps.getDato(25241, outDatoMgd);
+                    letturaGps.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_NoteTipoDato_NET, outDatoMgd);
                     string lnote = outDatoMgd.stringa;
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                    letturaGps.getDato(25258, outDatoMgd);
+                    letturaGps.getDato((int)WTipoDato.CDTopografia_GPS_Lettura_CodiceTipoDato_NET, outDatoMgd);
                     string lcodice = outDatoMgd.stringa;
 
                     bool isPuntoNoto = false;
@@ -475,7 +475,7 @@ namespace Quatania.cdrilievo
                     ITO_Identificativo_Vertice identificativo_Vertice = ivertice.getContenuto() as ITO_Identificativo_Vertice;
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                    identificativo_Vertice.getDato(25843, outDatoMgd);
+                    identificativo_Vertice.getDato((int)WTipoDato.CDTopografia_Linea_NomeTipoDato_NET, outDatoMgd);
                     kl.Vertici.Add(outDatoMgd.stringa);
                 }
 
@@ -496,7 +496,7 @@ namespace Quatania.cdrilievo
                     ITO_Identificativo_Vertice identificativo_Vertice = ivertice.getContenuto() as ITO_Identificativo_Vertice;
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();
-                    identificativo_Vertice.getDato(25943, outDatoMgd);
+                    identificativo_Vertice.getDato((int)TO_Tipi_DatiWindow.DYN_ELEMENTIRILIEVO_CONTORNI_NOME, outDatoMgd);
                     kl.Vertici.Add(outDatoMgd.stringa);
 
                     outDatoMgd = new Quatania.GenericDatoMgd.DatoMgd();

@@ -336,12 +336,12 @@ namespace Quatania.cdrilievo {
                     // yields a new row, even when its name is empty.
                     IDatiRecord rec = gridControl.DataTable.addNew();
                     int i = row.Index;
-                    ((IGroupMember)g.DataGridView1["record", i].Value).getDato(26099,dato);
+                    ((IGroupMember)g.DataGridView1["record", i].Value).getDato((int)TO_Tipi_DatiWindow.DYN_POINT_NAME, dato);
                     dato2.stringa = dato.stringa;
                     if (elemento == ElementiRilievo.lineeLetture) {
                         dato2.tipo = (int)WTipoDato.CDTopografia_Linea_NomeTipoDato_NET;
                     } else  if (elemento == ElementiRilievo.contorniLetture) {
-                        dato2.tipo = 25943;
+                        dato2.tipo = (int)TO_Tipi_DatiWindow.DYN_ELEMENTIRILIEVO_CONTORNI_NOME;
                     }
                     rec.setDato(dato2);
                 }
@@ -377,12 +377,12 @@ namespace Quatania.cdrilievo {
                     DatoMgd dato2 = new DatoMgd();
                     IDatiRecord rec = gridControl.DataTable.addNew();
                     int i = row.Index;
-                    ((IGroupMember)g.DataGridView1["record", i].Value).getDato(26099, dato);
+                    ((IGroupMember)g.DataGridView1["record", i].Value).getDato((int)TO_Tipi_DatiWindow.DYN_POINT_NAME, dato);
                     dato2.stringa = dato.stringa;
                     if (elemento == ElementiRilievo.lineeLetture) {
                         dato2.tipo = (int)WTipoDato.CDTopografia_Linea_NomeTipoDato_NET;
                     } else if (elemento == ElementiRilievo.contorniLetture) {
-                        dato2.tipo = 25943;
+                        dato2.tipo = (int)TO_Tipi_DatiWindow.DYN_ELEMENTIRILIEVO_CONTORNI_NOME;
                     }
                     rec.setDato(dato2);
                 }
