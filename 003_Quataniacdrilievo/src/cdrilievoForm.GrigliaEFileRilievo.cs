@@ -631,11 +631,11 @@ namespace Quatania.cdrilievo
 			//aggiornamento del quaderno di campagna se si cambia qualcosa nella tabella delle letture
 			switch (cl)
 			{
-				case (int)CD_CLASS_MGD.CD_CLS_LETTURA:
+				case CD_CLASS_MGD.CD_CLS_LETTURA:
 					rilievo_corrente.rilievo.LV_AggiornaLivellazioneLocale(args.Tipo, args.Record);
 					break;
 
-				case (int)CD_CLASS_MGD.CD_CLS_IDENTIFICATIVO_VERTICE:
+				case CD_CLASS_MGD.CD_CLS_IDENTIFICATIVO_VERTICE:
 					// aggiorno i punti solo se il rilievo è elaborato
 					if (rilievo_corrente.isElaborato())
 					{
@@ -647,7 +647,7 @@ namespace Quatania.cdrilievo
 					}
 					break;
 
-				case (int)CD_CLASS_MGD.CD_CLS_IMPOSTAZIONI_RILIEVO:
+				case CD_CLASS_MGD.CD_CLS_IMPOSTAZIONI_RILIEVO:
 					// controllo se il nome del Vertice esiste nel dictionary del libretto
 					if (args.Dato.tipo == (int)TO_Tipi_DatiWindow.DYN_CHI_INIZIALE_NOME)
 					{

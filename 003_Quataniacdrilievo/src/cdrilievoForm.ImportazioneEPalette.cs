@@ -179,7 +179,7 @@ namespace Quatania.cdrilievo
             // duplicate.
             while (pos < rilievi.Count & presente == true)
             {
-                if ((string)(rilievi[pos].fileName) == lll_path)
+                if (rilievi[pos].fileName == lll_path)
                 {
                     presente = false;
                 }
