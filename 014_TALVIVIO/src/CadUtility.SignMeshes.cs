@@ -134,8 +134,8 @@ namespace TALVIVIO
                     inArgs.Add(1, 0);
 
                     CADDatoArrayMgd polArgs = new CADDatoArrayMgd();
-                    polArgs.Add((int)0, (IEntityIDMgd)item1);
-                    polArgs.Add((int)1, (IEntityIDMgd)item2);
+                    polArgs.Add(0, (IEntityIDMgd)item1);
+                    polArgs.Add(1, (IEntityIDMgd)item2);
 
               
                     IEntityIDMgd mesh1 = null;
@@ -428,7 +428,7 @@ namespace TALVIVIO
                     CADDatoArrayMgd dat = new CADDatoArrayMgd();
                     // Color 256 is passed to PolyToDtm together with the source layer; the faces
                     // it returns in dat are merged into a single mesh and then erased.
-                    PolyToDtm(handle1, (int)256, layout_nam, dat);
+                    PolyToDtm(handle1, 256, layout_nam, dat);
                     ret = CADFactory.GetModelingUtils().CreateMeshFromFaces(out mesh, dat, layBIM_SIGN_,false);
                     if (mesh != null)
                     {
