@@ -435,8 +435,8 @@ namespace TALVIVIO
             CADDatoArrayMgd ids = new CADDatoArrayMgd();
             filter.Add(1001, BimRegApps.CD_BIM);
             filter.Add(-4, "<or");
-            filter.Add(5020, "MESH");
-            filter.Add(5020, "3DSOLID");
+            filter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "MESH");
+            filter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "3DSOLID");
             filter.Add(-4, "or>");
             var stat = u.SSGetEntity(ids, null, null, null, filter, 10000);
             if (stat > 0)

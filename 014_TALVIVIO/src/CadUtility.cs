@@ -56,9 +56,9 @@ namespace TALVIVIO
 			selFilter.Add(-4, "<or");
 			selFilter.Add(-4, "<and");
 			selFilter.Add(1001, "CD-CIVIL_DESIGN-CD-PD");
-			selFilter.Add(5020, "POLYLINE");
+			selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "POLYLINE");
 			selFilter.Add(-4, "and>");
-			selFilter.Add(5020, "CDTRACCIATO");
+			selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "CDTRACCIATO");
 			selFilter.Add(-4, "or>");
 
 			// Eseguo la selezione
@@ -93,7 +93,7 @@ namespace TALVIVIO
 			IEntityUtilsMgd eu = CADFactory.GetEntityUtils();
 			ITableUtilsMgd tu = CADFactory.GetTableUtils();
 			CADDatoArrayMgd selFilter = new CADDatoArrayMgd();
-			selFilter.Add(5020, "3DFACE");
+			selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "3DFACE");
 			CADDatoArrayMgd sel1 = new CADDatoArrayMgd();
 			eu.SSGetEntity(sel1, "X", new CADDatoArrayMgd(), null, selFilter);
 			try
@@ -270,7 +270,7 @@ namespace TALVIVIO
 			selFilter = new CADDatoArrayMgd();
 			sel1 = new CADDatoArrayMgd();
 			selFilter.Add(1001, "CD-C_CULVERTHY8");
-			selFilter.Add(5020, "INSERT");
+			selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "INSERT");
 			int culvertCount = eu.SSGetEntity(sel1, "X", new CADDatoArrayMgd(), null, selFilter, 10002);
 
 			xData = new CADDatoArrayMgd();
@@ -488,8 +488,8 @@ namespace TALVIVIO
 					selFilter = new CADDatoArrayMgd();
 					selFilter.Add(-4, "<or");
 					selFilter.Add(1001, BimRegApps.CD_BIM);
-					selFilter.Add(5020, "MESH");
-					selFilter.Add(5020, "3DSOLID");
+					selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "MESH");
+					selFilter.Add((int)SignManager.Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "3DSOLID");
 					selFilter.Add(-4, "or>");
 				}
 

@@ -677,8 +677,8 @@ namespace TALVIVIO
             CADDatoArrayMgd filter = new CADDatoArrayMgd();
             filter.Add(-4, appOr0);
             filter.Add(1001, appName);
-            filter.Add(5020, "TEXT");
-            filter.Add(5020, "IMAGE");
+            filter.Add((int)Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "TEXT");
+            filter.Add((int)Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "IMAGE");
             filter.Add(-4, appOr1);
             res = entUtils.SSGetEntity(entities,
                                        "_w",
@@ -965,8 +965,8 @@ namespace TALVIVIO
                 filter = new CADDatoArrayMgd();
                 filter.Add(1001, appName);
                 filter.Add(-4, appOr0);
-                filter.Add(5020, "POLYLINE");
-                filter.Add(5020, "TEXT");
+                filter.Add((int)Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "POLYLINE");
+                filter.Add((int)Grp_CDRichApp_CAD.GRP_DB_ENTITYTABLERECORD_SUBCLASSMARKER, "TEXT");
                 filter.Add(-4, appOr1);
                 // A second window selection over the integrative bound finds the frame polyline
                 // and the caption text tagged with "CD-C_SEGPAV". If several of either kind are
