@@ -13,57 +13,57 @@ namespace App.Singletons
     internal static class EnvironmentSource { internal static readonly Func<string> Get = () => Application.ExecutablePath; }
 
     internal static class ControlTextSetter { internal static readonly Action<Control, string> SetText = (c, s) => c.Text = s; }
-    internal static class ControlKeyReader { internal static readonly Func<Control, string> ReadText = c => c.Text; }
-    internal static class LinkSpec { internal static readonly Action<ToolStripItem, string> StartLink = (i, s) => i.Text = s; }
-    internal static class WeirCoeff { internal static readonly Func<ToolStripItem, string> BroadWeir = i => i.Text; }
-    internal static class LossModel { internal static readonly Action<TabPage, string> HeadLoss = (p, s) => p.Text = s; }
-    internal static class TabTextReader { internal static readonly Func<TabPage, string> ReadText = p => p.Text; }
+    internal static class ControlTextReader { internal static readonly Func<Control, string> ReadText = c => c.Text; }
+    internal static class ToolStripItemTextSetter { internal static readonly Action<ToolStripItem, string> SetText = (i, s) => i.Text = s; }
+    internal static class ToolStripItemTextReader { internal static readonly Func<ToolStripItem, string> ReadText = i => i.Text; }
+    internal static class TabPageTextSetter { internal static readonly Action<TabPage, string> SetText = (p, s) => p.Text = s; }
+    internal static class TabPageTextReader { internal static readonly Func<TabPage, string> ReadText = p => p.Text; }
     internal static class TextJoiner { internal static readonly Func<string, string, string> Join = string.Concat; }
-    internal static class TimeStep { internal static readonly Func<string, object, object, string> AdaptiveStep = string.Format; }
+    internal static class TextFormatter { internal static readonly Func<string, object, object, string> Format = string.Format; }
 
-    internal static class ar { internal static readonly Action<Control, bool> acb = (c, b) => c.Enabled = b; }
-    internal static class ch { internal static readonly Action<ToolStripItem, bool> aee = (i, b) => i.Enabled = b; }
-    internal static class df { internal static readonly Func<TabControl, TabPage> afh = t => t.SelectedTab; }
-    internal static class dj { internal static readonly Func<string, string, bool> afm = (a, b) => a != b; }
+    internal static class ControlEnabler { internal static readonly Action<Control, bool> SetEnabled = (c, b) => c.Enabled = b; }
+    internal static class ToolStripItemEnabler { internal static readonly Action<ToolStripItem, bool> SetEnabled = (i, b) => i.Enabled = b; }
+    internal static class SelectedTabReader { internal static readonly Func<TabControl, TabPage> ReadSelectedTab = t => t.SelectedTab; }
+    internal static class TextInequality { internal static readonly Func<string, string, bool> Differs = (a, b) => a != b; }
     internal delegate bool TryParseDouble(string s, NumberStyles style, IFormatProvider provider, ref double value);
-    internal static class dk { internal static readonly TryParseDouble afn = (string s, NumberStyles style, IFormatProvider provider, ref double value) => double.TryParse(s, style, provider, out value); }
-    internal static class WaterBody { internal static readonly Func<KeyPressEventArgs, char> LakeBody = e => e.KeyChar; }
-    internal static class QueueRecord { internal static readonly Func<TextBox, ContainerControl> MainQueue = b => b.FindForm(); }
-    internal static class TolerancePolicy { internal static readonly Func<ContainerControl, bool> DefaultTolerance = c => c.Validate(); }
-    internal static class fl { internal static readonly Func<DataGridView, DataGridViewRowCollection> aid = g => g.Rows; }
-    internal static class MessageRecord { internal static readonly Action<DataGridViewRowCollection, int> StatusMessage = (rows, i) => rows[i].Selected = true; }
-    internal static class CacheRecord { internal static readonly Func<DataGridView, DataGridViewCellStyle> MainCache = g => g.ColumnHeadersDefaultCellStyle; }
-    internal static class fq { internal static readonly Action<DataGridViewRow, int> aii = (r, h) => r.Height = h; }
-    internal static class fh { internal static readonly Func<Environment.SpecialFolder> aia = () => Environment.SpecialFolder.MyDocuments; }
-    internal static class fj { internal static readonly Func<Environment.SpecialFolder, string> aib = Environment.GetFolderPath; }
-    internal static class an
+    internal static class DoubleParser { internal static readonly TryParseDouble TryParse = (string s, NumberStyles style, IFormatProvider provider, ref double value) => double.TryParse(s, style, provider, out value); }
+    internal static class KeyCharReader { internal static readonly Func<KeyPressEventArgs, char> ReadKeyChar = e => e.KeyChar; }
+    internal static class ParentFormFinder { internal static readonly Func<TextBox, ContainerControl> FindForm = b => b.FindForm(); }
+    internal static class FormValidator { internal static readonly Func<ContainerControl, bool> Validate = c => c.Validate(); }
+    internal static class GridRowsReader { internal static readonly Func<DataGridView, DataGridViewRowCollection> ReadRows = g => g.Rows; }
+    internal static class GridRowSelector { internal static readonly Action<DataGridViewRowCollection, int> SelectRow = (rows, i) => rows[i].Selected = true; }
+    internal static class ColumnHeaderStyleReader { internal static readonly Func<DataGridView, DataGridViewCellStyle> ReadStyle = g => g.ColumnHeadersDefaultCellStyle; }
+    internal static class GridRowHeightSetter { internal static readonly Action<DataGridViewRow, int> SetHeight = (r, h) => r.Height = h; }
+    internal static class MyDocumentsFolder { internal static readonly Func<Environment.SpecialFolder> Get = () => Environment.SpecialFolder.MyDocuments; }
+    internal static class FolderPathReader { internal static readonly Func<Environment.SpecialFolder, string> GetFolderPath = Environment.GetFolderPath; }
+    internal static class SaveFileChooser
     {
-        internal static readonly Func<string, string, string> abr = (folder, filter) =>
+        internal static readonly Func<string, string, string> ChooseFile = (folder, filter) =>
         {
             SaveFileDialog d = new SaveFileDialog { InitialDirectory = folder, Filter = filter };
             return d.ShowDialog() == DialogResult.OK ? d.FileName : null;
         };
     }
-    internal static class fk { internal static readonly Action<string, string> aic = (target, source) => File.Copy(source, target, true); }
-    internal static class dt
+    internal static class FileCopier { internal static readonly Action<string, string> CopyOverwriting = (target, source) => File.Copy(source, target, true); }
+    internal static class BlackColor
     {
-        internal static readonly Func<Color> agb = () => Color.Black;
-        internal static readonly Func<Color> aga = () => Color.Black;
+        internal static readonly Func<Color> ForTitle = () => Color.Black;
+        internal static readonly Func<Color> ForBody = () => Color.Black;
     }
 
-    internal static class Calibration
+    internal static class PowerFunction
     {
-        internal static readonly Func<double, double, double> DefaultCalibration = Math.Pow;
-        internal static readonly Func<double, double, double> StageFunction = Math.Pow;
+        internal static readonly Func<double, double, double> Pow = Math.Pow;
+        internal static readonly Func<double, double, double> PowOfStage = Math.Pow;
     }
-    internal static class t
+    internal static class SquareRootAndAbs
     {
-        internal static readonly Func<double, double> DischargeFunction = Math.Sqrt;
-        internal static readonly Func<double, double> OÙGöß = Math.Abs;
+        internal static readonly Func<double, double> Sqrt = Math.Sqrt;
+        internal static readonly Func<double, double> Abs = Math.Abs;
     }
-    internal static class ModelRun { internal static readonly Func<PointPairList> PointPairListFactory = () => new PointPairList(); }
-    internal static class af { internal static readonly Func<double, double, PointPair> PointPairFactory = (x, y) => new PointPair(x, y); }
-    internal static class UnitRecord { internal static readonly Func<PointPair> BaseUnit = () => new PointPair(); }
-    internal static class CurveBuilder { internal static readonly Action<PointPairList, double, double> PointPairListSetter = (l, x, y) => l.Add(x, y); }
+    internal static class PointPairListFactory { internal static readonly Func<PointPairList> Create = () => new PointPairList(); }
+    internal static class PointPairFactory { internal static readonly Func<double, double, PointPair> Create = (x, y) => new PointPair(x, y); }
+    internal static class EmptyPointPairFactory { internal static readonly Func<PointPair> Create = () => new PointPair(); }
+    internal static class CurveXYAppender { internal static readonly Action<PointPairList, double, double> AddXY = (l, x, y) => l.Add(x, y); }
     internal static class CurveAppender { internal static readonly Action<PointPairList, PointPair> AddPoint = (l, p) => l.Add(p); }
 }

@@ -49,7 +49,7 @@ namespace Lamina
         {
             // Qc must be assigned first, because M, Power and Wmarone all read it in the lines
             // that follow.
-            Qc = Module1.oq<double>(-271855574) * Superficie * Fi * A * App.Singletons.Calibration.DefaultCalibration.Invoke(Temperature, N - Module1.os<double>(-1385610037));
+            Qc = Module1.oq<double>(-271855574) * Superficie * Fi * A * App.Singletons.PowerFunction.Pow.Invoke(Temperature, N - Module1.os<double>(-1385610037));
             // If Qumax is zero, M becomes infinite or NaN, and that value then carries into
             // Wmarone.
             M = Qc / Qumax;
@@ -67,7 +67,7 @@ namespace Lamina
             // Impostazioni.Tolleranza or below. The coefficients do not depend on theta, so they
             // are computed once here.
             double coefficientA = Module1.ot<double>(1906493683) * N * Fi * Superficie * A;
-            double coefficientB = Module1.os<double>(1700645647) * (Module1.op<double>(583244775) - N) * Temperature * App.Singletons.Calibration.DefaultCalibration.Invoke(Qumax * Module1.op<double>(366656207), Module1.ou<double>(389673169)) / (Fi * Superficie * A);
+            double coefficientB = Module1.os<double>(1700645647) * (Module1.op<double>(583244775) - N) * Temperature * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.op<double>(366656207), Module1.ou<double>(389673169)) / (Fi * Superficie * A);
             double offset = -Qumax * Module1.os<double>(-759762013);
             double theta = Temperature;
             // The step is seeded with a nonzero starting value so the tolerance test lets the
@@ -75,13 +75,13 @@ namespace Lamina
             double step = Module1.ou<double>(-1831494381);
             int iterations = Module1.os<int>(-856476994);
             bool flag = (byte)Module1.ot<int>(658159384) != 0;
-            while (App.Singletons.t.OÙGöß.Invoke(step) > Impostazioni.Tolleranza)
+            while (App.Singletons.SquareRootAndAbs.Abs.Invoke(step) > Impostazioni.Tolleranza)
             {
-                double residual = coefficientA * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, N - Module1.oq<double>(-2027613906)) + coefficientB * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, -N) + offset;
+                double residual = coefficientA * App.Singletons.PowerFunction.Pow.Invoke(theta, N - Module1.oq<double>(-2027613906)) + coefficientB * App.Singletons.PowerFunction.Pow.Invoke(theta, -N) + offset;
                 // This must stay the exact derivative of the residual above, term by term.
                 // Otherwise the step no longer converges quadratically. If it evaluates to zero,
                 // the step becomes infinite or NaN.
-                double derivative = (N - Module1.os<double>(-1385610037)) * coefficientA * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, N - Module1.ou<double>(389673169)) - N * coefficientB * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, -N - Module1.oq<double>(-2027613906));
+                double derivative = (N - Module1.os<double>(-1385610037)) * coefficientA * App.Singletons.PowerFunction.Pow.Invoke(theta, N - Module1.ou<double>(389673169)) - N * coefficientB * App.Singletons.PowerFunction.Pow.Invoke(theta, -N - Module1.oq<double>(-2027613906));
                 step = -residual / derivative;
                 theta += step;
                 iterations += Module1.os<int>(1593184557);
@@ -102,7 +102,7 @@ namespace Lamina
             }
             // Thetaw and W0 are written only after convergence. Both come from the last theta.
             Thetaw = theta * Module1.oq<double>(-1541460056);
-            W0 = Module1.oq<double>(1970056608) * Fi * Superficie * A * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, N) + Module1.oq<double>(-460712642) * Temperature * App.Singletons.Calibration.DefaultCalibration.Invoke(Qumax * Module1.ou<double>(-1835754577), Module1.oq<double>(-1135723560)) * App.Singletons.Calibration.DefaultCalibration.Invoke(theta, Module1.ou<double>(-58820537) - N) / (Fi * Superficie * A) - Module1.ot<double>(-911595493) * Qumax * Module1.os<double>(-759762013) * theta - Module1.ot<double>(-911595493) * Qumax * Module1.ot<double>(1313738977) * Temperature;
+            W0 = Module1.oq<double>(1970056608) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(theta, N) + Module1.oq<double>(-460712642) * Temperature * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.ou<double>(-1835754577), Module1.oq<double>(-1135723560)) * App.Singletons.PowerFunction.Pow.Invoke(theta, Module1.ou<double>(-58820537) - N) / (Fi * Superficie * A) - Module1.ot<double>(-911595493) * Qumax * Module1.os<double>(-759762013) * theta - Module1.ot<double>(-911595493) * Qumax * Module1.ot<double>(1313738977) * Temperature;
             return Module1.os<int>(1593184557);
         }
 
@@ -113,9 +113,9 @@ namespace Lamina
             // to it.
             IdrogrammaCritico.Clear();
             // This one PointPair is reused for every point added below.
-            ZedGraph.PointPair pointPair = App.Singletons.UnitRecord.BaseUnit.Invoke();
-            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(294107033), Module1.op<double>(294107033));
-            double flow = Module1.op<double>(474950491) * Fi * Superficie * A * App.Singletons.Calibration.DefaultCalibration.Invoke(Temperature, N - Module1.op<double>(583244775));
+            ZedGraph.PointPair pointPair = App.Singletons.EmptyPointPairFactory.Create.Invoke();
+            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(294107033), Module1.op<double>(294107033));
+            double flow = Module1.op<double>(474950491) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Temperature, N - Module1.op<double>(583244775));
             // The time unit picks the scale for X. Within each branch, the volume unit picks
             // whether Y is scaled. If the volume setting matches neither case, Y keeps whatever
             // value BaseUnit gave it.
@@ -152,20 +152,20 @@ namespace Lamina
             // lines.
             if ((int)Impostazioni.UItempo == 0)
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
                 return Module1.ot<double>(-1338631265) * Temperature * Module1.op<double>(-1618386015);
             }
             if ((int)Impostazioni.UItempo == Module1.ot<int>(-1785701617))
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Temperature * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Temperature * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
                 return Module1.oq<double>(-1135723560) * Temperature * Module1.oq<double>(1889639254);
             }
             if ((int)Impostazioni.UItempo == Module1.op<int>(167940194))
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature, Module1.ot<double>(1032387559));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature, Module1.ot<double>(1032387559));
                 return Module1.ot<double>(-1338631265) * Temperature;
             }
-            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Temperature * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
+            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Temperature * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
             return Module1.ou<double>(389673169) * Temperature * Module1.ou<double>(-503054047);
         }
 
@@ -173,14 +173,14 @@ namespace Lamina
         internal double BuildLaminatedCurve()
         {
             IdrogrammaLaminato.Clear();
-            ZedGraph.PointPair pointPair = App.Singletons.UnitRecord.BaseUnit.Invoke();
+            ZedGraph.PointPair pointPair = App.Singletons.EmptyPointPairFactory.Create.Invoke();
             // The curve starts at a time offset derived from Temperature. The final point sits at
             // start plus Thetaw.
             double start = Temperature * Module1.ot<double>(720984271);
-            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, Module1.op<double>(294107033), Module1.oq<double>(-1919174192));
+            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, Module1.op<double>(294107033), Module1.oq<double>(-1919174192));
             // This reads Thetaw, so SolveIterations has to run before this method. Otherwise the
             // previous or failure value of Thetaw is used.
-            double flow = Module1.os<double>(1074797623) * Fi * Superficie * A * App.Singletons.Calibration.DefaultCalibration.Invoke(Thetaw / Module1.ou<double>(-503054047), N - Module1.ou<double>(-58820537));
+            double flow = Module1.os<double>(1074797623) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Thetaw / Module1.ou<double>(-503054047), N - Module1.ou<double>(-58820537));
             // Qw is updated as a side effect of building the curve.
             Qw = flow;
             if ((int)Impostazioni.UItempo == 0)
@@ -226,20 +226,20 @@ namespace Lamina
             // unit not listed gets it unscaled.
             if ((int)Impostazioni.UItempo == 0)
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.ou<double>(-1387260871));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.ou<double>(-1387260871));
                 return start + Thetaw;
             }
             if ((int)Impostazioni.UItempo == Module1.os<int>(1593184557))
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.ou<double>(-943027361), Module1.op<double>(294107033));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.ou<double>(-943027361), Module1.op<double>(294107033));
                 return (start + Thetaw) / Module1.op<double>(-1799229473);
             }
             if ((int)Impostazioni.UItempo == Module1.oq<int>(-784206921))
             {
-                App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, (start + Thetaw) / Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
                 return (start + Thetaw) / Module1.ot<double>(720984271);
             }
-            App.Singletons.CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.os<double>(-824238667));
+            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.os<double>(-824238667));
             return start + Thetaw;
         }
     }

@@ -59,12 +59,12 @@ namespace Lamina
         {
             // Builds the sheet data file path from a format string that reuses {0} and {1}, so the
             // first two arguments appear twice in the path.
-            string sourcefolder = App.Singletons.TimeStep.AdaptiveStep.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.fj.aib.Invoke(App.Singletons.fh.aia.Invoke()), "Sheet");
+            string sourcefolder = App.Singletons.TextFormatter.Format.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheet");
             try
             {
                 // Any exception here, such as a failed copy, is swallowed, so the user gets no
                 // feedback.
-                App.Singletons.fk.aic.Invoke(App.Singletons.an.abr.Invoke(App.Singletons.fj.aib.Invoke(App.Singletons.fh.aia.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourcefolder);
+                App.Singletons.FileCopier.CopyOverwriting.Invoke(App.Singletons.SaveFileChooser.ChooseFile.Invoke(App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourcefolder);
             }
             catch
             {
@@ -87,7 +87,7 @@ namespace Lamina
                 for (int i = 0; i <= dataGridView.Rows.Count - 1; i++)
                 {
                     dataGridView.Rows[i].HeaderCell.Value = $"{i + 1}";
-                    App.Singletons.fq.aii.Invoke(dataGridView.Rows[i], Module1.os<int>(-241375079));
+                    App.Singletons.GridRowHeightSetter.SetHeight.Invoke(dataGridView.Rows[i], Module1.os<int>(-241375079));
                     dataGridView.Rows[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
             }
@@ -106,7 +106,7 @@ namespace Lamina
                 dataGrid.Columns.Add(Module1.op<string>(1059250129), translator.TrMsg("Thickness"));
                 dataGrid.Columns[0].ValueType = typeof(string);
                 dataGrid.Columns[1].ValueType = typeof(string);
-                App.Singletons.CacheRecord.MainCache.Invoke(dataGrid).Alignment = DataGridViewContentAlignment.MiddleRight;
+                App.Singletons.ColumnHeaderStyleReader.ReadStyle.Invoke(dataGrid).Alignment = DataGridViewContentAlignment.MiddleRight;
                 dataGrid.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dataGrid.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }

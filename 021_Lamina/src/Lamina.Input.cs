@@ -11,32 +11,32 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FilterNumericKeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (WaterBody.LakeBody.Invoke(e) == Module1.op<int>(-1654131125))
+			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.op<int>(-1654131125))
 			{
-				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
-			if (WaterBody.LakeBody.Invoke(e) == Module1.ot<int>(-1424211879))
+			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.ot<int>(-1424211879))
 			{
 				// This key also writes into PressureBox before the sender's text is passed on, so
 				// PressureBox changes whichever field was typed in.
 				ControlTextSetter.SetText.Invoke(PressureBox, Module1.op<string>(195013765));
-				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FilterDecimalKeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (WaterBody.LakeBody.Invoke(e) == Module1.os<int>(1982618183))
+			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.os<int>(1982618183))
 			{
-				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
-			if (WaterBody.LakeBody.Invoke(e) == Module1.os<int>(-2073361013))
+			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.os<int>(-2073361013))
 			{
 				// As in the numeric filter, this key also overwrites ScaleMaxBox regardless of
 				// which box raised the event.
 				ControlTextSetter.SetText.Invoke(ScaleMaxBox, Module1.op<string>(195013765));
-				TolerancePolicy.DefaultTolerance.Invoke(QueueRecord.MainQueue.Invoke(sender as TextBox));
+				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
 		}
 
@@ -48,16 +48,16 @@ namespace Lamina
 
 			// Branches are keyed on the selected tab page by reference, and each branch returns,
 			// so only one tab's layout is applied per call.
-			if (ReferenceEquals(df.afh.Invoke(mainTabs), InputTab))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), InputTab))
 			{
 				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-995164405)));
-				ar.acb.Invoke(TempBox, Module1.ou<int>(906525532) != 0);
-				ar.acb.Invoke(LimitMaxBox, Module1.ot<int>(658159384) != 0);
-				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(658159384) != 0);
-				ar.acb.Invoke(PressureBox, Module1.ot<int>(658159384) != 0);
-				ch.aee.Invoke(ShowCurvesMenu, Module1.op<int>(-265236942) != 0);
-				ch.aee.Invoke(ShowInletDrawMenu, Module1.ou<int>(-1833624479) != 0);
-				ch.aee.Invoke(ShowOutletDrawMenu, Module1.ou<int>(-1833624479) != 0);
+				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ou<int>(906525532) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.ot<int>(658159384) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.ot<int>(658159384) != 0);
+				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.ot<int>(658159384) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowCurvesMenu, Module1.op<int>(-265236942) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.ou<int>(-1833624479) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.ou<int>(-1833624479) != 0);
 				// When a result already exists it is redrawn; otherwise an empty graph replaces
 				// any stale one.
 				if (laminationCalc.IsCalculated)
@@ -71,20 +71,20 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(df.afh.Invoke(mainTabs), firstTabPage))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), firstTabPage))
 			{
 				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
-				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ch.aee.Invoke(ShowOutletDrawMenu, Module1.os<int>(-856476994) != 0);
-				ar.acb.Invoke(TempBox, Module1.ot<int>(-1785701617) != 0);
-				ar.acb.Invoke(LimitMaxBox, Module1.op<int>(943872737) != 0);
-				ar.acb.Invoke(LimitMinBox, Module1.os<int>(1593184557) != 0);
-				ar.acb.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.os<int>(-856476994) != 0);
+				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ot<int>(-1785701617) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.op<int>(943872737) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.os<int>(1593184557) != 0);
+				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
 				// Both fields must parse with the form's culture before the stored result is
 				// shown; a parse failure clears the inputs instead of showing outputs from values
 				// no longer on screen.
-				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
 				{
 					ClearInputFields();
 					return;
@@ -101,19 +101,19 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(df.afh.Invoke(mainTabs), secondTabPage))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), secondTabPage))
 			{
 				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-888988029)));
-				ch.aee.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ch.aee.Invoke(ShowOutletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ar.acb.Invoke(TempBox, Module1.os<int>(1593184557) != 0);
-				ar.acb.Invoke(LimitMaxBox, Module1.ou<int>(-1833624479) != 0);
-				ar.acb.Invoke(LimitMinBox, Module1.oq<int>(431177704) != 0);
-				ar.acb.Invoke(PressureBox, Module1.oq<int>(431177704) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.oq<int>(1943859111) != 0);
+				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.os<int>(1593184557) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.ou<int>(-1833624479) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.oq<int>(431177704) != 0);
+				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.oq<int>(431177704) != 0);
 				// The parse checks and the calculation flag share one condition, so any single
 				// failure clears all result fields and the graph.
-				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
+					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
 					|| !cinematicCalc.IsCalculated)
 				{
 					ClearResultFields();
@@ -124,16 +124,16 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(df.afh.Invoke(mainTabs), GraphTab))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), GraphTab))
 			{
 				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
-				ch.aee.Invoke(ShowInletDrawMenu, Module1.os<int>(-856476994) != 0);
-				ch.aee.Invoke(ShowOutletDrawMenu, Module1.op<int>(-265236942) != 0);
-				ar.acb.Invoke(TempBox, Module1.ou<int>(-1833624479) != 0);
-				ar.acb.Invoke(LimitMaxBox, Module1.oq<int>(431177704) != 0);
-				ar.acb.Invoke(LimitMinBox, Module1.ot<int>(-1785701617) != 0);
-				ar.acb.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
-				if (!dk.afn.Invoke(ControlKeyReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.os<int>(-856476994) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.op<int>(-265236942) != 0);
+				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ou<int>(-1833624479) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.oq<int>(431177704) != 0);
+				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.ot<int>(-1785701617) != 0);
+				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
 				{
 					ResetCalculators();
 					return;

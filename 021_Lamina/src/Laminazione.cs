@@ -230,9 +230,9 @@ namespace Lamina
             Volumi.Clear();
 
             // 1) condizioni iniziali per portata in uscita, altezza e volume
-            CurveBuilder.PointPairListSetter.Invoke(IdrogrammaOUT, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
-            CurveBuilder.PointPairListSetter.Invoke(Altezze, Module1.ot<double>(1032387559), Module1.op<double>(294107033));
-            CurveBuilder.PointPairListSetter.Invoke(Volumi, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
+            CurveXYAppender.AddXY.Invoke(IdrogrammaOUT, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
+            CurveXYAppender.AddXY.Invoke(Altezze, Module1.ot<double>(1032387559), Module1.op<double>(294107033));
+            CurveXYAppender.AddXY.Invoke(Volumi, Module1.op<double>(294107033), Module1.ou<double>(-1387260871));
 
             // 2) Processo di laminazione propriamente detto
             // -----------------------------------------------
@@ -257,9 +257,9 @@ namespace Lamina
                     return Module1.oq<int>(1943859111);
                 }
 
-                CurveBuilder.PointPairListSetter.Invoke(Altezze, IdrogrammaIN[k].X, altezza);
-                CurveBuilder.PointPairListSetter.Invoke(IdrogrammaOUT, IdrogrammaIN[k].X, portataOut);
-                CurveBuilder.PointPairListSetter.Invoke(Volumi, IdrogrammaIN[k].X, volume);
+                CurveXYAppender.AddXY.Invoke(Altezze, IdrogrammaIN[k].X, altezza);
+                CurveXYAppender.AddXY.Invoke(IdrogrammaOUT, IdrogrammaIN[k].X, portataOut);
+                CurveXYAppender.AddXY.Invoke(Volumi, IdrogrammaIN[k].X, volume);
                 altezzaPrec = altezza;
             }
 
@@ -375,7 +375,7 @@ namespace Lamina
 
             // Iteration stops once the magnitude of the last correction drops to the tolerance on
             // level.
-            while (t.OÙGöß.Invoke(dz) > Impostazioni.TolleranzaH)
+            while (SquareRootAndAbs.Abs.Invoke(dz) > Impostazioni.TolleranzaH)
             {
                 if (TipoScarico != Module1.op<int>(943872737))
                 {
@@ -383,11 +383,11 @@ namespace Lamina
                     {
                         // DERIVAZIONE A BATTENTE
                         double residuo = portataInPrec + portataIn
-                            - battente.DischargeCoefficient * battente.CrossSectionArea * t.DischargeFunction.Invoke(Module1.ot<double>(2052178037)) * (Calibration.StageFunction.Invoke(altezzaPrec, Module1.ot<double>(1022370269)) + Calibration.StageFunction.Invoke(h, Module1.op<double>(-391403781)))
+                            - battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.PowOfStage.Invoke(altezzaPrec, Module1.ot<double>(1022370269)) + PowerFunction.PowOfStage.Invoke(h, Module1.op<double>(-391403781)))
                             - Module1.oq<double>(-1135723560) * Superficie * Module1.oq<double>(-866449138) * (h - altezzaPrec) / (TimeStep * Module1.oq<double>(-1541460056));
                         // This is the derivative of the residual with respect to the new level h,
                         // used for the Newton correction.
-                        double derivata = Module1.ot<double>(1615124975) * battente.DischargeCoefficient * battente.CrossSectionArea * t.DischargeFunction.Invoke(Module1.oq<double>(511595058)) * Calibration.StageFunction.Invoke(h, Module1.oq<double>(-380295288))
+                        double derivata = Module1.ot<double>(1615124975) * battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.oq<double>(511595058)) * PowerFunction.PowOfStage.Invoke(h, Module1.oq<double>(-380295288))
                             - Module1.ot<double>(-1338631265) * Superficie * Module1.ou<double>(1423377895) / (TimeStep * Module1.os<double>(-1989965843));
                         // Newton step: the level moves by minus the residual divided by its slope.
                         dz = -residuo / derivata;
@@ -397,9 +397,9 @@ namespace Lamina
                 {
                     // DERIVAZIONE A STRAMAZZO
                     double residuo = portataInPrec + portataIn
-                        - stramazzo.DischargeCoefficient * stramazzo.Length * t.DischargeFunction.Invoke(Module1.ot<double>(2052178037)) * (Calibration.StageFunction.Invoke(altezzaPrec, Module1.oq<double>(-758009424)) + Calibration.StageFunction.Invoke(h, Module1.ot<double>(-1650034553)))
+                        - stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.PowOfStage.Invoke(altezzaPrec, Module1.oq<double>(-758009424)) + PowerFunction.PowOfStage.Invoke(h, Module1.ot<double>(-1650034553)))
                         - Module1.op<double>(510695601) * Superficie * Module1.op<double>(-283109497) * (h - altezzaPrec) / (TimeStep * Module1.op<double>(-1618386015));
-                    double derivata = Module1.ot<double>(429615563) * stramazzo.DischargeCoefficient * stramazzo.Length * t.DischargeFunction.Invoke(Module1.ou<double>(-1983122381)) * Calibration.StageFunction.Invoke(h, Module1.ou<double>(534910875))
+                    double derivata = Module1.ot<double>(429615563) * stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381)) * PowerFunction.PowOfStage.Invoke(h, Module1.ou<double>(534910875))
                         - Module1.op<double>(510695601) * Superficie * Module1.ou<double>(1423377895) / (TimeStep * Module1.ou<double>(-503054047));
                     dz = -residuo / derivata;
                 }
@@ -436,11 +436,11 @@ namespace Lamina
             {
                 // Outflow is recomputed from the converged level with the same weir law used in
                 // the residual.
-                portataOut = stramazzo.DischargeCoefficient * stramazzo.Length * Calibration.StageFunction.Invoke(altezza, Module1.oq<double>(-758009424)) * t.DischargeFunction.Invoke(Module1.ou<double>(-1983122381));
+                portataOut = stramazzo.DischargeCoefficient * stramazzo.Length * PowerFunction.PowOfStage.Invoke(altezza, Module1.oq<double>(-758009424)) * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381));
             }
             else if (TipoScarico == 0)
             {
-                portataOut = battente.DischargeCoefficient * battente.CrossSectionArea * t.DischargeFunction.Invoke(Module1.ou<double>(-1983122381) * altezza);
+                portataOut = battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381) * altezza);
             }
             return Module1.ou<int>(-1833624479);
         }
@@ -473,20 +473,20 @@ namespace Lamina
             // idrogrammi
             impostazioni = new Settings();
             // Lists are created here so the properties are never null before the first run.
-            idrogrammaIn = ModelRun.PointPairListFactory.Invoke();
-            idrogrammaOut = ModelRun.PointPairListFactory.Invoke();
-            altezze = ModelRun.PointPairListFactory.Invoke();
-            volumi = ModelRun.PointPairListFactory.Invoke();
+            idrogrammaIn = PointPairListFactory.Create.Invoke();
+            idrogrammaOut = PointPairListFactory.Create.Invoke();
+            altezze = PointPairListFactory.Create.Invoke();
+            volumi = PointPairListFactory.Create.Invoke();
 
             battente = new Battente();
             stramazzo = new Stramazzo();
 
             deltaT = Module1.oq<double>(-1649899770);
             // The peak points are created once, and each run updates them in place.
-            qInMax = af.PointPairFactory.Invoke(Module1.os<double>(-824238667), Module1.ou<double>(-1387260871));
-            qOutMax = af.PointPairFactory.Invoke(Module1.ot<double>(1032387559), Module1.os<double>(-824238667));
-            hMax = af.PointPairFactory.Invoke(Module1.os<double>(-824238667), Module1.ot<double>(1032387559));
-            wMax = af.PointPairFactory.Invoke(Module1.os<double>(-824238667), Module1.op<double>(294107033));
+            qInMax = PointPairFactory.Create.Invoke(Module1.os<double>(-824238667), Module1.ou<double>(-1387260871));
+            qOutMax = PointPairFactory.Create.Invoke(Module1.ot<double>(1032387559), Module1.os<double>(-824238667));
+            hMax = PointPairFactory.Create.Invoke(Module1.os<double>(-824238667), Module1.ot<double>(1032387559));
+            wMax = PointPairFactory.Create.Invoke(Module1.os<double>(-824238667), Module1.op<double>(294107033));
             unitaTempo = (UI_TEMPO)Module1.oq<int>(-784206921);
         }
         #endregion

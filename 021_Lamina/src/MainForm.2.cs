@@ -18,120 +18,120 @@ namespace Lamina
             // group boxes. A new menu entry needs this pair, and a new label needs the control
             // pair. Only the reader changes between the two kinds; translation always goes through
             // translator.TrMsg.
-            LinkSpec.StartLink.Invoke(this.ShowLabelsMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowLabelsMenu)));
-            LinkSpec.StartLink.Invoke(this.ShowLimitsMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowLimitsMenu)));
-            LinkSpec.StartLink.Invoke(this.ShowCurvesMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowCurvesMenu)));
-            LinkSpec.StartLink.Invoke(this.ShowOutletDrawMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowOutletDrawMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowLabelsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLabelsMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowLimitsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLimitsMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowCurvesMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowCurvesMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowOutletDrawMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowOutletDrawMenu)));
             // Group boxes, labels, tab pages and the tool strip itself all share this control
             // reader and setter pair.
-            ControlTextSetter.SetText.Invoke(this.StatusGroup, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.StatusGroup)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel1, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel1)));
+            ControlTextSetter.SetText.Invoke(this.StatusGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.StatusGroup)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel1, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel1)));
             // This sets the tool strip's own text only. The buttons on it are handled one by one
             // through the menu pair further down.
-            ControlTextSetter.SetText.Invoke(this.toolStrip, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.toolStrip)));
-            ControlTextSetter.SetText.Invoke(this.kinematicFlowLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.kinematicFlowLabel)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel16, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel16)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel15, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel15)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel19, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel19)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel12, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel12)));
-            LinkSpec.StartLink.Invoke(this.ViewGraphMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ViewGraphMenu)));
-            ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.reservoirTempoLabel)));
-            ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.kinematicTitleLabel)));
-            ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.reservoirTitleLabel)));
-            ControlTextSetter.SetText.Invoke(this.reservoirFlowLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.reservoirFlowLabel)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel10, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel10)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel1, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel1)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel8, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel8)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel8, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel8)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel16, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel16)));
-            LinkSpec.StartLink.Invoke(this.toolsSaveItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolsSaveItem)));
-            LinkSpec.StartLink.Invoke(this.toolsCheckItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolsCheckItem)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel5, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel5)));
-            ControlTextSetter.SetText.Invoke(this.imageLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.imageLabel2)));
+            ControlTextSetter.SetText.Invoke(this.toolStrip, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.toolStrip)));
+            ControlTextSetter.SetText.Invoke(this.kinematicFlowLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicFlowLabel)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel16, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel16)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel15, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel15)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel19, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel19)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel12, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel12)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ViewGraphMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ViewGraphMenu)));
+            ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirTempoLabel)));
+            ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicTitleLabel)));
+            ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirTitleLabel)));
+            ControlTextSetter.SetText.Invoke(this.reservoirFlowLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirFlowLabel)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel10, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel10)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel1, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel1)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel8, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel8)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel8, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel8)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel16, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel16)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolsSaveItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsSaveItem)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolsCheckItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsCheckItem)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel5)));
+            ControlTextSetter.SetText.Invoke(this.imageLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.imageLabel2)));
             // InputTab is the one entry that uses its own reader and writer pair instead of the
             // control pair. A new caption source of the same kind needs the same pair, not the
             // generic control one.
-            LossModel.HeadLoss.Invoke(this.InputTab, this.translator.TrMsg(TabTextReader.ReadText.Invoke(this.InputTab)));
-            ControlTextSetter.SetText.Invoke(this.statusLabel3, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.statusLabel3)));
-            ControlTextSetter.SetText.Invoke(this.statusLabel4, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.statusLabel4)));
-            ControlTextSetter.SetText.Invoke(this.statusLabel5, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.statusLabel5)));
-            ControlTextSetter.SetText.Invoke(this.statusLabel6, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.statusLabel6)));
-            LinkSpec.StartLink.Invoke(this.toolsOpenItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolsOpenItem)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel9, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel9)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel4, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel4)));
+            TabPageTextSetter.SetText.Invoke(this.InputTab, this.translator.TrMsg(TabPageTextReader.ReadText.Invoke(this.InputTab)));
+            ControlTextSetter.SetText.Invoke(this.statusLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel3)));
+            ControlTextSetter.SetText.Invoke(this.statusLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel4)));
+            ControlTextSetter.SetText.Invoke(this.statusLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel5)));
+            ControlTextSetter.SetText.Invoke(this.statusLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel6)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolsOpenItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsOpenItem)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel9, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel9)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel4)));
             // GraphTab goes through the general control reader and setter, unlike InputTab. A
             // change to one tab's path does not carry over to the other.
-            ControlTextSetter.SetText.Invoke(this.GraphTab, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.GraphTab)));
-            ControlTextSetter.SetText.Invoke(this.kinematicUnitLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.kinematicUnitLabel)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel4, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel4)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel13, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel13)));
-            LinkSpec.StartLink.Invoke(this.viewMenuButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.viewMenuButton)));
-            LinkSpec.StartLink.Invoke(this.optionsMenuButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.optionsMenuButton)));
+            ControlTextSetter.SetText.Invoke(this.GraphTab, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.GraphTab)));
+            ControlTextSetter.SetText.Invoke(this.kinematicUnitLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicUnitLabel)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel4)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel13, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel13)));
+            ToolStripItemTextSetter.SetText.Invoke(this.viewMenuButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.viewMenuButton)));
+            ToolStripItemTextSetter.SetText.Invoke(this.optionsMenuButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.optionsMenuButton)));
             // Top-level menus and their drop-down entries each appear separately. Translating a
             // parent does not touch its children, so every entry that shows text needs its own
             // line here.
-            LinkSpec.StartLink.Invoke(this.fileMenuItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.fileMenuItem)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel7, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel7)));
-            LinkSpec.StartLink.Invoke(this.zoomMenuItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.zoomMenuItem)));
-            LinkSpec.StartLink.Invoke(this.ShowLegendMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowLegendMenu)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel7, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel7)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel7, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel7)));
-            LinkSpec.StartLink.Invoke(this.toolsMenuButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolsMenuButton)));
-            ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.reservoirStatusLabel)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel4, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel4)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel5, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel5)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel10, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel10)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel1, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel1)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel12, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel12)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel14, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel14)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel10, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel10)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel20, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel20)));
-            LinkSpec.StartLink.Invoke(this.ShowInletMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowInletMenu)));
-            ControlTextSetter.SetText.Invoke(this.imageGroup, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.imageGroup)));
-            LinkSpec.StartLink.Invoke(this.ShowInletDrawMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowInletDrawMenu)));
-            LinkSpec.StartLink.Invoke(this.ShowOutletMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowOutletMenu)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel17, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel17)));
-            ControlTextSetter.SetText.Invoke(this.resultLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.resultLabel2)));
-            LinkSpec.StartLink.Invoke(this.ShowGridMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowGridMenu)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel3, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel3)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel3, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel3)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel2)));
-            ControlTextSetter.SetText.Invoke(this.filterGroup, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.filterGroup)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel13, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel13)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel5, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel5)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel18, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel18)));
-            ControlTextSetter.SetText.Invoke(this.kinematicVolumeLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.kinematicVolumeLabel)));
-            ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.reservoirVolumeLabel)));
-            LinkSpec.StartLink.Invoke(this.ShowMarkersMenu, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.ShowMarkersMenu)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel15, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel15)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel2)));
-            LinkSpec.StartLink.Invoke(this.printMenuItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.printMenuItem)));
+            ToolStripItemTextSetter.SetText.Invoke(this.fileMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.fileMenuItem)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel7)));
+            ToolStripItemTextSetter.SetText.Invoke(this.zoomMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.zoomMenuItem)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowLegendMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLegendMenu)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel7)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel7)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolsMenuButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsMenuButton)));
+            ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirStatusLabel)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel4)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel5)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel10, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel10)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel1, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel1)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel12, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel12)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel14, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel14)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel10, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel10)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel20, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel20)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowInletMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowInletMenu)));
+            ControlTextSetter.SetText.Invoke(this.imageGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.imageGroup)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowInletDrawMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowInletDrawMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowOutletMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowOutletMenu)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel17, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel17)));
+            ControlTextSetter.SetText.Invoke(this.resultLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.resultLabel2)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowGridMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowGridMenu)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel3)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel3)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel2)));
+            ControlTextSetter.SetText.Invoke(this.filterGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.filterGroup)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel13, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel13)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel5)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel18, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel18)));
+            ControlTextSetter.SetText.Invoke(this.kinematicVolumeLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicVolumeLabel)));
+            ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirVolumeLabel)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowMarkersMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowMarkersMenu)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel15, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel15)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel2)));
+            ToolStripItemTextSetter.SetText.Invoke(this.printMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.printMenuItem)));
             // The toolbar buttons are handled apart from the matching menu entries, so each one
             // has to be listed in its own right.
-            LinkSpec.StartLink.Invoke(this.toolOpenButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolOpenButton)));
-            LinkSpec.StartLink.Invoke(this.toolRunButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolRunButton)));
-            LinkSpec.StartLink.Invoke(this.toolSaveButton, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolSaveButton)));
-            ControlTextSetter.SetText.Invoke(this.resultLabel1, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.resultLabel1)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel17, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel17)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel2)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel8, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel8)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolOpenButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolOpenButton)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolRunButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolRunButton)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolSaveButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolSaveButton)));
+            ControlTextSetter.SetText.Invoke(this.resultLabel1, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.resultLabel1)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel17, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel17)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel2)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel8, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel8)));
             // Both tab pages get their captions from the control pair, the same as plain labels.
-            ControlTextSetter.SetText.Invoke(this.secondTabPage, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.secondTabPage)));
-            ControlTextSetter.SetText.Invoke(this.firstTabPage, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.firstTabPage)));
-            ControlTextSetter.SetText.Invoke(this.statusLabel2, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.statusLabel2)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel9, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel9)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel6, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel6)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel11, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel11)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel3, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel3)));
-            LinkSpec.StartLink.Invoke(this.toolsMenuItem, this.translator.TrMsg(WeirCoeff.BroadWeir.Invoke(this.toolsMenuItem)));
-            ControlTextSetter.SetText.Invoke(this.settingsLabel14, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.settingsLabel14)));
-            ControlTextSetter.SetText.Invoke(this.outputLabel6, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.outputLabel6)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel6, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.detailLabel6)));
-            ControlTextSetter.SetText.Invoke(this.kinematicTempoLabel, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.kinematicTempoLabel)));
-            ControlTextSetter.SetText.Invoke(this.inputLabel11, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this.inputLabel11)));
+            ControlTextSetter.SetText.Invoke(this.secondTabPage, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.secondTabPage)));
+            ControlTextSetter.SetText.Invoke(this.firstTabPage, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.firstTabPage)));
+            ControlTextSetter.SetText.Invoke(this.statusLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel2)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel9, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel9)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel6)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel11, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel11)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel3)));
+            ToolStripItemTextSetter.SetText.Invoke(this.toolsMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsMenuItem)));
+            ControlTextSetter.SetText.Invoke(this.settingsLabel14, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel14)));
+            ControlTextSetter.SetText.Invoke(this.outputLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel6)));
+            ControlTextSetter.SetText.Invoke(this.detailLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel6)));
+            ControlTextSetter.SetText.Invoke(this.kinematicTempoLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicTempoLabel)));
+            ControlTextSetter.SetText.Invoke(this.inputLabel11, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel11)));
             // The form itself goes through the same reader and setter as its child controls, so
             // the window title is translated by the same rule as the labels.
-            ControlTextSetter.SetText.Invoke(this, this.translator.TrMsg(ControlKeyReader.ReadText.Invoke(this)));
+            ControlTextSetter.SetText.Invoke(this, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this)));
         }
 
         /// <summary>

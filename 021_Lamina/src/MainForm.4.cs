@@ -22,14 +22,14 @@ namespace Lamina
 			{
 				// A box is overwritten only when this check on its current key text passes.
 				// Otherwise whatever it already holds is kept.
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
 				{
 					// Every value is formatted with the pattern from BuildDecimalText and the
 					// form's culture, so the decimal separator follows that culture rather than
 					// the thread default.
 					ControlTextSetter.SetText.Invoke(this.inputBox5, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox15, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -38,13 +38,13 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UIvolume == Module1.ot<int>(-1785701617))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
 				{
 					// For the non-base volume unit, values are multiplied by a looked-up factor.
 					// W0 and Qc use separate lookups, so they may be scaled differently.
 					ControlTextSetter.SetText.Invoke(this.inputBox15, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox5, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -56,11 +56,11 @@ namespace Lamina
 			// unscaled, and the same looked-up text goes on both the title and tempo labels.
 			if ((int)this.settings.UItempo == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox8, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox14, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -69,13 +69,13 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(-1833624479))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
 				{
 					// For the non-base time units, times are divided rather than multiplied. Each
 					// unit code, and each of ThetaC and Thetaw, has its own divisor lookup.
 					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -84,11 +84,11 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -145,19 +145,19 @@ namespace Lamina
 		{
 			if ((int)this.settings.UIvolume == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, this.cinematicCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, this.cinematicCalc.Wmarone.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Power.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, this.cinematicCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -168,21 +168,21 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
 				{
 					// Each of W0, Wmarone, Power and Qc is scaled by its own lookup; W0 and
 					// Wmarone use lookups that no other field here uses.
 					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, (this.cinematicCalc.W0 * Module1.oq<double>(1483902758)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, (this.cinematicCalc.Wmarone * Module1.op<double>(366656207)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Power * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, (this.cinematicCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -196,7 +196,7 @@ namespace Lamina
 			// handled, the box and title keep their previous content.
 			if ((int)this.settings.UItempo == 0)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, this.cinematicCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -204,7 +204,7 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.os<double>(-219882861)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -212,7 +212,7 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(-2108173042))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}

@@ -29,7 +29,7 @@ namespace Lamina
 					// there.
 					if (dataGrid[column, row].Value == null || string.Equals(Convert.ToString(dataGrid[column, row].Value), Module1.ot<string>(1100221091)))
 					{
-						App.Singletons.MessageRecord.StatusMessage.Invoke(App.Singletons.fl.aid.Invoke(dataGrid), row);
+						App.Singletons.GridRowSelector.SelectRow.Invoke(App.Singletons.GridRowsReader.ReadRows.Invoke(dataGrid), row);
 						hasEmptyCell = Module1.ot<int>(-1785701617) != 0;
 						return Module1.ou<int>(906525532);
 					}

@@ -11,10 +11,10 @@ namespace Lamina
             // Critical duration Thetaw comes from the maximum outflow Qumax set against the
             // catchment term Superficie * Fi * A * N. The divisor becomes zero when Superficie,
             // Fi, A or N is zero, so these must be non-zero before this runs.
-            Thetaw = Calibration.DefaultCalibration.Invoke(Qumax * Module1.os<double>(-176898425) / (Superficie * Fi * A * N), Module1.os<double>(-1385610037) / (N - Module1.oq<double>(-2027613906))) * Module1.oq<double>(-1541460056);
+            Thetaw = PowerFunction.Pow.Invoke(Qumax * Module1.os<double>(-176898425) / (Superficie * Fi * A * N), Module1.os<double>(-1385610037) / (N - Module1.oq<double>(-2027613906))) * Module1.oq<double>(-1541460056);
             // W0 depends on Thetaw's formula being repeated inline, so a change to the Thetaw
             // expression must be made here too or the two values drift apart.
-            W0 = Module1.ou<double>(2014979209) * Superficie * Fi * A * Calibration.DefaultCalibration.Invoke(Qumax * Module1.ot<double>(-318840787) / (Superficie * Fi * A * N), N / (N - Module1.ou<double>(-58820537))) - Qumax * Module1.oq<double>(-1541460056) * Calibration.DefaultCalibration.Invoke(Qumax * Module1.ou<double>(-206188341) / (Superficie * Fi * A * N), Module1.os<double>(-1385610037) / (N - Module1.oq<double>(-2027613906)));
+            W0 = Module1.ou<double>(2014979209) * Superficie * Fi * A * PowerFunction.Pow.Invoke(Qumax * Module1.ot<double>(-318840787) / (Superficie * Fi * A * N), N / (N - Module1.ou<double>(-58820537))) - Qumax * Module1.oq<double>(-1541460056) * PowerFunction.Pow.Invoke(Qumax * Module1.ou<double>(-206188341) / (Superficie * Fi * A * N), Module1.os<double>(-1385610037) / (N - Module1.oq<double>(-2027613906)));
         }
 
         // Idrogramma critico.
@@ -23,17 +23,17 @@ namespace Lamina
             // The list is cleared first because every call rebuilds the whole critical hydrograph
             // and would otherwise append to the previous run.
             IdrogrammaCritico.Clear();
-            PointPair point = UnitRecord.BaseUnit.Invoke();
+            PointPair point = EmptyPointPairFactory.Create.Invoke();
             double time = Module1.ou<double>(-1387260871);
             double q0 = Module1.op<double>(294107033);
-            CurveBuilder.PointPairListSetter.Invoke(IdrogrammaCritico, Module1.ou<double>(-1387260871), Module1.oq<double>(-1919174192));
+            CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ou<double>(-1387260871), Module1.oq<double>(-1919174192));
             // Time advances in seconds and the loop stops at a multiple of Thetaw. A zero or
             // negative GraphSecTimeInterval never reaches that bound, so the loop would not end.
             while (!(time >= Module1.ot<double>(273913919) * Thetaw))
             {
                 // The flow is always computed from time in seconds, and unit conversion touches
                 // only the plotted point.
-                q0 = Module1.os<double>(-1364117819) * Fi * Superficie * A * Calibration.DefaultCalibration.Invoke(time / Module1.oq<double>(-1541460056), N);
+                q0 = Module1.os<double>(-1364117819) * Fi * Superficie * A * PowerFunction.Pow.Invoke(time / Module1.oq<double>(-1541460056), N);
                 // A unit code matching no branch leaves point X and Y at their earlier values, so
                 // the added point repeats the previous one.
                 if ((int)Impostazioni.UItempo == 0)
@@ -101,7 +101,7 @@ namespace Lamina
             IdrogrammaLaminato.Clear();
             double Num2 = Module1.oq<double>(-1919174192);
             double Num3 = Module1.ot<double>(1032387559);
-            CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, Module1.oq<double>(-1919174192), Module1.ou<double>(-1387260871));
+            CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, Module1.oq<double>(-1919174192), Module1.ou<double>(-1387260871));
             if ((int)Impostazioni.UItempo == 0)
             {
                 // The outflow curve has only two set points: an end time tied to Thetaw and a
@@ -126,7 +126,7 @@ namespace Lamina
                 Num3 = Qumax * Module1.op<double>(366656207) * Module1.ou<double>(238045169) * Thetaw;
             }
 
-            CurveBuilder.PointPairListSetter.Invoke(IdrogrammaLaminato, Num2, Num3);
+            CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, Num2, Num3);
         }
     }
 }
