@@ -17,9 +17,9 @@ namespace Lamina
 			}
 			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.ot<int>(-1424211879))
 			{
-				// This key also writes into PressureBox before the sender's text is passed on, so
-				// PressureBox changes whichever field was typed in.
-				ControlTextSetter.SetText.Invoke(PressureBox, Module1.op<string>(195013765));
+				// This key also writes into QuMaxBox before the sender's text is passed on, so
+				// QuMaxBox changes whichever field was typed in.
+				ControlTextSetter.SetText.Invoke(QuMaxBox, Module1.op<string>(195013765));
 				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
 		}
@@ -33,9 +33,9 @@ namespace Lamina
 			}
 			if (KeyCharReader.ReadKeyChar.Invoke(e) == Module1.os<int>(-2073361013))
 			{
-				// As in the numeric filter, this key also overwrites ScaleMaxBox regardless of
+				// As in the numeric filter, this key also overwrites TcBox regardless of
 				// which box raised the event.
-				ControlTextSetter.SetText.Invoke(ScaleMaxBox, Module1.op<string>(195013765));
+				ControlTextSetter.SetText.Invoke(TcBox, Module1.op<string>(195013765));
 				FormValidator.Validate.Invoke(ParentFormFinder.FindForm.Invoke(sender as TextBox));
 			}
 		}
@@ -43,21 +43,21 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshFormState(object sender, EventArgs e)
 		{
-			double scaleValue = Module1.ot<double>(1032387559);
-			double pressureValue = Module1.oq<double>(-1919174192);
+			double kOrTcValue = Module1.ot<double>(1032387559);
+			double quMaxValue = Module1.oq<double>(-1919174192);
 
 			// Branches are keyed on the selected tab page by reference, and each branch returns,
 			// so only one tab's layout is applied per call.
-			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), InputTab))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), RoutingTab))
 			{
-				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-995164405)));
-				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ou<int>(906525532) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.ot<int>(658159384) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.ot<int>(658159384) != 0);
-				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.ot<int>(658159384) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowCurvesMenu, Module1.op<int>(-265236942) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.ou<int>(-1833624479) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.ou<int>(-1833624479) != 0);
+				ControlTextSetter.SetText.Invoke(SharedInputsGroup, translator.TrMsg(Module1.op<string>(-995164405)));
+				ControlEnabler.SetEnabled.Invoke(RainABox, Module1.ou<int>(906525532) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainNBox, Module1.ot<int>(658159384) != 0);
+				ControlEnabler.SetEnabled.Invoke(FiBox, Module1.ot<int>(658159384) != 0);
+				ControlEnabler.SetEnabled.Invoke(QuMaxBox, Module1.ot<int>(658159384) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowQuMenu, Module1.op<int>(-265236942) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowHeightsMenu, Module1.ou<int>(-1833624479) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowVolumesMenu, Module1.ou<int>(-1833624479) != 0);
 				// When a result already exists it is redrawn; otherwise an empty graph replaces
 				// any stale one.
 				if (laminationCalc.IsCalculated)
@@ -71,20 +71,20 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), firstTabPage))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), InvasoTab))
 			{
-				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.os<int>(-856476994) != 0);
-				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ot<int>(-1785701617) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.op<int>(943872737) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.os<int>(1593184557) != 0);
-				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
+				ControlTextSetter.SetText.Invoke(SharedInputsGroup, translator.TrMsg(Module1.os<string>(-1088161763)));
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowHeightsMenu, Module1.oq<int>(1943859111) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowVolumesMenu, Module1.os<int>(-856476994) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainABox, Module1.ot<int>(-1785701617) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainNBox, Module1.op<int>(943872737) != 0);
+				ControlEnabler.SetEnabled.Invoke(FiBox, Module1.os<int>(1593184557) != 0);
+				ControlEnabler.SetEnabled.Invoke(QuMaxBox, Module1.op<int>(943872737) != 0);
 				// Both fields must parse with the form's culture before the stored result is
 				// shown; a parse failure clears the inputs instead of showing outputs from values
 				// no longer on screen.
-				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(ScaleMinBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref pressureValue))
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(KBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref kOrTcValue)
+					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(QuMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref quMaxValue))
 				{
 					ClearInputFields();
 					return;
@@ -101,19 +101,19 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), secondTabPage))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), CinematicoTab))
 			{
-				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.op<string>(-888988029)));
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.oq<int>(1943859111) != 0);
-				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.os<int>(1593184557) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.ou<int>(-1833624479) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.oq<int>(431177704) != 0);
-				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.oq<int>(431177704) != 0);
+				ControlTextSetter.SetText.Invoke(SharedInputsGroup, translator.TrMsg(Module1.op<string>(-888988029)));
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowHeightsMenu, Module1.oq<int>(1943859111) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowVolumesMenu, Module1.oq<int>(1943859111) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainABox, Module1.os<int>(1593184557) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainNBox, Module1.ou<int>(-1833624479) != 0);
+				ControlEnabler.SetEnabled.Invoke(FiBox, Module1.oq<int>(431177704) != 0);
+				ControlEnabler.SetEnabled.Invoke(QuMaxBox, Module1.oq<int>(431177704) != 0);
 				// The parse checks and the calculation flag share one condition, so any single
 				// failure clears all result fields and the graph.
-				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(ScaleMaxBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref scaleValue)
-					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.op<int>(419214918), culture, ref pressureValue)
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(TcBox), (NumberStyles)Module1.ou<int>(-1767395920), culture, ref kOrTcValue)
+					|| !DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(QuMaxBox), (NumberStyles)Module1.op<int>(419214918), culture, ref quMaxValue)
 					|| !cinematicCalc.IsCalculated)
 				{
 					ClearResultFields();
@@ -124,31 +124,31 @@ namespace Lamina
 				return;
 			}
 
-			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), GraphTab))
+			if (ReferenceEquals(SelectedTabReader.ReadSelectedTab.Invoke(mainTabs), SolePioggeTab))
 			{
-				ControlTextSetter.SetText.Invoke(StatusGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowInletDrawMenu, Module1.os<int>(-856476994) != 0);
-				ToolStripItemEnabler.SetEnabled.Invoke(ShowOutletDrawMenu, Module1.op<int>(-265236942) != 0);
-				ControlEnabler.SetEnabled.Invoke(TempBox, Module1.ou<int>(-1833624479) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMaxBox, Module1.oq<int>(431177704) != 0);
-				ControlEnabler.SetEnabled.Invoke(LimitMinBox, Module1.ot<int>(-1785701617) != 0);
-				ControlEnabler.SetEnabled.Invoke(PressureBox, Module1.op<int>(943872737) != 0);
-				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(PressureBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref pressureValue))
+				ControlTextSetter.SetText.Invoke(SharedInputsGroup, translator.TrMsg(Module1.ot<string>(-929342575)));
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowHeightsMenu, Module1.os<int>(-856476994) != 0);
+				ToolStripItemEnabler.SetEnabled.Invoke(ShowVolumesMenu, Module1.op<int>(-265236942) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainABox, Module1.ou<int>(-1833624479) != 0);
+				ControlEnabler.SetEnabled.Invoke(RainNBox, Module1.oq<int>(431177704) != 0);
+				ControlEnabler.SetEnabled.Invoke(FiBox, Module1.ot<int>(-1785701617) != 0);
+				ControlEnabler.SetEnabled.Invoke(QuMaxBox, Module1.op<int>(943872737) != 0);
+				if (!DoubleParser.TryParse.Invoke(ControlTextReader.ReadText.Invoke(QuMaxBox), (NumberStyles)Module1.ot<int>(1301000540), culture, ref quMaxValue))
 				{
 					ResetCalculators();
 					return;
 				}
-				// When no result exists the summary is loaded first; the second test then reads
-				// the flag again, because loading may have set it.
+				// When no result exists the sole piogge method is calculated first; the second test then reads
+				// the flag again, because calculating may have set it.
 				if (!solePioggeCalc.IsCalculated)
 				{
-					LoadSummary();
-					UpdateSunRainDisplay();
+					CalculateSolePiogge();
+					UpdateSolePioggeDisplay();
 					RefreshTabContent();
 				}
 				if (solePioggeCalc.IsCalculated)
 				{
-					UpdateSunRainDisplay();
+					UpdateSolePioggeDisplay();
 					RefreshTabContent();
 				}
 				else
@@ -170,13 +170,13 @@ namespace Lamina
 		{
 			ControlTextSetter.SetText.Invoke(headerTextBox, Module1.os<string>(-419329303));
 			ControlTextSetter.SetText.Invoke(inputBox7, Module1.ou<string>(-907250459));
-			ControlTextSetter.SetText.Invoke(inputBox8, Module1.ou<string>(-907250459));
-			ControlTextSetter.SetText.Invoke(inputBox5, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(invasoThetaCBox, Module1.ou<string>(-907250459));
+			ControlTextSetter.SetText.Invoke(invasoQcBox, Module1.ou<string>(-907250459));
 			ControlTextSetter.SetText.Invoke(inputBox10, Module1.ou<string>(-907250459));
 			ControlTextSetter.SetText.Invoke(inputBox9, Module1.ou<string>(-907250459));
 			ControlTextSetter.SetText.Invoke(inputBox6, Module1.ou<string>(-907250459));
-			ControlTextSetter.SetText.Invoke(inputBox15, Module1.oq<string>(1606353652));
-			ControlTextSetter.SetText.Invoke(inputBox14, Module1.os<string>(-419329303));
+			ControlTextSetter.SetText.Invoke(invasoW0Box, Module1.oq<string>(1606353652));
+			ControlTextSetter.SetText.Invoke(invasoThetawBox, Module1.os<string>(-419329303));
 			// The graph is emptied together with the fields so no curve remains without its
 			// inputs.
 			CreateVoidGraph();
@@ -189,7 +189,7 @@ namespace Lamina
 		private void ClearResultFields()
 		{
 			ControlTextSetter.SetText.Invoke(kinematicQcBox, Module1.ot<string>(1100221091));
-			ControlTextSetter.SetText.Invoke(outputBox5, Module1.os<string>(-419329303));
+			ControlTextSetter.SetText.Invoke(kinematicMBox, Module1.os<string>(-419329303));
 			ControlTextSetter.SetText.Invoke(kinematicW0Box, Module1.oq<string>(1606353652));
 			ControlTextSetter.SetText.Invoke(kinematicThetawBox, Module1.oq<string>(1606353652));
 			ControlTextSetter.SetText.Invoke(kinematicWpBox, Module1.ou<string>(-907250459));
@@ -203,10 +203,10 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ResetCalculators()
 		{
-			ControlTextSetter.SetText.Invoke(detailBox2, Module1.op<string>(195013765));
-			ControlTextSetter.SetText.Invoke(detailBox1, Module1.op<string>(195013765));
+			ControlTextSetter.SetText.Invoke(solePioggeW0Box, Module1.op<string>(195013765));
+			ControlTextSetter.SetText.Invoke(solePioggeThetawBox, Module1.op<string>(195013765));
 			CreateVoidGraph();
-			// The flag is reset here as well, so the graph tab retries loading the summary on its
+			// The flag is reset here as well, so the sole piogge tab recalculates on its
 			// next visit.
 			solePioggeCalc.IsCalculated = Module1.op<int>(-265236942) != 0;
 		}

@@ -19,12 +19,12 @@ namespace Lamina
             // pair. Only the reader changes between the two kinds; translation always goes through
             // translator.TrMsg.
             ToolStripItemTextSetter.SetText.Invoke(this.ShowLabelsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLabelsMenu)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowLimitsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLimitsMenu)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowCurvesMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowCurvesMenu)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowOutletDrawMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowOutletDrawMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.VolumeSecondaMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.VolumeSecondaMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowQuMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowQuMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowVolumesMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowVolumesMenu)));
             // Group boxes, labels, tab pages and the tool strip itself all share this control
             // reader and setter pair.
-            ControlTextSetter.SetText.Invoke(this.StatusGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.StatusGroup)));
+            ControlTextSetter.SetText.Invoke(this.SharedInputsGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.SharedInputsGroup)));
             ControlTextSetter.SetText.Invoke(this.inputLabel1, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel1)));
             // This sets the tool strip's own text only. The buttons on it are handled one by one
             // through the menu pair further down.
@@ -34,7 +34,7 @@ namespace Lamina
             ControlTextSetter.SetText.Invoke(this.settingsLabel15, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel15)));
             ControlTextSetter.SetText.Invoke(this.inputLabel19, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel19)));
             ControlTextSetter.SetText.Invoke(this.settingsLabel12, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel12)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ViewGraphMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ViewGraphMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.VolumeMetercuboMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.VolumeMetercuboMenu)));
             ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirTempoLabel)));
             ControlTextSetter.SetText.Invoke(this.kinematicTitleLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicTitleLabel)));
             ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirTitleLabel)));
@@ -48,10 +48,10 @@ namespace Lamina
             ToolStripItemTextSetter.SetText.Invoke(this.toolsCheckItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsCheckItem)));
             ControlTextSetter.SetText.Invoke(this.detailLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel5)));
             ControlTextSetter.SetText.Invoke(this.imageLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.imageLabel2)));
-            // InputTab is the one entry that uses its own reader and writer pair instead of the
+            // RoutingTab is the one entry that uses its own reader and writer pair instead of the
             // control pair. A new caption source of the same kind needs the same pair, not the
             // generic control one.
-            TabPageTextSetter.SetText.Invoke(this.InputTab, this.translator.TrMsg(TabPageTextReader.ReadText.Invoke(this.InputTab)));
+            TabPageTextSetter.SetText.Invoke(this.RoutingTab, this.translator.TrMsg(TabPageTextReader.ReadText.Invoke(this.RoutingTab)));
             ControlTextSetter.SetText.Invoke(this.statusLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel3)));
             ControlTextSetter.SetText.Invoke(this.statusLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel4)));
             ControlTextSetter.SetText.Invoke(this.statusLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel5)));
@@ -59,9 +59,9 @@ namespace Lamina
             ToolStripItemTextSetter.SetText.Invoke(this.toolsOpenItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsOpenItem)));
             ControlTextSetter.SetText.Invoke(this.settingsLabel9, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel9)));
             ControlTextSetter.SetText.Invoke(this.detailLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel4)));
-            // GraphTab goes through the general control reader and setter, unlike InputTab. A
+            // SolePioggeTab goes through the general control reader and setter, unlike RoutingTab. A
             // change to one tab's path does not carry over to the other.
-            ControlTextSetter.SetText.Invoke(this.GraphTab, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.GraphTab)));
+            ControlTextSetter.SetText.Invoke(this.SolePioggeTab, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.SolePioggeTab)));
             ControlTextSetter.SetText.Invoke(this.kinematicUnitLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicUnitLabel)));
             ControlTextSetter.SetText.Invoke(this.inputLabel4, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel4)));
             ControlTextSetter.SetText.Invoke(this.settingsLabel13, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel13)));
@@ -73,7 +73,7 @@ namespace Lamina
             ToolStripItemTextSetter.SetText.Invoke(this.fileMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.fileMenuItem)));
             ControlTextSetter.SetText.Invoke(this.inputLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel7)));
             ToolStripItemTextSetter.SetText.Invoke(this.zoomMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.zoomMenuItem)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowLegendMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowLegendMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.TimeMinutesMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.TimeMinutesMenu)));
             ControlTextSetter.SetText.Invoke(this.outputLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel7)));
             ControlTextSetter.SetText.Invoke(this.detailLabel7, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel7)));
             ToolStripItemTextSetter.SetText.Invoke(this.toolsMenuButton, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsMenuButton)));
@@ -87,22 +87,22 @@ namespace Lamina
             ControlTextSetter.SetText.Invoke(this.inputLabel10, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel10)));
             ControlTextSetter.SetText.Invoke(this.inputLabel20, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel20)));
             ToolStripItemTextSetter.SetText.Invoke(this.ShowInletMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowInletMenu)));
-            ControlTextSetter.SetText.Invoke(this.imageGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.imageGroup)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowInletDrawMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowInletDrawMenu)));
+            ControlTextSetter.SetText.Invoke(this.outletGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outletGroup)));
+            ToolStripItemTextSetter.SetText.Invoke(this.ShowHeightsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowHeightsMenu)));
             ToolStripItemTextSetter.SetText.Invoke(this.ShowOutletMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowOutletMenu)));
             ControlTextSetter.SetText.Invoke(this.settingsLabel17, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel17)));
             ControlTextSetter.SetText.Invoke(this.resultLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.resultLabel2)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowGridMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowGridMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.TimeSecondsMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.TimeSecondsMenu)));
             ControlTextSetter.SetText.Invoke(this.detailLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel3)));
             ControlTextSetter.SetText.Invoke(this.outputLabel3, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel3)));
             ControlTextSetter.SetText.Invoke(this.inputLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel2)));
-            ControlTextSetter.SetText.Invoke(this.filterGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.filterGroup)));
+            ControlTextSetter.SetText.Invoke(this.inflowGroup, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inflowGroup)));
             ControlTextSetter.SetText.Invoke(this.inputLabel13, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel13)));
             ControlTextSetter.SetText.Invoke(this.inputLabel5, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel5)));
             ControlTextSetter.SetText.Invoke(this.inputLabel18, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel18)));
             ControlTextSetter.SetText.Invoke(this.kinematicVolumeLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicVolumeLabel)));
             ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.reservoirVolumeLabel)));
-            ToolStripItemTextSetter.SetText.Invoke(this.ShowMarkersMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.ShowMarkersMenu)));
+            ToolStripItemTextSetter.SetText.Invoke(this.TimeHoursMenu, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.TimeHoursMenu)));
             ControlTextSetter.SetText.Invoke(this.inputLabel15, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel15)));
             ControlTextSetter.SetText.Invoke(this.outputLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel2)));
             ToolStripItemTextSetter.SetText.Invoke(this.printMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.printMenuItem)));
@@ -116,8 +116,8 @@ namespace Lamina
             ControlTextSetter.SetText.Invoke(this.detailLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel2)));
             ControlTextSetter.SetText.Invoke(this.inputLabel8, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel8)));
             // Both tab pages get their captions from the control pair, the same as plain labels.
-            ControlTextSetter.SetText.Invoke(this.secondTabPage, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.secondTabPage)));
-            ControlTextSetter.SetText.Invoke(this.firstTabPage, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.firstTabPage)));
+            ControlTextSetter.SetText.Invoke(this.CinematicoTab, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.CinematicoTab)));
+            ControlTextSetter.SetText.Invoke(this.InvasoTab, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.InvasoTab)));
             ControlTextSetter.SetText.Invoke(this.statusLabel2, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.statusLabel2)));
             ControlTextSetter.SetText.Invoke(this.inputLabel9, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel9)));
             ControlTextSetter.SetText.Invoke(this.inputLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel6)));
@@ -126,7 +126,7 @@ namespace Lamina
             ToolStripItemTextSetter.SetText.Invoke(this.toolsMenuItem, this.translator.TrMsg(ToolStripItemTextReader.ReadText.Invoke(this.toolsMenuItem)));
             ControlTextSetter.SetText.Invoke(this.settingsLabel14, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.settingsLabel14)));
             ControlTextSetter.SetText.Invoke(this.outputLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.outputLabel6)));
-            ControlTextSetter.SetText.Invoke(this.detailLabel6, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.detailLabel6)));
+            ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.solePioggeVolumeLabel)));
             ControlTextSetter.SetText.Invoke(this.kinematicTempoLabel, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.kinematicTempoLabel)));
             ControlTextSetter.SetText.Invoke(this.inputLabel11, this.translator.TrMsg(ControlTextReader.ReadText.Invoke(this.inputLabel11)));
             // The form itself goes through the same reader and setter as its child controls, so

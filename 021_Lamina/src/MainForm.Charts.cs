@@ -24,20 +24,20 @@ namespace Lamina
 
                 graphPane.Fill = new Fill(Color.White, Color.LightGoldenrodYellow, 45F);
 
-                if (mainTabs.SelectedTab == InputTab)
+                if (mainTabs.SelectedTab == RoutingTab)
                 {
                     // No branch covers other tabs, so on those the previous title stays.
                     graphPane.Title.Text = translator.TrMsg("θ (CLICK ON GRAPH FOR INFLOW GRAPH...)");
                 }
-                else if (mainTabs.SelectedTab == firstTabPage)
+                else if (mainTabs.SelectedTab == InvasoTab)
                 {
                     graphPane.Title.Text = translator.TrMsg("θ (CLICK ON GRAPH FOR PARAMETERS...)");
                 }
-                else if (mainTabs.SelectedTab == secondTabPage)
+                else if (mainTabs.SelectedTab == CinematicoTab)
                 {
                     graphPane.Title.Text = translator.TrMsg("θ (CLICK ON GRAPH FOR PARAMETERS...)");
                 }
-                else if (mainTabs.SelectedTab == GraphTab)
+                else if (mainTabs.SelectedTab == SolePioggeTab)
                 {
                     graphPane.Title.Text = translator.TrMsg("θ (CLICK ON GRAPH FOR OUTFLOW GRAPH...)");
                 }
@@ -55,9 +55,9 @@ namespace Lamina
                     graphPane.XAxis.Title.Text = translator.TrMsg("θ [min]");
                 }
 
-                // Only GraphTab gets the "qu" label. Every other tab, including ones not listed
+                // Only SolePioggeTab gets the "qu" label. Every other tab, including ones not listed
                 // above, falls through to "q".
-                if (mainTabs.SelectedTab == GraphTab)
+                if (mainTabs.SelectedTab == SolePioggeTab)
                 {
                     if (settings.UIvolume == UI_VOLUME.METERCUBO)
                     {
@@ -80,7 +80,7 @@ namespace Lamina
                     }
                 }
 
-                // Tics are drawn on one side while the chart is empty. DrawCalculatedObjects turns
+                // Tics are drawn on one side while the chart is empty. DrawInvasoGraph turns
                 // opposite tics back on after it plots.
                 graphPane.XAxis.MajorTic.IsOpposite = false;
                 graphPane.YAxis.MajorTic.IsOpposite = false;
@@ -96,7 +96,7 @@ namespace Lamina
             graphControl.Invalidate();
         }
 
-        private void DrawCalculatedObjects()
+        private void DrawInvasoGraph()
         {
             // This runs first so old curves and labels are cleared before new ones are added.
             // Results are drawn only when a calculation exists; otherwise the axes are still

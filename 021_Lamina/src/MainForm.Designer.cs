@@ -25,53 +25,53 @@ namespace Lamina
 
             // toolbar and its menus
             optionsMenuButton.DropDownItems.AddRange(new ToolStripItem[] { fileMenuItem, printMenuItem, zoomMenuItem });
-            viewMenuButton.DropDownItems.AddRange(new ToolStripItem[] { ViewGraphMenu, ShowLimitsMenu, menuSeparator1, ShowGridMenu, ShowLegendMenu, ShowMarkersMenu, IntervalTextBox,
-                menuSeparator2, ShowInletMenu, ShowOutletMenu, ShowCurvesMenu, ShowLabelsMenu, ShowInletDrawMenu, ShowOutletDrawMenu });
+            viewMenuButton.DropDownItems.AddRange(new ToolStripItem[] { VolumeMetercuboMenu, VolumeSecondaMenu, menuSeparator1, TimeSecondsMenu, TimeMinutesMenu, TimeHoursMenu, IntervalTextBox,
+                menuSeparator2, ShowInletMenu, ShowOutletMenu, ShowQuMenu, ShowLabelsMenu, ShowHeightsMenu, ShowVolumesMenu });
             toolsMenuButton.DropDownItems.AddRange(new ToolStripItem[] { toolsMenuItem, toolsOpenItem, toolsSaveItem, toolsCheckItem });
             toolStrip.Items.AddRange(new ToolStripItem[] { optionsMenuButton, viewMenuButton, toolsMenuButton, toolOpenButton, toolSaveButton, toolRunButton, refreshButton,
                 menuSeparator3, contextEditButton, contextRunButton, menuSeparator4, statusLabel, closeButton });
             contextMenu.Items.AddRange(new ToolStripItem[] { contextCopyItem, contextPasteItem, contextDeleteItem });
-            foreach (ToolStripMenuItem item in new[] { ShowInletMenu, ShowOutletMenu, ShowCurvesMenu, ShowLabelsMenu, ShowInletDrawMenu, ShowOutletDrawMenu })
+            foreach (ToolStripMenuItem item in new[] { ShowInletMenu, ShowOutletMenu, ShowQuMenu, ShowLabelsMenu, ShowHeightsMenu, ShowVolumesMenu })
                 item.CheckOnClick = true;
-            ViewGraphMenu.Checked = ShowGridMenu.Checked = true;
+            VolumeMetercuboMenu.Checked = TimeSecondsMenu.Checked = true;
             ShowInletMenu.Checked = settings.IsQIN_draw;
             ShowOutletMenu.Checked = settings.IsQOUT_draw;
-            ShowCurvesMenu.Checked = settings.IsQu_draw;
+            ShowQuMenu.Checked = settings.IsQu_draw;
             ShowLabelsMenu.Checked = settings.IsEtichette_draw;
 
             // shared inputs: a, n, φ, S, Qu, K, tc
-            StatusGroup.Dock = DockStyle.Fill;
-            Place(StatusGroup, inputLabel1, TempBox, inputLabel2, LimitMaxBox, inputLabel3, LimitMinBox, inputLabel4, FlowBox, inputLabel5, PressureBox,
-                inputLabel6, ScaleMinBox, inputLabel7, ScaleMaxBox);
+            SharedInputsGroup.Dock = DockStyle.Fill;
+            Place(SharedInputsGroup, inputLabel1, RainABox, inputLabel2, RainNBox, inputLabel3, FiBox, inputLabel4, SurfaceBox, inputLabel5, QuMaxBox,
+                inputLabel6, KBox, inputLabel7, TcBox);
 
             // inflow hydrograph and outlet (routing tab)
             dataGrid.Dock = DockStyle.Fill;
             dataGrid.ContextMenuStrip = contextMenu;
-            imageGroup.Dock = DockStyle.Fill;
+            outletGroup.Dock = DockStyle.Fill;
             OutletCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             OutletCombo.Items.AddRange(new object[] { nameof(Battente), nameof(Stramazzo) });
             foreach (int step in System.Enum.GetValues(typeof(LaminaStep)))
-                UnitCombo.Items.Add(step.ToString());
-            Place(imageGroup, imageLabel2, OutletCombo, resultLabel1, TypeCombo, imageLabel1, NoteBox, resultLabel2, UnitCombo, translateButton, clearButton, exportButton, PreviewPicture);
-            filterGroup.Controls.Add(dataGrid);
-            filterGroup.Dock = DockStyle.Fill;
-            imagesSplitter.Dock = DockStyle.Fill;
-            imagesSplitter.Orientation = Orientation.Horizontal;
-            imagesSplitter.Panel1.Controls.Add(imageGroup);
-            imagesSplitter.Panel2.Controls.Add(filterGroup);
-            InputTab.Controls.Add(imagesSplitter);
+                TimeStepCombo.Items.Add(step.ToString());
+            Place(outletGroup, imageLabel2, OutletCombo, resultLabel1, DischargeCoefficientCombo, imageLabel1, OutletSizeBox, resultLabel2, TimeStepCombo, infoButton, resultsTableButton, calculateButton, PreviewPicture);
+            inflowGroup.Controls.Add(dataGrid);
+            inflowGroup.Dock = DockStyle.Fill;
+            routingSplitter.Dock = DockStyle.Fill;
+            routingSplitter.Orientation = Orientation.Horizontal;
+            routingSplitter.Panel1.Controls.Add(outletGroup);
+            routingSplitter.Panel2.Controls.Add(inflowGroup);
+            RoutingTab.Controls.Add(routingSplitter);
 
             // invaso, cinematico and sole piogge tabs
-            Place(firstTabPage, reservoirTitleLabel, inputBox14, reservoirTempoLabel, inputBox8, reservoirStatusLabel, inputBox5, reservoirVolumeLabel, inputBox15,
+            Place(InvasoTab, reservoirTitleLabel, invasoThetawBox, reservoirTempoLabel, invasoThetaCBox, reservoirStatusLabel, invasoQcBox, reservoirVolumeLabel, invasoW0Box,
                 reservoirFlowLabel, headerTextBox, inputLabel8, inputBox7, inputLabel9, inputBox6, inputLabel10, inputBox9, inputLabel11, inputBox10,
                 inputLabel12, inputLabel13, inputLabel14, inputLabel15, inputLabel16, inputLabel17, inputLabel18, inputLabel19, inputLabel20,
                 statusLabel2, statusLabel3, statusLabel4, statusLabel5, statusLabel6);
-            Place(secondTabPage, kinematicTitleLabel, kinematicThetawBox, kinematicFlowLabel, kinematicQcBox, kinematicVolumeLabel, kinematicW0Box,
-                kinematicUnitLabel, kinematicWmaroneBox, kinematicTempoLabel, kinematicWpBox, outputLabel1, outputBox5,
+            Place(CinematicoTab, kinematicTitleLabel, kinematicThetawBox, kinematicFlowLabel, kinematicQcBox, kinematicVolumeLabel, kinematicW0Box,
+                kinematicUnitLabel, kinematicWmaroneBox, kinematicTempoLabel, kinematicWpBox, outputLabel1, kinematicMBox,
                 outputLabel2, outputLabel3, outputLabel4, outputLabel5, outputLabel6, outputLabel7, outputLabel8, outputLabel10);
-            Place(GraphTab, kinematicStatusLabel, detailBox1, detailLabel6, detailBox2, detailLabel1, detailLabel2, detailLabel3, detailLabel4, detailLabel5, detailLabel7,
+            Place(SolePioggeTab, solePioggeTempoLabel, solePioggeThetawBox, solePioggeVolumeLabel, solePioggeW0Box, detailLabel1, detailLabel2, detailLabel3, detailLabel4, detailLabel5, detailLabel7,
                 settingsLabel8, settingsLabel9, settingsLabel10, settingsLabel11, settingsLabel12, settingsLabel13, settingsLabel14, settingsLabel15, settingsLabel16, settingsLabel17);
-            mainTabs.TabPages.AddRange(new[] { InputTab, firstTabPage, secondTabPage, GraphTab });
+            mainTabs.TabPages.AddRange(new[] { RoutingTab, InvasoTab, CinematicoTab, SolePioggeTab });
             mainTabs.Dock = DockStyle.Fill;
 
             // chart
@@ -80,7 +80,7 @@ namespace Lamina
             graphPanel.Controls.Add(graphControl);
 
             secondarySplitter.Dock = DockStyle.Fill;
-            secondarySplitter.Panel1.Controls.Add(StatusGroup);
+            secondarySplitter.Panel1.Controls.Add(SharedInputsGroup);
             secondarySplitter.Panel2.Controls.Add(mainTabs);
             mainSplitter.Dock = DockStyle.Fill;
             mainSplitter.Panel1.Controls.Add(secondarySplitter);
@@ -94,47 +94,47 @@ namespace Lamina
             FormClosing += HandleFormClosing;
             mainTabs.SelectedIndexChanged += OnTabChanged;
             mainTabs.SelectedIndexChanged += RefreshFormState;
-            TempBox.Validating += ValidateFirstValue;
-            FlowBox.Validating += ValidateSecondValue;
-            PressureBox.Validating += ValidateThirdValue;
-            LimitMinBox.Validating += ValidateFourthValue;
-            ScaleMinBox.Validating += ValidateFifthValue;
-            ScaleMaxBox.Validating += ValidateSixthValue;
-            PressureBox.KeyPress += FilterNumericKeyPress;
-            ScaleMaxBox.KeyPress += FilterDecimalKeyPress;
-            OutletCombo.SelectedIndexChanged += RefreshComboBoxes;
-            TypeCombo.TextChanged += OnResetClicked;
-            NoteBox.TextChanged += OnClearRequested;
-            UnitCombo.TextChanged += OnRefreshClicked;
-            FlowBox.TextChanged += OnRecalculateClicked;
-            dataGrid.CellValueChanged += OnGridCellClick;
-            dataGrid.CellEndEdit += OnGridRowsChanged;
-            dataGrid.KeyDown += PasteFromClipboard;
-            exportButton.Click += CalculateResults;
+            RainABox.Validating += ValidateRainABox;
+            SurfaceBox.Validating += ValidateSurfaceBox;
+            QuMaxBox.Validating += ValidateQuMaxBox;
+            FiBox.Validating += ValidateFiBox;
+            KBox.Validating += ValidateKBox;
+            TcBox.Validating += ValidateTcBox;
+            QuMaxBox.KeyPress += FilterNumericKeyPress;
+            TcBox.KeyPress += FilterDecimalKeyPress;
+            OutletCombo.SelectedIndexChanged += OnOutletTypeChanged;
+            DischargeCoefficientCombo.TextChanged += OnDischargeCoefficientChanged;
+            OutletSizeBox.TextChanged += OnOutletSizeChanged;
+            TimeStepCombo.TextChanged += OnTimeStepChanged;
+            SurfaceBox.TextChanged += OnSurfaceChanged;
+            dataGrid.CellValueChanged += OnGridCellValueChanged;
+            dataGrid.CellEndEdit += OnGridCellEndEdit;
+            dataGrid.KeyDown += OnGridKeyDown;
+            calculateButton.Click += CalculateResults;
             toolRunButton.Click += CalculateResults;
-            clearButton.Click += OnShowResults;
-            translateButton.Click += HandleNoOpEvent;
-            contextPasteItem.Click += ImportCsvToGrid;
-            contextDeleteItem.Click += CopyGridRows;
-            fileMenuItem.Click += ConfirmAndTranslate;
+            resultsTableButton.Click += OnShowResults;
+            infoButton.Click += HandleNoOpEvent;
+            contextPasteItem.Click += PasteIntoGrid;
+            contextDeleteItem.Click += DeleteSelectedRows;
+            fileMenuItem.Click += OfferSaveAndResetView;
             printMenuItem.Click += GenerateReport;
             toolsMenuItem.Click += ShowSettings;
             toolOpenButton.Click += OpenProjectFile;
             toolsOpenItem.Click += OpenProjectFile;
             toolSaveButton.Click += SaveProjectFile;
             toolsSaveItem.Click += SaveProjectFile;
-            ViewGraphMenu.Click += OnVolumeMenuClick;
-            ShowLimitsMenu.Click += OnMaxVolumeClick;
-            ShowGridMenu.Click += OnSlowTempoClick;
-            ShowLegendMenu.Click += OnTempoMenuClick;
-            ShowMarkersMenu.Click += OnFastTempoClick;
+            VolumeMetercuboMenu.Click += OnVolumeMetercuboClick;
+            VolumeSecondaMenu.Click += OnVolumeSecondaClick;
+            TimeSecondsMenu.Click += OnTimeSecondsClick;
+            TimeMinutesMenu.Click += OnTimeMinutesClick;
+            TimeHoursMenu.Click += OnTimeHoursClick;
             IntervalTextBox.Validating += OnTimeIntervalValidating;
             ShowInletMenu.Click += OnQinDrawChanged;
             ShowOutletMenu.Click += OnQoutDrawChanged;
-            ShowCurvesMenu.Click += OnQuDrawChanged;
+            ShowQuMenu.Click += OnQuDrawChanged;
             ShowLabelsMenu.Click += OnEtichetteDrawChanged;
-            ShowInletDrawMenu.Click += RefreshControlStates;
-            ShowOutletDrawMenu.Click += UpdateDrawFlags;
+            ShowHeightsMenu.Click += OnHeightsDrawChanged;
+            ShowVolumesMenu.Click += OnVolumesDrawChanged;
             ResumeLayout(false);
             PerformLayout();
             // once docked: the groups as wide as their rows of label and box

@@ -13,20 +13,20 @@ namespace Lamina
         /// calculation exists.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshControlStates(object b, System.EventArgs k)
+        private void OnHeightsDrawChanged(object b, System.EventArgs k)
         {
-            settings.IsH_draw = ShowInletDrawMenu.Checked;
-            if (ShowInletDrawMenu.Checked)
+            settings.IsH_draw = ShowHeightsMenu.Checked;
+            if (ShowHeightsMenu.Checked)
             {
                 settings.IsW_draw = false;
                 settings.IsQIN_draw = false;
                 settings.IsQOUT_draw = false;
-                ShowOutletDrawMenu.Checked = false;
+                ShowVolumesMenu.Checked = false;
                 ShowInletMenu.Checked = false;
                 ShowOutletMenu.Checked = false;
                 if (laminationCalc.IsCalculated)
                 {
-                    RedrawCharts();
+                    DrawRoutingGraph();
                 }
             }
         }
@@ -36,20 +36,20 @@ namespace Lamina
         /// Unchecking it clears only IsW_draw.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateDrawFlags(object b, System.EventArgs k)
+        private void OnVolumesDrawChanged(object b, System.EventArgs k)
         {
-            settings.IsW_draw = ShowOutletDrawMenu.Checked;
-            if (ShowOutletDrawMenu.Checked)
+            settings.IsW_draw = ShowVolumesMenu.Checked;
+            if (ShowVolumesMenu.Checked)
             {
                 settings.IsH_draw = false;
                 settings.IsQIN_draw = false;
                 settings.IsQOUT_draw = false;
-                ShowInletDrawMenu.Checked = false;
+                ShowHeightsMenu.Checked = false;
                 ShowInletMenu.Checked = false;
                 ShowOutletMenu.Checked = false;
                 if (laminationCalc.IsCalculated)
                 {
-                    RedrawCharts();
+                    DrawRoutingGraph();
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace Lamina
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PasteFromClipboard(object b, KeyEventArgs k)
+        private void OnGridKeyDown(object b, KeyEventArgs k)
         {
             if (k.Control && k.KeyCode == Keys.C)
             {

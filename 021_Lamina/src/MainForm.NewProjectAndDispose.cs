@@ -7,7 +7,7 @@ namespace Lamina
 	public partial class MainForm : Form
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ConfirmAndTranslate(object sender, EventArgs e)
+		private void OfferSaveAndResetView(object sender, EventArgs e)
 		{
 			// The prompt runs only when the status label matches one specific text, and saving
 			// happens only if the user's answer equals the expected result. Otherwise the view

@@ -14,9 +14,9 @@ namespace Lamina
     {
         private void OnTabChanged(object sender, EventArgs e)
         {
-            // Leaving the input tab keeps the chart series; returning to it clears them so stale
+            // Leaving the routing tab keeps the chart series; returning to it clears them so stale
             // curves are not mixed with a new run.
-            if (mainTabs.SelectedTab == InputTab)
+            if (mainTabs.SelectedTab == RoutingTab)
             {
                 ClearGraphLists();
             }
@@ -76,7 +76,7 @@ namespace Lamina
         {
             // Only the branch matching the selected tab produces a report; an uncalculated input
             // tab shows a message and returns.
-            if (mainTabs.SelectedTab == InputTab)
+            if (mainTabs.SelectedTab == RoutingTab)
                 if (laminationCalc.IsCalculated)
                 {
                     // The image is taken from whatever the shared chart shows now, so the chart
@@ -87,7 +87,7 @@ namespace Lamina
                 }
                 else { MessageBox.Show(Module1.ot<string>(-2107555844)); return; }
 
-            if (mainTabs.SelectedTab == firstTabPage)
+            if (mainTabs.SelectedTab == InvasoTab)
                 if (invasoCalc.IsCalculated)
                 {
 
@@ -97,7 +97,7 @@ namespace Lamina
                 }
                 else
                     MessageBox.Show(Module1.ot<string>(-2107555844));
-            if (mainTabs.SelectedTab == secondTabPage)
+            if (mainTabs.SelectedTab == CinematicoTab)
                 if (cinematicCalc.IsCalculated)
                 {
                     Bitmap image2 = graphControl.MasterPane.GetImage();
@@ -106,7 +106,7 @@ namespace Lamina
                 }
                 else
                     MessageBox.Show(Module1.oq<string>(-1119887517));
-            if (mainTabs.SelectedTab == GraphTab)
+            if (mainTabs.SelectedTab == SolePioggeTab)
                 if (solePioggeCalc.IsCalculated)
                 {
                     Bitmap solepioggeimage = graphControl.MasterPane.GetImage();
@@ -125,7 +125,7 @@ namespace Lamina
             dataGrid.Columns.Clear();
         }
 
-        private void ImportCsvToGrid(object sender, EventArgs e)
+        private void PasteIntoGrid(object sender, EventArgs e)
         {
 
             string clipboardvalues = Clipboard.GetText();
@@ -172,7 +172,7 @@ namespace Lamina
             AutoNumberRowsForGridView(dataGrid);
         }
 
-        private void CopyGridRows(object sender, EventArgs e)
+        private void DeleteSelectedRows(object sender, EventArgs e)
         {
             if (dataGrid.SelectedRows.Count != 0)
             {
@@ -237,15 +237,15 @@ namespace Lamina
             ProjectData QP = new ProjectData();
             // The selected tab index is what OpenProjectFile reads back to choose the view.
             QP.TipoLaminazione = mainTabs.SelectedIndex;
-            QP.LA = NoteBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(NoteBox.Text);
-            QP.S = FlowBox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(FlowBox.Text);
-            QP.Mu = TypeCombo.Text == Module1.ou<string>(-907250459) ? Module1.op<double>(294107033) : Convert.ToDouble(TypeCombo.Text);
-            QP.CPP_n = LimitMaxBox.Text == Module1.oq<string>(1606353652) ? Module1.ot<double>(1032387559) : Convert.ToDouble(LimitMaxBox.Text);
-            QP.Fi = LimitMinBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(LimitMinBox.Text);
-            QP.DT = UnitCombo.Text == Module1.os<string>(-419329303) ? Module1.os<double>(-824238667) : Convert.ToDouble(UnitCombo.Text);
-            QP.CPP_a = TempBox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(TempBox.Text);
-            QP.K = ScaleMinBox.Text == Module1.op<string>(195013765) ? Module1.op<double>(294107033) : Convert.ToDouble(ScaleMinBox.Text);
-            QP.Qu = PressureBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(PressureBox.Text);
+            QP.LA = OutletSizeBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(OutletSizeBox.Text);
+            QP.S = SurfaceBox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(SurfaceBox.Text);
+            QP.Mu = DischargeCoefficientCombo.Text == Module1.ou<string>(-907250459) ? Module1.op<double>(294107033) : Convert.ToDouble(DischargeCoefficientCombo.Text);
+            QP.CPP_n = RainNBox.Text == Module1.oq<string>(1606353652) ? Module1.ot<double>(1032387559) : Convert.ToDouble(RainNBox.Text);
+            QP.Fi = FiBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(FiBox.Text);
+            QP.DT = TimeStepCombo.Text == Module1.os<string>(-419329303) ? Module1.os<double>(-824238667) : Convert.ToDouble(TimeStepCombo.Text);
+            QP.CPP_a = RainABox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(RainABox.Text);
+            QP.K = KBox.Text == Module1.op<string>(195013765) ? Module1.op<double>(294107033) : Convert.ToDouble(KBox.Text);
+            QP.Qu = QuMaxBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(QuMaxBox.Text);
             for (int rowIndex = Module1.os<int>(-856476994); rowIndex < dataGrid.Rows.Count; rowIndex += Module1.oq<int>(431177704))
             {
                 // Rows missing either cell, such as the grid's new-row line, are left out of the
@@ -260,7 +260,7 @@ namespace Lamina
                 double.TryParse(dataGrid[Module1.op<int>(943872737), rowIndex].Value.ToString(), out y);
                 QP.Qin.Add(x, y);
             }
-            QP.Tc = ScaleMaxBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(ScaleMaxBox.Text);
+            QP.Tc = TcBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(TcBox.Text);
             try
             {
                 XmlSerializer serializer = new XmlSerializer(QP.GetType());
@@ -277,13 +277,13 @@ namespace Lamina
         {
             // ReferenceEquals compares tab page instances, so the name follows the selected page
             // object, not its index.
-            if (ReferenceEquals(mainTabs.SelectedTab, InputTab))
+            if (ReferenceEquals(mainTabs.SelectedTab, RoutingTab))
                 return translator.TrMsg(Module1.ou<string>(2025194935));
-            if (ReferenceEquals(mainTabs.SelectedTab, firstTabPage))
+            if (ReferenceEquals(mainTabs.SelectedTab, InvasoTab))
                 return translator.TrMsg(Module1.ou<string>(1580961425));
-            if (ReferenceEquals(mainTabs.SelectedTab, secondTabPage))
+            if (ReferenceEquals(mainTabs.SelectedTab, CinematicoTab))
                 return translator.TrMsg(Module1.oq<string>(1742815726));
-            if (ReferenceEquals(mainTabs.SelectedTab, GraphTab))
+            if (ReferenceEquals(mainTabs.SelectedTab, SolePioggeTab))
                 return translator.TrMsg(Module1.ou<string>(1512602768));
             // Any other tab gets a fixed fallback name.
             return Module1.ou<string>(-907250459);

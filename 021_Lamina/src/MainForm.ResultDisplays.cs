@@ -22,31 +22,31 @@ namespace Lamina
 			{
 				// A box is overwritten only when this check on its current key text passes.
 				// Otherwise whatever it already holds is kept.
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoQcBox), Module1.ot<string>(1100221091)))
 				{
 					// Every value is formatted with the pattern from BuildDecimalText and the
 					// form's culture, so the decimal separator follows that culture rather than
 					// the thread default.
-					ControlTextSetter.SetText.Invoke(this.inputBox5, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoQcBox, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoW0Box), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox15, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoW0Box, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ou<string>(-1727358822));
 				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(-535079820));
 			}
 			else if ((int)this.settings.UIvolume == Module1.ot<int>(-1785701617))
 			{
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoW0Box), Module1.ot<string>(1100221091)))
 				{
 					// For the non-base volume unit, values are multiplied by a looked-up factor.
 					// W0 and Qc use separate lookups, so they may be scaled differently.
-					ControlTextSetter.SetText.Invoke(this.inputBox15, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoW0Box, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoQcBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox5, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoQcBox, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(57674886));
 				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ot<string>(650429592));
@@ -56,41 +56,41 @@ namespace Lamina
 			// unscaled, and the same looked-up text goes on both the title and tempo labels.
 			if ((int)this.settings.UItempo == 0)
 			{
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox8, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1243184298));
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.ot<string>(1243184298));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(-1833624479))
 			{
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.op<string>(195013765)))
 				{
 					// For the non-base time units, times are divided rather than multiplied. Each
 					// unit code, and each of ThetaC and Thetaw, has its own divisor lookup.
-					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.ou<string>(-907250459)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.op<string>(-617722842));
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1835939004));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.inputBox14), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.oq<string>(1331604641));
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.oq<string>(1331604641));
@@ -102,37 +102,37 @@ namespace Lamina
 		/// written without any check on their current text.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void UpdateSunRainDisplay()
+		private void UpdateSolePioggeDisplay()
 		{
 			if ((int)this.settings.UIvolume == 0)
 			{
-				// With the base volume unit only the label is set, and detailBox2 keeps its
+				// With the base volume unit only the label is set, and solePioggeW0Box keeps its
 				// current text.
-				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.ou<string>(1234907944));
+				ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, Module1.ou<string>(1234907944));
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				ControlTextSetter.SetText.Invoke(this.detailBox2, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.oq<string>(-1099164609));
+				ControlTextSetter.SetText.Invoke(this.solePioggeW0Box, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, Module1.oq<string>(-1099164609));
 			}
 
 			if ((int)this.settings.UItempo == 0)
 			{
-				// With the base time unit only the tempo label is set, and detailBox1 keeps its
+				// With the base time unit only the tempo label is set, and solePioggeThetawBox keeps its
 				// current text.
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(790674434));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(790674434));
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(1593184557))
 			{
-				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-542026096));
+				ControlTextSetter.SetText.Invoke(this.solePioggeThetawBox, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(-542026096));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
 				// This divisor lookup is not the one used for the same time code in the reservoir
 				// and kinematic paths.
-				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-97792586));
+				ControlTextSetter.SetText.Invoke(this.solePioggeThetawBox, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(-97792586));
 			}
 		}
 

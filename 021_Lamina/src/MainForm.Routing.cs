@@ -103,12 +103,12 @@ namespace Lamina
 			return Module1.os<int>(1593184557);
 		}
 
-		private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
+		private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
 			ClearGraphLists();
 		}
 
-		private void OnGridRowsChanged(object sender, DataGridViewCellEventArgs e)
+		private void OnGridCellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
 			AutoNumberRowsForGridView(dataGrid);
 		}
@@ -117,26 +117,26 @@ namespace Lamina
 		/// Changing the outlet type throws away old results, refills the coefficient choices and
 		/// sets the outlet type used by the calculation.
 		/// </summary>
-		private void RefreshComboBoxes(object sender, EventArgs e)
+		private void OnOutletTypeChanged(object sender, EventArgs e)
 		{
 			ClearGraphLists();
 			if (OutletCombo.SelectedIndex == 0)
 			{
 				PreviewPicture.Image = ResourceImages.IconClose;
-				TypeCombo.Items.Clear();
+				DischargeCoefficientCombo.Items.Clear();
 				object[] items = new string[]
 				{
 					Module1.os<string>(1393738115),
 					Module1.os<string>(174280394)
 				};
-				TypeCombo.Items.AddRange(items);
+				DischargeCoefficientCombo.Items.AddRange(items);
 				imageLabel1.Text = Module1.os<string>(1404484224);
 				laminationCalc.TipoScarico = Module1.op<int>(-265236942);
 			}
 			else if (OutletCombo.SelectedIndex == Module1.oq<int>(431177704))
 			{
 				PreviewPicture.Image = ResourceImages.IconDelete;
-				TypeCombo.Items.Clear();
+				DischargeCoefficientCombo.Items.Clear();
 				object[] items2 = new string[]
 				{
 					Module1.ot<string>(-1075026929),
@@ -144,7 +144,7 @@ namespace Lamina
 					Module1.ou<string>(-1812758263),
 					Module1.os<string>(-91798629)
 				};
-				TypeCombo.Items.AddRange(items2);
+				DischargeCoefficientCombo.Items.AddRange(items2);
 				imageLabel1.Text = Module1.oq<string>(880772603);
 				laminationCalc.TipoScarico = Module1.ot<int>(-1785701617);
 			}
@@ -159,7 +159,7 @@ namespace Lamina
 				return;
 			}
 			double value;
-			if (!double.TryParse(TypeCombo.Text, (NumberStyles)Module1.os<int>(1260055178), culture, out value))
+			if (!double.TryParse(DischargeCoefficientCombo.Text, (NumberStyles)Module1.os<int>(1260055178), culture, out value))
 			{
 				MessageBox.Show(translator.TrMsg(Module1.ou<string>(705274993)));
 				return;
@@ -174,13 +174,13 @@ namespace Lamina
 			{
 				laminationCalc.Stram.DischargeCoefficient = value;
 			}
-			if (!double.TryParse(FlowBox.Text, (NumberStyles)Module1.oq<int>(1265198467), culture, out value))
+			if (!double.TryParse(SurfaceBox.Text, (NumberStyles)Module1.oq<int>(1265198467), culture, out value))
 			{
 				MessageBox.Show(translator.TrMsg(Module1.oq<string>(1744640589)));
 				return;
 			}
 			laminationCalc.Superficie = value;
-			if (!double.TryParse(NoteBox.Text, (NumberStyles)Module1.ot<int>(1301000540), culture, out value))
+			if (!double.TryParse(OutletSizeBox.Text, (NumberStyles)Module1.ot<int>(1301000540), culture, out value))
 			{
 				if (OutletCombo.SelectedIndex == 0)
 				{
@@ -201,7 +201,7 @@ namespace Lamina
 				laminationCalc.Stram.Length = value;
 			}
 			int stepValue;
-			if (!int.TryParse(UnitCombo.Text, (NumberStyles)Module1.os<int>(1260055178), culture, out stepValue))
+			if (!int.TryParse(TimeStepCombo.Text, (NumberStyles)Module1.os<int>(1260055178), culture, out stepValue))
 			{
 				MessageBox.Show(translator.TrMsg(Module1.ou<string>(1076889650)));
 				return;
@@ -266,10 +266,10 @@ namespace Lamina
 				MessageBox.Show(translator.TrMsg(Module1.os<string>(1495600500)));
 				return;
 			}
-			RedrawCharts();
+			DrawRoutingGraph();
 		}
 
-		private void OnResetClicked(object sender, EventArgs e)
+		private void OnDischargeCoefficientChanged(object sender, EventArgs e)
 		{
 			ClearGraphLists();
 		}
@@ -286,7 +286,7 @@ namespace Lamina
 			CreateVoidGraph();
 		}
 
-		private void OnClearRequested(object sender, EventArgs e)
+		private void OnOutletSizeChanged(object sender, EventArgs e)
 		{
 			ClearGraphLists();
 		}
@@ -301,12 +301,12 @@ namespace Lamina
 			new ResultsGridForm(laminationCalc, translator, culture, BuildDecimalText()).Show();
 		}
 
-		private void OnRefreshClicked(object sender, EventArgs e)
+		private void OnTimeStepChanged(object sender, EventArgs e)
 		{
 			ClearGraphLists();
 		}
 
-		private void OnRecalculateClicked(object sender, EventArgs e)
+		private void OnSurfaceChanged(object sender, EventArgs e)
 		{
 			ClearGraphLists();
 		}

@@ -42,19 +42,19 @@ namespace Lamina
             this.solePioggeCalc.Impostazioni = settings;
 
             // ridisegno le formule dei grafici
-            if (this.invasoCalc.IsCalculated && this.mainTabs.SelectedTab == this.firstTabPage)
+            if (this.invasoCalc.IsCalculated && this.mainTabs.SelectedTab == this.InvasoTab)
             {
                 // Only the tab on screen is redrawn, and only if its calculator already has a
                 // result; the other tabs pick up the new settings at their next calculation.
                 this.UpdateReservoirDisplay();
             }
-            if (this.cinematicCalc.IsCalculated && this.mainTabs.SelectedTab == this.secondTabPage)
+            if (this.cinematicCalc.IsCalculated && this.mainTabs.SelectedTab == this.CinematicoTab)
             {
                 this.UpdateKinematicDisplay();
             }
-            if (this.solePioggeCalc.IsCalculated && this.mainTabs.SelectedTab == this.GraphTab)
+            if (this.solePioggeCalc.IsCalculated && this.mainTabs.SelectedTab == this.SolePioggeTab)
             {
-                this.UpdateSunRainDisplay();
+                this.UpdateSolePioggeDisplay();
             }
         }
         /// <summary>
@@ -87,68 +87,68 @@ namespace Lamina
         }
 
         /// <summary>
-        /// Validates ScaleMinBox when it loses focus; a match with the reset text clears the input
+        /// Validates KBox when it loses focus; a match with the reset text clears the input
         /// fields instead of checking the number.
         /// </summary>
-        private void ValidateFifthValue(object sender, CancelEventArgs e)
+        private void ValidateKBox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.ScaleMinBox.Text == Module1.ou<string>(-907250459))
+            if (this.KBox.Text == Module1.ou<string>(-907250459))
             {
                 this.ClearInputFields();
                 return;
             }
             double value;
-            double pressure;
+            double quMax;
 
-            if (!double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
+            if (!double.TryParse(this.KBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
             {
                 // Setting Cancel keeps the focus on the box until its text parses as a number.
                 e.Cancel = (Module1.os<int>(1593184557) != 0);
                 return;
             }
-            // The value is only read if PressureBox also holds a number, because LoadInputs needs
+            // The value is only read if QuMaxBox also holds a number, because CalculateInvaso needs
             // both.
-            if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+            if (double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out quMax))
             {
-                this.LoadInputs();
+                this.CalculateInvaso();
             }
         }
 
         /// <summary>
-        /// Same as the minimum box but for ScaleMaxBox, which feeds the second tab through
-        /// LoadSnapshot.
+        /// Same as the K box but for TcBox, which feeds the cinematico tab through
+        /// CalculateCinematico.
         /// </summary>
-        private void ValidateSixthValue(object sender, CancelEventArgs e)
+        private void ValidateTcBox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.ScaleMaxBox.Text == Module1.ou<string>(-907250459))
+            if (this.TcBox.Text == Module1.ou<string>(-907250459))
             {
                 this.ClearResultFields();
                 return;
             }
             double value;
-            double pressure;
+            double quMax;
 
-            if (!double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out value))
+            if (!double.TryParse(this.TcBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out value))
             {
                 e.Cancel = (Module1.ot<int>(-1785701617) != 0);
                 return;
             }
-            if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+            if (double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out quMax))
             {
-                this.LoadSnapshot();
+                this.CalculateCinematico();
             }
         }
 
         /// <summary>
-        /// PressureBox is shared by all three tabs, so the reset text clears inputs, results and
+        /// QuMaxBox is shared by all three tabs, so the reset text clears inputs, results and
         /// calculators together.
         /// </summary>
-        private void ValidateThirdValue(object sender, CancelEventArgs e)
+        private void ValidateQuMaxBox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.PressureBox.Text == Module1.oq<string>(1606353652))
+            if (this.QuMaxBox.Text == Module1.oq<string>(1606353652))
             {
                 this.ClearInputFields();
                 this.ClearResultFields();
@@ -156,50 +156,50 @@ namespace Lamina
                 return;
             }
             double value;
-            double scale;
-            double pressure;
+            double kOrTc;
+            double quMax;
 
-            if (!double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
+            if (!double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out value))
             {
                 e.Cancel = (Module1.os<int>(1593184557) != 0);
                 return;
             }
             // Only the active tab reloads; each branch first checks the boxes that tab reads.
-            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            if (this.mainTabs.SelectedTab == this.InvasoTab)
             {
                 // This parse uses the current thread culture rather than this.culture, so the two
                 // can disagree on the decimal separator.
-                if (double.TryParse(this.ScaleMinBox.Text, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                if (double.TryParse(this.KBox.Text, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out quMax))
                 {
-                    this.LoadInputs();
+                    this.CalculateInvaso();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            else if (this.mainTabs.SelectedTab == this.CinematicoTab)
             {
-                if (double.TryParse(this.ScaleMaxBox.Text, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out pressure))
+                if (double.TryParse(this.TcBox.Text, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out quMax))
                 {
-                    this.LoadSnapshot();
+                    this.CalculateCinematico();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            else if (this.mainTabs.SelectedTab == this.SolePioggeTab)
             {
-                // The graph tab needs only PressureBox to reload its summary.
-                if (double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+                // The sole piogge tab needs only QuMaxBox to run its calculation.
+                if (double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out quMax))
                 {
-                    this.LoadSummary();
+                    this.CalculateSolePiogge();
                 }
             }
         }
 
         /// <summary>
-        /// The reset text in FlowBox also clears the graph, unlike the other boxes.
+        /// The reset text in SurfaceBox also clears the graph, unlike the other boxes.
         /// </summary>
-        private void ValidateSecondValue(object sender, CancelEventArgs e)
+        private void ValidateSurfaceBox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.FlowBox.Text == Module1.os<string>(-419329303))
+            if (this.SurfaceBox.Text == Module1.os<string>(-419329303))
             {
                 this.ResetGraph();
                 this.ClearInputFields();
@@ -208,46 +208,46 @@ namespace Lamina
                 return;
             }
             double value;
-            double scale;
-            double pressure;
+            double kOrTc;
+            double quMax;
 
-            // FlowBox is parsed with the current thread culture, not this.culture.
-            if (!double.TryParse(this.FlowBox.Text, out value))
+            // SurfaceBox is parsed with the current thread culture, not this.culture.
+            if (!double.TryParse(this.SurfaceBox.Text, out value))
             {
                 e.Cancel = (Module1.ou<int>(-1833624479) != 0);
                 return;
             }
-            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            if (this.mainTabs.SelectedTab == this.InvasoTab)
             {
-                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                if (double.TryParse(this.KBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out quMax))
                 {
-                    this.LoadInputs();
+                    this.CalculateInvaso();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            else if (this.mainTabs.SelectedTab == this.CinematicoTab)
             {
-                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+                if (double.TryParse(this.TcBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out quMax))
                 {
-                    this.LoadSnapshot();
+                    this.CalculateCinematico();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            else if (this.mainTabs.SelectedTab == this.SolePioggeTab)
             {
-                // The graph tab reloads without checking other boxes, since this field alone has
+                // The sole piogge tab recalculates without checking other boxes, since this field alone has
                 // just been validated.
-                this.LoadSummary();
+                this.CalculateSolePiogge();
             }
         }
 
         /// <summary>
-        /// Same scheme as the other validators, for LimitMinBox.
+        /// Same scheme as the other validators, for FiBox.
         /// </summary>
-        private void ValidateFourthValue(object sender, CancelEventArgs e)
+        private void ValidateFiBox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.LimitMinBox.Text == Module1.ou<string>(-907250459))
+            if (this.FiBox.Text == Module1.ou<string>(-907250459))
             {
                 this.ClearInputFields();
                 this.ClearResultFields();
@@ -255,44 +255,44 @@ namespace Lamina
                 return;
             }
             double value;
-            double scale;
-            double pressure;
+            double kOrTc;
+            double quMax;
 
-            if (!double.TryParse(this.LimitMinBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
+            if (!double.TryParse(this.FiBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
             {
                 e.Cancel = (Module1.op<int>(943872737) != 0);
                 return;
             }
-            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            if (this.mainTabs.SelectedTab == this.InvasoTab)
             {
-                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out pressure))
+                if (double.TryParse(this.KBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ot<int>(1301000540), this.culture, out quMax))
                 {
-                    this.LoadInputs();
+                    this.CalculateInvaso();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            else if (this.mainTabs.SelectedTab == this.CinematicoTab)
             {
-                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out pressure))
+                if (double.TryParse(this.TcBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.op<int>(419214918), this.culture, out quMax))
                 {
-                    this.LoadSnapshot();
+                    this.CalculateCinematico();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            else if (this.mainTabs.SelectedTab == this.SolePioggeTab)
             {
-                this.LoadSummary();
+                this.CalculateSolePiogge();
             }
         }
 
         /// <summary>
-        /// Same scheme as the other validators, for TempBox; a valid number reloads the active tab
+        /// Same scheme as the other validators, for RainABox; a valid number reloads the active tab
         /// only when the boxes that tab also reads are valid.
         /// </summary>
-        private void ValidateFirstValue(object sender, CancelEventArgs e)
+        private void ValidateRainABox(object sender, CancelEventArgs e)
         {
             // controllo se il textbox e' uguale alla stringa passata
-            if (this.TempBox.Text == Module1.ou<string>(-907250459))
+            if (this.RainABox.Text == Module1.ou<string>(-907250459))
             {
                 this.ClearInputFields();
                 this.ClearResultFields();
@@ -300,33 +300,33 @@ namespace Lamina
                 return;
             }
             double value;
-            double scale;
-            double pressure;
+            double kOrTc;
+            double quMax;
 
-            if (!double.TryParse(this.TempBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
+            if (!double.TryParse(this.RainABox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out value))
             {
                 e.Cancel = (Module1.op<int>(943872737) != 0);
                 return;
             }
-            if (this.mainTabs.SelectedTab == this.firstTabPage)
+            if (this.mainTabs.SelectedTab == this.InvasoTab)
             {
-                if (double.TryParse(this.ScaleMinBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out pressure))
+                if (double.TryParse(this.KBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out quMax))
                 {
-                    this.LoadInputs();
+                    this.CalculateInvaso();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.secondTabPage)
+            else if (this.mainTabs.SelectedTab == this.CinematicoTab)
             {
-                if (double.TryParse(this.ScaleMaxBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out scale)
-                    && double.TryParse(this.PressureBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out pressure))
+                if (double.TryParse(this.TcBox.Text, (NumberStyles)Module1.ou<int>(-1767395920), this.culture, out kOrTc)
+                    && double.TryParse(this.QuMaxBox.Text, (NumberStyles)Module1.oq<int>(1265198467), this.culture, out quMax))
                 {
-                    this.LoadSnapshot();
+                    this.CalculateCinematico();
                 }
             }
-            else if (this.mainTabs.SelectedTab == this.GraphTab)
+            else if (this.mainTabs.SelectedTab == this.SolePioggeTab)
             {
-                this.LoadSummary();
+                this.CalculateSolePiogge();
             }
         }
         #endregion

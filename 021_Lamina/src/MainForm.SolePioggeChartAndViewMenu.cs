@@ -11,7 +11,7 @@ namespace Lamina
     public partial class MainForm : System.Windows.Forms.Form
     {
         //CREA GRAFICO LEVE PER LA QUANTITA' TOTALE IN USCITA DAI CANALI
-        private void DrawLaminationGraph()
+        private void DrawSolePioggeGraph()
         {
             double y, lim_min, y2, x, x2;
             //fase 1: pulisco grafico
@@ -118,104 +118,104 @@ namespace Lamina
 
         private void RefreshTabContent()
         {
-            // Only the visible tab is redrawn. The Input tab always recalculates, while the other
+            // Only the visible tab is redrawn. The routing tab always recalculates, while the other
             // tabs redraw only once their calculation is done. On any other tab, nothing happens.
-            if (mainTabs.SelectedTab == InputTab)
+            if (mainTabs.SelectedTab == RoutingTab)
                 CalculateResults(new object(), new EventArgs());
-            else if (mainTabs.SelectedTab == firstTabPage && invasoCalc.IsCalculated == true)
-                DrawCalculatedObjects();
-            else if (mainTabs.SelectedTab == secondTabPage && cinematicCalc.IsCalculated)
-                UpdateGraph();
-            else if (mainTabs.SelectedTab == GraphTab && solePioggeCalc.IsCalculated)
-                DrawLaminationGraph();
+            else if (mainTabs.SelectedTab == InvasoTab && invasoCalc.IsCalculated == true)
+                DrawInvasoGraph();
+            else if (mainTabs.SelectedTab == CinematicoTab && cinematicCalc.IsCalculated)
+                DrawCinematicoGraph();
+            else if (mainTabs.SelectedTab == SolePioggeTab && solePioggeCalc.IsCalculated)
+                DrawSolePioggeGraph();
         }
 
-        private void OnVolumeMenuClick(object sender, EventArgs e)
+        private void OnVolumeMetercuboClick(object sender, EventArgs e)
         {
             // Clicking an unchecked item only checks it and returns, without changing units. The
             // unit is applied when the item is already checked, and the alternative item is then
             // unchecked.
-            if (!ViewGraphMenu.Checked)
+            if (!VolumeMetercuboMenu.Checked)
             {
-                ViewGraphMenu.Checked = true;
+                VolumeMetercuboMenu.Checked = true;
                 return;
             }
             settings.UIvolume = UI_VOLUME.METERCUBO;
-            ShowLimitsMenu.Checked = false;
+            VolumeSecondaMenu.Checked = false;
             // The displays are refreshed in this order after the unit changes, and the active tab
             // is redrawn last.
             UpdateReservoirDisplay();
             UpdateKinematicDisplay();
-            UpdateSunRainDisplay();
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
-        private void OnMaxVolumeClick(object sender, EventArgs e)
+        private void OnVolumeSecondaClick(object sender, EventArgs e)
         {
-            if (!ShowLimitsMenu.Checked)
+            if (!VolumeSecondaMenu.Checked)
             {
-                ShowLimitsMenu.Checked = true;
+                VolumeSecondaMenu.Checked = true;
                 return;
             }
             settings.UIvolume = UI_VOLUME.SECONDA;
-            ViewGraphMenu.Checked = false;
+            VolumeMetercuboMenu.Checked = false;
             UpdateReservoirDisplay();
             UpdateKinematicDisplay();
-            UpdateSunRainDisplay();
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
-        private void OnSlowTempoClick(object sender, EventArgs e)
+        private void OnTimeSecondsClick(object sender, EventArgs e)
         {
             // Same rule as the volume menus. When this item is already checked, the units are
             // switched to seconds and both other time items are unchecked.
-            if (!ShowGridMenu.Checked)
+            if (!TimeSecondsMenu.Checked)
             {
-                ShowGridMenu.Checked = true;
+                TimeSecondsMenu.Checked = true;
                 return;
             }
-            ShowMarkersMenu.Checked = false;
+            TimeHoursMenu.Checked = false;
             settings.UItempo = UI_TEMPO.SECONDO;
-            ShowLegendMenu.Checked = false;
+            TimeMinutesMenu.Checked = false;
             UpdateReservoirDisplay();
             UpdateKinematicDisplay();
-            UpdateSunRainDisplay();
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
-        private void OnTempoMenuClick(object sender, EventArgs e)
+        private void OnTimeMinutesClick(object sender, EventArgs e)
         {
             // When already checked, the units are switched to minutes and the other two time items
             // are unchecked.
-            if (!ShowLegendMenu.Checked)
+            if (!TimeMinutesMenu.Checked)
             {
-                ShowLegendMenu.Checked = true;
+                TimeMinutesMenu.Checked = true;
                 return;
             }
-            ShowGridMenu.Checked = false;
-            ShowMarkersMenu.Checked = false;
+            TimeSecondsMenu.Checked = false;
+            TimeHoursMenu.Checked = false;
             settings.UItempo = UI_TEMPO.MINUTO;
             UpdateReservoirDisplay();
             UpdateKinematicDisplay();
-            UpdateSunRainDisplay();
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
-        private void OnFastTempoClick(object sender, EventArgs e)
+        private void OnTimeHoursClick(object sender, EventArgs e)
         {
             // When already checked, the units are switched to hours and the other two time items
             // are unchecked.
-            if (!ShowMarkersMenu.Checked)
+            if (!TimeHoursMenu.Checked)
             {
-                ShowMarkersMenu.Checked = true;
+                TimeHoursMenu.Checked = true;
                 return;
             }
-            ShowLegendMenu.Checked = false;
-            ShowGridMenu.Checked = false;
+            TimeMinutesMenu.Checked = false;
+            TimeSecondsMenu.Checked = false;
             settings.UItempo = UI_TEMPO.ORA;
             UpdateReservoirDisplay();
             UpdateKinematicDisplay();
-            UpdateSunRainDisplay();
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
@@ -246,10 +246,10 @@ namespace Lamina
             // Toggling the inlet curve also turns off the W and H drawings and unchecks both draw
             // menus.
             settings.IsQIN_draw = ShowInletMenu.Checked;
-            ShowOutletDrawMenu.Checked = false;
+            ShowVolumesMenu.Checked = false;
             settings.IsW_draw = false;
             settings.IsH_draw = false;
-            ShowInletDrawMenu.Checked = false;
+            ShowHeightsMenu.Checked = false;
             RefreshTabContent();
         }
 
@@ -258,16 +258,16 @@ namespace Lamina
             // Toggling the outlet curve also turns off the W and H drawings and unchecks both draw
             // menus.
             settings.IsQOUT_draw = ShowOutletMenu.Checked;
-            ShowInletDrawMenu.Checked = false;
+            ShowHeightsMenu.Checked = false;
             settings.IsH_draw = false;
-            ShowOutletDrawMenu.Checked = false;
+            ShowVolumesMenu.Checked = false;
             settings.IsW_draw = false;
             RefreshTabContent();
         }
 
         private void OnQuDrawChanged(object sender, EventArgs e)
         {
-            settings.IsQu_draw = ShowCurvesMenu.Checked;
+            settings.IsQu_draw = ShowQuMenu.Checked;
             RefreshTabContent();
         }
 

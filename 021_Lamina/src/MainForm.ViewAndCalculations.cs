@@ -23,16 +23,16 @@ namespace Lamina
             ResetCalculators();
             if (data == null)
                 return;
-            NoteBox.Text = data.LA.ToString();
-            FlowBox.Text = data.S.ToString();
-            TypeCombo.Text = data.Mu.ToString();
-            LimitMaxBox.Text = data.CPP_n.ToString();
-            LimitMinBox.Text = data.Fi.ToString();
-            UnitCombo.Text = data.DT.ToString();
-            TempBox.Text = data.CPP_a.ToString();
-            ScaleMinBox.Text = data.K.ToString();
-            PressureBox.Text = data.Qu.ToString();
-            ScaleMaxBox.Text = data.Tc.ToString();
+            OutletSizeBox.Text = data.LA.ToString();
+            SurfaceBox.Text = data.S.ToString();
+            DischargeCoefficientCombo.Text = data.Mu.ToString();
+            RainNBox.Text = data.CPP_n.ToString();
+            FiBox.Text = data.Fi.ToString();
+            TimeStepCombo.Text = data.DT.ToString();
+            RainABox.Text = data.CPP_a.ToString();
+            KBox.Text = data.K.ToString();
+            QuMaxBox.Text = data.Qu.ToString();
+            TcBox.Text = data.Tc.ToString();
             foreach (PointPair p in data.Qin)
                 dataGrid.Rows.Add(p.X.ToString(), p.Y.ToString());
             AutoNumberRowsForGridView(dataGrid);
@@ -42,9 +42,9 @@ namespace Lamina
         private bool ReadMethodInputs(LaminazioneOttimale calc)
         {
             double a, n, fi, s, qu;
-            if (!double.TryParse(TempBox.Text, NumberStyles.Any, culture, out a) || !double.TryParse(LimitMaxBox.Text, NumberStyles.Any, culture, out n)
-                || !double.TryParse(LimitMinBox.Text, NumberStyles.Any, culture, out fi) || !double.TryParse(FlowBox.Text, NumberStyles.Any, culture, out s)
-                || !double.TryParse(PressureBox.Text, NumberStyles.Any, culture, out qu))
+            if (!double.TryParse(RainABox.Text, NumberStyles.Any, culture, out a) || !double.TryParse(RainNBox.Text, NumberStyles.Any, culture, out n)
+                || !double.TryParse(FiBox.Text, NumberStyles.Any, culture, out fi) || !double.TryParse(SurfaceBox.Text, NumberStyles.Any, culture, out s)
+                || !double.TryParse(QuMaxBox.Text, NumberStyles.Any, culture, out qu))
                 return false;
             calc.A = a;
             calc.N = n;
@@ -60,29 +60,29 @@ namespace Lamina
             return value.ToString(BuildDecimalText(), culture);
         }
 
-        /// <summary>Metodo dell'invaso (firstTabPage); K è la costante d'invaso.</summary>
-        private void LoadInputs()
+        /// <summary>Metodo dell'invaso (InvasoTab); K è la costante d'invaso.</summary>
+        private void CalculateInvaso()
         {
             double k;
-            if (!ReadMethodInputs(invasoCalc) || !double.TryParse(ScaleMinBox.Text, NumberStyles.Any, culture, out k))
+            if (!ReadMethodInputs(invasoCalc) || !double.TryParse(KBox.Text, NumberStyles.Any, culture, out k))
                 return;
             invasoCalc.TimeStep = k;
             invasoCalc.CalcolaInvaso();
             invasoCalc.ComputeInitialWeights();
             invasoCalc.IsCalculated = true;
-            inputBox8.Text = Format(invasoCalc.ThetaC);
-            inputBox14.Text = Format(invasoCalc.Thetaw);
-            inputBox5.Text = Format(invasoCalc.Qc);
-            inputBox15.Text = Format(invasoCalc.W0);
+            invasoThetaCBox.Text = Format(invasoCalc.ThetaC);
+            invasoThetawBox.Text = Format(invasoCalc.Thetaw);
+            invasoQcBox.Text = Format(invasoCalc.Qc);
+            invasoW0Box.Text = Format(invasoCalc.W0);
             UpdateReservoirDisplay();
             RefreshTabContent();
         }
 
-        /// <summary>Metodo cinematico (secondTabPage); tc è il tempo di corrivazione.</summary>
-        private void LoadSnapshot()
+        /// <summary>Metodo cinematico (CinematicoTab); tc è il tempo di corrivazione.</summary>
+        private void CalculateCinematico()
         {
             double tc;
-            if (!ReadMethodInputs(cinematicCalc) || !double.TryParse(ScaleMaxBox.Text, NumberStyles.Any, culture, out tc))
+            if (!ReadMethodInputs(cinematicCalc) || !double.TryParse(TcBox.Text, NumberStyles.Any, culture, out tc))
                 return;
             cinematicCalc.Temperature = tc;
             cinematicCalc.ComputeHeatFlow();
@@ -97,26 +97,26 @@ namespace Lamina
             kinematicWmaroneBox.Text = Format(cinematicCalc.Wmarone);
             kinematicWpBox.Text = Format(cinematicCalc.Power);
             kinematicThetawBox.Text = Format(cinematicCalc.Thetaw);
-            outputBox5.Text = Format(cinematicCalc.M);
+            kinematicMBox.Text = Format(cinematicCalc.M);
             UpdateKinematicDisplay();
             RefreshTabContent();
         }
 
-        /// <summary>Metodo delle sole piogge (GraphTab).</summary>
-        private void LoadSummary()
+        /// <summary>Metodo delle sole piogge (SolePioggeTab).</summary>
+        private void CalculateSolePiogge()
         {
             if (!ReadMethodInputs(solePioggeCalc))
                 return;
             solePioggeCalc.ComputeTheta();
             solePioggeCalc.IsCalculated = true;
-            detailBox1.Text = Format(solePioggeCalc.Thetaw);
-            detailBox2.Text = Format(solePioggeCalc.W0);
-            UpdateSunRainDisplay();
+            solePioggeThetawBox.Text = Format(solePioggeCalc.Thetaw);
+            solePioggeW0Box.Text = Format(solePioggeCalc.W0);
+            UpdateSolePioggeDisplay();
             RefreshTabContent();
         }
 
         /// <summary>Grafico del metodo cinematico: idrogramma critico e laminato.</summary>
-        private void UpdateGraph()
+        private void DrawCinematicoGraph()
         {
             CreateVoidGraph();
             if (cinematicCalc.IsCalculated)
@@ -134,7 +134,7 @@ namespace Lamina
         }
 
         /// <summary>Grafico della laminazione: portate in ingresso e in uscita, oppure altezze o volumi.</summary>
-        private void RedrawCharts()
+        private void DrawRoutingGraph()
         {
             CreateVoidGraph();
             if (laminationCalc.IsCalculated)

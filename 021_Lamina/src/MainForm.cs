@@ -33,14 +33,14 @@ namespace Lamina
         IContainer components;
         SplitContainer mainSplitter;
         TabControl mainTabs;
-        TabPage firstTabPage;
-        TabPage secondTabPage;
+        TabPage InvasoTab;
+        TabPage CinematicoTab;
         SplitContainer secondarySplitter;
-        GroupBox StatusGroup;
-        TextBox LimitMaxBox;
-        TextBox TempBox;
-        TextBox LimitMinBox;
-        TextBox FlowBox;
+        GroupBox SharedInputsGroup;
+        TextBox RainNBox;
+        TextBox RainABox;
+        TextBox FiBox;
+        TextBox SurfaceBox;
         Label inputLabel1;
         Label inputLabel2;
         Label inputLabel3;
@@ -50,12 +50,12 @@ namespace Lamina
         Label inputLabel7;
         Label inputLabel8;
         Label inputLabel9;
-        TextBox inputBox5;
+        TextBox invasoQcBox;
         Label inputLabel10;
         TextBox inputBox6;
         TextBox inputBox7;
         Label inputLabel11;
-        TextBox inputBox8;
+        TextBox invasoThetaCBox;
         Label inputLabel12;
         TextBox inputBox9;
         Label inputLabel13;
@@ -65,13 +65,13 @@ namespace Lamina
         Label inputLabel16;
         TextBox headerTextBox;
         Label inputLabel17;
-        TextBox PressureBox;
+        TextBox QuMaxBox;
         Label inputLabel18;
-        TextBox ScaleMinBox;
+        TextBox KBox;
         Label inputLabel19;
         Label inputLabel20;
-        TextBox inputBox14;
-        TextBox inputBox15;
+        TextBox invasoThetawBox;
+        TextBox invasoW0Box;
         ZedGraphControl graphControl;
         Panel graphPanel;
         ToolStrip toolStrip;
@@ -90,9 +90,9 @@ namespace Lamina
         TextBox kinematicW0Box;
         Label kinematicVolumeLabel;
         Label outputLabel3;
-        TextBox ScaleMaxBox;
+        TextBox TcBox;
         Label outputLabel4;
-        TextBox outputBox5;
+        TextBox kinematicMBox;
         Label outputLabel5;
         TextBox kinematicWpBox;
         Label outputLabel6;
@@ -101,27 +101,27 @@ namespace Lamina
         TextBox kinematicWmaroneBox;
         Label kinematicUnitLabel;
         Label outputLabel10;
-        TabPage GraphTab;
+        TabPage SolePioggeTab;
         Label detailLabel1;
         Label detailLabel2;
         Label detailLabel3;
         Label detailLabel4;
         Label detailLabel5;
-        TextBox detailBox1;
-        TextBox detailBox2;
-        Label detailLabel6;
+        TextBox solePioggeThetawBox;
+        TextBox solePioggeW0Box;
+        Label solePioggeVolumeLabel;
         Label detailLabel7;
         ToolStripDropDownButton optionsMenuButton;
         ToolStripMenuItem fileMenuItem;
-        ToolStripMenuItem ViewGraphMenu;
-        ToolStripMenuItem ShowLimitsMenu;
+        ToolStripMenuItem VolumeMetercuboMenu;
+        ToolStripMenuItem VolumeSecondaMenu;
         ToolStripMenuItem printMenuItem;
-        ToolStripMenuItem ShowGridMenu;
-        ToolStripMenuItem ShowLegendMenu;
-        ToolStripMenuItem ShowMarkersMenu;
+        ToolStripMenuItem TimeSecondsMenu;
+        ToolStripMenuItem TimeMinutesMenu;
+        ToolStripMenuItem TimeHoursMenu;
         Label reservoirTitleLabel;
         Label kinematicTitleLabel;
-        Label kinematicStatusLabel;
+        Label solePioggeTempoLabel;
         Label reservoirStatusLabel;
         Label reservoirTempoLabel;
         Label kinematicTempoLabel;
@@ -142,33 +142,33 @@ namespace Lamina
         ToolStripTextBox IntervalTextBox;
         ToolStripMenuItem ShowInletMenu;
         ToolStripMenuItem ShowOutletMenu;
-        ToolStripMenuItem ShowCurvesMenu;
+        ToolStripMenuItem ShowQuMenu;
         ToolStripMenuItem ShowLabelsMenu;
-        TabPage InputTab;
+        TabPage RoutingTab;
         ImageList iconList;
-        SplitContainer imagesSplitter;
-        Button translateButton;
-        GroupBox imageGroup;
+        SplitContainer routingSplitter;
+        Button infoButton;
+        GroupBox outletGroup;
         Label imageLabel1;
         Label imageLabel2;
-        TextBox NoteBox;
-        ComboBox TypeCombo;
+        TextBox OutletSizeBox;
+        ComboBox DischargeCoefficientCombo;
         PictureBox PreviewPicture;
         ComboBox OutletCombo;
         DataGridView dataGrid;
-        Button exportButton;
+        Button calculateButton;
         Label resultLabel1;
         Label resultLabel2;
-        GroupBox filterGroup;
-        ComboBox UnitCombo;
-        Button clearButton;
+        GroupBox inflowGroup;
+        ComboBox TimeStepCombo;
+        Button resultsTableButton;
         ToolStripDropDownButton toolsMenuButton;
         ToolStripMenuItem toolsMenuItem;
         ToolStripMenuItem toolsOpenItem;
         ToolStripMenuItem toolsSaveItem;
         ToolStripMenuItem toolsCheckItem;
-        ToolStripMenuItem ShowInletDrawMenu;
-        ToolStripMenuItem ShowOutletDrawMenu;
+        ToolStripMenuItem ShowHeightsMenu;
+        ToolStripMenuItem ShowVolumesMenu;
         ToolStripSeparator menuSeparator2;
         ToolStripButton refreshButton;
         ContextMenuStrip contextMenu;
@@ -206,12 +206,12 @@ namespace Lamina
             ToolTip helpToolTip = new ToolTip();
             // Tooltip texts are passed to the translator as the lookup key; changing a key string
             // changes which translation is found.
-            helpToolTip.SetToolTip(translateButton, translator.TrMsg("Info"));
+            helpToolTip.SetToolTip(infoButton, translator.TrMsg("Info"));
             // The key is split across two literals but joined at compile time into a single
             // string, so the lookup sees the whole sentence.
-            helpToolTip.SetToolTip(clearButton, translator.TrMsg("Calcola invaso " +
+            helpToolTip.SetToolTip(resultsTableButton, translator.TrMsg("Calcola invaso " +
                 "per coppie punti grafico in tabella dati"));
-            helpToolTip.SetToolTip(exportButton, translator.TrMsg("Calcola invaso per tutta la tabella dati"));
+            helpToolTip.SetToolTip(calculateButton, translator.TrMsg("Calcola invaso per tutta la tabella dati"));
             // In advanced mode the toolbar run button is hidden.
             if (isAdvanced) { toolRunButton.Visible = false; }
             // This status text is assigned directly and not passed through the translator, unlike

@@ -27,7 +27,7 @@ namespace Quatania.Tests
             form.Show();
             ((TabControl)F(form, "mainTabs")).SelectedIndex = tab;
             // a = 40 mm/h^n, n = 0.5, φ = 0.8, S = 2 km², Qu = 1 m³/s (whole: the form parses it with a hidden NumberStyles), K = 600 s, tc = 900 s
-            string[] boxes = { "TempBox", "LimitMaxBox", "LimitMinBox", "FlowBox", "PressureBox", "ScaleMinBox", "ScaleMaxBox" };
+            string[] boxes = { "RainABox", "RainNBox", "FiBox", "SurfaceBox", "QuMaxBox", "KBox", "TcBox" };
             string[] values = { "40", "0.5", "0.8", "2", "1", "600", "900" };
             for (int i = 0; i < boxes.Length; i++)
                 ((Control)F(form, boxes[i])).Text = values[i];
@@ -49,7 +49,7 @@ namespace Quatania.Tests
             foreach (int tab in new[] { 0, 1 })
             {
                 ((TabControl)F(form, "mainTabs")).SelectedIndex = tab;
-                foreach (string group in new[] { "StatusGroup", tab == 0 ? "imageGroup" : "firstTabPage" })
+                foreach (string group in new[] { "SharedInputsGroup", tab == 0 ? "outletGroup" : "InvasoTab" })
                     foreach (Control box in ((Control)F(form, group)).Controls)
                         if (box is TextBox || box is ComboBox)
                         {
@@ -81,10 +81,10 @@ namespace Quatania.Tests
         public void InvasoMethod_FromTheKBox_ComputesTheReservoirAndDrawsBothHydrographs()
         {
             MainForm form = Open(1);
-            ((Control)F(form, "LimitMinBox")).Text = "0.6";
-            ((Control)F(form, "FlowBox")).Text = "10";
-            ((Control)F(form, "ScaleMinBox")).Text = "3600";
-            Call(form, "ValidateFifthValue", form, new System.ComponentModel.CancelEventArgs());
+            ((Control)F(form, "FiBox")).Text = "0.6";
+            ((Control)F(form, "SurfaceBox")).Text = "10";
+            ((Control)F(form, "KBox")).Text = "3600";
+            Call(form, "ValidateKBox", form, new System.ComponentModel.CancelEventArgs());
             InvasoCalc calc = (InvasoCalc)F(form, "invasoCalc");
             Assert.True(calc.IsCalculated);
             Assert.Equal(3600, calc.TimeStep);
@@ -123,11 +123,11 @@ namespace Quatania.Tests
             Assert.Single(pane.CurveList);
 
             // time unit: the first click only checks the item, the second applies hours
-            ToolStripMenuItem hours = (ToolStripMenuItem)F(form, "ShowMarkersMenu");
+            ToolStripMenuItem hours = (ToolStripMenuItem)F(form, "TimeHoursMenu");
             hours.PerformClick();
             hours.PerformClick();
             Assert.Equal("θ [h]", pane.XAxis.Title.Text);
-            Assert.False(((ToolStripMenuItem)F(form, "ShowGridMenu")).Checked);
+            Assert.False(((ToolStripMenuItem)F(form, "TimeSecondsMenu")).Checked);
             form.Close();
         }
 
@@ -136,9 +136,9 @@ namespace Quatania.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "lamina" + Guid.NewGuid().ToString("N") + ".xml");
             MainForm form = Open(0);
-            ((Control)F(form, "NoteBox")).Text = "0.25";
-            ((Control)F(form, "TypeCombo")).Text = "0.6";
-            ((Control)F(form, "UnitCombo")).Text = "5";
+            ((Control)F(form, "OutletSizeBox")).Text = "0.25";
+            ((Control)F(form, "DischargeCoefficientCombo")).Text = "0.6";
+            ((Control)F(form, "TimeStepCombo")).Text = "5";
             // the grid loop of SaveProjectFile steps by a hidden constant: it is run on an empty grid
             Call(form, "ResetGridColumns", form, EventArgs.Empty);
             ((ToolStripLabel)F(form, "statusLabel")).Text = file;
@@ -153,8 +153,8 @@ namespace Quatania.Tests
             Assert.Equal(600, data.K);
             MainForm opened = new MainForm(Diz(), true);
             Call(opened, "ApplyView", data.TipoLaminazione, data);
-            Assert.Equal(data.Tc.ToString(), ((Control)F(opened, "ScaleMaxBox")).Text);
-            Assert.Equal(data.Mu.ToString(), ((Control)F(opened, "TypeCombo")).Text);
+            Assert.Equal(data.Tc.ToString(), ((Control)F(opened, "TcBox")).Text);
+            Assert.Equal(data.Mu.ToString(), ((Control)F(opened, "DischargeCoefficientCombo")).Text);
             opened.Close();
             File.Delete(file);
         }
