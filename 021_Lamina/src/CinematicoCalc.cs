@@ -2,33 +2,33 @@ namespace Lamina
 {
     public class CinematicoCalc : LaminazioneOttimale
     {
-        private double temperature;
+        private double tc;
 
-        private double power;
+        private double wp;
 
         private double wmarone;
 
-        public double Temperature
+        public double Tc
         {
             get
             {
-                return temperature;
+                return tc;
             }
             set
             {
-                temperature = value;
+                tc = value;
             }
         }
 
-        public double Power
+        public double Wp
         {
             get
             {
-                return power;
+                return wp;
             }
             set
             {
-                power = value;
+                wp = value;
             }
         }
 
@@ -45,31 +45,31 @@ namespace Lamina
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal void ComputeHeatFlow()
+        internal void ComputeQcAndVolumes()
         {
-            // Qc must be assigned first, because M, Power and Wmarone all read it in the lines
+            // Qc must be assigned first, because M, Wp and Wmarone all read it in the lines
             // that follow.
-            Qc = Module1.oq<double>(-271855574) * Superficie * Fi * A * App.Singletons.PowerFunction.Pow.Invoke(Temperature, N - Module1.os<double>(-1385610037));
+            Qc = Module1.oq<double>(-271855574) * Superficie * Fi * A * App.Singletons.PowerFunction.Pow.Invoke(Tc, N - Module1.os<double>(-1385610037));
             // If Qumax is zero, M becomes infinite or NaN, and that value then carries into
             // Wmarone.
             M = Qc / Qumax;
-            Power = Qc * Temperature * Module1.os<double>(-1989965843);
-            // Wmarone depends on both Power and M, so it has to be the last of the four
+            Wp = Qc * Tc * Module1.os<double>(-1989965843);
+            // Wmarone depends on both Wp and M, so it has to be the last of the four
             // assignments.
-            Wmarone = Power * (Module1.ou<double>(-58820537) - Module1.ot<double>(-1057279847) / M);
+            Wmarone = Wp * (Module1.ou<double>(-58820537) - Module1.ot<double>(-1057279847) / M);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal int SolveIterations()
+        internal int SolveThetawAndW0()
         {
             // The loop below is a Newton iteration on theta: it divides the residual by its
             // analytic derivative and repeats until the absolute step falls to
             // Impostazioni.Tolleranza or below. The coefficients do not depend on theta, so they
             // are computed once here.
             double coefficientA = Module1.ot<double>(1906493683) * N * Fi * Superficie * A;
-            double coefficientB = Module1.os<double>(1700645647) * (Module1.op<double>(583244775) - N) * Temperature * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.op<double>(366656207), Module1.ou<double>(389673169)) / (Fi * Superficie * A);
+            double coefficientB = Module1.os<double>(1700645647) * (Module1.op<double>(583244775) - N) * Tc * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.op<double>(366656207), Module1.ou<double>(389673169)) / (Fi * Superficie * A);
             double offset = -Qumax * Module1.os<double>(-759762013);
-            double theta = Temperature;
+            double theta = Tc;
             // The step is seeded with a nonzero starting value so the tolerance test lets the
             // first pass run before any residual exists.
             double step = Module1.ou<double>(-1831494381);
@@ -102,7 +102,7 @@ namespace Lamina
             }
             // Thetaw and W0 are written only after convergence. Both come from the last theta.
             Thetaw = theta * Module1.oq<double>(-1541460056);
-            W0 = Module1.oq<double>(1970056608) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(theta, N) + Module1.oq<double>(-460712642) * Temperature * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.ou<double>(-1835754577), Module1.oq<double>(-1135723560)) * App.Singletons.PowerFunction.Pow.Invoke(theta, Module1.ou<double>(-58820537) - N) / (Fi * Superficie * A) - Module1.ot<double>(-911595493) * Qumax * Module1.os<double>(-759762013) * theta - Module1.ot<double>(-911595493) * Qumax * Module1.ot<double>(1313738977) * Temperature;
+            W0 = Module1.oq<double>(1970056608) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(theta, N) + Module1.oq<double>(-460712642) * Tc * App.Singletons.PowerFunction.Pow.Invoke(Qumax * Module1.ou<double>(-1835754577), Module1.oq<double>(-1135723560)) * App.Singletons.PowerFunction.Pow.Invoke(theta, Module1.ou<double>(-58820537) - N) / (Fi * Superficie * A) - Module1.ot<double>(-911595493) * Qumax * Module1.os<double>(-759762013) * theta - Module1.ot<double>(-911595493) * Qumax * Module1.ot<double>(1313738977) * Tc;
             return Module1.os<int>(1593184557);
         }
 
@@ -115,13 +115,13 @@ namespace Lamina
             // This one PointPair is reused for every point added below.
             ZedGraph.PointPair pointPair = App.Singletons.EmptyPointPairFactory.Create.Invoke();
             App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(294107033), Module1.op<double>(294107033));
-            double flow = Module1.op<double>(474950491) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Temperature, N - Module1.op<double>(583244775));
+            double flow = Module1.op<double>(474950491) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Tc, N - Module1.op<double>(583244775));
             // The time unit picks the scale for X. Within each branch, the volume unit picks
             // whether Y is scaled. If the volume setting matches neither case, Y keeps whatever
             // value BaseUnit gave it.
             if ((int)Impostazioni.UItempo == 0)
             {
-                pointPair.X = Temperature * Module1.op<double>(-1618386015);
+                pointPair.X = Tc * Module1.op<double>(-1618386015);
                 if ((int)Impostazioni.UIvolume == 0)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.os<int>(1593184557))
@@ -130,7 +130,7 @@ namespace Lamina
             }
             else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
             {
-                pointPair.X = Temperature * Module1.op<double>(-1799229473);
+                pointPair.X = Tc * Module1.op<double>(-1799229473);
                 if ((int)Impostazioni.UIvolume == 0)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.op<int>(943872737))
@@ -139,7 +139,7 @@ namespace Lamina
             }
             else if ((int)Impostazioni.UItempo == Module1.oq<int>(-784206921))
             {
-                pointPair.X = Temperature;
+                pointPair.X = Tc;
                 if ((int)Impostazioni.UIvolume == 0)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.oq<int>(431177704))
@@ -152,21 +152,21 @@ namespace Lamina
             // lines.
             if ((int)Impostazioni.UItempo == 0)
             {
-                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
-                return Module1.ot<double>(-1338631265) * Temperature * Module1.op<double>(-1618386015);
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Tc * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
+                return Module1.ot<double>(-1338631265) * Tc * Module1.op<double>(-1618386015);
             }
             if ((int)Impostazioni.UItempo == Module1.ot<int>(-1785701617))
             {
-                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Temperature * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
-                return Module1.oq<double>(-1135723560) * Temperature * Module1.oq<double>(1889639254);
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ou<double>(389673169) * Tc * Module1.os<double>(-219882861), Module1.oq<double>(-1919174192));
+                return Module1.oq<double>(-1135723560) * Tc * Module1.oq<double>(1889639254);
             }
             if ((int)Impostazioni.UItempo == Module1.op<int>(167940194))
             {
-                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Temperature, Module1.ot<double>(1032387559));
-                return Module1.ot<double>(-1338631265) * Temperature;
+                App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Tc, Module1.ot<double>(1032387559));
+                return Module1.ot<double>(-1338631265) * Tc;
             }
-            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Temperature * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
-            return Module1.ou<double>(389673169) * Temperature * Module1.ou<double>(-503054047);
+            App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.ot<double>(-1338631265) * Tc * Module1.os<double>(-1989965843), Module1.os<double>(-824238667));
+            return Module1.ou<double>(389673169) * Tc * Module1.ou<double>(-503054047);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -174,11 +174,11 @@ namespace Lamina
         {
             IdrogrammaLaminato.Clear();
             ZedGraph.PointPair pointPair = App.Singletons.EmptyPointPairFactory.Create.Invoke();
-            // The curve starts at a time offset derived from Temperature. The final point sits at
+            // The curve starts at a time offset derived from Tc. The final point sits at
             // start plus Thetaw.
-            double start = Temperature * Module1.ot<double>(720984271);
+            double start = Tc * Module1.ot<double>(720984271);
             App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, Module1.op<double>(294107033), Module1.oq<double>(-1919174192));
-            // This reads Thetaw, so SolveIterations has to run before this method. Otherwise the
+            // This reads Thetaw, so SolveThetawAndW0 has to run before this method. Otherwise the
             // previous or failure value of Thetaw is used.
             double flow = Module1.os<double>(1074797623) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Thetaw / Module1.ou<double>(-503054047), N - Module1.ou<double>(-58820537));
             // Qw is updated as a side effect of building the curve.

@@ -9,11 +9,11 @@ namespace Lamina
 {
     /// <summary>
     /// Keeps the routing parameters; Thetaw, W0 and Qc are members of LaminazioneOttimale, so
-    /// ComputeInitialWeights writes its results back into that base state.
+    /// ComputeThetawAndW0 writes its results back into that base state.
     /// </summary>
     public class InvasoCalc : LaminazioneOttimale
     {
-        private double timeStep;
+        private double k;
         private double level;
         private double discharge;
         private double thetaC;
@@ -24,10 +24,10 @@ namespace Lamina
         private double storageSlope;
 
 
-        public double TimeStep
+        public double K
         {
-            get { return timeStep; }
-            set { timeStep = value; }
+            get { return k; }
+            set { k = value; }
         }
 
         public double Level
@@ -61,7 +61,7 @@ namespace Lamina
         }
 
         /// <summary>
-        /// Metodo dell'invaso: il bacino è un serbatoio lineare di costante K (TimeStep, s) sotto la
+        /// Metodo dell'invaso: il bacino è un serbatoio lineare di costante K (s) sotto la
         /// pioggia h = A·θ^N (h in mm, θ in ore), coefficiente di afflusso Fi, superficie S in km²;
         /// portate in m³/s, tempi in s, volumi in m³ (come li prendono grafico e impostazioni).
         ///   pioggia di durata θ:  Q∞(θ) = Fi·S·A·(θ/3600)^(N-1) / 3.6
@@ -70,12 +70,12 @@ namespace Lamina
         ///   uscita Qu max: Q supera Qu tra t1 = -K·ln(1 - Qu/Q∞) e t2 = θ + K·ln(Q(θ)/Qu), e l'invaso è
         ///   W(θ) = ∫(Q - Qu)dt = Q∞·(θ - t1) - Qu·(t2 - t1)
         ///   θw: dW/dθ = Q∞·(N + (1 - N)·t1/θ) - Qu / (1 - e^(-θ/K)) = 0 (oltre θc);  W0 = W(θw)
-        ///   ThetaNext = θw/K, StorageSlope = W0/(K·Qc), da cui ComputeInitialWeights ridà θw e W0.
+        ///   ThetaNext = θw/K, StorageSlope = W0/(K·Qc), da cui ComputeThetawAndW0 ridà θw e W0.
         /// Le radici si cercano per bisezione.
         /// </summary>
         internal void CalcolaInvaso()
         {
-            ThetaC = TimeStep * Bisezione(x => (1 - N) * (Math.Exp(x) - 1) > x, 0, 2 * N / (1 - N));
+            ThetaC = K * Bisezione(x => (1 - N) * (Math.Exp(x) - 1) > x, 0, 2 * N / (1 - N));
             Qc = Colmo(ThetaC);
             double prima = ThetaC, dopo = ThetaC;
             for (int i = 0; i < 100 && !OltreThetaw(dopo); i++)
@@ -84,8 +84,8 @@ namespace Lamina
                 dopo *= 2;
             }
             double thetaw = Bisezione(OltreThetaw, prima, dopo);
-            ThetaNext = thetaw / TimeStep;
-            StorageSlope = Invaso(thetaw) / (TimeStep * Qc);
+            ThetaNext = thetaw / K;
+            StorageSlope = Invaso(thetaw) / (K * Qc);
         }
 
         private double Qinf(double theta)
@@ -95,12 +95,12 @@ namespace Lamina
 
         private double Colmo(double theta)
         {
-            return Qinf(theta) * (1 - Math.Exp(-theta / TimeStep));
+            return Qinf(theta) * (1 - Math.Exp(-theta / K));
         }
 
         private double T1(double theta)
         {
-            return -TimeStep * Math.Log(1 - Qumax / Qinf(theta));
+            return -K * Math.Log(1 - Qumax / Qinf(theta));
         }
 
         private double Invaso(double theta)
@@ -109,12 +109,12 @@ namespace Lamina
             if (q <= Qumax)
                 return 0;
             double t1 = T1(theta);
-            return Qinf(theta) * (theta - t1) - Qumax * (theta + TimeStep * Math.Log(q / Qumax) - t1);
+            return Qinf(theta) * (theta - t1) - Qumax * (theta + K * Math.Log(q / Qumax) - t1);
         }
 
         private bool OltreThetaw(double theta)
         {
-            return Colmo(theta) <= Qumax || Qinf(theta) * (N + (1 - N) * T1(theta) / theta) < Qumax / (1 - Math.Exp(-theta / TimeStep));
+            return Colmo(theta) <= Qumax || Qinf(theta) * (N + (1 - N) * T1(theta) / theta) < Qumax / (1 - Math.Exp(-theta / K));
         }
 
         /// <summary>Punto in [prima, dopo] oltre il quale vale oltre (falso a sinistra, vero a destra).</summary>
@@ -131,15 +131,15 @@ namespace Lamina
             return (prima + dopo) / 2;
         }
 
-        internal void ComputeInitialWeights()
+        internal void ComputeThetawAndW0()
         {
-            // Storage angle scales linearly with the step: ThetaNext 0.5 and TimeStep 600 give
+            // Thetaw scales linearly with K: ThetaNext 0.5 and K 600 give
             // Thetaw 300.
-            Thetaw = ThetaNext * TimeStep;
+            Thetaw = ThetaNext * K;
 
 
             // Uses the inherited Qc, not Discharge, so setting Discharge leaves W0 unchanged.
-            W0 = StorageSlope * TimeStep * Qc;
+            W0 = StorageSlope * K * Qc;
         }
 
         /// <summary>Idrogramma critico fino al colmo (ThetaC, Qc), nelle unità del grafico; rende il tempo finale.</summary>

@@ -155,7 +155,7 @@ namespace Lamina
 				}
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Power.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Wp.ToString(this.BuildDecimalText(), this.culture));
 				}
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
 				{
@@ -170,7 +170,7 @@ namespace Lamina
 			{
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
 				{
-					// Each of W0, Wmarone, Power and Qc is scaled by its own lookup; W0 and
+					// Each of W0, Wmarone, Wp and Qc is scaled by its own lookup; W0 and
 					// Wmarone use lookups that no other field here uses.
 					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, (this.cinematicCalc.W0 * Module1.oq<double>(1483902758)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -180,7 +180,7 @@ namespace Lamina
 				}
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Power * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Wp * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
 				{

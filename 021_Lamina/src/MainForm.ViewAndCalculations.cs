@@ -66,9 +66,9 @@ namespace Lamina
             double k;
             if (!ReadMethodInputs(invasoCalc) || !double.TryParse(KBox.Text, NumberStyles.Any, culture, out k))
                 return;
-            invasoCalc.TimeStep = k;
+            invasoCalc.K = k;
             invasoCalc.CalcolaInvaso();
-            invasoCalc.ComputeInitialWeights();
+            invasoCalc.ComputeThetawAndW0();
             invasoCalc.IsCalculated = true;
             invasoThetaCBox.Text = Format(invasoCalc.ThetaC);
             invasoThetawBox.Text = Format(invasoCalc.Thetaw);
@@ -84,9 +84,9 @@ namespace Lamina
             double tc;
             if (!ReadMethodInputs(cinematicCalc) || !double.TryParse(TcBox.Text, NumberStyles.Any, culture, out tc))
                 return;
-            cinematicCalc.Temperature = tc;
-            cinematicCalc.ComputeHeatFlow();
-            if (cinematicCalc.SolveIterations() == 0)
+            cinematicCalc.Tc = tc;
+            cinematicCalc.ComputeQcAndVolumes();
+            if (cinematicCalc.SolveThetawAndW0() == 0)
             {
                 ClearResultFields();
                 return;
@@ -95,7 +95,7 @@ namespace Lamina
             kinematicQcBox.Text = Format(cinematicCalc.Qc);
             kinematicW0Box.Text = Format(cinematicCalc.W0);
             kinematicWmaroneBox.Text = Format(cinematicCalc.Wmarone);
-            kinematicWpBox.Text = Format(cinematicCalc.Power);
+            kinematicWpBox.Text = Format(cinematicCalc.Wp);
             kinematicThetawBox.Text = Format(cinematicCalc.Thetaw);
             kinematicMBox.Text = Format(cinematicCalc.M);
             UpdateKinematicDisplay();

@@ -315,13 +315,13 @@ public class ReportRtf
     public void WriteInvasoReport()
     {
         Write("Invaso", ("A", invaso.A), ("N", invaso.N), ("Fi", invaso.Fi), ("Superficie", invaso.Superficie), ("Qumax", invaso.Qumax),
-            ("TimeStep", invaso.TimeStep), ("Qc", invaso.Qc), ("ThetaC", invaso.ThetaC), ("Thetaw", invaso.Thetaw), ("W0", invaso.W0));
+            ("TimeStep", invaso.K), ("Qc", invaso.Qc), ("ThetaC", invaso.ThetaC), ("Thetaw", invaso.Thetaw), ("W0", invaso.W0));
     }
 
     public void WriteCinematicoReport()
     {
         Write("Cinematico", ("A", cinematico.A), ("N", cinematico.N), ("Fi", cinematico.Fi), ("Superficie", cinematico.Superficie), ("Qumax", cinematico.Qumax),
-            ("Tc", cinematico.Temperature), ("Qc", cinematico.Qc), ("M", cinematico.M), ("Wp", cinematico.Power), ("Wmarone", cinematico.Wmarone),
+            ("Tc", cinematico.Tc), ("Qc", cinematico.Qc), ("M", cinematico.M), ("Wp", cinematico.Wp), ("Wmarone", cinematico.Wmarone),
             ("Thetaw", cinematico.Thetaw), ("W0", cinematico.W0));
     }
 

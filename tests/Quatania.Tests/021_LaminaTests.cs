@@ -87,8 +87,8 @@ namespace Quatania.Tests
             Call(form, "ValidateKBox", form, new System.ComponentModel.CancelEventArgs());
             InvasoCalc calc = (InvasoCalc)F(form, "invasoCalc");
             Assert.True(calc.IsCalculated);
-            Assert.Equal(3600, calc.TimeStep);
-            Assert.Equal(calc.ThetaNext * calc.TimeStep, calc.Thetaw);
+            Assert.Equal(3600, calc.K);
+            Assert.Equal(calc.ThetaNext * calc.K, calc.Thetaw);
             // θc and Qc: the largest outflow peak; θw and W0: the largest volume above Qu max
             foreach (double[] m in new[] { new[] { calc.ThetaC, calc.Qc, 0 }, new[] { calc.Thetaw, calc.W0, 1 } })
             {
