@@ -55,16 +55,16 @@ namespace Lamina
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveReport(object b, System.EventArgs k)
+        private void ExportSheetDataFile(object b, System.EventArgs k)
         {
             // Builds the sheet data file path from a format string that reuses {0} and {1}, so the
             // first two arguments appear twice in the path.
-            string sourcefolder = App.Singletons.TextFormatter.Format.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheet");
+            string sourceFile = App.Singletons.TextFormatter.Format.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheet");
             try
             {
                 // Any exception here, such as a failed copy, is swallowed, so the user gets no
                 // feedback.
-                App.Singletons.FileCopier.CopyOverwriting.Invoke(App.Singletons.SaveFileChooser.ChooseFile.Invoke(App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourcefolder);
+                App.Singletons.FileCopier.CopyOverwriting.Invoke(App.Singletons.SaveFileChooser.ChooseFile.Invoke(App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourceFile);
             }
             catch
             {

@@ -122,7 +122,7 @@ namespace Lamina
 			ClearGraphLists();
 			if (OutletCombo.SelectedIndex == 0)
 			{
-				PreviewPicture.Image = ResourceImages.IconClose;
+				PreviewPicture.Image = ResourceImages.BattenteImage;
 				DischargeCoefficientCombo.Items.Clear();
 				object[] items = new string[]
 				{
@@ -135,7 +135,7 @@ namespace Lamina
 			}
 			else if (OutletCombo.SelectedIndex == Module1.oq<int>(431177704))
 			{
-				PreviewPicture.Image = ResourceImages.IconDelete;
+				PreviewPicture.Image = ResourceImages.StramazzoImage;
 				DischargeCoefficientCombo.Items.Clear();
 				object[] items2 = new string[]
 				{

@@ -15,9 +15,9 @@ namespace Lamina
 			grid.Columns.Add(nameof(Laminazione.Volumi), dictionary.TrMsg(nameof(Laminazione.Volumi)));
 			for (int i = 0; i < laminazione.IdrogrammaIN.Count; i++)
 			{
-				grid.Rows.Add(laminazione.IdrogrammaIN[i].X.ToString(title, culture), laminazione.IdrogrammaIN[i].Y.ToString(title, culture),
-					laminazione.IdrogrammaOUT[i].Y.ToString(title, culture), laminazione.Altezze[i].Y.ToString(title, culture),
-					laminazione.Volumi[i].Y.ToString(title, culture));
+				grid.Rows.Add(laminazione.IdrogrammaIN[i].X.ToString(numberFormat, culture), laminazione.IdrogrammaIN[i].Y.ToString(numberFormat, culture),
+					laminazione.IdrogrammaOUT[i].Y.ToString(numberFormat, culture), laminazione.Altezze[i].Y.ToString(numberFormat, culture),
+					laminazione.Volumi[i].Y.ToString(numberFormat, culture));
 			}
 		}
 	}

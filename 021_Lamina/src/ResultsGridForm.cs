@@ -18,20 +18,20 @@ namespace Lamina
 
 		private DataGridView grid;
 
-		private string title = TextVariables.SavingsRatio;
+		private string numberFormat = TextVariables.EmptyNumberFormat;
 
 		public ResultsGridForm(
 			Laminazione laminazione, 
 			IDizionarioMgd dictionary, 
 			CultureInfo culture, 
-			string title)
+			string numberFormat)
 		{
 			// The fields are assigned before FillGrid runs so that it can read the calculation,
 			// dictionary and culture.
 			this.laminazione = laminazione;
 			this.dictionary = dictionary;
 			this.culture = culture;
-			this.title = title;
+			this.numberFormat = numberFormat;
 			// The grid has to exist before FillGrid can populate it.
 			InitializeComponent();
 			FillGrid();
