@@ -119,10 +119,10 @@ namespace Lamina
             // The time unit picks the scale for X. Within each branch, the volume unit picks
             // whether Y is scaled. If the volume setting matches neither case, Y keeps whatever
             // value BaseUnit gave it.
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 pointPair.X = Tc * Module1.op<double>(-1618386015);
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.os<int>(1593184557))
                     pointPair.Y = flow * Module1.os<double>(-759762013);
@@ -131,7 +131,7 @@ namespace Lamina
             else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
             {
                 pointPair.X = Tc * Module1.op<double>(-1799229473);
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.op<int>(943872737))
                     pointPair.Y = flow * Module1.os<double>(-759762013);
@@ -140,7 +140,7 @@ namespace Lamina
             else if ((int)Impostazioni.UItempo == Module1.oq<int>(-784206921))
             {
                 pointPair.X = Tc;
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.oq<int>(431177704))
                     pointPair.Y = flow * Module1.oq<double>(1483902758);
@@ -150,7 +150,7 @@ namespace Lamina
             // The closing point and the returned duration are expressed in the same time unit as
             // the X values added above. Any unit not listed falls through to the last pair of
             // lines.
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaCritico, Module1.op<double>(510695601) * Tc * Module1.os<double>(-1989965843), Module1.ot<double>(1032387559));
                 return Module1.ot<double>(-1338631265) * Tc * Module1.op<double>(-1618386015);
@@ -183,10 +183,10 @@ namespace Lamina
             double flow = Module1.os<double>(1074797623) * Fi * Superficie * A * App.Singletons.PowerFunction.Pow.Invoke(Thetaw / Module1.ou<double>(-503054047), N - Module1.ou<double>(-58820537));
             // Qw is updated as a side effect of building the curve.
             Qw = flow;
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 pointPair.X = start;
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.ou<int>(-1833624479))
                     pointPair.Y = flow * Module1.op<double>(366656207);
@@ -198,7 +198,7 @@ namespace Lamina
             {
                 // In this time unit, as in the other branches, two points are added: one at start
                 // and one at Thetaw.
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.ou<int>(-1833624479))
                     pointPair.Y = flow * Module1.ou<double>(-1835754577);
@@ -210,7 +210,7 @@ namespace Lamina
             else if ((int)Impostazioni.UItempo == Module1.op<int>(167940194))
             {
                 pointPair.X = start / Module1.oq<double>(-1541460056);
-                if ((int)Impostazioni.UIvolume == 0)
+                if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     pointPair.Y = flow;
                 else if ((int)Impostazioni.UIvolume == Module1.op<int>(943872737))
                     pointPair.Y = flow * Module1.oq<double>(1483902758);
@@ -224,7 +224,7 @@ namespace Lamina
 
             // The returned duration is start plus Thetaw, divided according to the time unit. Any
             // unit not listed gets it unscaled.
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 App.Singletons.CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, start + Thetaw, Module1.ou<double>(-1387260871));
                 return start + Thetaw;

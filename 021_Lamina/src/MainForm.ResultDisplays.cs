@@ -18,7 +18,7 @@ namespace Lamina
 			// Unit code 0 is the base unit, so values are written as computed, with no scaling.
 			// Only two volume codes are handled; any other code leaves the boxes and labels as
 			// they were.
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
 				// A box is overwritten only when this check on its current key text passes.
 				// Otherwise whatever it already holds is kept.
@@ -54,7 +54,7 @@ namespace Lamina
 
 			// The time unit is handled separately from volume. Code 0 writes ThetaC and Thetaw
 			// unscaled, and the same looked-up text goes on both the title and tempo labels.
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.op<string>(195013765)))
 				{
@@ -104,7 +104,7 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateSolePioggeDisplay()
 		{
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
 				// With the base volume unit only the label is set, and solePioggeW0Box keeps its
 				// current text.
@@ -116,7 +116,7 @@ namespace Lamina
 				ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, Module1.oq<string>(-1099164609));
 			}
 
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
 				// With the base time unit only the tempo label is set, and solePioggeThetawBox keeps its
 				// current text.
@@ -143,7 +143,7 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateKinematicDisplay()
 		{
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
 				{
@@ -194,7 +194,7 @@ namespace Lamina
 
 			// Only Thetaw depends on the time unit here. For time codes other than the three
 			// handled, the box and title keep their previous content.
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
 				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
 				{

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using ZedGraph;
@@ -216,7 +215,7 @@ namespace Lamina
 			{
 				return;
 			}
-			((List<PointPair>)laminationCalc.IdrogrammaIN).Clear();
+			laminationCalc.IdrogrammaIN.Clear();
 			for (int row = Module1.os<int>(-856476994); row < dataGrid.Rows.Count - Module1.ou<int>(-1833624479); row += Module1.op<int>(943872737))
 			{
 				double time = Convert.ToDouble(dataGrid[Module1.op<int>(-265236942), row].Value);
@@ -276,10 +275,10 @@ namespace Lamina
 
 		private void ClearGraphLists()
 		{
-			((List<PointPair>)laminationCalc.IdrogrammaIN).Clear();
-			((List<PointPair>)laminationCalc.IdrogrammaOUT).Clear();
-			((List<PointPair>)laminationCalc.Altezze).Clear();
-			((List<PointPair>)laminationCalc.Volumi).Clear();
+			laminationCalc.IdrogrammaIN.Clear();
+			laminationCalc.IdrogrammaOUT.Clear();
+			laminationCalc.Altezze.Clear();
+			laminationCalc.Volumi.Clear();
 			// Clearing the lists also marks the results as not calculated, so OnShowResults
 			// refuses to open a results table for data that no longer exists.
 			laminationCalc.IsCalculated = (Module1.op<int>(-265236942) != 0);

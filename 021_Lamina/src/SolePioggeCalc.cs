@@ -36,10 +36,10 @@ namespace Lamina
                 q0 = Module1.os<double>(-1364117819) * Fi * Superficie * A * PowerFunction.Pow.Invoke(time / Module1.oq<double>(-1541460056), N);
                 // A unit code matching no branch leaves point X and Y at their earlier values, so
                 // the added point repeats the previous one.
-                if ((int)Impostazioni.UItempo == 0)
+                if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
                 {
                     point.X = time;
-                    if ((int)Impostazioni.UIvolume == 0)
+                    if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         point.Y = q0;
                     }
@@ -51,7 +51,7 @@ namespace Lamina
                 else if ((int)Impostazioni.UItempo == Module1.op<int>(943872737))
                 {
                     point.X = time / Module1.ot<double>(-745876559);
-                    if ((int)Impostazioni.UIvolume == 0)
+                    if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         point.Y = q0;
                     }
@@ -63,7 +63,7 @@ namespace Lamina
                 else if ((int)Impostazioni.UItempo == Module1.ou<int>(1647624748))
                 {
                     point.X = time / Module1.ou<double>(-503054047);
-                    if ((int)Impostazioni.UIvolume == 0)
+                    if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
                     {
                         point.Y = q0;
                     }
@@ -80,7 +80,7 @@ namespace Lamina
 
             // The returned end time is converted to the display time unit, like the X values of
             // the curve.
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 return time;
             }
@@ -102,7 +102,7 @@ namespace Lamina
             double Num2 = Module1.oq<double>(-1919174192);
             double Num3 = Module1.ot<double>(1032387559);
             CurveXYAppender.AddXY.Invoke(IdrogrammaLaminato, Module1.oq<double>(-1919174192), Module1.ou<double>(-1387260871));
-            if ((int)Impostazioni.UItempo == 0)
+            if (Impostazioni.UItempo == UI_TEMPO.SECONDO)
             {
                 // The outflow curve has only two set points: an end time tied to Thetaw and a
                 // volume from Qumax times Thetaw, each in the chosen units.
@@ -117,7 +117,7 @@ namespace Lamina
                 Num2 = Module1.op<double>(-1185208879) * Thetaw / Module1.ou<double>(-503054047);
             }
 
-            if ((int)Impostazioni.UIvolume == 0)
+            if (Impostazioni.UIvolume == UI_VOLUME.METERCUBO)
             {
                 Num3 = Qumax * Module1.oq<double>(25441208) * Thetaw;
             }
