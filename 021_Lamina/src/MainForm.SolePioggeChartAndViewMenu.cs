@@ -225,12 +225,12 @@ namespace Lamina
         /// </summary>
         private void OnTimeIntervalValidating(object sender, System.ComponentModel.CancelEventArgs k)
         {
-            double tmp = 15.0;
+            double interval = 15.0;
 
             if (Double.TryParse(IntervalTextBox.Text, NumberStyles.Any,
-                culture, out tmp))
+                culture, out interval))
             {
-                settings.GraphSecTimeInterval = tmp;
+                settings.GraphSecTimeInterval = interval;
             }
             else
             {

@@ -18,8 +18,8 @@ namespace Lamina
 		private Label toleranceLabel;
 		private Button okButton;
 		private Button cancelButton;
-		private Label offsetLabel;
-		private TextBox offsetTextBox;
+		private Label initialValueLabel;
+		private TextBox initialValueTextBox;
 		private Label decimalsLabel;
 		private TextBox decimalsTextBox;
 		private GroupBox generalGroupBox;
@@ -51,7 +51,7 @@ namespace Lamina
 			this.settings = settings;
 			this.iterationsTextBox.Text = this.settings.Iterazioni.ToString();
 			this.toleranceTextBox.Text = this.settings.Tolleranza.ToString();
-			this.offsetTextBox.Text = this.settings.InitvalF.ToString();
+			this.initialValueTextBox.Text = this.settings.InitvalF.ToString();
 			this.decimalsTextBox.Text = this.settings.Decimali.ToString();
 			this.laminationIterationsTextBox.Text = this.settings.IterazioniLaminazione.ToString();
 			this.laminationToleranceTextBox.Text = this.settings.TolleranzaH.ToString();
@@ -62,7 +62,7 @@ namespace Lamina
 			this.laminationGroupBox.Text = this.dictionary.TrMsg(this.laminationGroupBox.Text);
 			this.iterationsLabel.Text = this.dictionary.TrMsg(this.iterationsLabel.Text);
 			this.toleranceLabel.Text = this.dictionary.TrMsg(this.toleranceLabel.Text);
-			this.offsetLabel.Text = this.dictionary.TrMsg(this.offsetLabel.Text);
+			this.initialValueLabel.Text = this.dictionary.TrMsg(this.initialValueLabel.Text);
 			this.decimalsLabel.Text = this.dictionary.TrMsg(this.decimalsLabel.Text);
 			this.laminationIterationsLabel.Text = this.dictionary.TrMsg(this.laminationIterationsLabel.Text);
 			this.laminationToleranceLabel.Text = this.dictionary.TrMsg(this.laminationToleranceLabel.Text);
@@ -104,7 +104,7 @@ namespace Lamina
 				this.settings.Tolleranza = doubleValue;
 				// Number allows thousands separators but not exponents, so "1e-3" is rejected here
 				// though accepted for the tolerance.
-				if (!double.TryParse(this.offsetTextBox.Text, NumberStyles.Number, this.culture, out doubleValue))
+				if (!double.TryParse(this.initialValueTextBox.Text, NumberStyles.Number, this.culture, out doubleValue))
 				{
 					MessageBox.Show(this.dictionary.TrMsg("Il valore millimetri o pollici-punti da aggiungere riscontrato nel file non è un valido numero decimale.\nApplicazione del valore di default: "));
 					e.Cancel = true;
@@ -156,8 +156,8 @@ namespace Lamina
 			this.toleranceLabel = new Label();
 			this.okButton = new Button();
 			this.cancelButton = new Button();
-			this.offsetLabel = new Label();
-			this.offsetTextBox = new TextBox();
+			this.initialValueLabel = new Label();
+			this.initialValueTextBox = new TextBox();
 			this.decimalsLabel = new Label();
 			this.decimalsTextBox = new TextBox();
 			this.generalGroupBox = new GroupBox();
@@ -172,8 +172,8 @@ namespace Lamina
 			this.generalGroupBox.Controls.Add(this.iterationsLabel);
 			this.generalGroupBox.Controls.Add(this.iterationsTextBox);
 			this.generalGroupBox.Controls.Add(this.toleranceLabel);
-			this.generalGroupBox.Controls.Add(this.offsetLabel);
-			this.generalGroupBox.Controls.Add(this.offsetTextBox);
+			this.generalGroupBox.Controls.Add(this.initialValueLabel);
+			this.generalGroupBox.Controls.Add(this.initialValueTextBox);
 			this.generalGroupBox.Controls.Add(this.toleranceTextBox);
 			this.generalGroupBox.Location = new Point(12, 12);
 			this.generalGroupBox.Name = "generalGroupBox";
@@ -201,16 +201,16 @@ namespace Lamina
 			this.toleranceTextBox.Name = "toleranceTextBox";
 			this.toleranceTextBox.Size = new Size(100, 20);
 			this.toleranceTextBox.TabIndex = 3;
-			this.offsetLabel.AutoSize = true;
-			this.offsetLabel.Location = new Point(6, 74);
-			this.offsetLabel.Name = "offsetLabel";
-			this.offsetLabel.Size = new Size(90, 13);
-			this.offsetLabel.TabIndex = 4;
-			this.offsetLabel.Text = "Angolo Tangente:";
-			this.offsetTextBox.Location = new Point(200, 71);
-			this.offsetTextBox.Name = "offsetTextBox";
-			this.offsetTextBox.Size = new Size(100, 20);
-			this.offsetTextBox.TabIndex = 5;
+			this.initialValueLabel.AutoSize = true;
+			this.initialValueLabel.Location = new Point(6, 74);
+			this.initialValueLabel.Name = "initialValueLabel";
+			this.initialValueLabel.Size = new Size(90, 13);
+			this.initialValueLabel.TabIndex = 4;
+			this.initialValueLabel.Text = "Angolo Tangente:";
+			this.initialValueTextBox.Location = new Point(200, 71);
+			this.initialValueTextBox.Name = "initialValueTextBox";
+			this.initialValueTextBox.Size = new Size(100, 20);
+			this.initialValueTextBox.TabIndex = 5;
 			this.decimalsLabel.AutoSize = true;
 			this.decimalsLabel.Location = new Point(18, 127);
 			this.decimalsLabel.Name = "decimalsLabel";
