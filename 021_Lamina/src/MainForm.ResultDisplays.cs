@@ -18,35 +18,35 @@ namespace Lamina
 			// Unit code 0 is the base unit, so values are written as computed, with no scaling.
 			// Only two volume codes are handled; any other code leaves the boxes and labels as
 			// they were.
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
 				// A box is overwritten only when this check on its current key text passes.
 				// Otherwise whatever it already holds is kept.
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoQcBox), Module1.ot<string>(1100221091)))
 				{
 					// Every value is formatted with the pattern from BuildDecimalText and the
 					// form's culture, so the decimal separator follows that culture rather than
 					// the thread default.
-					ControlTextSetter.SetText.Invoke(this.inputBox5, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoQcBox, this.invasoCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoW0Box), Module1.oq<string>(1606353652)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox15, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoW0Box, this.invasoCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ou<string>(-1727358822));
 				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(-535079820));
 			}
 			else if ((int)this.settings.UIvolume == Module1.ot<int>(-1785701617))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox15), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoW0Box), Module1.ot<string>(1100221091)))
 				{
 					// For the non-base volume unit, values are multiplied by a looked-up factor.
 					// W0 and Qc use separate lookups, so they may be scaled differently.
-					ControlTextSetter.SetText.Invoke(this.inputBox15, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoW0Box, (this.invasoCalc.W0 * Module1.os<double>(-759762013)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox5), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoQcBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox5, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoQcBox, (this.invasoCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirVolumeLabel, Module1.ot<string>(57674886));
 				ControlTextSetter.SetText.Invoke(this.reservoirStatusLabel, Module1.ot<string>(650429592));
@@ -54,43 +54,43 @@ namespace Lamina
 
 			// The time unit is handled separately from volume. Code 0 writes ThetaC and Thetaw
 			// unscaled, and the same looked-up text goes on both the title and tempo labels.
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox8, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, this.invasoCalc.ThetaC.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, this.invasoCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1243184298));
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.ot<string>(1243184298));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(-1833624479))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.op<string>(195013765)))
 				{
 					// For the non-base time units, times are divided rather than multiplied. Each
 					// unit code, and each of ThetaC and Thetaw, has its own divisor lookup.
-					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, (this.invasoCalc.ThetaC / Module1.ot<double>(-745876559)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.ou<string>(-907250459)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, (this.invasoCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.op<string>(-617722842));
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.ot<string>(1835939004));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox8), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetaCBox), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox8, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetaCBox, (this.invasoCalc.ThetaC / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.inputBox14), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.invasoThetawBox), Module1.op<string>(195013765)))
 				{
-					ControlTextSetter.SetText.Invoke(this.inputBox14, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.invasoThetawBox, (this.invasoCalc.Thetaw / Module1.ot<double>(720984271)).ToString(this.BuildDecimalText(), this.culture));
 				}
 				ControlTextSetter.SetText.Invoke(this.reservoirTempoLabel, Module1.oq<string>(1331604641));
 				ControlTextSetter.SetText.Invoke(this.reservoirTitleLabel, Module1.oq<string>(1331604641));
@@ -102,37 +102,37 @@ namespace Lamina
 		/// written without any check on their current text.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void UpdateSunRainDisplay()
+		private void UpdateSolePioggeDisplay()
 		{
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
-				// With the base volume unit only the label is set, and detailBox2 keeps its
+				// With the base volume unit only the label is set, and solePioggeW0Box keeps its
 				// current text.
-				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.ou<string>(1234907944));
+				ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, Module1.ou<string>(1234907944));
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				ControlTextSetter.SetText.Invoke(this.detailBox2, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.detailLabel6, Module1.oq<string>(-1099164609));
+				ControlTextSetter.SetText.Invoke(this.solePioggeW0Box, (this.solePioggeCalc.W0 * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeVolumeLabel, Module1.oq<string>(-1099164609));
 			}
 
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
-				// With the base time unit only the tempo label is set, and detailBox1 keeps its
+				// With the base time unit only the tempo label is set, and solePioggeThetawBox keeps its
 				// current text.
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(790674434));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(790674434));
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(1593184557))
 			{
-				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-542026096));
+				ControlTextSetter.SetText.Invoke(this.solePioggeThetawBox, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1799229473)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(-542026096));
 			}
 			else if ((int)this.settings.UItempo == Module1.ou<int>(1647624748))
 			{
 				// This divisor lookup is not the one used for the same time code in the reservoir
 				// and kinematic paths.
-				ControlTextSetter.SetText.Invoke(this.detailBox1, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
-				ControlTextSetter.SetText.Invoke(this.kinematicStatusLabel, Module1.ou<string>(-97792586));
+				ControlTextSetter.SetText.Invoke(this.solePioggeThetawBox, (this.solePioggeCalc.Thetaw / Module1.op<double>(-1618386015)).ToString(this.BuildDecimalText(), this.culture));
+				ControlTextSetter.SetText.Invoke(this.solePioggeTempoLabel, Module1.ou<string>(-97792586));
 			}
 		}
 
@@ -143,21 +143,21 @@ namespace Lamina
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateKinematicDisplay()
 		{
-			if ((int)this.settings.UIvolume == 0)
+			if (this.settings.UIvolume == UI_VOLUME.METERCUBO)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, this.cinematicCalc.W0.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, this.cinematicCalc.Wmarone.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.os<string>(-419329303)))
 				{
-					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Power.ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, this.cinematicCalc.Wp.ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, this.cinematicCalc.Qc.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -168,21 +168,21 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UIvolume == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicW0Box), Module1.ou<string>(-907250459)))
 				{
-					// Each of W0, Wmarone, Power and Qc is scaled by its own lookup; W0 and
+					// Each of W0, Wmarone, Wp and Qc is scaled by its own lookup; W0 and
 					// Wmarone use lookups that no other field here uses.
 					ControlTextSetter.SetText.Invoke(this.kinematicW0Box, (this.cinematicCalc.W0 * Module1.oq<double>(1483902758)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWmaroneBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicWmaroneBox, (this.cinematicCalc.Wmarone * Module1.op<double>(366656207)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicWpBox), Module1.ot<string>(1100221091)))
 				{
-					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Power * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
+					ControlTextSetter.SetText.Invoke(this.kinematicWpBox, (this.cinematicCalc.Wp * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicQcBox), Module1.ou<string>(-907250459)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicQcBox, (this.cinematicCalc.Qc * Module1.ou<double>(-1835754577)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -194,9 +194,9 @@ namespace Lamina
 
 			// Only Thetaw depends on the time unit here. For time codes other than the three
 			// handled, the box and title keep their previous content.
-			if ((int)this.settings.UItempo == 0)
+			if (this.settings.UItempo == UI_TEMPO.SECONDO)
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.ou<string>(-907250459)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, this.cinematicCalc.Thetaw.ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -204,7 +204,7 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.oq<int>(431177704))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.op<string>(195013765)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.os<double>(-219882861)).ToString(this.BuildDecimalText(), this.culture));
 				}
@@ -212,7 +212,7 @@ namespace Lamina
 			}
 			else if ((int)this.settings.UItempo == Module1.os<int>(-2108173042))
 			{
-				if (dj.afm.Invoke(ControlKeyReader.ReadText.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
+				if (TextInequality.Differs.Invoke(ControlTextReader.ReadText.Invoke(this.kinematicThetawBox), Module1.oq<string>(1606353652)))
 				{
 					ControlTextSetter.SetText.Invoke(this.kinematicThetawBox, (this.cinematicCalc.Thetaw / Module1.oq<double>(-1541460056)).ToString(this.BuildDecimalText(), this.culture));
 				}

@@ -13,20 +13,20 @@ namespace Lamina
         /// calculation exists.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshControlStates(object b, System.EventArgs k)
+        private void OnHeightsDrawChanged(object b, System.EventArgs k)
         {
-            settings.IsH_draw = ShowInletDrawMenu.Checked;
-            if (ShowInletDrawMenu.Checked)
+            settings.IsH_draw = ShowHeightsMenu.Checked;
+            if (ShowHeightsMenu.Checked)
             {
                 settings.IsW_draw = false;
                 settings.IsQIN_draw = false;
                 settings.IsQOUT_draw = false;
-                ShowOutletDrawMenu.Checked = false;
+                ShowVolumesMenu.Checked = false;
                 ShowInletMenu.Checked = false;
                 ShowOutletMenu.Checked = false;
                 if (laminationCalc.IsCalculated)
                 {
-                    RedrawCharts();
+                    DrawRoutingGraph();
                 }
             }
         }
@@ -36,35 +36,35 @@ namespace Lamina
         /// Unchecking it clears only IsW_draw.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void UpdateDrawFlags(object b, System.EventArgs k)
+        private void OnVolumesDrawChanged(object b, System.EventArgs k)
         {
-            settings.IsW_draw = ShowOutletDrawMenu.Checked;
-            if (ShowOutletDrawMenu.Checked)
+            settings.IsW_draw = ShowVolumesMenu.Checked;
+            if (ShowVolumesMenu.Checked)
             {
                 settings.IsH_draw = false;
                 settings.IsQIN_draw = false;
                 settings.IsQOUT_draw = false;
-                ShowInletDrawMenu.Checked = false;
+                ShowHeightsMenu.Checked = false;
                 ShowInletMenu.Checked = false;
                 ShowOutletMenu.Checked = false;
                 if (laminationCalc.IsCalculated)
                 {
-                    RedrawCharts();
+                    DrawRoutingGraph();
                 }
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SaveReport(object b, System.EventArgs k)
+        private void ExportSheetDataFile(object b, System.EventArgs k)
         {
             // Builds the sheet data file path from a format string that reuses {0} and {1}, so the
             // first two arguments appear twice in the path.
-            string sourcefolder = App.Singletons.TimeStep.AdaptiveStep.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.fj.aib.Invoke(App.Singletons.fh.aia.Invoke()), "Sheet");
+            string sourceFile = App.Singletons.TextFormatter.Format.Invoke("{0}/{1}Data/Projects/{2}/{0}{1}{2}_pSHEET_DATA.mdb", App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheet");
             try
             {
                 // Any exception here, such as a failed copy, is swallowed, so the user gets no
                 // feedback.
-                App.Singletons.fk.aic.Invoke(App.Singletons.an.abr.Invoke(App.Singletons.fj.aib.Invoke(App.Singletons.fh.aia.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourcefolder);
+                App.Singletons.FileCopier.CopyOverwriting.Invoke(App.Singletons.SaveFileChooser.ChooseFile.Invoke(App.Singletons.FolderPathReader.GetFolderPath.Invoke(App.Singletons.MyDocumentsFolder.Get.Invoke()), "Sheets (*.mdb)|*.mdb|All (*.*)|*.*"), sourceFile);
             }
             catch
             {
@@ -87,7 +87,7 @@ namespace Lamina
                 for (int i = 0; i <= dataGridView.Rows.Count - 1; i++)
                 {
                     dataGridView.Rows[i].HeaderCell.Value = $"{i + 1}";
-                    App.Singletons.fq.aii.Invoke(dataGridView.Rows[i], Module1.os<int>(-241375079));
+                    App.Singletons.GridRowHeightSetter.SetHeight.Invoke(dataGridView.Rows[i], Module1.os<int>(-241375079));
                     dataGridView.Rows[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 }
             }
@@ -106,7 +106,7 @@ namespace Lamina
                 dataGrid.Columns.Add(Module1.op<string>(1059250129), translator.TrMsg("Thickness"));
                 dataGrid.Columns[0].ValueType = typeof(string);
                 dataGrid.Columns[1].ValueType = typeof(string);
-                App.Singletons.CacheRecord.MainCache.Invoke(dataGrid).Alignment = DataGridViewContentAlignment.MiddleRight;
+                App.Singletons.ColumnHeaderStyleReader.ReadStyle.Invoke(dataGrid).Alignment = DataGridViewContentAlignment.MiddleRight;
                 dataGrid.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dataGrid.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
@@ -145,7 +145,7 @@ namespace Lamina
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PasteFromClipboard(object b, KeyEventArgs k)
+        private void OnGridKeyDown(object b, KeyEventArgs k)
         {
             if (k.Control && k.KeyCode == Keys.C)
             {
