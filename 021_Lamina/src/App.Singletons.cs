@@ -47,14 +47,12 @@ namespace App.Singletons
     internal static class FileCopier { internal static readonly Action<string, string> CopyOverwriting = (target, source) => File.Copy(source, target, true); }
     internal static class BlackColor
     {
-        internal static readonly Func<Color> ForTitle = () => Color.Black;
-        internal static readonly Func<Color> ForBody = () => Color.Black;
+        internal static readonly Func<Color> Get = () => Color.Black;
     }
 
     internal static class PowerFunction
     {
         internal static readonly Func<double, double, double> Pow = Math.Pow;
-        internal static readonly Func<double, double, double> PowOfStage = Math.Pow;
     }
     internal static class SquareRootAndAbs
     {

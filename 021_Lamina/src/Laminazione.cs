@@ -383,11 +383,11 @@ namespace Lamina
                     {
                         // DERIVAZIONE A BATTENTE
                         double residuo = portataInPrec + portataIn
-                            - battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.PowOfStage.Invoke(altezzaPrec, Module1.ot<double>(1022370269)) + PowerFunction.PowOfStage.Invoke(h, Module1.op<double>(-391403781)))
+                            - battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.Pow.Invoke(altezzaPrec, Module1.ot<double>(1022370269)) + PowerFunction.Pow.Invoke(h, Module1.op<double>(-391403781)))
                             - Module1.oq<double>(-1135723560) * Superficie * Module1.oq<double>(-866449138) * (h - altezzaPrec) / (TimeStep * Module1.oq<double>(-1541460056));
                         // This is the derivative of the residual with respect to the new level h,
                         // used for the Newton correction.
-                        double derivata = Module1.ot<double>(1615124975) * battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.oq<double>(511595058)) * PowerFunction.PowOfStage.Invoke(h, Module1.oq<double>(-380295288))
+                        double derivata = Module1.ot<double>(1615124975) * battente.DischargeCoefficient * battente.CrossSectionArea * SquareRootAndAbs.Sqrt.Invoke(Module1.oq<double>(511595058)) * PowerFunction.Pow.Invoke(h, Module1.oq<double>(-380295288))
                             - Module1.ot<double>(-1338631265) * Superficie * Module1.ou<double>(1423377895) / (TimeStep * Module1.os<double>(-1989965843));
                         // Newton step: the level moves by minus the residual divided by its slope.
                         dz = -residuo / derivata;
@@ -397,9 +397,9 @@ namespace Lamina
                 {
                     // DERIVAZIONE A STRAMAZZO
                     double residuo = portataInPrec + portataIn
-                        - stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.PowOfStage.Invoke(altezzaPrec, Module1.oq<double>(-758009424)) + PowerFunction.PowOfStage.Invoke(h, Module1.ot<double>(-1650034553)))
+                        - stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ot<double>(2052178037)) * (PowerFunction.Pow.Invoke(altezzaPrec, Module1.oq<double>(-758009424)) + PowerFunction.Pow.Invoke(h, Module1.ot<double>(-1650034553)))
                         - Module1.op<double>(510695601) * Superficie * Module1.op<double>(-283109497) * (h - altezzaPrec) / (TimeStep * Module1.op<double>(-1618386015));
-                    double derivata = Module1.ot<double>(429615563) * stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381)) * PowerFunction.PowOfStage.Invoke(h, Module1.ou<double>(534910875))
+                    double derivata = Module1.ot<double>(429615563) * stramazzo.DischargeCoefficient * stramazzo.Length * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381)) * PowerFunction.Pow.Invoke(h, Module1.ou<double>(534910875))
                         - Module1.op<double>(510695601) * Superficie * Module1.ou<double>(1423377895) / (TimeStep * Module1.ou<double>(-503054047));
                     dz = -residuo / derivata;
                 }
@@ -436,7 +436,7 @@ namespace Lamina
             {
                 // Outflow is recomputed from the converged level with the same weir law used in
                 // the residual.
-                portataOut = stramazzo.DischargeCoefficient * stramazzo.Length * PowerFunction.PowOfStage.Invoke(altezza, Module1.oq<double>(-758009424)) * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381));
+                portataOut = stramazzo.DischargeCoefficient * stramazzo.Length * PowerFunction.Pow.Invoke(altezza, Module1.oq<double>(-758009424)) * SquareRootAndAbs.Sqrt.Invoke(Module1.ou<double>(-1983122381));
             }
             else if (TipoScarico == 0)
             {

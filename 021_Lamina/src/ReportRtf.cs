@@ -296,9 +296,9 @@ public class ReportRtf
         titleFont = new Font(Module1.oq<string>(411042520), Module1.op<float>(-297805190), (FontStyle)Module1.ou<int>(-1833624479));
         // The delegate is called once, here. If the colour source changes later, existing reports
         // keep the colour they were built with.
-        titleColor = App.Singletons.BlackColor.ForTitle.Invoke();
+        titleColor = App.Singletons.BlackColor.Get.Invoke();
         bodyFont = new Font(Module1.os<string>(-1920308259), Module1.os<float>(-1291017457), (FontStyle)Module1.ou<int>(906525532));
-        bodyColor = App.Singletons.BlackColor.ForBody.Invoke();
+        bodyColor = App.Singletons.BlackColor.Get.Invoke();
         // Title, heading and body each get their own formatting instance, so changing one does not
         // change the others.
         titleFormatting = new RtfParagraphFormatting();
