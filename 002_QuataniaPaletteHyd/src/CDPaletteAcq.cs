@@ -428,7 +428,6 @@ namespace Quatania.PaletteHyd
             // A null id is ignored, so the previous selection and grid stay.
             if (id is null) return;
 
-            currentId = id;
             SetPropertyGrid(elementType, id);
         }
 
@@ -446,7 +445,8 @@ namespace Quatania.PaletteHyd
                 return;
             }
             // The grid is cleared only after the layer check, so a rejected object leaves the
-            // previous properties on screen.
+            // previous properties on screen, and the element they belong to stays the current one.
+            currentId = id;
             pGrid.Item.Clear();
             pGrid.ShowCustomProperties = true;
             pGrid.PropertySort = PropertySort.Categorized;

@@ -147,6 +147,10 @@ namespace Quatania.Tests
                 Assert.Equal("12", XValue("21", "Quota"));
                 CadHost.Entity altro = Host.Drawing.Add(new CadHost.Entity { Type = "POINT", Layer = "0" });
                 Assert.Equal(new[] { "L'oggetto non appartiene alla rete selezionata!" }, Strada.Dialoghi(() => Host.Run("SELECT " + altro.Handle)));
+                // The grid still shows J1, so its next edit goes to J1, not to the refused object.
+                Edit(acq, "Domanda [l/s]", 3.0);
+                Assert.Equal("3", XValue("21", "Domanda"));
+                Assert.False(altro.XData.ContainsKey("CD-EPANET"));
             }
             finally
             {
