@@ -502,6 +502,7 @@ namespace Quatania.cdrilievo
 				repListaRilieviConModifiche = true;
 			}
 
+			DialogResult salvaTutti = DialogResult.None;
 			if (!salvataggioSuDisegno)
 			{
 				foreach (Rilievo rilievo in rilievi)
@@ -544,7 +545,7 @@ namespace Quatania.cdrilievo
 					}
 				}
 			}
-			else if (MessageBox.Show(_diz1.TrMsg("Salvare tutti i rilievi?"), _diz1.TrMsg("Attenzione"), MessageBoxButtons.YesNoCancel) == System.Windows.Forms.DialogResult.Yes)
+			else if ((salvaTutti = MessageBox.Show(_diz1.TrMsg("Salvare tutti i rilievi?"), _diz1.TrMsg("Attenzione"), MessageBoxButtons.YesNoCancel)) == System.Windows.Forms.DialogResult.Yes)
 			{
 				// When saving to the drawing, all surveys are gathered in a temporary group so
 				// they are saved together, then each one is drawn.
@@ -562,6 +563,12 @@ namespace Quatania.cdrilievo
 				{
 					rilievo.rilievo.DisegnaRilievo();
 				}
+			}
+			else if (salvaTutti == System.Windows.Forms.DialogResult.Cancel)
+			{
+				// Cancel at the save-all question stops the close, as it does in the prompts above.
+				e.Cancel = true;
+				return;
 			}
 			else if (!repListaRilieviConModifiche)
 			{

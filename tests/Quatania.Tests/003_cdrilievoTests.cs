@@ -465,6 +465,27 @@ namespace Quatania.Tests
 		}
 
 		[Fact]
+		public void Chiusura_SaveToDrawingAnsweredCancel_CloseCancelledSurveysKept()
+		{
+			using (var s = new Sessione())
+			{
+				// With CDRILSAVEONDIS set, closing asks once whether to save all the surveys.
+				FieldInfo suDisegno = s.Form.GetType().GetField("salvataggioSuDisegno", BindingFlags.Instance | BindingFlags.NonPublic);
+				suDisegno.SetValue(s.Form, true);
+				var testi = new List<string>();
+				var e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+				using (new Risposte(Messaggio(testi, DialogResult.Cancel)))
+				{
+					Call(s.Form, "cdrilievoForm_FormClosing", s.Form, e);
+					suDisegno.SetValue(s.Form, false);   // the session's own close then asks nothing
+				}
+				Assert.Equal(new[] { "Salvare tutti i rilievi?" }, testi);
+				Assert.True(e.Cancel);
+				Assert.Single((List<Rilievo>)F(s.Form, "rilievi"));
+			}
+		}
+
+		[Fact]
 		public void ImportaEUnisci_StationsAndKnownPointsMerged()
 		{
 			using (var s = new Sessione())
