@@ -576,7 +576,11 @@ namespace Quatania.cdrilievo
 				{
 					DatoMgd datoMgd1 = new DatoMgd();
 					((ICDObjectMgd)rilievo.rilievo).getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datoMgd1);
-					disegnaRilievo(rilievo, datoMgd1.stringa);
+					if (disegnaRilievo(rilievo, datoMgd1.stringa) == System.Windows.Forms.DialogResult.Cancel)
+					{
+						e.Cancel = true;
+						return;
+					}
 				}
 			}
 			// The native pointers are released and the list is cleared even when a branch above

@@ -482,6 +482,20 @@ namespace Quatania.Tests
 				Assert.Equal(new[] { "Salvare tutti i rilievi?" }, testi);
 				Assert.True(e.Cancel);
 				Assert.Single((List<Rilievo>)F(s.Form, "rilievi"));
+
+				// No to saving them all, then Cancel at the survey's draw question, stops it too.
+				testi.Clear();
+				e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+				suDisegno.SetValue(s.Form, true);
+				using (new Risposte(Messaggio(testi, DialogResult.No), Messaggio(testi, DialogResult.Cancel)))
+				{
+					Call(s.Form, "cdrilievoForm_FormClosing", s.Form, e);
+					suDisegno.SetValue(s.Form, false);
+				}
+				Assert.Equal(2, testi.Count);
+				Assert.StartsWith("Disegnare il rilievo", testi[1]);
+				Assert.True(e.Cancel);
+				Assert.Single((List<Rilievo>)F(s.Form, "rilievi"));
 			}
 		}
 
