@@ -502,6 +502,7 @@ namespace Quatania.cdrilievo
 				repListaRilieviConModifiche = true;
 			}
 
+			DialogResult salvaTutti = DialogResult.None;
 			if (!salvataggioSuDisegno)
 			{
 				foreach (Rilievo rilievo in rilievi)
@@ -544,7 +545,7 @@ namespace Quatania.cdrilievo
 					}
 				}
 			}
-			else if (MessageBox.Show(_diz1.TrMsg("Salvare tutti i rilievi?"), _diz1.TrMsg("Attenzione"), MessageBoxButtons.YesNoCancel) == System.Windows.Forms.DialogResult.Yes)
+			else if ((salvaTutti = MessageBox.Show(_diz1.TrMsg("Salvare tutti i rilievi?"), _diz1.TrMsg("Attenzione"), MessageBoxButtons.YesNoCancel)) == System.Windows.Forms.DialogResult.Yes)
 			{
 				// When saving to the drawing, all surveys are gathered in a temporary group so
 				// they are saved together, then each one is drawn.
@@ -563,13 +564,23 @@ namespace Quatania.cdrilievo
 					rilievo.rilievo.DisegnaRilievo();
 				}
 			}
+			else if (salvaTutti == System.Windows.Forms.DialogResult.Cancel)
+			{
+				// Cancel at the save-all question stops the close, as it does in the prompts above.
+				e.Cancel = true;
+				return;
+			}
 			else if (!repListaRilieviConModifiche)
 			{
 				foreach (Rilievo rilievo in rilievi)
 				{
 					DatoMgd datoMgd1 = new DatoMgd();
 					((ICDObjectMgd)rilievo.rilievo).getDato((int)TO_Tipi_DatiWindow.DYN_RILIEVO_NOME, datoMgd1);
-					disegnaRilievo(rilievo, datoMgd1.stringa);
+					if (disegnaRilievo(rilievo, datoMgd1.stringa) == System.Windows.Forms.DialogResult.Cancel)
+					{
+						e.Cancel = true;
+						return;
+					}
 				}
 			}
 			// The native pointers are released and the list is cleared even when a branch above
