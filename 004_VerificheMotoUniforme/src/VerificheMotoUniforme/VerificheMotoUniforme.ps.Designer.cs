@@ -55,8 +55,8 @@ namespace VerificheMotoUniforme {
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
                 solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
-                solver.ComputeFullFlow();
                 solver.ComputeIntermediates();
+                solver.ComputeFullFlow();
                 if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoQesBox), Module1.qg<string>(-1777907521))) {
                     Calls.SetText.Invoke(FerrocementoYqesBox, Module1.qg<string>(-1777907521));
                     Calls.SetText.Invoke(FerrocementoVqesBox, Module1.qi<string>(-926893655));
