@@ -15,7 +15,7 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
                 Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
@@ -40,7 +40,7 @@ namespace VerificheMotoUniforme {
             ChannelFlowSolver solver = new ChannelFlowSolver();
             solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
             solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+            solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
             solver.ComputeIntermediates();
             solver.ComputeFullFlow();
             Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
@@ -54,7 +54,7 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
                 if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoQesBox), Module1.qg<string>(-1777907521))) {
@@ -84,7 +84,7 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoYesBox), Module1.qj<string>(-1380835633))) {
                     double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoYesBox));
                     solver.StepSimulation(depth);
