@@ -166,8 +166,7 @@ namespace VerificheMotoUniforme {
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
                 Calls.SetText.Invoke(GeneralKsBox, message);
-                Calls.SetText.Invoke(ModifiedOvoidKsBox, message);
-                Calls.Focus.Invoke(ModifiedOvoidKsBox);
+                Calls.Focus.Invoke(GeneralKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942)) {
                 Calls.SetText.Invoke(GolaKsBox, message);
