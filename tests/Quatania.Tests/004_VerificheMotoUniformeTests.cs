@@ -19,13 +19,13 @@ namespace Quatania.Tests
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         // Runs an action that opens a modal window of type F, reads it once shown, then closes it.
-        static R WhileModal<F, R>(Action open, Func<F, R> read) where F : Form
+        static R WhileModal<F, R>(Action open, Func<F, R> read, Func<F, bool> which = null) where F : Form
         {
             R result = default(R);
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                F f = Application.OpenForms.OfType<F>().FirstOrDefault();
+                F f = Application.OpenForms.OfType<F>().FirstOrDefault(x => which == null || which(x));
                 if (f == null || !f.Visible) return;
                 timer.Stop();
                 try { result = read(f); }
@@ -151,6 +151,22 @@ namespace Quatania.Tests
                 });
                 Scale x = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane.XAxis.Scale, y = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane.YAxis.Scale;
                 Assert.Equal(new[] { 0.5, 4, 1, 12 }, new[] { x.Min, x.Max, y.Min, y.Max });
+            }
+        }
+
+        [Fact]
+        public void RatingCurveDialogsChangeOnlyWhatIsChosen()
+        {
+            using (var f = new FormScalaPortate())
+            {
+                f.caricaLista(new List<sp_coords> { new sp_coords { X = 1, Y = 2 }, new sp_coords { X = 2, Y = 5 } });
+                f.CreateGraph("S1");
+                f.Show();
+                GraphPane pane = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane;
+                Func<Form, bool> dialog = d => d.Modal;
+                // A cancelled colour dialog leaves the red points line.
+                WhileModal<Form, bool>(Field<ToolStripButton>(f, "toolStripButtonSaveGraph").PerformClick, d => true, dialog);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((LineItem)pane.CurveList[0]).Line.Color.ToArgb());
             }
         }
 

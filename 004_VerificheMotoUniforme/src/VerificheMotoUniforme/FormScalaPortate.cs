@@ -208,13 +208,14 @@ namespace VerificheMotoUniforme
             zedGraphControl1.Refresh();
         }
         /// <summary>
-        /// The dialog's result is not checked, so closing it without choosing still applies the
-        /// dialog's current colour. This button sets the fill of the point symbols on curve 0.
+        /// Closing the dialog without choosing leaves the colour as it was. This button sets the
+        /// fill of the point symbols on curve 0.
         /// </summary>
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
         {
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             ((LineItem)zedGraphControl1.GraphPane.CurveList[0]).Symbol.Fill = new Fill(color);
             zedGraphControl1.Invalidate();
@@ -226,7 +227,8 @@ namespace VerificheMotoUniforme
         private void toolStripButtonSaveGraph_Click(object sender, EventArgs e)
         {
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             ((LineItem)zedGraphControl1.GraphPane.CurveList[0]).Line.Color = color;
             zedGraphControl1.Invalidate();
@@ -347,7 +349,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Fill.Color = color;
             zedGraphControl1.Invalidate();
@@ -357,7 +360,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Chart.Fill = new Fill(color);
             zedGraphControl1.Invalidate();
@@ -371,7 +375,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Chart.Border.Color = color;
             graphPane.XAxis.MajorTic.Color = color;
