@@ -164,9 +164,14 @@ namespace Quatania.Tests
                 f.Show();
                 GraphPane pane = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane;
                 Func<Form, bool> dialog = d => d.Modal;
-                // A cancelled colour dialog leaves the red points line.
+                // Cancelled colour and font dialogs leave the red points line and the green titles.
+                pane.Title.FontSpec.FontColor = pane.XAxis.Title.FontSpec.FontColor = System.Drawing.Color.Green;
                 WhileModal<Form, bool>(Field<ToolStripButton>(f, "toolStripButtonSaveGraph").PerformClick, d => true, dialog);
+                WhileModal<Form, bool>(Field<ToolStripMenuItem>(f, "toolStripMenuItemVisGriglieOrrizontali").PerformClick, d => true, dialog);
+                WhileModal<Form, bool>(Field<ToolStripMenuItem>(f, "toolStripMenuItemAssiScalatura1a1").PerformClick, d => true, dialog);
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((LineItem)pane.CurveList[0]).Line.Color.ToArgb());
+                Assert.Equal(System.Drawing.Color.Green.ToArgb(), pane.Title.FontSpec.FontColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.Green.ToArgb(), pane.XAxis.Title.FontSpec.FontColor.ToArgb());
             }
         }
 

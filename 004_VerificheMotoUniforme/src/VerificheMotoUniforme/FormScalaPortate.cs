@@ -407,9 +407,8 @@ namespace VerificheMotoUniforme
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
-            // The dialog result is ignored, so cancelling writes the starting font and colour
-            // back.
-            fontDialog1.ShowDialog();
+            if (fontDialog1.ShowDialog() != DialogResult.OK)
+                return;
             FontSpec fontX = graphPane.XAxis.Title.FontSpec;
             FontSpec fontY = graphPane.YAxis.Title.FontSpec;
             fontX.Family = fontDialog1.Font.FontFamily.Name;
@@ -455,7 +454,8 @@ namespace VerificheMotoUniforme
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
-            fontDialog1.ShowDialog();
+            if (fontDialog1.ShowDialog() != DialogResult.OK)
+                return;
             FontSpec fontTitolo = graphPane.Title.FontSpec;
             fontTitolo.Family = fontDialog1.Font.FontFamily.Name;
             fontTitolo.Size = fontDialog1.Font.Size;
