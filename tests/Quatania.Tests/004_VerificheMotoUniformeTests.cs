@@ -172,6 +172,23 @@ namespace Quatania.Tests
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), ((LineItem)pane.CurveList[0]).Line.Color.ToArgb());
                 Assert.Equal(System.Drawing.Color.Green.ToArgb(), pane.Title.FontSpec.FontColor.ToArgb());
                 Assert.Equal(System.Drawing.Color.Green.ToArgb(), pane.XAxis.Title.FontSpec.FontColor.ToArgb());
+                // The bold titles set to Regular and confirmed are no longer bold.
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                Func<Form, bool> regular = d =>
+                {
+                    all(d).OfType<ListBox>().First(l => l.Items.Contains("Bold")).SelectedItem = "Regular";
+                    all(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    return true;
+                };
+                Assert.True(pane.Title.FontSpec.IsBold && pane.XAxis.Title.FontSpec.IsBold && pane.YAxis.Title.FontSpec.IsBold);
+                WhileModal(Field<ToolStripMenuItem>(f, "toolStripMenuItemVisGriglieOrrizontali").PerformClick, regular, dialog);
+                WhileModal(Field<ToolStripMenuItem>(f, "toolStripMenuItemAssiScalatura1a1").PerformClick, regular, dialog);
+                Assert.False(pane.Title.FontSpec.IsBold || pane.XAxis.Title.FontSpec.IsBold || pane.YAxis.Title.FontSpec.IsBold);
+                // A bold italic title confirmed unchanged stays bold italic.
+                pane.Title.FontSpec.IsBold = pane.Title.FontSpec.IsItalic = true;
+                WhileModal(Field<ToolStripMenuItem>(f, "toolStripMenuItemVisGriglieOrrizontali").PerformClick, d => { all(d).OfType<Button>().First(b => b.Text == "OK").PerformClick(); return true; }, dialog);
+                Assert.True(pane.Title.FontSpec.IsBold && pane.Title.FontSpec.IsItalic);
             }
         }
 

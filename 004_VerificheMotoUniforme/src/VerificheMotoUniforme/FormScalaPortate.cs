@@ -387,10 +387,9 @@ namespace VerificheMotoUniforme
             zedGraphControl1.Refresh();
         }
         /// <summary>
-        /// Only one style survives, and the last true flag wins: a bold italic title opens the
-        /// dialog as Italic. Afterwards flags are only set to true, never cleared, so a dialog
-        /// choice can add bold, italic or underline but cannot remove them. The chosen font goes to
-        /// both axis titles.
+        /// The dialog opens with the title's bold, italic and underline together, and the styles
+        /// chosen replace them, so a dialog choice can add or remove each one. The chosen font goes
+        /// to both axis titles.
         /// </summary>
         private void toolStripMenuItemAssiScalatura1a1_Click(object sender, EventArgs e)
         {
@@ -399,11 +398,11 @@ namespace VerificheMotoUniforme
             FontSpec fontSpec = graphPane.XAxis.Title.FontSpec;
             FontStyle style = FontStyle.Regular;
             if (fontSpec.IsBold)
-                style = FontStyle.Bold;
+                style |= FontStyle.Bold;
             if (fontSpec.IsItalic)
-                style = FontStyle.Italic;
+                style |= FontStyle.Italic;
             if (fontSpec.IsUnderline)
-                style = FontStyle.Underline;
+                style |= FontStyle.Underline;
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
@@ -417,21 +416,12 @@ namespace VerificheMotoUniforme
             fontY.Family = fontDialog1.Font.FontFamily.Name;
             fontY.Size = fontDialog1.Font.Size;
             fontY.FontColor = fontDialog1.Color;
-            if (fontDialog1.Font.Bold)
-            {
-                fontX.IsBold = true;
-                fontY.IsBold = true;
-            }
-            if (fontDialog1.Font.Italic)
-            {
-                fontX.IsItalic = true;
-                fontY.IsItalic = true;
-            }
-            if (fontDialog1.Font.Underline)
-            {
-                fontX.IsUnderline = true;
-                fontY.IsUnderline = true;
-            }
+            fontX.IsBold = fontDialog1.Font.Bold;
+            fontY.IsBold = fontDialog1.Font.Bold;
+            fontX.IsItalic = fontDialog1.Font.Italic;
+            fontY.IsItalic = fontDialog1.Font.Italic;
+            fontX.IsUnderline = fontDialog1.Font.Underline;
+            fontY.IsUnderline = fontDialog1.Font.Underline;
             zedGraphControl1.Invalidate();
             zedGraphControl1.Refresh();
         }
@@ -446,11 +436,11 @@ namespace VerificheMotoUniforme
             FontSpec fontSpec = graphPane.Title.FontSpec;
             FontStyle style = FontStyle.Regular;
             if (fontSpec.IsBold)
-                style = FontStyle.Bold;
+                style |= FontStyle.Bold;
             if (fontSpec.IsItalic)
-                style = FontStyle.Italic;
+                style |= FontStyle.Italic;
             if (fontSpec.IsUnderline)
-                style = FontStyle.Underline;
+                style |= FontStyle.Underline;
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
@@ -460,12 +450,9 @@ namespace VerificheMotoUniforme
             fontTitolo.Family = fontDialog1.Font.FontFamily.Name;
             fontTitolo.Size = fontDialog1.Font.Size;
             fontTitolo.FontColor = fontDialog1.Color;
-            if (fontDialog1.Font.Bold)
-                fontTitolo.IsBold = true;
-            if (fontDialog1.Font.Italic)
-                fontTitolo.IsItalic = true;
-            if (fontDialog1.Font.Underline)
-                fontTitolo.IsUnderline = true;
+            fontTitolo.IsBold = fontDialog1.Font.Bold;
+            fontTitolo.IsItalic = fontDialog1.Font.Italic;
+            fontTitolo.IsUnderline = fontDialog1.Font.Underline;
             zedGraphControl1.Invalidate();
             zedGraphControl1.Refresh();
         }
