@@ -208,13 +208,14 @@ namespace VerificheMotoUniforme
             zedGraphControl1.Refresh();
         }
         /// <summary>
-        /// The dialog's result is not checked, so closing it without choosing still applies the
-        /// dialog's current colour. This button sets the fill of the point symbols on curve 0.
+        /// Closing the dialog without choosing leaves the colour as it was. This button sets the
+        /// fill of the point symbols on curve 0.
         /// </summary>
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
         {
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             ((LineItem)zedGraphControl1.GraphPane.CurveList[0]).Symbol.Fill = new Fill(color);
             zedGraphControl1.Invalidate();
@@ -226,7 +227,8 @@ namespace VerificheMotoUniforme
         private void toolStripButtonSaveGraph_Click(object sender, EventArgs e)
         {
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             ((LineItem)zedGraphControl1.GraphPane.CurveList[0]).Line.Color = color;
             zedGraphControl1.Invalidate();
@@ -347,7 +349,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Fill.Color = color;
             zedGraphControl1.Invalidate();
@@ -357,7 +360,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Chart.Fill = new Fill(color);
             zedGraphControl1.Invalidate();
@@ -371,7 +375,8 @@ namespace VerificheMotoUniforme
         {
             GraphPane graphPane = zedGraphControl1.GraphPane;
             colorDialog1 = new ColorDialog();
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK)
+                return;
             Color color = colorDialog1.Color;
             graphPane.Chart.Border.Color = color;
             graphPane.XAxis.MajorTic.Color = color;
@@ -382,10 +387,9 @@ namespace VerificheMotoUniforme
             zedGraphControl1.Refresh();
         }
         /// <summary>
-        /// Only one style survives, and the last true flag wins: a bold italic title opens the
-        /// dialog as Italic. Afterwards flags are only set to true, never cleared, so a dialog
-        /// choice can add bold, italic or underline but cannot remove them. The chosen font goes to
-        /// both axis titles.
+        /// The dialog opens with the title's bold, italic and underline together, and the styles
+        /// chosen replace them, so a dialog choice can add or remove each one. The chosen font goes
+        /// to both axis titles.
         /// </summary>
         private void toolStripMenuItemAssiScalatura1a1_Click(object sender, EventArgs e)
         {
@@ -394,17 +398,16 @@ namespace VerificheMotoUniforme
             FontSpec fontSpec = graphPane.XAxis.Title.FontSpec;
             FontStyle style = FontStyle.Regular;
             if (fontSpec.IsBold)
-                style = FontStyle.Bold;
+                style |= FontStyle.Bold;
             if (fontSpec.IsItalic)
-                style = FontStyle.Italic;
+                style |= FontStyle.Italic;
             if (fontSpec.IsUnderline)
-                style = FontStyle.Underline;
+                style |= FontStyle.Underline;
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
-            // The dialog result is ignored, so cancelling writes the starting font and colour
-            // back.
-            fontDialog1.ShowDialog();
+            if (fontDialog1.ShowDialog() != DialogResult.OK)
+                return;
             FontSpec fontX = graphPane.XAxis.Title.FontSpec;
             FontSpec fontY = graphPane.YAxis.Title.FontSpec;
             fontX.Family = fontDialog1.Font.FontFamily.Name;
@@ -413,21 +416,12 @@ namespace VerificheMotoUniforme
             fontY.Family = fontDialog1.Font.FontFamily.Name;
             fontY.Size = fontDialog1.Font.Size;
             fontY.FontColor = fontDialog1.Color;
-            if (fontDialog1.Font.Bold)
-            {
-                fontX.IsBold = true;
-                fontY.IsBold = true;
-            }
-            if (fontDialog1.Font.Italic)
-            {
-                fontX.IsItalic = true;
-                fontY.IsItalic = true;
-            }
-            if (fontDialog1.Font.Underline)
-            {
-                fontX.IsUnderline = true;
-                fontY.IsUnderline = true;
-            }
+            fontX.IsBold = fontDialog1.Font.Bold;
+            fontY.IsBold = fontDialog1.Font.Bold;
+            fontX.IsItalic = fontDialog1.Font.Italic;
+            fontY.IsItalic = fontDialog1.Font.Italic;
+            fontX.IsUnderline = fontDialog1.Font.Underline;
+            fontY.IsUnderline = fontDialog1.Font.Underline;
             zedGraphControl1.Invalidate();
             zedGraphControl1.Refresh();
         }
@@ -442,25 +436,23 @@ namespace VerificheMotoUniforme
             FontSpec fontSpec = graphPane.Title.FontSpec;
             FontStyle style = FontStyle.Regular;
             if (fontSpec.IsBold)
-                style = FontStyle.Bold;
+                style |= FontStyle.Bold;
             if (fontSpec.IsItalic)
-                style = FontStyle.Italic;
+                style |= FontStyle.Italic;
             if (fontSpec.IsUnderline)
-                style = FontStyle.Underline;
+                style |= FontStyle.Underline;
             fontDialog1.Font = new Font(fontSpec.Family, fontSpec.Size, style);
             fontDialog1.ShowColor = true;
             fontDialog1.ShowEffects = true;
-            fontDialog1.ShowDialog();
+            if (fontDialog1.ShowDialog() != DialogResult.OK)
+                return;
             FontSpec fontTitolo = graphPane.Title.FontSpec;
             fontTitolo.Family = fontDialog1.Font.FontFamily.Name;
             fontTitolo.Size = fontDialog1.Font.Size;
             fontTitolo.FontColor = fontDialog1.Color;
-            if (fontDialog1.Font.Bold)
-                fontTitolo.IsBold = true;
-            if (fontDialog1.Font.Italic)
-                fontTitolo.IsItalic = true;
-            if (fontDialog1.Font.Underline)
-                fontTitolo.IsUnderline = true;
+            fontTitolo.IsBold = fontDialog1.Font.Bold;
+            fontTitolo.IsItalic = fontDialog1.Font.Italic;
+            fontTitolo.IsUnderline = fontDialog1.Font.Underline;
             zedGraphControl1.Invalidate();
             zedGraphControl1.Refresh();
         }

@@ -15,7 +15,7 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeIntermediates();
                 solver.ComputeFullFlow();
                 Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qg<string>(1920605135), numberFormat));
@@ -40,7 +40,7 @@ namespace VerificheMotoUniforme {
             ChannelFlowSolver solver = new ChannelFlowSolver();
             solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
             solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-            solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+            solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
             solver.ComputeIntermediates();
             solver.ComputeFullFlow();
             Calls.SetText.Invoke(FerrocementoQmaxBox, solver.FullDischarge.ToString(Module1.qj<string>(2104671519), numberFormat));
@@ -54,9 +54,9 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
-                solver.ComputeFullFlow();
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 solver.ComputeIntermediates();
+                solver.ComputeFullFlow();
                 if (Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoQesBox), Module1.qg<string>(-1777907521))) {
                     Calls.SetText.Invoke(FerrocementoYqesBox, Module1.qg<string>(-1777907521));
                     Calls.SetText.Invoke(FerrocementoVqesBox, Module1.qi<string>(-926893655));
@@ -84,7 +84,7 @@ namespace VerificheMotoUniforme {
                 ChannelFlowSolver solver = new ChannelFlowSolver();
                 solver.Width = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoDBox));
                 solver.Roughness = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoKsBox));
-                solver.Slope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
+                solver.BedSlope = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoPendBox));
                 if (!Calls.StringsEqual.Invoke(Calls.GetText.Invoke(FerrocementoYesBox), Module1.qj<string>(-1380835633))) {
                     double depth = Calls.ParseDouble.Invoke(Calls.GetText.Invoke(FerrocementoYesBox));
                     solver.StepSimulation(depth);
@@ -166,8 +166,7 @@ namespace VerificheMotoUniforme {
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qj<int>(138626613)) {
                 Calls.SetText.Invoke(GeneralKsBox, message);
-                Calls.SetText.Invoke(ModifiedOvoidKsBox, message);
-                Calls.Focus.Invoke(ModifiedOvoidKsBox);
+                Calls.Focus.Invoke(GeneralKsBox);
                 Calls.Focus.Invoke(mainTabs);
             } else if (Calls.GetSelectedIndex.Invoke(mainTabs) == Module1.qi<int>(585501942)) {
                 Calls.SetText.Invoke(GolaKsBox, message);
