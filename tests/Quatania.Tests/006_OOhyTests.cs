@@ -150,6 +150,15 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void Blocks_PeakAtTheEnd_GoesInTheLastSlot()
+        {
+            // K 1, 4 intervals: the blocks rise to the 20 mm block in slot 3.
+            IetoBlocchi b = (IetoBlocchi)Ieto(new IetoBlocchi { K = 1 }, 40, 0.5, 1);
+            b.calculateIeto();
+            Assert.Equal(new double[] { 5.359, 6.357, 8.284, 20 }, b.rainValuesInterval.Select(v => Math.Round(v, 3)));
+        }
+
+        [Fact]
         public void NetRain_PhiAndCN()
         {
             IetoConst c = (IetoConst)Ieto(new IetoConst(), 20, 1, 3);

@@ -36,11 +36,12 @@ namespace OOhy
 
 
             //Popolo il vettore dei valori nel corretto ordine dell'intervallo
-            int a = (int)(tot * K); // Valore corretto del vettore risultato
+            int a = Math.Min((int)(tot * K), tot - 1); // Valore corretto del vettore risultato
             // One slot per interval.
             double[] result = new double[tot];
-            // The first interval goes to slot (int)(tot·K), and later intervals alternate before
-            // and after it. Example: tot 5 with K 0.5 gives slots [b3, b1, b0, b2, b4].
+            // The first interval goes to slot (int)(tot·K), the last slot for K 1, and later
+            // intervals alternate before and after it. Example: tot 5 with K 0.5 gives slots
+            // [b3, b1, b0, b2, b4].
             result[a] = tempRainInterval.ElementAt(0);
             int n = 1;
             for (int i = 1; i < tempRainInterval.Count; i++)
