@@ -1139,7 +1139,7 @@ namespace Quatania.CDBIM_PQ_Set
 				cms_Extend.Text = diz.TrMsg("Estendi valori in uscita ad altri oggetti");
 				cms_Delete.Text = diz.TrMsg("Cancella valori proprietà");
 
-				if (dgvData[e.ColumnIndex, e.RowIndex].Style.BackColor != Color.Red)
+				if (dgvData[0, e.RowIndex].Style.BackColor != Color.Red)
 					cms_Extend.Checked = false;
 				else
 					cms_Extend.Checked = true;

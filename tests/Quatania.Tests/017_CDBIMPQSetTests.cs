@@ -179,6 +179,9 @@ namespace Quatania.Tests
                     var ext = Get<ToolStripMenuItem>(f, "cms_Extend");
                     ext.Checked = true;
                     Call(f, "cms_Extend_Click", ext, EventArgs.Empty);
+                    // A right click on the value cell of the marked row shows its mark, so it can be cleared.
+                    Call(f, "dgvData_CellMouseDown", g, new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+                    Assert.True(ext.Checked);
                     Get<TreeView>(f, "tvPQset").SelectedNode = Node(f, "customqset", "CD_Quantita");
                     Assert.Equal(12.5, g[2, 0].Value);
                     Get<Button>(f, "b_ok").PerformClick();
