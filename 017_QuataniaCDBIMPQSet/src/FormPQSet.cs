@@ -434,7 +434,7 @@ namespace Quatania.CDBIM_PQ_Set
 									val = pqManager.Volume.ToString("N3", ci);
 								}
 
-								dgvData[2, count].Value = Convert.ToDouble(val);
+								dgvData[2, count].Value = Convert.ToDouble(val, ci);
 							}
 							else if (t == typeof(int) && os.ToString() != string.Empty)
 							{
@@ -462,7 +462,7 @@ namespace Quatania.CDBIM_PQ_Set
 							}
 
 							if (val != "")
-								dgvData[2, count].Value = Convert.ToDouble(val);
+								dgvData[2, count].Value = Convert.ToDouble(val, ci);
 							else
 								dgvData[2, count].Value = null;
 						}

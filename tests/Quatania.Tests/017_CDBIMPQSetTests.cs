@@ -182,8 +182,20 @@ namespace Quatania.Tests
                     // A right click on the value cell of the marked row shows its mark, so it can be cleared.
                     Call(f, "dgvData_CellMouseDown", g, new DataGridViewCellMouseEventArgs(2, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
                     Assert.True(ext.Checked);
-                    Get<TreeView>(f, "tvPQset").SelectedNode = Node(f, "customqset", "CD_Quantita");
-                    Assert.Equal(12.5, g[2, 0].Value);
+                    // The live length, shown as en-US "12.500", reads 12.5 on a comma-decimal locale too, unset and once stored.
+                    var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+                    var letti = new List<object>();
+                    try
+                    {
+                        foreach (TreeNode n in new[] { Node(f, "customqset", "CD_Quantita"), Node(f, "custompset", "CD_Tubazione"), Node(f, "customqset", "CD_Quantita") })
+                        {
+                            Get<TreeView>(f, "tvPQset").SelectedNode = n;
+                            letti.Add(g[2, 0].Value);
+                        }
+                    }
+                    finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
+                    Assert.Equal(new object[] { 12.5, "PEAD", 12.5 }, letti);
                     Get<Button>(f, "b_ok").PerformClick();
                 });
                 new PQ_Manager().Run(Path.Combine(cd, "CDBIM"), "CDBIMPQSET", Specs(), "fognature");
