@@ -434,7 +434,7 @@ namespace Quatania.CDBIM_PQ_Set
 									val = pqManager.Volume.ToString("N3", ci);
 								}
 
-								dgvData[2, count].Value = Convert.ToDouble(val);
+								dgvData[2, count].Value = Convert.ToDouble(val, ci);
 							}
 							else if (t == typeof(int) && os.ToString() != string.Empty)
 							{
@@ -462,7 +462,7 @@ namespace Quatania.CDBIM_PQ_Set
 							}
 
 							if (val != "")
-								dgvData[2, count].Value = Convert.ToDouble(val);
+								dgvData[2, count].Value = Convert.ToDouble(val, ci);
 							else
 								dgvData[2, count].Value = null;
 						}
@@ -1139,7 +1139,7 @@ namespace Quatania.CDBIM_PQ_Set
 				cms_Extend.Text = diz.TrMsg("Estendi valori in uscita ad altri oggetti");
 				cms_Delete.Text = diz.TrMsg("Cancella valori proprietà");
 
-				if (dgvData[e.ColumnIndex, e.RowIndex].Style.BackColor != Color.Red)
+				if (dgvData[0, e.RowIndex].Style.BackColor != Color.Red)
 					cms_Extend.Checked = false;
 				else
 					cms_Extend.Checked = true;
