@@ -279,5 +279,21 @@ namespace Quatania.Tests
                 Assert.Single(body.Descendants<W.Break>());
             }
         }
+
+        [Fact]
+        public void DocxManager_ReplacesOnlyTheTag_KeepsTheTextAndOtherTagsAround()
+        {
+            string file = cd + "tag2.docx";
+            using (var d = WordprocessingDocument.Create(file, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                d.AddMainDocumentPart().Document = new W.Document(new W.Body(
+                    new W.Paragraph(new W.Run(new W.Text("Opera: <#TITOLO#> del <#DATA#>")))));
+            var m = new Quatania.DocxManager.CDDocxManager();
+            Assert.Equal(1, m.OpenDocx(file, true));
+            m.ReplaceText("<#TITOLO#>", "Computo");
+            m.ReplaceText("<#DATA#>", "2024");
+            Assert.Equal(1, m.CloseDocx(true));
+            using (var d = WordprocessingDocument.Open(file, false))
+                Assert.Equal("Opera: Computo del 2024", d.MainDocumentPart.Document.Body.InnerText);
+        }
     }
 }

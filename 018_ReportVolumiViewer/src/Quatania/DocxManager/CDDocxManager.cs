@@ -77,30 +77,29 @@ namespace Quatania.DocxManager
         }
 
         /// <summary>
-        /// Strips the "&lt;#" marker, then deletes every character of the tag name from each text
-        /// node, then turns "#&gt;" into the value. Working per character and per node lets a tag
-        /// that Word split across several runs still be consumed piece by piece. Those characters
-        /// are removed anywhere in the node's text, not only inside the tag.
+        /// Finds each occurrence of the tag in the joined text of the paragraph's runs and removes
+        /// its characters from the text nodes it covers, writing the value where the tag ended.
+        /// Working on the joined text lets a tag that Word split across several runs still be
+        /// consumed piece by piece, while the text around it stays as it is.
         /// </summary>
         private int replaceTxt(Paragraph p, string from, string to)
         {
             if (p == null) return 0;
-            // Returns 0 only when the tag neither starts with "<#" nor ends with "#>". The
-            // Substring below needs the tag to be at least four characters long.
+            // Returns 0 only when the tag neither starts with "<#" nor ends with "#>".
             if (!from.StartsWith("<#") && !from.EndsWith("#>")) return 0;// deve avere gli start e gli end di controllo
-            string toRem = from.Substring(2, from.Length - 4);
-            foreach (var r in p.Elements<Run>())
+            var texts = p.Elements<Run>().SelectMany(r => r.Elements<Text>()).ToList();
+            string all = string.Concat(texts.Select(t => t.Text));
+            for (int start = all.IndexOf(from); start >= 0; start = all.IndexOf(from, start + to.Length))
             {
-                foreach (var t in r.Elements<Text>())
+                int pos = 0, end = start + from.Length;
+                foreach (var t in texts)
                 {
                     var txt = t.Text;
-                    txt = txt.Replace("<#", "");
-                    foreach (var c in toRem)
-                    {
-                        txt = txt.Replace(c.ToString(), "");
-                    }
-                    t.Text = txt.Replace("#>", to);
+                    int a = Math.Max(start - pos, 0), b = Math.Min(end - pos, txt.Length);
+                    pos += txt.Length;
+                    if (a < b) t.Text = txt.Remove(a, b - a).Insert(a, pos >= end ? to : "");
                 }
+                all = all.Remove(start, from.Length).Insert(start, to);
             }
             return 1;
         }
