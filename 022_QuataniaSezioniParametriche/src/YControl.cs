@@ -42,13 +42,12 @@ namespace Quatania.SezioniParametriche
         /* Events */
         private void comboBoxSopraelevazione_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // _selectedIndex is 1 after an HS item and 2 after an HD item. RotateFlip mirrors the
-            // shared bitmap in place, so it is flipped only when switching between sides, and
-            // Invalidate forces a repaint.
+            // _selectedIndex is 1 after an HS item and 2 after an HD item, and keeps that side
+            // while the diagram is hidden. RotateFlip mirrors the shared bitmap in place, so it is
+            // flipped only when switching between sides, and Invalidate forces a repaint.
             switch (comboBoxSopraelevazione.SelectedIndex)
             {
                 case 0:
-                    _selectedIndex = 0;
                     pictureBoxYH.Visible = false;
                     break;
 

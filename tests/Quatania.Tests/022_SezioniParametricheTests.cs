@@ -183,6 +183,22 @@ namespace Quatania.Tests
 		}
 
 		[Fact]
+		public void YLaw_HSThenNoneThenHD_ShowsTheDiagramMirrored()
+		{
+			YControl y = F<XYControl>(c, "_xyCtrl")._yControl;
+			// a diagram that shows its side, red left and blue right (the built-in bitmap is a 1x1 stand-in)
+			var figura = new System.Drawing.Bitmap(2, 1);
+			figura.SetPixel(0, 0, System.Drawing.Color.Red);
+			figura.SetPixel(1, 0, System.Drawing.Color.Blue);
+			F<PictureBox>(y, "pictureBoxYH").Image = figura;
+			y.comboBoxSopraelevazione.SelectedIndex = 1;
+			int hs = figura.GetPixel(0, 0).ToArgb();
+			y.comboBoxSopraelevazione.SelectedIndex = 0;
+			y.comboBoxSopraelevazione.SelectedIndex = 2;
+			Assert.NotEqual(hs, figura.GetPixel(0, 0).ToArgb());
+		}
+
+		[Fact]
 		public void ParametriAndTerreno_EditsRecompute()
 		{
 			Seleziona("elCent", "1A");
