@@ -47,16 +47,17 @@ namespace SwmmEngine
             }
 
             // Flooding markers appear only outside scenario comparison. The previous flooding
-            // series is removed first, so repeated calls do not stack markers.
+            // series is removed first in either mode, so repeated calls do not stack markers and
+            // comparison mode shows none.
+            var oldFlooding = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameOne);
+            if (oldFlooding != null)
+                m.Series.Remove(oldFlooding);
+
             if (!swmm.CompareScenario)
             {
                 var flooding = new FloodingSeriesBuilder();
                 List<Coord> floodingCoords = null;
                 profileData.GetFloodingPoints(out floodingCoords, max, dt);
-
-                var oldFlooding = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameOne);
-                if (oldFlooding != null)
-                    m.Series.Remove(oldFlooding);
 
                 flooding.ScatterSeries = new ScatterSeries()
                 {

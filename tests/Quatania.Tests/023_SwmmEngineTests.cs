@@ -189,6 +189,32 @@ namespace Quatania.Tests
             finally { form.Close(); }
         }
 
+        // Flooded nodes get markers in single mode; once comparison is on, the next step draws none.
+        [Fact]
+        public void CDPlotProfile_FloodingThenComparison_RemovesTheFloodingMarkers()
+        {
+            var manager = Started(out _);
+            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
+            conduit.SetLinkType(0);
+            manager.Links["L1"] = conduit;
+            foreach (var node in manager.Nodes.Values)
+                for (int i = 0; i < 3; i++) node.Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(node.Elev + 3), OverFlow = 1 });
+
+            manager.CDPlotProfile("P1", new List<string> { "L1" });
+            var form = Application.OpenForms.OfType<FormGraph>().Last();
+            try
+            {
+                var model = All(form).OfType<PlotView>().First().Model;
+                var next = All(form).OfType<Button>().Single(b => b.Name == "nextBtn");
+                next.PerformClick();
+                Assert.Single(model.Series, s => s.Title == "Flooding");
+                manager.CompareScenario = true;
+                next.PerformClick();
+                Assert.DoesNotContain(model.Series, s => s.Title == "Flooding");
+            }
+            finally { form.Close(); }
+        }
+
         // The comparison model lacks the profile's link: the profile is still built and both water surfaces are drawn.
         [Fact]
         public void CDPlotProfile_ComparisonModelLacksTheLink_DrawsBothWaterSurfaces()
