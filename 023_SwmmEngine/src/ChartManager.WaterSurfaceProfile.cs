@@ -76,12 +76,15 @@ namespace SwmmEngine
                 }
             }
 
-            // Both earlier water-surface series are removed before either mode draws, so switching
-            // between comparison and single mode leaves no stale series.
+            // The earlier water-surface series of both modes are removed before either mode draws,
+            // so switching between comparison and single mode leaves no stale series.
             var s = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameTwo);
             if (s != null)
                 m.Series.Remove(s);
             s = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameThree);
+            if (s != null)
+                m.Series.Remove(s);
+            s = m.Series.FirstOrDefault(x => x.Title == "Comp Scenario");
             if (s != null)
                 m.Series.Remove(s);
 

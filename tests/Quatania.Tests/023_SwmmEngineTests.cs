@@ -244,6 +244,10 @@ namespace Quatania.Tests
                 All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
                 Assert.Equal(100.5, Ys(model, "Project Scenario")[0]);
                 Assert.Equal(101.0, Ys(model, "Comp Scenario")[0]);
+                // Drawing the step again replaces the comparison line; it doesn't add a second one.
+                All(form).OfType<Button>().Single(b => b.Name == "prevBtn").PerformClick();
+                All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
+                Assert.Single(model.Series, s => s.Title == "Comp Scenario");
             }
             finally { form.Close(); }
         }
