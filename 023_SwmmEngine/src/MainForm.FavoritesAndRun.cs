@@ -209,14 +209,14 @@ namespace SwmmEngine
                     // The kind suffix in the key lets items of different kinds share a name
                     // without clashing, and stops the same item being added twice.
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = node;
+                        favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = node });
                 }
                 else if (selected.Parent.Parent == linksNode)
                 {
                     SwmmLink link = (SwmmLink)selected.Tag;
                     string key = link.Name + swmmManager.FavoriteLinkKey;
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = link;
+                        favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = link });
                 }
             }
             else if (selected.Level == 2 && selected.Parent == subcatchmentsNode)
@@ -224,7 +224,7 @@ namespace SwmmEngine
                 SwmmSubc subc = (SwmmSubc)selected.Tag;
                 string key = subc.Name + swmmManager.FavoriteSubcKey;
                 if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                    favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = subc;
+                    favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = subc });
             }
         }
         #endregion

@@ -328,6 +328,34 @@ namespace Quatania.Tests
             Assert.Equal(3.5, GreenAmpt.FromDataRow(ga).Suction);
         }
 
+        // The browser's favourites: a node picked in the tree (level 3, under the nodes group), added and removed from its menu.
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        private static void Call(object o, string name) =>
+            o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+
+        private static TreeNode Pick(MainForm form, object tag)
+        {
+            var tree = Field<TreeView>(form, "navigationTree");
+            var nodes = tree.Nodes.Add("root").Nodes.Add("nodes");
+            form.GetType().GetField("nodesNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, nodes);
+            var item = nodes.Nodes.Add("group").Nodes.Add("item");
+            item.Tag = tag;
+            return tree.SelectedNode = item;
+        }
+
+        [Fact]
+        public void AddFavorite_SameNodeTwice_ListsItOnce()
+        {
+            var manager = Started(out _);
+            using (var form = new MainForm(manager, true))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                Call(form, "AddFavorite");
+                Assert.Single(Field<ToolStripDropDownButton>(form, "favoritesButton").DropDownItems);
+            }
+        }
+
         [Fact]
         public void LinkPropertyGrid_ShowsSectionResultsAndConduitRows()
         {
