@@ -82,7 +82,7 @@ namespace SwmmEngine
                 // Tag carries the model element so a menu click can reach it directly.
                 if (nodeFavorite.StartsWith(Module1.aad<string>(812682158)))
                 {
-                    favoritesButton.DropDownItems.Add(nodeFavorite, ImageKeys.Image06).Tag = nodePair.Value;
+                    favoritesButton.DropDownItems.Add(new ToolStripMenuItem(nodeFavorite, ImageKeys.Image06, null, nodeFavorite) { Tag = nodePair.Value });
                 }
             }
 
@@ -115,7 +115,7 @@ namespace SwmmEngine
                 String linkFavorite = swmmManager.GetFavoriteElement(linkPair.Value.Name, (swmm_Object)Module1.aaf<int>(-449672809));
                 if (linkFavorite.StartsWith(Module1.aaf<string>(1825094787)))
                 {
-                    favoritesButton.DropDownItems.Add(linkFavorite, ImageKeys.Image06).Tag = linkPair.Value;
+                    favoritesButton.DropDownItems.Add(new ToolStripMenuItem(linkFavorite, ImageKeys.Image06, null, linkFavorite) { Tag = linkPair.Value });
                 }
             }
 
@@ -126,7 +126,7 @@ namespace SwmmEngine
                 String subcFavorite = swmmManager.GetFavoriteElement(subcPair.Value.Name, (swmm_Object)Module1.aaf<int>(-958808601));
                 if (subcFavorite.StartsWith(Module1.aab<string>(-87303117)))
                 {
-                    favoritesButton.DropDownItems.Add(subcFavorite, ImageKeys.Image06).Tag = subcPair.Value;
+                    favoritesButton.DropDownItems.Add(new ToolStripMenuItem(subcFavorite, ImageKeys.Image06, null, subcFavorite) { Tag = subcPair.Value });
                 }
             }
 
