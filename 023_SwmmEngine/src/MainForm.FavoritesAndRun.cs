@@ -75,7 +75,8 @@ namespace SwmmEngine
 
         void RemoveFavorite(object sender, EventArgs e)
         {
-            // Starts at -1 so that an empty favourites list removes nothing.
+            // Starts at -1 so that an empty favourites list removes nothing; when no item holds the
+            // selected node the loop ends on the last item, which is then kept.
             int index = -1;
 
             foreach (ToolStripItem node in favoritesButton.DropDownItems)
@@ -85,7 +86,7 @@ namespace SwmmEngine
                     break;
             }
 
-            if (index >= 0)
+            if (index >= 0 && favoritesButton.DropDownItems[index].Tag == navigationTree.SelectedNode.Tag)
                 favoritesButton.DropDownItems.RemoveAt(index);
         }
 

@@ -357,6 +357,20 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void RemoveFavorite_SelectedNodeNotAFavourite_KeepsTheOthers()
+        {
+            var manager = Started(out _);
+            using (var form = new MainForm(manager, true))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                Pick(form, manager.Nodes["J2"]);
+                Call(form, "RemoveFavorite");
+                Assert.Equal("J1", Field<ToolStripDropDownButton>(form, "favoritesButton").DropDownItems.Cast<ToolStripItem>().Single().Text);
+            }
+        }
+
+        [Fact]
         public void LinkPropertyGrid_ShowsSectionResultsAndConduitRows()
         {
             var udm = new UdmStrings();
