@@ -701,7 +701,7 @@ namespace SwmmEngine{
         /// <param name="msgLen"></param>
         /// <returns></returns>
         [DllImport("swmm5.dll")]
-        public static extern int swmm_getError([Out, MarshalAs(UnmanagedType.LPStr)] string errMsg,[MarshalAs(UnmanagedType.I4)] int msgLen);
+        public static extern int swmm_getError(StringBuilder errMsg, [MarshalAs(UnmanagedType.I4)] int msgLen);
         
         /// <summary>
         /// Get the mass balance error.
