@@ -47,16 +47,17 @@ namespace SwmmEngine
             }
 
             // Flooding markers appear only outside scenario comparison. The previous flooding
-            // series is removed first, so repeated calls do not stack markers.
+            // series is removed first in either mode, so repeated calls do not stack markers and
+            // comparison mode shows none.
+            var oldFlooding = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameOne);
+            if (oldFlooding != null)
+                m.Series.Remove(oldFlooding);
+
             if (!swmm.CompareScenario)
             {
                 var flooding = new FloodingSeriesBuilder();
                 List<Coord> floodingCoords = null;
                 profileData.GetFloodingPoints(out floodingCoords, max, dt);
-
-                var oldFlooding = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameOne);
-                if (oldFlooding != null)
-                    m.Series.Remove(oldFlooding);
 
                 flooding.ScatterSeries = new ScatterSeries()
                 {
@@ -75,12 +76,15 @@ namespace SwmmEngine
                 }
             }
 
-            // Both earlier water-surface series are removed before either mode draws, so switching
-            // between comparison and single mode leaves no stale series.
+            // The earlier water-surface series of both modes are removed before either mode draws,
+            // so switching between comparison and single mode leaves no stale series.
             var s = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameTwo);
             if (s != null)
                 m.Series.Remove(s);
             s = m.Series.FirstOrDefault(SeriesPredicates.Instance.MatchesSeriesNameThree);
+            if (s != null)
+                m.Series.Remove(s);
+            s = m.Series.FirstOrDefault(x => x.Title == "Comp Scenario");
             if (s != null)
                 m.Series.Remove(s);
 

@@ -75,7 +75,8 @@ namespace SwmmEngine
 
         void RemoveFavorite(object sender, EventArgs e)
         {
-            // Starts at -1 so that an empty favourites list removes nothing.
+            // Starts at -1 so that an empty favourites list removes nothing; when no item holds the
+            // selected node the loop ends on the last item, which is then kept.
             int index = -1;
 
             foreach (ToolStripItem node in favoritesButton.DropDownItems)
@@ -85,7 +86,7 @@ namespace SwmmEngine
                     break;
             }
 
-            if (index >= 0)
+            if (index >= 0 && favoritesButton.DropDownItems[index].Tag == navigationTree.SelectedNode.Tag)
                 favoritesButton.DropDownItems.RemoveAt(index);
         }
 
@@ -209,14 +210,14 @@ namespace SwmmEngine
                     // The kind suffix in the key lets items of different kinds share a name
                     // without clashing, and stops the same item being added twice.
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = node;
+                        favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = node });
                 }
                 else if (selected.Parent.Parent == linksNode)
                 {
                     SwmmLink link = (SwmmLink)selected.Tag;
                     string key = link.Name + swmmManager.FavoriteLinkKey;
                     if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                        favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = link;
+                        favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = link });
                 }
             }
             else if (selected.Level == 2 && selected.Parent == subcatchmentsNode)
@@ -224,7 +225,7 @@ namespace SwmmEngine
                 SwmmSubc subc = (SwmmSubc)selected.Tag;
                 string key = subc.Name + swmmManager.FavoriteSubcKey;
                 if (favoritesButton.DropDownItems.Find(key, false).Length == 0)
-                    favoritesButton.DropDownItems.Add(key, ImageKeys.Image06).Tag = subc;
+                    favoritesButton.DropDownItems.Add(new ToolStripMenuItem(key, ImageKeys.Image06, null, key) { Tag = subc });
             }
         }
         #endregion

@@ -189,6 +189,32 @@ namespace Quatania.Tests
             finally { form.Close(); }
         }
 
+        // Flooded nodes get markers in single mode; once comparison is on, the next step draws none.
+        [Fact]
+        public void CDPlotProfile_FloodingThenComparison_RemovesTheFloodingMarkers()
+        {
+            var manager = Started(out _);
+            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
+            conduit.SetLinkType(0);
+            manager.Links["L1"] = conduit;
+            foreach (var node in manager.Nodes.Values)
+                for (int i = 0; i < 3; i++) node.Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(node.Elev + 3), OverFlow = 1 });
+
+            manager.CDPlotProfile("P1", new List<string> { "L1" });
+            var form = Application.OpenForms.OfType<FormGraph>().Last();
+            try
+            {
+                var model = All(form).OfType<PlotView>().First().Model;
+                var next = All(form).OfType<Button>().Single(b => b.Name == "nextBtn");
+                next.PerformClick();
+                Assert.Single(model.Series, s => s.Title == "Flooding");
+                manager.CompareScenario = true;
+                next.PerformClick();
+                Assert.DoesNotContain(model.Series, s => s.Title == "Flooding");
+            }
+            finally { form.Close(); }
+        }
+
         // The comparison model lacks the profile's link: the profile is still built and both water surfaces are drawn.
         [Fact]
         public void CDPlotProfile_ComparisonModelLacksTheLink_DrawsBothWaterSurfaces()
@@ -218,6 +244,10 @@ namespace Quatania.Tests
                 All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
                 Assert.Equal(100.5, Ys(model, "Project Scenario")[0]);
                 Assert.Equal(101.0, Ys(model, "Comp Scenario")[0]);
+                // Drawing the step again replaces the comparison line; it doesn't add a second one.
+                All(form).OfType<Button>().Single(b => b.Name == "prevBtn").PerformClick();
+                All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
+                Assert.Single(model.Series, s => s.Title == "Comp Scenario");
             }
             finally { form.Close(); }
         }
@@ -296,6 +326,48 @@ namespace Quatania.Tests
             infiltration.Columns.AddRange(GreenAmpt.GetDataColumns());
             var ga = infiltration.Rows.Add("GREEN_AMPT", 3.5, 0.5, 0.25);
             Assert.Equal(3.5, GreenAmpt.FromDataRow(ga).Suction);
+        }
+
+        // The browser's favourites: a node picked in the tree (level 3, under the nodes group), added and removed from its menu.
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        private static void Call(object o, string name) =>
+            o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+
+        private static TreeNode Pick(MainForm form, object tag)
+        {
+            var tree = Field<TreeView>(form, "navigationTree");
+            var nodes = tree.Nodes.Add("root").Nodes.Add("nodes");
+            form.GetType().GetField("nodesNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, nodes);
+            var item = nodes.Nodes.Add("group").Nodes.Add("item");
+            item.Tag = tag;
+            return tree.SelectedNode = item;
+        }
+
+        [Fact]
+        public void AddFavorite_SameNodeTwice_ListsItOnce()
+        {
+            var manager = Started(out _);
+            using (var form = new MainForm(manager, true))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                Call(form, "AddFavorite");
+                Assert.Single(Field<ToolStripDropDownButton>(form, "favoritesButton").DropDownItems);
+            }
+        }
+
+        [Fact]
+        public void RemoveFavorite_SelectedNodeNotAFavourite_KeepsTheOthers()
+        {
+            var manager = Started(out _);
+            using (var form = new MainForm(manager, true))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                Pick(form, manager.Nodes["J2"]);
+                Call(form, "RemoveFavorite");
+                Assert.Equal("J1", Field<ToolStripDropDownButton>(form, "favoritesButton").DropDownItems.Cast<ToolStripItem>().Single().Text);
+            }
         }
 
         [Fact]
