@@ -2091,7 +2091,7 @@ namespace Quatania.GenericForms
 		{
 			// Hooks the combo, text-button and image-button editing controls. The grid reuses
 			// editing controls between cells, so the selection and button handlers are added only
-			// when not already present.
+			// when not already present, and the Enter key handler is taken off before it is added.
 			if (e.Control is DataGridViewCDComboBoxEditingControl)
 			{
 				DataGridViewCDComboBoxEditingControl comboBoxCtrl = (DataGridViewCDComboBoxEditingControl)e.Control;
@@ -2121,6 +2121,7 @@ namespace Quatania.GenericForms
 					imageButtonCtrl.ButtonClick += new DataGridViewCDImageButtonEditingControl.DataGridViewCDImageButtonCellEventHandler(CDImageButtonEditCtrl_ButtonClick);
 				}
 			}
+			dataGridView1.EditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
 			dataGridView1.EditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
 		}
 		///////////////////////////////////////////////////////////////////////

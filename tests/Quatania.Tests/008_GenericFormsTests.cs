@@ -126,6 +126,22 @@ namespace Quatania.Tests
 			}
 		}
 
+		// Enter in an editor moves one column right, also when the grid shows the same editing
+		// control again for the next cell (as .NET's grid does; Mono's makes a new one each time).
+		[Fact]
+		public void GridEnterMovesOneColumnWhenTheEditorIsReused()
+		{
+			using (Griglia())
+			{
+				dgv.CurrentCell = dgv[0, 2];
+				dgv.BeginEdit(true);
+				Chiama(grid, "dataGridView1_EditingControlShowing", dgv, new DataGridViewEditingControlShowingEventArgs(dgv.EditingControl, dgv.CurrentCell.InheritedStyle));
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv.EditingControl, new object[] { new KeyEventArgs(Keys.Enter) });
+				Assert.Equal(1, dgv.CurrentCell.ColumnIndex);
+				Assert.Equal(2, dgv.CurrentCell.RowIndex);
+			}
+		}
+
 		[Fact]
 		public void GridCopiesPastesAndMovesRows()
 		{
