@@ -146,11 +146,11 @@ namespace PointCloudForm
 
 		public void WorkerThread2()
 		{
-			// The loop ends when Terminating interrupts the thread: the interrupt comes in the next
-			// wait, the Invoke of SetProgressBar.
+			// The loop ends when Terminating has set the bar to its Maximum, or when it interrupts
+			// the thread: the interrupt comes in the next wait, the Invoke of SetProgressBar.
 			try
 			{
-				while(true)
+				while(progressBar_curve.Value != progressBar_curve.Maximum)
 				{
 					// The empty loop spins the CPU as a delay between bar steps; it does not yield.
 					for(int cont=0; cont < 10000000; cont++)
@@ -173,11 +173,11 @@ namespace PointCloudForm
 				SetProgressBarCallback d = new SetProgressBarCallback(SetProgressBar);
 				oControl.Invoke( d, new object[] {oControl} );
 			}
-			else
+			else if((oControl as ProgressBar).Value != (oControl as ProgressBar).Maximum)
 			{
 				(oControl as ProgressBar).PerformStep();
 				// With Maximum 1000 and Step 1 the bar cycles 0 to 1000 and restarts, so it shows
-				// activity rather than real progress.
+				// activity rather than real progress. A bar that Terminating set to Maximum stays there.
 				if((oControl as ProgressBar).Value == (oControl as ProgressBar).Maximum)
 				{
 					(oControl as ProgressBar).Value = 0;
@@ -386,8 +386,8 @@ namespace PointCloudForm
 			switch(closeType)
 			{
 				case FormCloseType.NORMAL_CLOSE:
-					// The progress thread is interrupted before the bar is set to Maximum, because
-					// a later PerformStep at Maximum would wrap the bar back to 0.
+					// The bar set to Maximum stays there: SetProgressBar steps it no more, and the
+					// progress thread ends.
 					_progressThread.Interrupt();
 					SetControlProperty(progressBar_curve, "text", _diz.TrMsg("Analisi altimetrica terminata!"));
 					SetControlProperty(progressBar_curve, "value", progressBar_curve.Maximum);

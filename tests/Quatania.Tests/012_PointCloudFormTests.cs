@@ -277,6 +277,21 @@ namespace Quatania.Tests
             Assert.Null(CRunningFormReference.isocurveThreadForm);
         }
 
+        // When the analysis ends (with or without a result) the bar stays full: the progress
+        // thread steps it no more.
+        [Fact]
+        public void ContoursLeaveTheBarFull()
+        {
+            Load("a.xyz");
+            new PointCloudTriangulatorThread.CTriangulatorThread().TriangulateSelectionMgd("a", new ArrayList());
+            foreach (var (model, text) in new[] { ("a", "Analisi altimetrica terminata!"), ("b", "Analisi altimetrica non eseguita!") })
+            {
+                var f = new CIsoThreadForm(model, "", "CURVE", 100.5, 105.5, 1, 1, 0, 0, 0, 0, 0, new List<CDColorRangeMgd>(), null);
+                Assert.Equal(new[] { text }, Answer(() => f.ShowDialog(), "OK"));
+                Assert.Equal(1000, F<ProgressBar>(f, "progressBar_curve").Value);
+            }
+        }
+
         [Fact]
         public void LayerFormPicksALayer()
         {
