@@ -134,14 +134,21 @@ namespace PointCloudForm
 		public void WorkerThread1()
 		{
 			// A false result from CreateIsoCurves is reported as "not executed" and not as an
-			// error.
-			if(_creaisocurvesThread.CreateIsoCurves(_modelName, _selectionName, _layname, _minelev, _maxelev, 
-				_equidist, _draw_isocurve, _draw_curveA, _passo_curveA, _draw_curveB, _passo_curveB, _draw_isocolor_pts, _colorList, _legend_pt) == false)
+			// error. The abort interrupts this thread: the interrupt comes in its next wait and
+			// ends it without a report.
+			try
 			{
-				Terminating(FormCloseType.NORESULT_CLOSE);
-				return;
+				if(_creaisocurvesThread.CreateIsoCurves(_modelName, _selectionName, _layname, _minelev, _maxelev, 
+					_equidist, _draw_isocurve, _draw_curveA, _passo_curveA, _draw_curveB, _passo_curveB, _draw_isocolor_pts, _colorList, _legend_pt) == false)
+				{
+					Terminating(FormCloseType.NORESULT_CLOSE);
+					return;
+				}
+				Terminating(FormCloseType.NORMAL_CLOSE);
 			}
-			Terminating(FormCloseType.NORMAL_CLOSE);
+			catch (ThreadInterruptedException)
+			{
+			}
 		}
 
 		public void WorkerThread2()
@@ -414,10 +421,10 @@ namespace PointCloudForm
 						SetControlProperty(textBox_curves, "text",_diz.TrMsg("Creazione analisi in sospensione!..."));
 						SetControlProperty(progressBar_curve, "value", progressBar_curve.Maximum);
 						_progressThread.Interrupt();
-					    // Join blocks the calling thread until the curves thread has ended, so
-					    // CloseForm runs only after it.
+					    // The UI thread waits until the curves thread has ended, serving its Invokes
+					    // meanwhile, so CloseForm runs only after it.
 					    _curvesThread.Interrupt();
-					    _curvesThread.Join();
+					    while(!_curvesThread.Join(100)) Application.DoEvents();
 					}
 					break;
 			}
