@@ -134,23 +134,30 @@ namespace PointCloudForm
 		public void WorkerThread1()
 		{
 			// A false result from CreateIsoCurves is reported as "not executed" and not as an
-			// error.
-			if(_creaisocurvesThread.CreateIsoCurves(_modelName, _selectionName, _layname, _minelev, _maxelev, 
-				_equidist, _draw_isocurve, _draw_curveA, _passo_curveA, _draw_curveB, _passo_curveB, _draw_isocolor_pts, _colorList, _legend_pt) == false)
+			// error. The abort interrupts this thread: the interrupt comes in its next wait and
+			// ends it without a report.
+			try
 			{
-				Terminating(FormCloseType.NORESULT_CLOSE);
-				return;
+				if(_creaisocurvesThread.CreateIsoCurves(_modelName, _selectionName, _layname, _minelev, _maxelev, 
+					_equidist, _draw_isocurve, _draw_curveA, _passo_curveA, _draw_curveB, _passo_curveB, _draw_isocolor_pts, _colorList, _legend_pt) == false)
+				{
+					Terminating(FormCloseType.NORESULT_CLOSE);
+					return;
+				}
+				Terminating(FormCloseType.NORMAL_CLOSE);
 			}
-			Terminating(FormCloseType.NORMAL_CLOSE);
+			catch (ThreadInterruptedException)
+			{
+			}
 		}
 
 		public void WorkerThread2()
 		{
-			// The loop ends when Terminating interrupts the thread: the interrupt comes in the next
-			// wait, the Invoke of SetProgressBar.
+			// The loop ends when Terminating has set the bar to its Maximum, or when it interrupts
+			// the thread: the interrupt comes in the next wait, the Invoke of SetProgressBar.
 			try
 			{
-				while(true)
+				while(progressBar_curve.Value != progressBar_curve.Maximum)
 				{
 					// The empty loop spins the CPU as a delay between bar steps; it does not yield.
 					for(int cont=0; cont < 10000000; cont++)
@@ -173,11 +180,11 @@ namespace PointCloudForm
 				SetProgressBarCallback d = new SetProgressBarCallback(SetProgressBar);
 				oControl.Invoke( d, new object[] {oControl} );
 			}
-			else
+			else if((oControl as ProgressBar).Value != (oControl as ProgressBar).Maximum)
 			{
 				(oControl as ProgressBar).PerformStep();
 				// With Maximum 1000 and Step 1 the bar cycles 0 to 1000 and restarts, so it shows
-				// activity rather than real progress.
+				// activity rather than real progress. A bar that Terminating set to Maximum stays there.
 				if((oControl as ProgressBar).Value == (oControl as ProgressBar).Maximum)
 				{
 					(oControl as ProgressBar).Value = 0;
@@ -386,8 +393,8 @@ namespace PointCloudForm
 			switch(closeType)
 			{
 				case FormCloseType.NORMAL_CLOSE:
-					// The progress thread is interrupted before the bar is set to Maximum, because
-					// a later PerformStep at Maximum would wrap the bar back to 0.
+					// The bar set to Maximum stays there: SetProgressBar steps it no more, and the
+					// progress thread ends.
 					_progressThread.Interrupt();
 					SetControlProperty(progressBar_curve, "text", _diz.TrMsg("Analisi altimetrica terminata!"));
 					SetControlProperty(progressBar_curve, "value", progressBar_curve.Maximum);
@@ -414,10 +421,10 @@ namespace PointCloudForm
 						SetControlProperty(textBox_curves, "text",_diz.TrMsg("Creazione analisi in sospensione!..."));
 						SetControlProperty(progressBar_curve, "value", progressBar_curve.Maximum);
 						_progressThread.Interrupt();
-					    // Join blocks the calling thread until the curves thread has ended, so
-					    // CloseForm runs only after it.
+					    // The UI thread waits until the curves thread has ended, serving its Invokes
+					    // meanwhile, so CloseForm runs only after it.
 					    _curvesThread.Interrupt();
-					    _curvesThread.Join();
+					    while(!_curvesThread.Join(100)) Application.DoEvents();
 					}
 					break;
 			}
