@@ -131,14 +131,21 @@ namespace Quatania.Tests
             }
         }
 
+        // The rating curve form over two points, drawn and shown, as the dialog tests start it.
+        private static FormScalaPortate ShownTwoPointCurve()
+        {
+            var f = new FormScalaPortate();
+            f.caricaLista(new List<sp_coords> { new sp_coords { X = 1, Y = 2 }, new sp_coords { X = 2, Y = 5 } });
+            f.CreateGraph("S1");
+            f.Show();
+            return f;
+        }
+
         [Fact]
         public void RatingCurveAxisLimitsComeFromTheScaleDialog()
         {
-            using (var f = new FormScalaPortate())
+            using (var f = ShownTwoPointCurve())
             {
-                f.caricaLista(new List<sp_coords> { new sp_coords { X = 1, Y = 2 }, new sp_coords { X = 2, Y = 5 } });
-                f.CreateGraph("S1");
-                f.Show();
                 var item = Field<ToolStripMenuItem>(f, "toolStripMenuItemImpostaScala");
                 WhileModal<FormSetAssiScalaPortate, bool>(item.PerformClick, d =>
                 {
@@ -157,11 +164,8 @@ namespace Quatania.Tests
         [Fact]
         public void RatingCurveDialogsChangeOnlyWhatIsChosen()
         {
-            using (var f = new FormScalaPortate())
+            using (var f = ShownTwoPointCurve())
             {
-                f.caricaLista(new List<sp_coords> { new sp_coords { X = 1, Y = 2 }, new sp_coords { X = 2, Y = 5 } });
-                f.CreateGraph("S1");
-                f.Show();
                 GraphPane pane = Field<ZedGraphControl>(f, "zedGraphControl1").GraphPane;
                 Func<Form, bool> dialog = d => d.Modal;
                 // Cancelled colour and font dialogs leave the red points line and the green titles.

@@ -42,6 +42,17 @@ namespace Quatania.Tests
 
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
+        // Adds the conduit L1 from J1 to J2, plots profile P1 over it, and checks the chart with its model and its next-step button.
+        private static void PlotProfileOfL1(SwmmManager manager, Action<OxyPlot.PlotModel, Button> check)
+        {
+            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
+            conduit.SetLinkType(0);
+            manager.Links["L1"] = conduit;
+            manager.CDPlotProfile("P1", new List<string> { "L1" });
+            var form = Application.OpenForms.OfType<FormGraph>().Last();
+            try { check(All(form).OfType<PlotView>().First().Model, All(form).OfType<Button>().Single(b => b.Name == "nextBtn")); }
+            finally { form.Close(); }
+        }
         private static double[] Ys(OxyPlot.PlotModel m, string title = null) =>
             m.Series.OfType<DataPointSeries>().First(s => title == null || s.Title == title).Points.Select(p => p.Y).ToArray();
 
@@ -168,25 +179,17 @@ namespace Quatania.Tests
         public void CDPlotProfile_ShowsGroundAndWaterSurfaceOfTheLinks()
         {
             var manager = Started(out _);
-            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
-            conduit.SetLinkType(0);
-            manager.Links["L1"] = conduit;
             foreach (var node in manager.Nodes.Values)
                 for (int i = 0; i < 3; i++) node.Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(node.Elev + 0.5 * i) });
 
-            manager.CDPlotProfile("P1", new List<string> { "L1" });
-            var form = Application.OpenForms.OfType<FormGraph>().Last();
-            try
+            PlotProfileOfL1(manager, (model, next) =>
             {
-                var model = All(form).OfType<PlotView>().First().Model;
                 Assert.Equal(new[] { 100.0, 100, 100, 100, 99, 99, 99 }, Ys(model, "F"));
                 // Slider step 2 is the second result time (steps count from 1).
-                var next = All(form).OfType<Button>().Single(b => b.Name == "nextBtn");
                 next.PerformClick();
                 next.PerformClick();
                 Assert.Equal(100.5, Ys(model, "Water Surface")[0]);
-            }
-            finally { form.Close(); }
+            });
         }
 
         // Flooded nodes get markers in single mode; once comparison is on, the next step draws none.
@@ -194,25 +197,17 @@ namespace Quatania.Tests
         public void CDPlotProfile_FloodingThenComparison_RemovesTheFloodingMarkers()
         {
             var manager = Started(out _);
-            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
-            conduit.SetLinkType(0);
-            manager.Links["L1"] = conduit;
             foreach (var node in manager.Nodes.Values)
                 for (int i = 0; i < 3; i++) node.Results.Add(new SwmmNodeResult { Time = new DateTime(2020, 1, 1, 0, 15 * i, 0), Head = (float)(node.Elev + 3), OverFlow = 1 });
 
-            manager.CDPlotProfile("P1", new List<string> { "L1" });
-            var form = Application.OpenForms.OfType<FormGraph>().Last();
-            try
+            PlotProfileOfL1(manager, (model, next) =>
             {
-                var model = All(form).OfType<PlotView>().First().Model;
-                var next = All(form).OfType<Button>().Single(b => b.Name == "nextBtn");
                 next.PerformClick();
                 Assert.Single(model.Series, s => s.Title == "Flooding");
                 manager.CompareScenario = true;
                 next.PerformClick();
                 Assert.DoesNotContain(model.Series, s => s.Title == "Flooding");
-            }
-            finally { form.Close(); }
+            });
         }
 
         // The comparison model lacks the profile's link: the profile is still built and both water surfaces are drawn.
@@ -221,9 +216,6 @@ namespace Quatania.Tests
         {
             var manager = Started(out _);
             var comp = Started(out _);
-            var conduit = new SwmmLink { LINK = new Conduit { Id = "L1", NodeIN = "J1", NodeOUT = "J2", Length = 100 } };
-            conduit.SetLinkType(0);
-            manager.Links["L1"] = conduit;
             foreach (string id in new[] { "J1", "J2" })
             {
                 manager.CompNodes[id] = comp.Nodes[id];
@@ -235,21 +227,17 @@ namespace Quatania.Tests
             }
             manager.CompareScenario = manager.IsInpCompSimulated = true;
 
-            manager.CDPlotProfile("P1", new List<string> { "L1" });
-            var form = Application.OpenForms.OfType<FormGraph>().Last();
-            try
+            PlotProfileOfL1(manager, (model, next) =>
             {
-                var model = All(form).OfType<PlotView>().First().Model;
                 // Slider step 1 is the first result time.
-                All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
+                next.PerformClick();
                 Assert.Equal(100.5, Ys(model, "Project Scenario")[0]);
                 Assert.Equal(101.0, Ys(model, "Comp Scenario")[0]);
                 // Drawing the step again replaces the comparison line; it doesn't add a second one.
-                All(form).OfType<Button>().Single(b => b.Name == "prevBtn").PerformClick();
-                All(form).OfType<Button>().Single(b => b.Name == "nextBtn").PerformClick();
+                All(next.FindForm()).OfType<Button>().Single(b => b.Name == "prevBtn").PerformClick();
+                next.PerformClick();
                 Assert.Single(model.Series, s => s.Title == "Comp Scenario");
-            }
-            finally { form.Close(); }
+            });
         }
 
         // Closing the comparison with kept files puts its report back beside the scenario and leaves the project's output alone.
