@@ -55,7 +55,7 @@ namespace Quatania.CDPlSez
 			double ScosMax = 0.01;
 			LeggiImpostazioni(ref ScosMax);
 			String nomeTrac = "";
-			StringBuilder trac = new StringBuilder();
+			StringBuilder trac = new StringBuilder(256);
 			igu.LockCurDoc(true);
 			int retcode = SelezionaTracciato(trac, mode);
 			nomeTrac = trac.ToString();
