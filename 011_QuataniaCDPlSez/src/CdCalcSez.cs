@@ -76,7 +76,7 @@ namespace Quatania.CDPlSez
 			int numSez = GetSezCount();
 			for (int i = 0; i < numSez; i++)
 			{
-				StringBuilder nome = new StringBuilder();
+				StringBuilder nome = new StringBuilder(256);
 				double val = 0; ;
 				GetDatiSez(i, nome, ref val);
 				SezData data = new SezData();
