@@ -480,15 +480,15 @@ namespace TALVIVIO
                     {
                         aux = sign1.GetRefPoint();
                     }
-                }
-
-                // This check runs whenever there is no file reference point, even after an open or
-                // closed section supplied one, so a hole with a declared reference overrides both.
-                // Moving it inside the else branch would change which point becomes the origin.
-                var sign2 = CurrentHoleSections.FirstOrDefault(t => t.HasRefPoint);
-                if (sign2 != null)
-                {
-                    aux = sign2.GetRefPoint();
+                    else
+                    {
+                        // A hole's reference is used only when no open or closed section has one.
+                        var sign2 = CurrentHoleSections.FirstOrDefault(t => t.HasRefPoint);
+                        if (sign2 != null)
+                        {
+                            aux = sign2.GetRefPoint();
+                        }
+                    }
                 }
             }
 

@@ -275,6 +275,11 @@ namespace Quatania.Tests
             var io = new SweepSectionsIO();
             io.CurrentHoleSections.Add(new SubSection());
             Assert.Equal(1, io.SaveSection(Path.Combine(cd, "holes.txt")));
+            // The closed section's reference point, not the hole's, becomes the origin.
+            File.WriteAllLines(Path.Combine(cd, "ref.txt"), new[] { "Closed", "0;0", "2;0", "2;1", "0;1", "RefPtIndex", "1", "Hole", "1;0", "1;1", "0;1", "RefPtIndex", "0" });
+            Assert.Equal(1, io.LoadSection(Path.Combine(cd, "ref.txt")));
+            io.ReferenceCoordsToRefPoint();
+            Assert.Equal("0 0", io.CurrentMainClosedSections[0].Points[1].X + " " + io.CurrentMainClosedSections[0].Points[1].Y);
         }
 
         /// <summary>CDInsert3DObj up to its dialog: the mode and the object chosen.</summary>
