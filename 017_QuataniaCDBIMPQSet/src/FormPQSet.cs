@@ -796,6 +796,11 @@ namespace Quatania.CDBIM_PQ_Set
 					{
 						if (MessageBox.Show(diz.TrMsg("Sono presenti proprietà o quantità con lo stesso nome. Sovrascriverle?"), "CIVIL Design", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
+							// The same-named sets and their nodes make way for the bsDD ones.
+							if (isQto)
+							{ qsList.RemoveAll(t => notAdd.Contains(t.Name)); notAdd.ForEach(t => customQsetNode.Nodes.RemoveByKey(t)); }
+							else
+							{ psList.RemoveAll(t => notAdd.Contains(t.Name)); notAdd.ForEach(t => customPsetNode.Nodes.RemoveByKey(t)); }
 							notAdd.Clear();
 						}
 					}

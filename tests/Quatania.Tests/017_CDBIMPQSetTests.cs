@@ -133,6 +133,15 @@ namespace Quatania.Tests
                         w.Controls.OfType<Button>().Single().PerformClick();
                     });
                     Call(f, "cmsTV_BSDD", null, EventArgs.Empty);
+                    // The same set again, overwritten: it replaces the one there.
+                    Answer<Form>(w =>
+                    {
+                        w.Controls.OfType<CheckedListBox>().Single().SetItemChecked(0, true);
+                        Answer<Form>(m => m.DialogResult = DialogResult.Yes);
+                        w.Controls.OfType<Button>().Single().PerformClick();
+                    });
+                    Call(f, "cmsTV_BSDD", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "CD_Tubazione", "Pset_Rete", "Pset_PipeSegmentOccurrence" }, Node(f, "custompset").Nodes.Cast<TreeNode>().Select(t => t.Text));
                     Get<Button>(f, "b_ok").PerformClick();
                 });
                 new PQ_Manager().Run(Path.Combine(cd, "CDBIM"), "CDBIMPQMAN", specs, "fognature");
