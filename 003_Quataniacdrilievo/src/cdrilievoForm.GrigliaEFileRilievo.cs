@@ -770,9 +770,8 @@ namespace Quatania.cdrilievo
 				{
 					// controlla se file non è gia aperto .. quindi controlla se esiste in caso esca
 					int nRil = 0;
-					// notDuplicated is reset for each file, so after the loop it reflects only the
-					// last selected file; an earlier duplicate is reported but does not stop the
-					// loop.
+					// notDuplicated is reset for each file; the first file already open is reported
+					// and ends the loop, so the whole selection is chosen again.
 					notDuplicated = true;
 
 
@@ -787,7 +786,10 @@ namespace Quatania.cdrilievo
 					//al FOpen per ridare la possibilità di scegliere
 
 					if (notDuplicated == false)
+					{
 						MessageBox.Show(_diz1.TrMsg("Rilievo già caricato"));
+						break;
+					}
 				}
 			}
 			if (notDuplicated)

@@ -461,6 +461,14 @@ namespace Quatania.Tests
 				using (new Risposte(Messaggio(testi, DialogResult.No)))
 					Click(s.Form, "scaricaRilievoToolStripMenuItem_Click");
 				Assert.Equal(new[] { "Prova", "NewTemp_CD_Survey", "salvato" }, s.Albero.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				// A selection holding an open book before a new one: reported and chosen again, nothing of it loaded.
+				testi.Clear();
+				string nuovo = Copia("poligonale.lll");
+				using (new Risposte(FileScelto("\"" + s.Ril.fileName + "\" \"" + nuovo + "\""), Messaggio(testi), FileScelto(nuovo)))
+					Click(s.Form, "toolStripCaricaRilievo_Click");
+				Assert.Equal(new[] { "Rilievo già caricato" }, testi);
+				Assert.Equal(4, s.Albero.Nodes.Count);
 			}
 		}
 
