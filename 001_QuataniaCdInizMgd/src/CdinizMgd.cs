@@ -121,9 +121,8 @@ namespace Quatania.CdinizMgd
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.DocumentBecameCurrent += new DocumentCollectionEventHandler(DocumentManager_DocumentBecameCurrent);
 
 
-            // The selection handler is attached only to the document active at this moment;
-            // another document's selection does not raise it, even after the dwg field is moved to
-            // that document.
+            // The selection handler is attached to the document active at this moment;
+            // DocumentManager_DocumentBecameCurrent attaches it to each drawing made current later.
             dwg.ImpliedSelectionChanged -= Dwg_ImpliedSelectionChanged;
             dwg.ImpliedSelectionChanged += Dwg_ImpliedSelectionChanged;
         }
@@ -274,11 +273,17 @@ namespace Quatania.CdinizMgd
 
         private static void DocumentManager_DocumentBecameCurrent(object sender, DocumentCollectionEventArgs e)
         {
-            // This keeps dwg pointing at the current drawing, so the selection handler asks that
-            // drawing's editor for its implied selection.
+            // This keeps dwg pointing at the current drawing, and the selection handler attached to
+            // it, so that drawing's selection raises the handler and its editor is asked for it.
             if (dwg != e.Document)
             {
                 dwg = e.Document;
+                // With no drawing open there is none to attach it to.
+                if (dwg != null)
+                {
+                    dwg.ImpliedSelectionChanged -= Dwg_ImpliedSelectionChanged;
+                    dwg.ImpliedSelectionChanged += Dwg_ImpliedSelectionChanged;
+                }
             }
         }
 

@@ -83,6 +83,21 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void EntityMenu_OpensOnADrawingOpenedAndMadeCurrentAfterTheCommand()
+        {
+            Apri();
+            string altro = Path.Combine(Path.GetTempPath(), "cartigli001b.xml");
+            File.Copy(Host.Drawing.FileName, altro, true);
+            Host.Open(altro);
+            // The CAD program tells the add-ins that the new drawing became current.
+            var dm = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
+            ((Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventHandler)dm.GetType().GetField("DocumentBecameCurrent", Any).GetValue(dm))
+                ?.Invoke(dm, new Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventArgs(dm.MdiActiveDocument));
+            Host.Run("SELECT C1");
+            Assert.Equal("CIVIL Design - Sezione", Menus().Single().Items[0].Text);
+        }
+
+        [Fact]
         public void TitleBlockItems_ActivateShowAndEditTheTitleBlock()
         {
             Apri();
