@@ -66,39 +66,38 @@ namespace CDIFCApp
             // spazi
             rb1.Checked = true;
 
+            // Under IFC4 the group stays disabled, but the stored values are still shown, so OK
+            // writes them back unchanged.
             if (this.ifcGenData.IfcVersion == CdObjectsManager.IFC4)
                 this.gbSpaces.Enabled = false;
-            else
+            // The by-layer option is enabled only for the lateral and vertical splits (2 and
+            // 3), matching rb_CheckChanged.
+            switch (settings.SpaceDecomposition)
             {
-                // The by-layer option is enabled only for the lateral and vertical splits (2 and
-                // 3), matching rb_CheckChanged.
-                switch (settings.SpaceDecomposition)
-                {
-                    case 0:
-                        this.rb1.Checked = true;
-                        this.ck_bylay.Enabled = false;
-                        break;
-                    case 1:
-                        this.rb2.Checked = true;
-                        this.ck_bylay.Enabled = false;
-                        break;
-                    case 2:
-                        this.rb3.Checked = true;
-                        this.ck_bylay.Enabled = true;
-                        break;
-                    case 3:
-                        this.rb4.Checked = true;
-                        this.ck_bylay.Enabled = true;
-                        break;
-                    default:
-                        this.rb1.Checked = true;
-                        this.ck_bylay.Checked = false;
-                        break;
-                }
-
-                // The stored flag is restored in every case, even when the box is disabled.
-                this.ck_bylay.Checked = settings.SplitLV_ByLayer;
+                case 0:
+                    this.rb1.Checked = true;
+                    this.ck_bylay.Enabled = false;
+                    break;
+                case 1:
+                    this.rb2.Checked = true;
+                    this.ck_bylay.Enabled = false;
+                    break;
+                case 2:
+                    this.rb3.Checked = true;
+                    this.ck_bylay.Enabled = true;
+                    break;
+                case 3:
+                    this.rb4.Checked = true;
+                    this.ck_bylay.Enabled = true;
+                    break;
+                default:
+                    this.rb1.Checked = true;
+                    this.ck_bylay.Checked = false;
+                    break;
             }
+
+            // The stored flag is restored in every case, even when the box is disabled.
+            this.ck_bylay.Checked = settings.SplitLV_ByLayer;
 
             //progetto
             string[] sep = { "_" };

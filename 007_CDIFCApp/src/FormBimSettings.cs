@@ -58,43 +58,40 @@ namespace CDIFCApp
             tb_nome.Text = settings.FamilyName;
             tb_cognome.Text = settings.GivenName;
             tb_organizzazione.Text = settings.Organization;
-            // Makes sure one radio is always checked, including under IFC4 where the group stays
-            // disabled and the switch below is skipped.
+            // Makes sure one radio is always checked. Under IFC4 the group stays disabled, but the
+            // stored values are still shown, so OK writes them back unchanged.
             rb1.Checked = true;
             if (ifcGenData.IfcVersion == CdObjectsManager.IFC4)
                 gbSpaces.Enabled = false;
-            else
+            // The values 0 to 3 map to rb1 to rb4 in that order, and
+            // FormBimSettings_FormClosing writes them back in the same order. The layer split
+            // only applies to 2 and 3.
+            switch (settings.SpaceDecomposition)
             {
-                // The values 0 to 3 map to rb1 to rb4 in that order, and
-                // FormBimSettings_FormClosing writes them back in the same order. The layer split
-                // only applies to 2 and 3.
-                switch (settings.SpaceDecomposition)
-                {
-                    case 0:
-                        rb1.Checked = true;
-                        ck_bylay.Enabled = false;
-                        break;
-                    case 1:
-                        rb2.Checked = true;
-                        ck_bylay.Enabled = false;
-                        break;
-                    case 2:
-                        rb3.Checked = true;
-                        ck_bylay.Enabled = true;
-                        break;
-                    case 3:
-                        rb4.Checked = true;
-                        ck_bylay.Enabled = true;
-                        break;
-                    default:
-                        rb1.Checked = true;
-                        ck_bylay.Checked = false;
-                        break;
-                }
-                // The stored flag is restored even when the checkbox ends up disabled, so it
-                // survives a round trip through the other modes.
-                ck_bylay.Checked = settings.SplitLV_ByLayer;
+                case 0:
+                    rb1.Checked = true;
+                    ck_bylay.Enabled = false;
+                    break;
+                case 1:
+                    rb2.Checked = true;
+                    ck_bylay.Enabled = false;
+                    break;
+                case 2:
+                    rb3.Checked = true;
+                    ck_bylay.Enabled = true;
+                    break;
+                case 3:
+                    rb4.Checked = true;
+                    ck_bylay.Enabled = true;
+                    break;
+                default:
+                    rb1.Checked = true;
+                    ck_bylay.Checked = false;
+                    break;
             }
+            // The stored flag is restored even when the checkbox ends up disabled, so it
+            // survives a round trip through the other modes.
+            ck_bylay.Checked = settings.SplitLV_ByLayer;
             string[] splitter = { "_" };
             // The stored form is degrees_minutes_seconds, with the decimals of the seconds as an
             // optional fourth part. Any other part count leaves all three

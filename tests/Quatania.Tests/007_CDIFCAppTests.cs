@@ -251,6 +251,21 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void BIMSet_UnderIfc4_OkKeepsTheStoredSpaceDecomposition()
+        {
+            using (Cd(out string cd))
+            {
+                CdObjectsManager.IfcGenData.IfcVersion = CdObjectsManager.IFC4;
+                CdObjectsManager.WriteIFCGeneralData();
+                ObjectSerializer.WriteXML(new IfcSettings { SpaceDecomposition = 3, SplitLV_ByLayer = true }, cd + "cdifcsettings.xml");
+                Dialogs(() => typeof(CDIFCApp.CDIFCApp).GetMethod("BIMSetEsegui", Any).Invoke(null, null), f => F<Button>(f, "b_ok").PerformClick());
+                var saved = (IfcSettings)ObjectSerializer.ReadXML(new IfcSettings(), cd + "cdifcsettings.xml");
+                Assert.Equal(3, saved.SpaceDecomposition);
+                Assert.True(saved.SplitLV_ByLayer);
+            }
+        }
+
+        [Fact]
         public void LateralSpaces_SplitByLayer_ElementsOfOneKeyAndLayerShareOneSpace()
         {
             using (Cd(out string cd))
