@@ -235,8 +235,16 @@ namespace Quatania.CDBIM_Classifications
 		{
 			// Clearing the selection first fires cb_stili_SelectedIndexChanged while currentCls
 			// and currentStyle still point at the old style, so its pending edits are written
-			// before the lists are emptied.
+			// before the lists are emptied. If they clash, that style stays selected and so does
+			// its classification.
 			cb_stili.SelectedIndex = -1;
+			if(cb_stili.SelectedIndex != -1)
+			{
+				cb_class.SelectedIndexChanged -= cb_class_SelectedIndexChanged;
+				cb_class.SelectedIndex = clsmgr.Classifications.IndexOf(currentCls) + 1;
+				cb_class.SelectedIndexChanged += cb_class_SelectedIndexChanged;
+				return;
+			}
 			currentStyle = null;
 			
 			lv_stile.Items.Clear();
@@ -303,12 +311,19 @@ namespace Quatania.CDBIM_Classifications
 				return;
 			
 			// Before switching, the previous style is written only if it was edited. The flag is
-			// cleared even when the write fails.
+			// cleared even when the write fails. A type/layer clash writes nothing and keeps the
+			// edited style selected, so it can be fixed.
 			if(currentStyle != null)
 			{
 				if(isToSaveUserStyle)
 				{
-					UpdateFromListview();
+					if(UpdateFromListview() == 0)
+					{
+						cb_stili.SelectedIndexChanged -= cb_stili_SelectedIndexChanged;
+						cb_stili.SelectedIndex = currentCls.UserStyles.IndexOf(currentStyle);
+						cb_stili.SelectedIndexChanged += cb_stili_SelectedIndexChanged;
+						return;
+					}
 
 					if(currentCls.WriteUserStyle(currentStyle) == 0)
 						MessageBox.Show(this, diz.TrMsg("Problemi durante la scrittura dello stile \"")+currentStyle.Name+"\"", "CIVIL Design");
@@ -367,11 +382,12 @@ namespace Quatania.CDBIM_Classifications
 				if(cb_stili.FindStringExact(newtxt) == -1)
 				{
 					// The combo item and the style are both appended, keeping their indexes
-					// aligned before the selection change fires.
+					// aligned before the selection change fires. A clash in the edited style keeps
+					// that one selected.
 					int index = cb_stili.Items.Add(newtxt);
 					currentCls.AddUserStyle(newtxt);
 					cb_stili.SelectedIndex = index;
-					currentStyle = currentCls.UserStyles.Last();
+					currentStyle = currentCls.UserStyles[cb_stili.SelectedIndex];
 				}
 				else
 					MessageBox.Show(this, diz.TrMsg("Nome stile già esistente!"), diz.TrMsg("Attenzione"));

@@ -113,6 +113,7 @@ namespace Quatania.Tests
             string cd = CDBIMObjectsTests.CopyScenario();
             using (new CDPathSetting(cd))
             {
+                File.WriteAllText(Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Ponti.clss"), "");
                 var mgr = new CdClassificationManager("CDBIM");
                 mgr.LoadClassifications(true);
                 var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
@@ -124,6 +125,22 @@ namespace Quatania.Tests
                 ListViewItem copy = lv.Items.Cast<ListViewItem>().Single(t => t.SubItems[3].Text != "BIM_FOGNA" && t.Text == "20.10");
                 copy.SubItems[2].Text = lv.Items.Cast<ListViewItem>().First(t => t.SubItems[3].Text == "BIM_FOGNA").SubItems[2].Text;
                 copy.SubItems[3].Text = "BIM_FOGNA";
+                // Switching style or classification warns too and keeps the edited rows, unsaved.
+                string style = Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Base.clss");
+                string[] before = File.ReadAllLines(style);
+                int warnings = 0;
+                Answer<Form>(m => { warnings++; m.Close(); });
+                Get<ComboBox>(f, "cb_stili").SelectedIndex = Get<ComboBox>(f, "cb_stili").FindStringExact("Ponti");
+                Answer<Form>(m => { warnings++; m.Close(); });
+                Get<ComboBox>(f, "cb_class").SelectedIndex = 0;
+                Answer<FormNew>(n => { n.tb_name.Text = "Strade"; n.b_ok.PerformClick(); Answer<Form>(m => { warnings++; m.Close(); }); });
+                Call(f, "tsb_add_Click", null, EventArgs.Empty);
+                Assert.Equal(3, warnings);
+                Assert.Equal("Base", Get<ComboBox>(f, "cb_stili").Text);
+                Assert.Equal("Base", Get<UserStyle>(f, "currentStyle").Name);
+                Assert.Equal(1, Get<ComboBox>(f, "cb_class").SelectedIndex);
+                Assert.Equal(3, lv.Items.Count);
+                Assert.Equal(before, File.ReadAllLines(style));
                 bool warned = false;
                 Answer<Form>(m => { warned = true; m.Close(); });
                 f.DialogResult = DialogResult.OK;
