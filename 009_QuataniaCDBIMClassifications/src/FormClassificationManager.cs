@@ -406,6 +406,8 @@ namespace Quatania.CDBIM_Classifications
 				else
 				{
 					MessageBox.Show(this, diz.TrMsg("Stile \"")+currentStyle.Name+"\" eliminato!", "CIVIL Design");
+					// Its pending edits go with it: the selection change below must not write it back.
+					isToSaveUserStyle = false;
 					cb_stili.Items.RemoveAt(stileselezionato);
 					cb_stili.SelectedIndex = -1;
 					currentStyle = null;

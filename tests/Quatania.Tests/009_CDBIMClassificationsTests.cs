@@ -152,5 +152,26 @@ namespace Quatania.Tests
                 f.Dispose();
             }
         }
+
+        [Fact]
+        public void Delete_RemovesAnEditedStyleForGood()
+        {
+            string cd = CDBIMObjectsTests.CopyScenario();
+            using (new CDPathSetting(cd))
+            {
+                var mgr = new CdClassificationManager("CDBIM");
+                mgr.LoadClassifications(true);
+                var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
+                f.Show();
+                Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+                Get<CustomListView.ListViewEx>(f, "lv_stile").Items[1].Selected = true;
+                Call(f, "cms_lv_elimina_Click", null, EventArgs.Empty);
+                // Yes to the question (its first button), then the message that the style is gone.
+                Answer<Form>(m => { m.Controls.OfType<Button>().First().PerformClick(); Answer<Form>(k => k.Close()); });
+                Call(f, "tsb_delete_Click", null, EventArgs.Empty);
+                Assert.Empty(Get<ComboBox>(f, "cb_stili").Items);
+                Assert.False(File.Exists(Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Base.clss")));
+            }
+        }
     }
 }
