@@ -73,7 +73,7 @@ namespace SwmmEngine
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)] public string GetSwmmVersionString(bool file = false)
 		{
-			int bin = file ? runStatus : 0;
+			int bin = file ? runStatus : swmm_getVersion();
 			return bin.ToString().Insert(1, ".").Insert(3, "0");
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)] public void ManageTemporaryFiles(FILE_ACTION action)

@@ -256,6 +256,11 @@ namespace Quatania.Tests
             Assert.Equal("scenario report", File.ReadAllText(Path.ChangeExtension(scenario, ".rpt")));
         }
 
+        // Without a results file the version is the engine's own (the stand-in reports 52000).
+        [Fact]
+        public void GetSwmmVersionString_Default_GivesTheEngineVersion() =>
+            Assert.StartsWith("5.2", new SwmmManager("5.2", 1.0).GetSwmmVersionString());
+
         [Fact]
         public void ReadInp_QuotedProfileNameWithSpaces_KeepsTheNameAndItsLinks()
         {
