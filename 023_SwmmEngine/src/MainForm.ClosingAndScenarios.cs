@@ -36,8 +36,9 @@ namespace SwmmEngine
                     plotView.Model.Axes[1].ActualMinimum);
             }
 
-            // The favourites collection is appended to, not cleared first, so whatever it held
-            // before closing stays in it.
+            // The favourites collection is cleared first, so it holds what the menu holds and no
+            // favourite removed since it was read.
+            swmmManager.Favorites.Clear();
             foreach (ToolStripItem item in favoritesButton.DropDownItems)
                 swmmManager.Favorites.Add(item.Text);
 

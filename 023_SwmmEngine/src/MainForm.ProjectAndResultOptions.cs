@@ -77,9 +77,6 @@ namespace SwmmEngine
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CloseProject(object sender, System.EventArgs e)
         {
-            // Save general project information
-            swmmManager.SaveSWA();
-            swmmManager.Reset(true, true, false);
             floodingButton.Checked = false;
 
             // Save map extents
@@ -90,10 +87,15 @@ namespace SwmmEngine
             }
 
             // Save favorite chart names
+            swmmManager.Favorites.Clear();
             foreach (ToolStripItem item in favoritesButton.DropDownItems)
             {
                 swmmManager.Favorites.Add(item.Text);
             }
+
+            // Save general project information
+            swmmManager.SaveSWA();
+            swmmManager.Reset(true, true, false);
 
             mainSplit.Panel2.Controls.Clear();
 

@@ -364,6 +364,21 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void CloseProject_WithAFavourite_SavesItInTheSessionFile()
+        {
+            var manager = Started(out string inp);
+            manager.Favorites.Add("J2" + manager.FavoriteNodeKey);   // read from the session file, since removed from the menu
+            using (var form = new MainForm(manager, false))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                // The start view it returns to sizes its buttons' font by a hidden constant (0 here), which GDI+ refuses.
+                try { Call(form, "CloseProject"); } catch (System.Reflection.TargetInvocationException) { }
+            }
+            Assert.Equal(new[] { "[FAVORITES]", "J1" + manager.FavoriteNodeKey, "[MAPSETTINGS]" }, File.ReadAllLines(Path.ChangeExtension(inp, ".swa")).Take(3));
+        }
+
+        [Fact]
         public void LinkPropertyGrid_ShowsSectionResultsAndConduitRows()
         {
             var udm = new UdmStrings();
