@@ -18,5 +18,6 @@ namespace SwmmEngine
     // Callers name one action several ways: each alias is followed by reads of the paths its target action sets.
     public enum FILE_ACTION { CREATE, INIT = CREATE, COPY_INP_TO_INP_SIM = CREATE, CREATE_COMPARE, FILE_OPEN = CREATE_COMPARE, DELETE, FILE_ACTION_DELETE = DELETE, DELETE_ALL, DELETE_COMPARE, CLEAR_SWMM, CLOSE_BUT_KEEP_OUT, FILE_ACTION_SAVE }
 
-    public enum LinkType_IDX { Conduit, Pump, Orifice, Weir, Outlet }
+    // The codes SetLinkType reads.
+    public enum LinkType_IDX { Conduit, Orifice, Outlet, Pump, Weir }
 }

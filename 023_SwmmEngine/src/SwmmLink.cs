@@ -349,12 +349,11 @@ namespace SwmmEngine
                 items[items.Count - 1].Tag = PGridButtonEvent;
                 items[items.Count - 1].OnClick += new UICustomEventEditor.OnClick(this.EventHandleClickButtonPump);
 
-                // Discharge follows Flow = a*H^b. The rows below hold a and b, but all three rows
-                // are bound to CDdata.Q.
-                items.Add(Language.PARAM_K + "H", CDdata.Q, Language.H2_PARAMETER_DISCHARGE, false, "",  "", false);                        //Flow = a*H^b
+                // Discharge follows Flow = a*H^b. The rows below hold the outlet's a and b.
+                items.Add(Language.PARAM_K + "H", (LINK as Outlet).Acoef, Language.H2_PARAMETER_DISCHARGE, false, "",  "", false);                        //Flow = a*H^b
 
-                items.Add(Language.LINE_GRID_G4_LABEL, CDdata.Q, Language.H2_PARAMETER_DISCHARGE, false, Language.DISCHARGE_COEFFICIENT_DESCRIPTION , "", true);     //Discharge coefficient
-                items.Add(Language.PARAM_exp, CDdata.Q, Language.H2_PARAMETER_DISCHARGE, false, Language.EXP_DESCRIPTION, "", false);     //Weir or orifice flow exponent
+                items.Add(Language.LINE_GRID_G4_LABEL, (LINK as Outlet).Acoef, Language.H2_PARAMETER_DISCHARGE, false, Language.DISCHARGE_COEFFICIENT_DESCRIPTION , "", true);     //Discharge coefficient
+                items.Add(Language.PARAM_exp, (LINK as Outlet).Bexponent, Language.H2_PARAMETER_DISCHARGE, false, Language.EXP_DESCRIPTION, "", false);     //Weir or orifice flow exponent
             }
             else
                 return;

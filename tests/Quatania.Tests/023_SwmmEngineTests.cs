@@ -396,6 +396,23 @@ namespace Quatania.Tests
             Assert.Equal(0.013, items.Single(p => p.Name == "Manning").Value);
         }
 
+        // Links typed by SetLinkType's codes (2 outlet, 3 pump) get their own rows.
+        [Fact]
+        public void LinkPropertyGrids_OutletAndPumpRowsShowTheirOwnValues()
+        {
+            var outlet = new SwmmLink { LINK = new Outlet { Id = "U1", Acoef = "1.5", Bexponent = "0.5" }, CDdata = new CDLinkData { Q = 7 } };
+            outlet.SetLinkType(2);
+            var items = new CustomPropertyCollection();
+            outlet.GetCDPropertyCollection(items, new UdmStrings(), new List<string>(), null, new List<Curve>(), null, null);
+            Assert.Equal(new object[] { "1.5", "1.5", "0.5" }, new[] { Language.PARAM_K + "H", Language.LINE_GRID_G4_LABEL, Language.PARAM_exp }.Select(n => items.Single(p => p.Name == n).Value));
+
+            var pump = new SwmmLink { LINK = new Pump { Id = "P1", ShOff = 0.5 } };
+            pump.SetLinkType(3);
+            items.Clear();
+            pump.GetPropertyCollection(items, new UdmStrings(), null);
+            Assert.Equal(0.5, items.Single(p => p.Name == "ShOff").Value);
+        }
+
         [Fact]
         public void SubcatchmentPropertyGrids_ListInputRows()
         {
