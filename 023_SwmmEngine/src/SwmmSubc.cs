@@ -209,18 +209,17 @@ namespace SwmmEngine
 
                     if (InfilMethod == "-Horton")
                     {
-                        // Horton rows keep the flag set to true here, while the Green-Ampt and
-                        // Curve Number rows below pass false, so only the latter can be edited in
-                        // this grid.
+                        // The parameter rows pass false, like the Green-Ampt and Curve Number
+                        // rows below, so they can be edited in this grid.
                         items.Add("INFILTRATION-------", "HORTON", true, yes, "", true);
-                        items.Add($"-Max. infil Horton [{u_intensity}]", ref INprop, "Maximum infiltration rate", true, yes, $"Maximum infiltration rate on the Horton curve [{u_intensity}]", true);
-                        items.Add($"-Min. infil -Horton [{u_intensity}]", ref INprop, "Minimum infiltration rate", true, yes, $"Minimum infiltration rate on the Horton curve [{u_intensity}]", true);
-                        items.Add("-Decay const -Horton", ref INprop, "Decay constant", true, yes, "Rate constant of infiltration decay on the Horton curve", true);
+                        items.Add($"-Max. infil Horton [{u_intensity}]", ref INprop, "Maximum infiltration rate", false, yes, $"Maximum infiltration rate on the Horton curve [{u_intensity}]", true);
+                        items.Add($"-Min. infil -Horton [{u_intensity}]", ref INprop, "Minimum infiltration rate", false, yes, $"Minimum infiltration rate on the Horton curve [{u_intensity}]", true);
+                        items.Add("-Decay const -Horton", ref INprop, "Decay constant", false, yes, "Rate constant of infiltration decay on the Horton curve", true);
                         // The display name here is "-Drying time" rather than "-Drying time
                         // -Horton" as in the read-only grid; it matches the Curve Number row's
                         // name, but both rows are never added in one call.
-                        items.Add("-Drying time", ref INprop, "Drying time", true, yes, "Time in days for a fully saturated soil to completely dry", true);
-                        items.Add($"-Max. volume -Horton [{u_rain}]", ref INprop, "Maximum infiltration volume", true, yes, $"Maximum infiltration volume possible [{u_rain}]", true);
+                        items.Add("-Drying time", ref INprop, "Drying time", false, yes, "Time in days for a fully saturated soil to completely dry", true);
+                        items.Add($"-Max. volume -Horton [{u_rain}]", ref INprop, "Maximum infiltration volume", false, yes, $"Maximum infiltration volume possible [{u_rain}]", true);
                     }
 
                     if (InfilMethod == "-Green-Ampt")

@@ -425,6 +425,11 @@ namespace Quatania.Tests
             manager.Subcs["S1"].GetCDPropertyCollection(cd, manager.GetUnits(), new List<string> { "G1" }, new List<string> { "J1" });
             Assert.Contains(cd, p => p.Name == "Outlet Node");
             Assert.DoesNotContain(cd, p => p.Name == "CurbLen");
+            // Horton's parameter rows are editable, like the other methods'.
+            manager.Subcs["S1"].InfilMethod = "-Horton";
+            cd.Clear();
+            manager.Subcs["S1"].GetCDPropertyCollection(cd, manager.GetUnits(), new List<string> { "G1" }, new List<string> { "J1" });
+            Assert.Equal(5, cd.Count(p => p.Category == "yes" && p.Name.StartsWith("-") && !p.ReadOnly));
         }
 
         [Fact]
