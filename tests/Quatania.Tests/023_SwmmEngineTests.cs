@@ -256,6 +256,11 @@ namespace Quatania.Tests
             Assert.Equal("scenario report", File.ReadAllText(Path.ChangeExtension(scenario, ".rpt")));
         }
 
+        // Without a results file the version is the engine's own (the stand-in reports 52000).
+        [Fact]
+        public void GetSwmmVersionString_Default_GivesTheEngineVersion() =>
+            Assert.StartsWith("5.2", new SwmmManager("5.2", 1.0).GetSwmmVersionString());
+
         [Fact]
         public void ReadInp_QuotedProfileNameWithSpaces_KeepsTheNameAndItsLinks()
         {
@@ -359,6 +364,21 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void CloseProject_WithAFavourite_SavesItInTheSessionFile()
+        {
+            var manager = Started(out string inp);
+            manager.Favorites.Add("J2" + manager.FavoriteNodeKey);   // read from the session file, since removed from the menu
+            using (var form = new MainForm(manager, false))
+            {
+                Pick(form, manager.Nodes["J1"]);
+                Call(form, "AddFavorite");
+                // The start view it returns to sizes its buttons' font by a hidden constant (0 here), which GDI+ refuses.
+                try { Call(form, "CloseProject"); } catch (System.Reflection.TargetInvocationException) { }
+            }
+            Assert.Equal(new[] { "[FAVORITES]", "J1" + manager.FavoriteNodeKey, "[MAPSETTINGS]" }, File.ReadAllLines(Path.ChangeExtension(inp, ".swa")).Take(3));
+        }
+
+        [Fact]
         public void LinkPropertyGrid_ShowsSectionResultsAndConduitRows()
         {
             var udm = new UdmStrings();
@@ -376,6 +396,23 @@ namespace Quatania.Tests
             Assert.Equal(0.013, items.Single(p => p.Name == "Manning").Value);
         }
 
+        // Links typed by SetLinkType's codes (2 outlet, 3 pump) get their own rows.
+        [Fact]
+        public void LinkPropertyGrids_OutletAndPumpRowsShowTheirOwnValues()
+        {
+            var outlet = new SwmmLink { LINK = new Outlet { Id = "U1", Acoef = "1.5", Bexponent = "0.5" }, CDdata = new CDLinkData { Q = 7 } };
+            outlet.SetLinkType(2);
+            var items = new CustomPropertyCollection();
+            outlet.GetCDPropertyCollection(items, new UdmStrings(), new List<string>(), null, new List<Curve>(), null, null);
+            Assert.Equal(new object[] { "1.5", "1.5", "0.5" }, new[] { Language.PARAM_K + "H", Language.LINE_GRID_G4_LABEL, Language.PARAM_exp }.Select(n => items.Single(p => p.Name == n).Value));
+
+            var pump = new SwmmLink { LINK = new Pump { Id = "P1", ShOff = 0.5 } };
+            pump.SetLinkType(3);
+            items.Clear();
+            pump.GetPropertyCollection(items, new UdmStrings(), null);
+            Assert.Equal(0.5, items.Single(p => p.Name == "ShOff").Value);
+        }
+
         [Fact]
         public void SubcatchmentPropertyGrids_ListInputRows()
         {
@@ -388,6 +425,11 @@ namespace Quatania.Tests
             manager.Subcs["S1"].GetCDPropertyCollection(cd, manager.GetUnits(), new List<string> { "G1" }, new List<string> { "J1" });
             Assert.Contains(cd, p => p.Name == "Outlet Node");
             Assert.DoesNotContain(cd, p => p.Name == "CurbLen");
+            // Horton's parameter rows are editable, like the other methods'.
+            manager.Subcs["S1"].InfilMethod = "-Horton";
+            cd.Clear();
+            manager.Subcs["S1"].GetCDPropertyCollection(cd, manager.GetUnits(), new List<string> { "G1" }, new List<string> { "J1" });
+            Assert.Equal(5, cd.Count(p => p.Category == "yes" && p.Name.StartsWith("-") && !p.ReadOnly));
         }
 
         [Fact]
