@@ -1057,7 +1057,7 @@ namespace Quatania.GenericForms
 			// Empty lines are dropped, so a trailing newline does not add an extra row.
 			string[] lines = s.Split(lines_delim, StringSplitOptions.RemoveEmptyEntries);
 			int row_count = lines.Length;
-			// The column count comes from the first line only.
+			// The column count comes from the first line only; a shorter line fills its own fields.
 			string[] field_values = lines[0].Split(field_delim, StringSplitOptions.None);
 			int col_count = field_values.Length;
 
@@ -1111,7 +1111,7 @@ namespace Quatania.GenericForms
 							// every following line.
 							col_count = arrayCols.Count - firstCell_ColIndex;
 						}
-						for (int iCol = 0; iCol < col_count; iCol++)
+						for (int iCol = 0; iCol < col_count && iCol < field_values.Length; iCol++)
 						{
 							string value = field_values[iCol];
 							if (this.verificaDato((DatoMgd)arrayCols[iCol + firstCell_ColIndex], newrecord, value, out newCellValue) == true)
@@ -1130,7 +1130,7 @@ namespace Quatania.GenericForms
 						col_count = arrayCols.Count - firstCell_ColIndex;
 					}
 
-					for (int iCol = 0; iCol < col_count; iCol++)
+					for (int iCol = 0; iCol < col_count && iCol < field_values.Length; iCol++)
 					{
 						string value = field_values[iCol];
 						// Existing rows are reached through the grid's hidden "record" cell, so

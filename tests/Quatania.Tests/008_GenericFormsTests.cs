@@ -76,6 +76,7 @@ namespace Quatania.Tests
 		}
 
 		CDGroup gruppo; Par par; CDGridControl grid; DataGridView dgv; List<DatiTableEventArgs> cambiati = new List<DatiTableEventArgs>();
+		int inizi, fini;
 
 		Punto P(int i) => (Punto)((IGroupMember)gruppo.Cast<object>().ElementAt(i)).getContenuto();
 
@@ -92,6 +93,8 @@ namespace Quatania.Tests
 			f.Controls.Add(grid);
 			f.Show();
 			grid.setDatiTable(gruppo);
+			grid.CDGridControlInitChange += (s, e) => inizi++;
+			grid.CDGridControlEndChange += (s, e) => fini++;
 			dgv = grid.DataGridView1;
 			return f;
 		}
@@ -123,6 +126,22 @@ namespace Quatania.Tests
 				Clic(grid, "cancellaRigaToolStripMenuItem");
 				Assert.Equal(new[] { "A", "B", "C" }, Enumerable.Range(0, 3).Select(i => P(i).nome));
 
+			}
+		}
+
+		// A pasted line with fewer fields than the first fills only its own fields.
+		[Fact]
+		public void GridPastesLinesOfFewerFields()
+		{
+			using (Griglia())
+			{
+				Clipboard.SetText("X\t5\r\nY\r\n");
+				dgv.ClearSelection();
+				dgv.CurrentCell = dgv[0, 0];
+				grid.DataGridView1Incolla(null, EventArgs.Empty);
+				Assert.Equal(new[] { "X", "Y", "C" }, Enumerable.Range(0, 3).Select(i => P(i).nome));
+				Assert.Equal(new[] { 5.0, 7.0 }, new[] { P(0).quota, P(1).quota });
+				Assert.Equal(1, fini);
 			}
 		}
 
