@@ -1039,7 +1039,7 @@ namespace Quatania.GenericForms
 		{
 			// Pastes tab-separated text starting at the top-left selected cell. Each field goes
 			// through verificaDato, so only values the record accepts land; rejected ones are
-			// skipped without a message. Lines past the last record become new records only when
+			// skipped without a message. Lines past the last row shown become new records only when
 			// adding rows is allowed; otherwise they are dropped.
 			if (dataGridView1.ReadOnly == true)
 			{
@@ -1094,7 +1094,7 @@ namespace Quatania.GenericForms
 			{
 				field_values = lines[iRow].Split(field_delim, StringSplitOptions.None);
 
-				if (iRow + selectionStart_RowIndex > arrayRows.Count - 1)
+				if (iRow + selectionStart_RowIndex >= dataGridView1.RowCount || dataGridView1.Rows[iRow + selectionStart_RowIndex].IsNewRow)
 				{
 					// se la selezione esce dalle righe e posso aggiungere faccio un nuovo record
 					if (dataGridView1.AllowUserToAddRows == true)
@@ -1171,9 +1171,9 @@ namespace Quatania.GenericForms
 
 			arrayRows.Add(dataTable.addNew(null));
 			currentRecord = (IDatiRecord)arrayRows[arrayRows.Count - 1];
-			// The new row and the new record both take the last index; here the grid row and the
-			// arrayRows entry coincide.
-			dataGridView1["record", arrayRows.Count - 1].Value = currentRecord;
+			// The added row is the current one. Its index matches the arrayRows entry only when
+			// no filter hides a record.
+			dataGridView1["record", dataGridView1.CurrentCell.RowIndex].Value = currentRecord;
 			// Stays set until RowEnter reaches a different record. Until then verificaDato keeps
 			// defaults for empty non-string fields.
 			this.newRowAdding = true;

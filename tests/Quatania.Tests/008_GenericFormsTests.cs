@@ -145,6 +145,25 @@ namespace Quatania.Tests
 			}
 		}
 
+		// While the filter hides records, a paste past the last row shown adds records, and
+		// entering the row for new records gives that row a new record (the rows shown keep theirs).
+		[Fact]
+		public void GridAddsRowsUnderAFilter()
+		{
+			using (Griglia())
+			{
+				((DgvFilterPopup.DgvFilterManager)F(grid, "dgvFilterManager")).SetFilter("Quota", ">", "5", "");
+				Clipboard.SetText("X\r\nY\r\nZ");
+				dgv.ClearSelection();
+				dgv[0, 0].Selected = true;
+				grid.DataGridView1Incolla(null, EventArgs.Empty);
+				Assert.Equal(new[] { "A", "X", "C", "Y", "Z" }, Enumerable.Range(0, 5).Select(i => P(i).nome));
+				dgv.CurrentCell = dgv[0, dgv.NewRowIndex];
+				Assert.Equal(6, gruppo.Cast<object>().Count());
+				Assert.Equal("X", ((Punto)((IGroupMember)dgv["record", 0].Value).getContenuto()).nome);
+			}
+		}
+
 		// Enter in an editor moves one column right, also when the grid shows the same editing
 		// control again for the next cell (as .NET's grid does; Mono's makes a new one each time).
 		[Fact]
