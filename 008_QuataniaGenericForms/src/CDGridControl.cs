@@ -3059,7 +3059,7 @@ namespace Quatania.GenericForms
 								}
 								else
 								{
-									spreadSheet.SetCellValueNumeric(row + 2, col + 1, param1.reale.ToString());
+									spreadSheet.SetCellValue(row + 2, col + 1, param1.reale);
 								}
 								break;
 							case ITipo.TIPO_XIMAGE:

@@ -243,16 +243,20 @@ namespace Quatania.Tests
 			{
 				string file = Path.Combine(Path.GetTempPath(), "CdGenericExport.xlsx");
 				File.Delete(file);
+				P(2).quota = 3.25;
+				var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
 				Timer t = new Timer { Interval = 100 };
 				t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList()) m.Close(); };
 				t.Start();
-				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); }
+				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
 				using (var doc = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
 				{
 					var fogli = doc.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().ToDictionary(f => f.Name.Value,
 						f => ((DocumentFormat.OpenXml.Packaging.WorksheetPart)doc.WorkbookPart.GetPartById(f.Id)).Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value, c => c.InnerText));
 					Assert.Equal(new[] { "Data", "Legend" }, fogli.Keys);
 					Assert.Equal(new[] { "Nome", "Quota", "A", "1", "B", "7" }, new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(r => fogli["Data"][r]));
+					Assert.Equal("3.25", fogli["Data"]["B4"]);
 					Assert.Equal(new[] { "Nome", "descrizione 1" }, new[] { "A1", "B1" }.Select(r => fogli["Legend"][r]));
 				}
 			}
