@@ -2133,7 +2133,8 @@ namespace Quatania.GenericForms
 		{
 			// Enter moves one column right. After the last data column (Columns.Count - 2, since
 			// the "record" column is last) it goes to column 0 of the next row. On the new-row
-			// placeholder, Enter is swallowed without moving.
+			// placeholder, and after the last data column of the last row, Enter is swallowed
+			// without moving.
 			if (e.KeyData == Keys.Enter)
 			{
 				int iCol = dataGridView1.CurrentCell.ColumnIndex;
@@ -2145,7 +2146,8 @@ namespace Quatania.GenericForms
 						iCol = -1;
 						iRow = iRow + 1;
 					}
-					dataGridView1.CurrentCell = dataGridView1[iCol + 1, iRow];
+					if (iRow < dataGridView1.RowCount)
+						dataGridView1.CurrentCell = dataGridView1[iCol + 1, iRow];
 				}
 				e.Handled = true;
 			}

@@ -164,6 +164,19 @@ namespace Quatania.Tests
 			}
 		}
 
+		// Enter in the last data column of the last row, with no row to add, stays there.
+		[Fact]
+		public void GridEnterAtTheLastCellWithNoRowToAddStays()
+		{
+			using (Griglia())
+			{
+				dgv.AllowUserToAddRows = false;
+				dgv.CurrentCell = dgv[2, 2];
+				Chiama(grid, "EditingControl_KeyDown", null, new KeyEventArgs(Keys.Enter));
+				Assert.Equal(2, dgv.CurrentCell.RowIndex);
+			}
+		}
+
 		// Enter in an editor moves one column right, also when the grid shows the same editing
 		// control again for the next cell (as .NET's grid does; Mono's makes a new one each time).
 		[Fact]
