@@ -1620,13 +1620,7 @@ namespace Quatania.GenericForms
 			// never the placeholder. Every record is read from the grid by index before any
 			// reload, so the indices stay valid through the loop. A subscribed
 			// CDGridControlUserDeletingRow vetoes a row by setting args.Dato.booleano.
-			this.rowDeleting = true;
 			ArrayList selectedRows = new ArrayList();
-			// evento di start
-			if (this.CDGridControlInitChange != null)
-			{
-				this.CDGridControlInitChange(this, this.dataGridEvent);
-			}
 			DataGridViewSelectedRowCollection selectedDataGridRows = dataGridView1.SelectedRows;
 			if (selectedDataGridRows.Count != 0)
 			{
@@ -1652,6 +1646,12 @@ namespace Quatania.GenericForms
 			}
 			if (selectedRows.Count > 0)
 			{
+				this.rowDeleting = true;
+				// evento di start
+				if (this.CDGridControlInitChange != null)
+				{
+					this.CDGridControlInitChange(this, this.dataGridEvent);
+				}
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
 					if (this.CDGridControlUserDeletingRow != null)

@@ -177,6 +177,21 @@ namespace Quatania.Tests
 			}
 		}
 
+		// Delete rows with only the placeholder selected: nothing goes, and no change stays open.
+		[Fact]
+		public void GridDeleteOfThePlaceholderAloneLeavesNoChangeOpen()
+		{
+			using (Griglia())
+			{
+				dgv.ClearSelection();
+				dgv[0, dgv.NewRowIndex].Selected = true;
+				Clic(grid, "cancellaRigaToolStripMenuItem");
+				Assert.False(grid.DeletingRow);
+				Assert.Equal(inizi, fini);
+				Assert.Equal(3, gruppo.Cast<object>().Count());
+			}
+		}
+
 		// Enter in an editor moves one column right, also when the grid shows the same editing
 		// control again for the next cell (as .NET's grid does; Mono's makes a new one each time).
 		[Fact]
