@@ -1039,7 +1039,7 @@ namespace Quatania.GenericForms
 		{
 			// Pastes tab-separated text starting at the top-left selected cell. Each field goes
 			// through verificaDato, so only values the record accepts land; rejected ones are
-			// skipped without a message. Lines past the last record become new records only when
+			// skipped without a message. Lines past the last row shown become new records only when
 			// adding rows is allowed; otherwise they are dropped.
 			if (dataGridView1.ReadOnly == true)
 			{
@@ -1057,7 +1057,7 @@ namespace Quatania.GenericForms
 			// Empty lines are dropped, so a trailing newline does not add an extra row.
 			string[] lines = s.Split(lines_delim, StringSplitOptions.RemoveEmptyEntries);
 			int row_count = lines.Length;
-			// The column count comes from the first line only.
+			// The column count comes from the first line only; a shorter line fills its own fields.
 			string[] field_values = lines[0].Split(field_delim, StringSplitOptions.None);
 			int col_count = field_values.Length;
 
@@ -1094,7 +1094,7 @@ namespace Quatania.GenericForms
 			{
 				field_values = lines[iRow].Split(field_delim, StringSplitOptions.None);
 
-				if (iRow + selectionStart_RowIndex > arrayRows.Count - 1)
+				if (iRow + selectionStart_RowIndex >= dataGridView1.RowCount || dataGridView1.Rows[iRow + selectionStart_RowIndex].IsNewRow)
 				{
 					// se la selezione esce dalle righe e posso aggiungere faccio un nuovo record
 					if (dataGridView1.AllowUserToAddRows == true)
@@ -1111,7 +1111,7 @@ namespace Quatania.GenericForms
 							// every following line.
 							col_count = arrayCols.Count - firstCell_ColIndex;
 						}
-						for (int iCol = 0; iCol < col_count; iCol++)
+						for (int iCol = 0; iCol < col_count && iCol < field_values.Length; iCol++)
 						{
 							string value = field_values[iCol];
 							if (this.verificaDato((DatoMgd)arrayCols[iCol + firstCell_ColIndex], newrecord, value, out newCellValue) == true)
@@ -1130,7 +1130,7 @@ namespace Quatania.GenericForms
 						col_count = arrayCols.Count - firstCell_ColIndex;
 					}
 
-					for (int iCol = 0; iCol < col_count; iCol++)
+					for (int iCol = 0; iCol < col_count && iCol < field_values.Length; iCol++)
 					{
 						string value = field_values[iCol];
 						// Existing rows are reached through the grid's hidden "record" cell, so
@@ -1171,9 +1171,9 @@ namespace Quatania.GenericForms
 
 			arrayRows.Add(dataTable.addNew(null));
 			currentRecord = (IDatiRecord)arrayRows[arrayRows.Count - 1];
-			// The new row and the new record both take the last index; here the grid row and the
-			// arrayRows entry coincide.
-			dataGridView1["record", arrayRows.Count - 1].Value = currentRecord;
+			// The added row is the current one. Its index matches the arrayRows entry only when
+			// no filter hides a record.
+			dataGridView1["record", dataGridView1.CurrentCell.RowIndex].Value = currentRecord;
 			// Stays set until RowEnter reaches a different record. Until then verificaDato keeps
 			// defaults for empty non-string fields.
 			this.newRowAdding = true;
@@ -1620,13 +1620,7 @@ namespace Quatania.GenericForms
 			// never the placeholder. Every record is read from the grid by index before any
 			// reload, so the indices stay valid through the loop. A subscribed
 			// CDGridControlUserDeletingRow vetoes a row by setting args.Dato.booleano.
-			this.rowDeleting = true;
 			ArrayList selectedRows = new ArrayList();
-			// evento di start
-			if (this.CDGridControlInitChange != null)
-			{
-				this.CDGridControlInitChange(this, this.dataGridEvent);
-			}
 			DataGridViewSelectedRowCollection selectedDataGridRows = dataGridView1.SelectedRows;
 			if (selectedDataGridRows.Count != 0)
 			{
@@ -1652,6 +1646,12 @@ namespace Quatania.GenericForms
 			}
 			if (selectedRows.Count > 0)
 			{
+				this.rowDeleting = true;
+				// evento di start
+				if (this.CDGridControlInitChange != null)
+				{
+					this.CDGridControlInitChange(this, this.dataGridEvent);
+				}
 				for (int i = 0; i < selectedRows.Count; i++)
 				{
 					if (this.CDGridControlUserDeletingRow != null)
@@ -2133,7 +2133,8 @@ namespace Quatania.GenericForms
 		{
 			// Enter moves one column right. After the last data column (Columns.Count - 2, since
 			// the "record" column is last) it goes to column 0 of the next row. On the new-row
-			// placeholder, Enter is swallowed without moving.
+			// placeholder, and after the last data column of the last row, Enter is swallowed
+			// without moving.
 			if (e.KeyData == Keys.Enter)
 			{
 				int iCol = dataGridView1.CurrentCell.ColumnIndex;
@@ -2145,7 +2146,8 @@ namespace Quatania.GenericForms
 						iCol = -1;
 						iRow = iRow + 1;
 					}
-					dataGridView1.CurrentCell = dataGridView1[iCol + 1, iRow];
+					if (iRow < dataGridView1.RowCount)
+						dataGridView1.CurrentCell = dataGridView1[iCol + 1, iRow];
 				}
 				e.Handled = true;
 			}
@@ -3059,7 +3061,7 @@ namespace Quatania.GenericForms
 								}
 								else
 								{
-									spreadSheet.SetCellValueNumeric(row + 2, col + 1, param1.reale.ToString());
+									spreadSheet.SetCellValue(row + 2, col + 1, param1.reale);
 								}
 								break;
 							case ITipo.TIPO_XIMAGE:

@@ -76,6 +76,7 @@ namespace Quatania.Tests
 		}
 
 		CDGroup gruppo; Par par; CDGridControl grid; DataGridView dgv; List<DatiTableEventArgs> cambiati = new List<DatiTableEventArgs>();
+		int inizi, fini;
 
 		Punto P(int i) => (Punto)((IGroupMember)gruppo.Cast<object>().ElementAt(i)).getContenuto();
 
@@ -92,6 +93,8 @@ namespace Quatania.Tests
 			f.Controls.Add(grid);
 			f.Show();
 			grid.setDatiTable(gruppo);
+			grid.CDGridControlInitChange += (s, e) => inizi++;
+			grid.CDGridControlEndChange += (s, e) => fini++;
 			dgv = grid.DataGridView1;
 			return f;
 		}
@@ -123,6 +126,69 @@ namespace Quatania.Tests
 				Clic(grid, "cancellaRigaToolStripMenuItem");
 				Assert.Equal(new[] { "A", "B", "C" }, Enumerable.Range(0, 3).Select(i => P(i).nome));
 
+			}
+		}
+
+		// A pasted line with fewer fields than the first fills only its own fields.
+		[Fact]
+		public void GridPastesLinesOfFewerFields()
+		{
+			using (Griglia())
+			{
+				Clipboard.SetText("X\t5\r\nY\r\n");
+				dgv.ClearSelection();
+				dgv.CurrentCell = dgv[0, 0];
+				grid.DataGridView1Incolla(null, EventArgs.Empty);
+				Assert.Equal(new[] { "X", "Y", "C" }, Enumerable.Range(0, 3).Select(i => P(i).nome));
+				Assert.Equal(new[] { 5.0, 7.0 }, new[] { P(0).quota, P(1).quota });
+				Assert.Equal(1, fini);
+			}
+		}
+
+		// While the filter hides records, a paste past the last row shown adds records, and
+		// entering the row for new records gives that row a new record (the rows shown keep theirs).
+		[Fact]
+		public void GridAddsRowsUnderAFilter()
+		{
+			using (Griglia())
+			{
+				((DgvFilterPopup.DgvFilterManager)F(grid, "dgvFilterManager")).SetFilter("Quota", ">", "5", "");
+				Clipboard.SetText("X\r\nY\r\nZ");
+				dgv.ClearSelection();
+				dgv[0, 0].Selected = true;
+				grid.DataGridView1Incolla(null, EventArgs.Empty);
+				Assert.Equal(new[] { "A", "X", "C", "Y", "Z" }, Enumerable.Range(0, 5).Select(i => P(i).nome));
+				dgv.CurrentCell = dgv[0, dgv.NewRowIndex];
+				Assert.Equal(6, gruppo.Cast<object>().Count());
+				Assert.Equal("X", ((Punto)((IGroupMember)dgv["record", 0].Value).getContenuto()).nome);
+			}
+		}
+
+		// Enter in the last data column of the last row, with no row to add, stays there.
+		[Fact]
+		public void GridEnterAtTheLastCellWithNoRowToAddStays()
+		{
+			using (Griglia())
+			{
+				dgv.AllowUserToAddRows = false;
+				dgv.CurrentCell = dgv[2, 2];
+				Chiama(grid, "EditingControl_KeyDown", null, new KeyEventArgs(Keys.Enter));
+				Assert.Equal(2, dgv.CurrentCell.RowIndex);
+			}
+		}
+
+		// Delete rows with only the placeholder selected: nothing goes, and no change stays open.
+		[Fact]
+		public void GridDeleteOfThePlaceholderAloneLeavesNoChangeOpen()
+		{
+			using (Griglia())
+			{
+				dgv.ClearSelection();
+				dgv[0, dgv.NewRowIndex].Selected = true;
+				Clic(grid, "cancellaRigaToolStripMenuItem");
+				Assert.False(grid.DeletingRow);
+				Assert.Equal(inizi, fini);
+				Assert.Equal(3, gruppo.Cast<object>().Count());
 			}
 		}
 
@@ -205,16 +271,20 @@ namespace Quatania.Tests
 			{
 				string file = Path.Combine(Path.GetTempPath(), "CdGenericExport.xlsx");
 				File.Delete(file);
+				P(2).quota = 3.25;
+				var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
 				Timer t = new Timer { Interval = 100 };
 				t.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList()) m.Close(); };
 				t.Start();
-				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); }
+				try { Clic(grid, "esportaInExcelToolStripMenuItem"); } finally { t.Stop(); System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
 				using (var doc = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
 				{
 					var fogli = doc.WorkbookPart.Workbook.Descendants<DocumentFormat.OpenXml.Spreadsheet.Sheet>().ToDictionary(f => f.Name.Value,
 						f => ((DocumentFormat.OpenXml.Packaging.WorksheetPart)doc.WorkbookPart.GetPartById(f.Id)).Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference.Value, c => c.InnerText));
 					Assert.Equal(new[] { "Data", "Legend" }, fogli.Keys);
 					Assert.Equal(new[] { "Nome", "Quota", "A", "1", "B", "7" }, new[] { "A1", "B1", "A2", "B2", "A3", "B3" }.Select(r => fogli["Data"][r]));
+					Assert.Equal("3.25", fogli["Data"]["B4"]);
 					Assert.Equal(new[] { "Nome", "descrizione 1" }, new[] { "A1", "B1" }.Select(r => fogli["Legend"][r]));
 				}
 			}
