@@ -171,6 +171,7 @@ namespace Quatania.Tests
                 Call(f, "tsb_delete_Click", null, EventArgs.Empty);
                 Assert.Empty(Get<ComboBox>(f, "cb_stili").Items);
                 Assert.False(File.Exists(Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Base.clss")));
+                f.Dispose();
             }
         }
     }
