@@ -237,32 +237,32 @@ namespace Lamina
             ProjectData QP = new ProjectData();
             // The selected tab index is what OpenProjectFile reads back to choose the view.
             QP.TipoLaminazione = mainTabs.SelectedIndex;
-            QP.LA = OutletSizeBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(OutletSizeBox.Text);
-            QP.S = SurfaceBox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(SurfaceBox.Text);
-            QP.Mu = DischargeCoefficientCombo.Text == Module1.ou<string>(-907250459) ? Module1.op<double>(294107033) : Convert.ToDouble(DischargeCoefficientCombo.Text);
-            QP.CPP_n = RainNBox.Text == Module1.oq<string>(1606353652) ? Module1.ot<double>(1032387559) : Convert.ToDouble(RainNBox.Text);
-            QP.Fi = FiBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(FiBox.Text);
-            QP.DT = TimeStepCombo.Text == Module1.os<string>(-419329303) ? Module1.os<double>(-824238667) : Convert.ToDouble(TimeStepCombo.Text);
-            QP.CPP_a = RainABox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(RainABox.Text);
-            QP.K = KBox.Text == Module1.op<string>(195013765) ? Module1.op<double>(294107033) : Convert.ToDouble(KBox.Text);
-            QP.Qu = QuMaxBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(QuMaxBox.Text);
-            for (int rowIndex = Module1.os<int>(-856476994); rowIndex < dataGrid.Rows.Count; rowIndex += Module1.oq<int>(431177704))
-            {
-                // Rows missing either cell, such as the grid's new-row line, are left out of the
-                // saved series.
-                if (dataGrid[Module1.op<int>(-265236942), rowIndex].Value == null || dataGrid[Module1.ot<int>(-1785701617), rowIndex].Value == null)
-                    continue;
-                double x = Module1.oq<double>(-1919174192);
-                double y = Module1.os<double>(-824238667);
-                // TryParse writes 0 when parsing fails, so an unreadable cell is saved as 0 rather
-                // than skipped.
-                double.TryParse(dataGrid[Module1.oq<int>(1943859111), rowIndex].Value.ToString(), out x);
-                double.TryParse(dataGrid[Module1.op<int>(943872737), rowIndex].Value.ToString(), out y);
-                QP.Qin.Add(x, y);
-            }
-            QP.Tc = TcBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(TcBox.Text);
             try
             {
+                QP.LA = OutletSizeBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(OutletSizeBox.Text);
+                QP.S = SurfaceBox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(SurfaceBox.Text);
+                QP.Mu = DischargeCoefficientCombo.Text == Module1.ou<string>(-907250459) ? Module1.op<double>(294107033) : Convert.ToDouble(DischargeCoefficientCombo.Text);
+                QP.CPP_n = RainNBox.Text == Module1.oq<string>(1606353652) ? Module1.ot<double>(1032387559) : Convert.ToDouble(RainNBox.Text);
+                QP.Fi = FiBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(FiBox.Text);
+                QP.DT = TimeStepCombo.Text == Module1.os<string>(-419329303) ? Module1.os<double>(-824238667) : Convert.ToDouble(TimeStepCombo.Text);
+                QP.CPP_a = RainABox.Text == Module1.op<string>(195013765) ? Module1.os<double>(-824238667) : Convert.ToDouble(RainABox.Text);
+                QP.K = KBox.Text == Module1.op<string>(195013765) ? Module1.op<double>(294107033) : Convert.ToDouble(KBox.Text);
+                QP.Qu = QuMaxBox.Text == Module1.oq<string>(1606353652) ? Module1.op<double>(294107033) : Convert.ToDouble(QuMaxBox.Text);
+                for (int rowIndex = Module1.os<int>(-856476994); rowIndex < dataGrid.Rows.Count; rowIndex += Module1.oq<int>(431177704))
+                {
+                    // Rows missing either cell, such as the grid's new-row line, are left out of the
+                    // saved series.
+                    if (dataGrid[Module1.op<int>(-265236942), rowIndex].Value == null || dataGrid[Module1.ot<int>(-1785701617), rowIndex].Value == null)
+                        continue;
+                    double x = Module1.oq<double>(-1919174192);
+                    double y = Module1.os<double>(-824238667);
+                    // TryParse writes 0 when parsing fails, so an unreadable cell is saved as 0 rather
+                    // than skipped.
+                    double.TryParse(dataGrid[Module1.oq<int>(1943859111), rowIndex].Value.ToString(), out x);
+                    double.TryParse(dataGrid[Module1.op<int>(943872737), rowIndex].Value.ToString(), out y);
+                    QP.Qin.Add(x, y);
+                }
+                QP.Tc = TcBox.Text == Module1.ot<string>(1100221091) ? Module1.op<double>(294107033) : Convert.ToDouble(TcBox.Text);
                 XmlSerializer serializer = new XmlSerializer(QP.GetType());
                 TextWriter ArxXmlWriter = new StreamWriter(tM);
                 serializer.Serialize(ArxXmlWriter, QP);
