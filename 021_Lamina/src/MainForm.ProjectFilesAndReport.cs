@@ -136,13 +136,11 @@ namespace Lamina
 
             int rowIndex0 = dataGrid.CurrentCell.RowIndex;
             int colIndex = dataGrid.CurrentCell.ColumnIndex;
-            // A paste longer than the grid replaces all rows with exactly as many empty rows as
-            // lines, discarding existing values; a shorter paste overwrites in place from the
-            // current row.
-            if (lines.Length > dataGrid.Rows.Count)
+            // When the paste runs past the last row, empty rows are added at the end so every
+            // line from the current row index on has a row. Existing rows are kept.
+            if (rowIndex0 + lines.Length > dataGrid.Rows.Count)
             {
-                dataGrid.Rows.Clear();
-                dataGrid.Rows.Add(lines.Length);
+                dataGrid.Rows.Add(rowIndex0 + lines.Length - dataGrid.Rows.Count);
             }
             for (int lineIndex = Module1.oq<int>(1943859111); lineIndex < lines.Length; lineIndex += Module1.op<int>(943872737))
             {
