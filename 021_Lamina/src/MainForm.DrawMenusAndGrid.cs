@@ -160,6 +160,11 @@ namespace Lamina
                 // Lines are split on '\n' only. An empty line, including the one after a trailing
                 // newline, ends the paste at the check below.
                 var lines = Clipboard.GetText().Split(new[] { '\n' });
+                // With no current cell (no columns, or none selected) there is no place to paste to.
+                if (dataGrid.CurrentCell == null)
+                {
+                    return;
+                }
                 int currentRow = dataGrid.CurrentCell.RowIndex;
                 int currentColumn = dataGrid.CurrentCell.ColumnIndex;
                 // When the paste runs past the last row, empty rows are added at the end so every

@@ -134,6 +134,9 @@ namespace Lamina
             lineSeparators[Module1.op<int>(-265236942)] = (char)Module1.oq<int>(-1947196552);
             string[] lines = clipboardvalues.Split(lineSeparators);
 
+            // With no current cell (no columns, or none selected) there is no place to paste to.
+            if (dataGrid.CurrentCell == null)
+                return;
             int rowIndex0 = dataGrid.CurrentCell.RowIndex;
             int colIndex = dataGrid.CurrentCell.ColumnIndex;
             // When the paste runs past the last row, empty rows are added at the end so every

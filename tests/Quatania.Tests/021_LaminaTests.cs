@@ -189,6 +189,18 @@ namespace Quatania.Tests
         }
 
         [Fact]
+        public void GridPaste_CtrlV_AfterTheColumnsAreReset_DoesNothing()
+        {
+            MainForm form = Open(0);
+            DataGridView grid = (DataGridView)F(form, "dataGrid");
+            Call(form, "ResetGridColumns", form, EventArgs.Empty);
+            Clipboard.SetText("5\t6");
+            Call(form, "OnGridKeyDown", form, new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal(0, grid.RowCount);
+            form.Close();
+        }
+
+        [Fact]
         public void ResultsTable_ListsEveryRoutingStep()
         {
             Laminazione lam = new Laminazione();
