@@ -89,10 +89,12 @@ namespace Quatania.Tests
             string altro = Path.Combine(Path.GetTempPath(), "cartigli001b.xml");
             File.Copy(Host.Drawing.FileName, altro, true);
             Host.Open(altro);
-            // The CAD program tells the add-ins that the new drawing became current.
+            // The CAD program tells this add-in (earlier tests' palettes, since disposed, are left out)
+            // that the new drawing became current.
             var dm = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
-            ((Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventHandler)dm.GetType().GetField("DocumentBecameCurrent", Any).GetValue(dm))
-                ?.Invoke(dm, new Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventArgs(dm.MdiActiveDocument));
+            foreach (Delegate h in ((Delegate)dm.GetType().GetField("DocumentBecameCurrent", Any).GetValue(dm)).GetInvocationList()
+                .Where(h => h.Method.DeclaringType == typeof(Quatania.CdinizMgd.CdinizMgd)))
+                h.DynamicInvoke(dm, new Autodesk.AutoCAD.ApplicationServices.DocumentCollectionEventArgs(dm.MdiActiveDocument));
             Host.Run("SELECT C1");
             Assert.Equal("CIVIL Design - Sezione", Menus().Single().Items[0].Text);
         }
