@@ -18,6 +18,17 @@ namespace Quatania.Tests
         internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
         internal static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
+        /// <summary>The dialog shown, with the scenario's classifications loaded and CDStrade chosen.</summary>
+        static FormClassificationManager ShownOnCDStrade()
+        {
+            var mgr = new CdClassificationManager("CDBIM");
+            mgr.LoadClassifications(true);
+            var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
+            f.Show();
+            Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+            return f;
+        }
+
         /// <summary>Answers the next modal window the program opens (as the user would) from a timer of the UI loop.</summary>
         internal static void Answer<T>(Action<T> act) where T : Form
         {
@@ -82,11 +93,7 @@ namespace Quatania.Tests
             string cd = CDBIMObjectsTests.CopyScenario();
             using (new CDPathSetting(cd))
             {
-                var mgr = new CdClassificationManager("CDBIM");
-                mgr.LoadClassifications(true);
-                var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
-                f.Show();
-                Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+                var f = ShownOnCDStrade();
                 var lv = Get<CustomListView.ListViewEx>(f, "lv_stile");
                 string style = Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Base.clss");
                 var saved = new[] { "10.10.01|Strato di usura|8|BIM_USURA", "20.10|Tubazioni|3|BIM_FOGNA" };
@@ -114,11 +121,7 @@ namespace Quatania.Tests
             using (new CDPathSetting(cd))
             {
                 File.WriteAllText(Path.Combine(cd, "CDBIM", "ObjClassifications", "CDStrade", "Ponti.clss"), "");
-                var mgr = new CdClassificationManager("CDBIM");
-                mgr.LoadClassifications(true);
-                var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
-                f.Show();
-                Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+                var f = ShownOnCDStrade();
                 var lv = Get<CustomListView.ListViewEx>(f, "lv_stile");
                 lv.Items[1].Selected = true;
                 Call(f, "cms_lv_duplica_Click", null, EventArgs.Empty);
@@ -159,11 +162,7 @@ namespace Quatania.Tests
             string cd = CDBIMObjectsTests.CopyScenario();
             using (new CDPathSetting(cd))
             {
-                var mgr = new CdClassificationManager("CDBIM");
-                mgr.LoadClassifications(true);
-                var f = new FormClassificationManager(mgr, IDizionarioFactoryMgd.getFactory().getDizionario("Quatania.CDBIM_Classifications.dll"));
-                f.Show();
-                Get<ComboBox>(f, "cb_class").SelectedIndex = 1;
+                var f = ShownOnCDStrade();
                 Get<CustomListView.ListViewEx>(f, "lv_stile").Items[1].Selected = true;
                 Call(f, "cms_lv_elimina_Click", null, EventArgs.Empty);
                 // Yes to the question (its first button), then the message that the style is gone.
