@@ -60,7 +60,7 @@ namespace Quatania.Tests
 
         // Runs act while answering its dialogs as a user would: message boxes are read and closed,
         // a file dialog gets fileName and its OK button.
-        static List<string> Answer(Action act, string fileName = null)
+        internal static List<string> Answer(Action act, string fileName = null)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 200 };

@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -34,19 +32,6 @@ namespace Quatania.Tests
             for (int i = 0; i < boxes.Length; i++)
                 ((Control)F(form, boxes[i])).Text = values[i];
             return form;
-        }
-
-        // the texts of the message boxes shown while act runs, each closed
-        static List<string> Messages(Action act)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) { texts.Add((string)F(box, "msgbox_text")); box.Close(); } };
-                timer.Start();
-                act();
-            }
-            return texts;
         }
 
         [Fact]
@@ -183,7 +168,7 @@ namespace Quatania.Tests
             Call(form, "ResetGridColumns", form, EventArgs.Empty);
             ((ToolStripLabel)F(form, "statusLabel")).Text = file;
             form.GetType().GetField("hasChanges", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
-            Assert.Single(Messages(() => Call(form, "SaveProjectFile", form, EventArgs.Empty)));
+            Assert.Single(ReportVolumiViewerTests.Answer(() => Call(form, "SaveProjectFile", form, EventArgs.Empty)));
             Assert.False(File.Exists(file));
             form.Close();
         }
